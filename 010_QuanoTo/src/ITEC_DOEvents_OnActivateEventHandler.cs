@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+namespace QuanoTo
+{
+	/// <summary>
+	/// Kept out of COM; invoked with no arguments when the control activates.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void ITEC_DOEvents_OnActivateEventHandler();
+}

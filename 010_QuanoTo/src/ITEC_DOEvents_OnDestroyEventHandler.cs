@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+namespace QuanoTo
+{
+	/// <summary>
+	/// Kept out of COM; invoked with no arguments when the control is destroyed.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void ITEC_DOEvents_OnDestroyEventHandler();
+}
