@@ -1,6 +1,5 @@
 using System;
 using System.Security.Cryptography;
-using System.IO.Packaging;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Security.Cryptography;
-using System.IO.Packaging;
 using System.IO;
 using System.Data.OleDb;
 using System.Windows.Forms;

@@ -16,6 +16,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using WatiN.Core.Constraints;
+using Constraint = WatiN.Core.Constraints.Constraint;
 
 namespace CommonLib
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Convert = System.Convert;
 using System.Data;
 using System.Linq;
-using System.Net.Json;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;

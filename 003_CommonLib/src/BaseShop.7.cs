@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using CommonData;
 using Newtonsoft.Json;
-using Com.Fenralix.Product.API;
 using HtmlAgilityPack;
 using Ionic.Zip;
 

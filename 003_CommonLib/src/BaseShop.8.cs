@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Net.Json;
 using System.Net.Mail;
 using System.Reflection.Emit;
 using System.Runtime.InteropServices;

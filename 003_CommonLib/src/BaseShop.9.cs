@@ -29,14 +29,6 @@ namespace CommonLib
         private static readonly string bucketName = "example-bucket/work";
         #endregion
         #region Variable
-        public DShopInfo info { get; set; }
-        public string TB_Shop;
-        public string TB_ShopSlave;
-        public string TB_ShopDetailMall;
-        public string TB_ShopCS;
-        public string TB_ShopCount;
-        public string AMPMemberID { get; set; }
-        public List<DProdAuthData> authData;
 
         public static string TB_Work = "work";
         public static string TB_WorkLogProd = "work_log_prod";
@@ -479,6 +471,13 @@ namespace CommonLib
             {
                 return false;
             }
+        }
+        /// <summary>
+        /// directQ("col='v'" SET 절)가 있으면 그 내용으로 기존 작업행을 고치고, 없으면 q 로 새 작업행을 넣는다.
+        /// </summary>
+        public static bool AddWorkLog(BeatMysql m, string pid, string directQ, Dictionary<string, string> q)
+        {
+            return AddWorkLog(m, pid, directQ, q, !string.IsNullOrEmpty(directQ), "");
         }
         public static bool AddWorkLog(BeatMysql m, string pid, DataRow row, ref Dictionary<string, string> d, string table)
         {

@@ -26,11 +26,11 @@ namespace CommonLib
         Dictionary<string, string> ProceErrorCatchList;
 
         private static MySqlErrorCode[] connectionErrorCodes = {
-            MySqlErrorCode.LostConnection,
+            (MySqlErrorCode)2013, // LostConnection (client error CR_SERVER_LOST; not a member of MySql.Data's MySqlErrorCode)
             MySqlErrorCode.LockWaitTimeout,
-            MySqlErrorCode.UnableToConnect,
-            MySqlErrorCode.BadHost,
-            MySqlErrorCode.ConnectionErrorCodeEnd
+            (MySqlErrorCode)2003, // UnableToConnect (CR_CONN_HOST_ERROR)
+            (MySqlErrorCode)2005, // BadHost (CR_UNKNOWN_HOST)
+            MySqlErrorCode.UnableToConnectToHost // ConnectionErrorCodeEnd is not a MySqlErrorCode member either; its connection error code
         };
 
         public enum ExecuteType
@@ -38,7 +38,7 @@ namespace CommonLib
             NonQuery, Scalar, detail
         }
 
-        public BeatMysql(string MysqlConnectionString, MysqlErrorAlert alert)
+        public BeatMysql(string MysqlConnectionString, MysqlErrorAlert alert = null)
         {
 
             

@@ -159,7 +159,7 @@ namespace LORROLIN
                             if (UseChrome) {
                                 chrome = new ChromeDriver(driverservice, chromeOptions);
                                 chrome.Manage().Window.Maximize();
-                                chrome.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+                                chrome.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(5);
                             } else {
                                 int timeout = WatiN.Core.Settings.AttachToBrowserTimeOut;
                                 try {
@@ -191,7 +191,7 @@ namespace LORROLIN
                         if (UseChrome) {
                             chrome = new ChromeDriver(driverservice, chromeOptions);
                             chrome.Manage().Window.Maximize();
-                            chrome.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+                            chrome.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(5);
                         } else {
                             int timeout = WatiN.Core.Settings.AttachToBrowserTimeOut;
                             try {

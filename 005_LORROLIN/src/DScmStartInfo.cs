@@ -64,6 +64,7 @@ namespace LORROLIN
                     || type == typeof(decimal)
                     || type == typeof(DateTime)
                     || type == typeof(TimeSpan)
+                    || type == typeof(Version)
                     || type == typeof(Guid)
                     || type == typeof(DBNull)
                     || (type.Assembly == typeof(DataTable).Assembly && !typeof(DataSet).IsAssignableFrom(type));
@@ -111,7 +112,7 @@ namespace LORROLIN
                     this.exePath = Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName;
                }
 
-                Process.Start(this.exePath + "\\LORROLIN.exe", stempFile);
+                Process.Start(Path.Combine(this.exePath, "LORROLIN.exe"), stempFile);
 
             }
             catch { }

@@ -64,10 +64,10 @@ namespace EMPServer
                 {
                     // The heartbeat is in seconds, so a dead link is noticed within a few tens of
                     // seconds.
-                    factory.RequestedHeartbeat = 10;
+                    factory.RequestedHeartbeat = TimeSpan.FromSeconds(10);
                     connection = factory.CreateConnection();
-                    // This keeps the connection open even after its last channel closes.
-                    connection.AutoClose = false;
+                    // RabbitMQ.Client 6.x has no AutoClose (was set false here): a connection stays open
+                    // after its last channel closes.
                 }
                 catch (RabbitMQ.Client.Exceptions.BrokerUnreachableException)
                 { }

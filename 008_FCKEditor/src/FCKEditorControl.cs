@@ -11,7 +11,6 @@ using HtmlAgilityPack;
 using System.Net;
 using System.Runtime.InteropServices;
 using EMPFTPClient;
-using EMPLicense;
 using System.Security.Permissions;
 
 namespace FCKEditor

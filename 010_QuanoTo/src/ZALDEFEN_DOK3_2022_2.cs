@@ -41,7 +41,7 @@ namespace QuanoTo
     [Guid("E76C9051-A8C4-458E-9F60-3C14DB9EECF9")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class BRIDELORClass : ITEC_DO, BRIDELOR, ITEC_DOEvents_Event
+    public partial class BRIDELORClass : ITEC_DO, BRIDELOR, ITEC_DOEvents_Event
     {
         /// <summary>
         /// Every member is an extern COM call; the DispId must match the component's type library,

@@ -1,0 +1,118 @@
+using System;
+
+namespace CommonData
+{
+    /// <summary>
+    /// 작업 하나(DShopInfo.action)가 엔진에 요청하는 동작.
+    /// </summary>
+    [Serializable]
+    public enum DAction
+    {
+        None,
+        NONE,
+        공용,
+        로그인,
+
+        // 상품
+        상품등록,
+        상품수정,
+        상품재등록,
+        재등록,
+        상품임시등록,
+        상품임시수정,
+        상품판매취소,
+        상품영구품절,
+        재고품절,
+        재고수정,
+        판매재개,
+        리더스코드,
+        Prod상품등록,
+        Prod상품수정,
+        Prod상품재등록,
+        Prod상품취소,
+        Prod상품연장,
+        Prod상품동기화,
+        Prod상품수집,
+        Prod상품수집_리더스,
+        Prod일시품절,
+        Prod일시품절복구,
+        Prod갤러리수집,
+
+        // 주문
+        주문수집,
+        주문확인,
+        결제완료,
+        상품준비중,
+        발송요청,
+        발송처리,
+        발송지연확인,
+        출고요청,
+        확인요청,
+        회수요청,
+        교환정보수집,
+        교환정보반영,
+        출고지정보등록교환완료,
+        Order신규주문수집,
+        Order신규주문수집_리더스,
+        Order주문상태동기화,
+        Order주문상태동기화_리더스,
+        Order송장전송,
+        Order송장전송_리더스,
+        Order출고지등록,
+        Order출고지등록전송_리더스,
+        Order재전송ERP,
+        Order재전송WMS,
+        Order정산수집,
+        Order발주확인,
+        Order선지급확인,
+        Order선지급전송,
+        OrderResult,
+
+        // 고객문의(CS)
+        상품문의수집,
+        배송문의수집,
+        반품문의수집,
+        상품문의전송,
+        배송문의전송,
+        반품문의전송,
+        CS문의수집,
+        CS문의답변전송,
+        CS발송안내수집,
+        CS발송안내답변전송,
+        CS상품평수집,
+        CS상품평답변전송,
+        EM2CS,
+        GV2CS,
+        PV2CS,
+
+        // 사용자 권한 (CheckUserPowerAction)
+        INSERT,
+        APPEND,
+        MODIFY,
+        SYNCDATA,
+        EXTENDDATA,
+        SUSPENDDATA,
+        RECOVERDATA,
+        CANCELDATA,
+
+        // 상품 작업 진행 단계
+        Start,
+        Sending,
+        Syncing,
+        Stoping,
+        Resoteing,
+        Galleryding,
+        StartScrap_Product,
+        StartFullAutoScrap,
+        QSET_SYNC,
+
+        // 엔진 결과 구분
+        Regist,
+        RegistRe,
+        Edit,
+        Cancel,
+        SellingExtend,
+        SellingStop,
+        SellingRestore
+    }
+}
