@@ -6,7 +6,7 @@ namespace CommonData
     /// 사용자가 등록한 판매처(쇼핑몰) 계정 하나.
     /// </summary>
     [Serializable]
-    public class DMall
+    public partial class DMall
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace CommonData
 {
     [Serializable] 
-    public class DWorkProcess
+    public partial class DWorkProcess
     {
         public int pk { get; set; }
         public string type { get; set; }

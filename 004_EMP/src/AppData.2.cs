@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using CommonData;
 using CommonLib;
 using EMP.kr.co.fenralix.amp;
-using EMPFTPLib;
 using EMPServer;
 
 namespace EMP
@@ -73,7 +72,7 @@ namespace EMP
             return EMPServerConnected;
         }
 
-        public static bool CheckUserPower(string allow, bool ShowConfirmMessage)
+        public static bool CheckUserPower(string allow, bool ShowConfirmMessage = true)
         {
             if (User.AMPUserLevelString == null) return false;            
             bool ret = User.AMPUserLevelString.Contains(allow);

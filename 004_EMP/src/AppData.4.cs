@@ -1182,7 +1182,7 @@ where
         /// Sends a report to the update service and can also show it to the user. Every failure is
         /// swallowed, so reporting never throws back to the caller.
         /// </summary>
-        public static void ErrorReport(Exception e, string msg, bool ShowError, bool isException=true)
+        public static void ErrorReport(Exception e, string msg, bool ShowError = true, bool isException=true)
         {
             try
             {

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using edtFTPnet;
 using System.IO;
 using System.Runtime.Serialization.Json;
 using System.Net.Json;
@@ -17,9 +16,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.ServiceModel;
 using System.Linq.Expressions;
-using AmIBuggyAlarm;
 using System.Net.NetworkInformation;
-using CC = EMP.clipboardCrawlForm;
 using EMPFTPClient;
 using System.Data.SqlClient;
 using MySql.Data.Types;
@@ -246,7 +243,7 @@ namespace EMP
         /// OK-only notice. It is never shown in server mode. It is queued onto the main form's
         /// thread, so the caller does not wait for it to close.
         /// </summary>
-        public static void DoConfirmOnlyOK(string Content, string Title, string MsgCode, bool Force)
+        public static void DoConfirmOnlyOK(string Content, string Title, string MsgCode, bool Force = false)
         {
             if (Program.serverMode)
             {
@@ -514,15 +511,6 @@ namespace EMP
         }
 
         /// <summary>
-        /// Escapes a value for use inside single quotes in hand-built SQL. Null passes through as
-        /// null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
-        }
-
-        /// <summary>
         /// Mirrors the user's mall accounts into the site-ID table, first in the user database and
         /// then in the product database. Each block has its own try, so a failure in the first does
         /// not stop the second.
@@ -614,7 +602,7 @@ namespace EMP
                     bool isSync = true;
                     // In admin mode with no program DB type, an existing site-ID row in the
                     // product database is left alone and the sync there is skipped.
-                    if (Program.adminMode && User.ProgramDBType == ProgramDBTypes.None)
+                    if (Program.adminMode && User.ProgramDBType == ProgramDBTypes.CLIENT)
                     {
                         if (prodmydb.SelectCountQuery(string.Format("select count(*) as cnt from {0} where aid='{1}' limit 1", AppData.TB_SiteID, EscapeSqlValue(User.UserID))) > 0)
                         {

@@ -1,8 +1,6 @@
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1InputPanel;
-using C1.Win.C1Schedule;
-using C1.Win.C1TileControl;
 using CommonData;
 using CommonLib;
 using EMP.Common;
@@ -317,7 +315,7 @@ namespace EMP
             return changed.ToArray();
         }
 
-        public static Dictionary<DataRow, string> GetChangedDataTable(DataTable tb, Func<string, string> func, string[] OnlyTheseFields)
+        public static Dictionary<DataRow, string> GetChangedDataTable(DataTable tb, Func<string, string> func, string[] OnlyTheseFields = null)
         {
             Dictionary<DataRow, string> changed = new Dictionary<DataRow, string>();
 
@@ -446,7 +444,7 @@ namespace EMP
 
         
 
-        public static Dictionary<DataRow, Dictionary<string, string>> GetChangedDataTableDic(DataTable tb, Func<string, string> func, string[] OnlyTheseFields)
+        public static Dictionary<DataRow, Dictionary<string, string>> GetChangedDataTableDic(DataTable tb, Func<string, string> func, string[] OnlyTheseFields = null)
         {
             Dictionary<DataRow, Dictionary<string, string>> changed = new Dictionary<DataRow, Dictionary<string, string>>();
 
@@ -624,7 +622,7 @@ namespace EMP
 
         }
 
-        public static string GetChangedMsg(string itemName, object srcText, object newText, bool OnlyUsedName)
+        public static string GetChangedMsg(string itemName, object srcText, object newText, bool OnlyUsedName = false)
         {
             // An item name of 알수없는이름 comes back as an empty string, and every caller drops empty
             // messages, so fields mapped to that name never appear in a change log.
@@ -639,7 +637,7 @@ namespace EMP
             return string.Format("[{0}] 항목이 변경되었습니다. (변경내용생략)", itemName);
         }
 
-        public static void OpenProdPage(string site_code, string code, string site_id, string pcode_sub, DataRow row = null, string modeCheck = "")
+        public static void OpenProdPage(string site_code, string code, string site_id, string pcode_sub = "", DataRow row = null, string modeCheck = "")
         {
             try
             {

@@ -191,7 +191,7 @@ namespace EMP
             }
             catch { }
         }
-        public static void SetFullHeight(Form c, bool ifLessThan)
+        public static void SetFullHeight(Form c, bool ifLessThan = false)
         {
             SetFullHeight(c, ifLessThan, 0);
         }
@@ -222,7 +222,7 @@ namespace EMP
             });
         }
 
-        public static void AddEMPLog(string type, string fileName)
+        public static void AddEMPLog(string type, string fileName = null)
         {
             if (Program.adminMode)
             {

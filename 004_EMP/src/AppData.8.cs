@@ -2,7 +2,6 @@ using CommonData;
 using CommonLib;
 using EMP;
 using EMP.Common;
-using EMP.etc;
 using EMP.kr.co.fenralix.amp;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
-using EMP.DB;
 using C1.Win.C1FlexGrid;
 using EMP.update.kr.co.fenralix.amp;
 using System.Data;
@@ -23,9 +21,6 @@ using System.Collections;
 using Newtonsoft.Json;
 using Yogesh.ExcelXml;
 using System.Runtime.InteropServices;
-using NV.LIB;
-using Nv.Lib.ApiLib;
-using EMP.org.iherb;
 using Newtonsoft.Json.Linq;
 using C1.Win.C1SplitContainer;
 using System.Collections.Concurrent;
@@ -344,7 +339,7 @@ namespace EMP
         /// </summary>
         /// <param name="Code">상품 코드</param>
         /// <param name="InsertMode">추가모드 true/false</param>
-        public static void OpenProdDetailWinAsync(string Code, List<string> CodeList, bool InsertMode, Action OnCloseWin)
+        public static void OpenProdDetailWinAsync(string Code, List<string> CodeList = null, bool InsertMode = false, Action OnCloseWin = null)
         {
             // Edit mode needs a product code; without one the call is quietly ignored.
             if (!InsertMode && string.IsNullOrEmpty(Code))

@@ -11,7 +11,6 @@ using MySql.Data.MySqlClient;
 using System.ServiceModel;
 using EMP.TOrder;
 using Newtonsoft.Json;
-using EMP.C1;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using System.Threading;

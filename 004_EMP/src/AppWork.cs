@@ -23,7 +23,7 @@ namespace EMP
         /// 퀵수집-UserName". Without it, the prefix is returned unchanged. If formatting throws, only
         /// the short time is returned.
         /// </summary>
-        public static String GetGroupCode(String prefix, bool addExt)
+        public static String GetGroupCode(String prefix, bool addExt = true)
         {
             try
             {
@@ -535,6 +535,95 @@ namespace EMP
                 AddWork(infoArray.ToArray());
             }
         }
+        // 주문 가져오기
+        /// <summary>
+        /// 주문 수집 작업을 쇼핑몰 계정마다 등록한다. ckget 이 켜져 있을 때 ckget1=신규 주문 가져오기(Order신규주문수집),
+        /// ckget2=주문 확인 자동처리(Order발주확인, 신규주문 목록을 함께 보낸다), ckget3=주문 현재 상태 동기화(Order주문상태동기화,
+        /// 아직 끝나지 않은 주문 목록을 함께 보낸다). 한 계정에 여러 작업이면 작업마다 따로 등록된다.
+        /// </summary>
+        public static void AddScrapOrderWorkFunc(Boolean ckget, Boolean ckget1, Boolean ckget2, Boolean ckget3, List<DMall> doSites, String GroupCode, Boolean isHighPriority = false)
+        {
+            List<DShopInfo> infoArray = new List<DShopInfo>();
+            if (!ckget || doSites == null) return;
+
+            using (BeatMysql bm = new BeatMysql(AppData.User.UserConn))
+            {
+                foreach (DMall site in doSites)
+                {
+                    if (site == null) continue;
+                    DShopInfo info = site.ToDShopInfo();
+                    info.group_code = GroupCode;
+                    info.work_type = GetWorkType(GroupCode);
+                    info.isHighPriority = isHighPriority;
+                    info.action.Add(DAction.로그인);
+
+                    DataTable apiTemp = GetAPIDataTable();
+                    apiTemp.AcceptChanges();
+                    AppData.MallTable.AcceptChanges();
+
+                    if (ckget1)
+                    {
+                        try
+                        {
+                            DataSet ds = new DataSet();
+                            ds.Tables.Add(apiTemp.Copy());
+                            ds.Tables.Add(AppData.MallTable.Copy());
+
+                            info.DataDataSet = ds;
+                            info.action[0] = DAction.Order신규주문수집;
+
+                            infoArray.Add(CommonData.AppUtils.Clone<DShopInfo>(info));
+                        }
+                        catch (Exception) { }
+                    }
+
+                    if (ckget2)
+                    {
+                        try
+                        {
+                            // 쇼핑몰에서 확인(발주확인) 처리할 신규주문들
+                            var ds = OrderProcess.GetOrderDataSet(bm, new OrderState[] { OrderState.신규주문 }, info.site_code, info.id, "number,ocode,pcode,popt,count,oname,gname,state");
+                            ds.Tables[0].Columns.Add("result", typeof(Boolean));
+                            ds.Tables[0].Columns.Add("result_error", typeof(String));
+                            ds.Tables[0].TableName = "data";
+                            ds.Tables.Add(apiTemp.Copy());
+                            ds.Tables.Add(AppData.MallTable.Copy());
+
+                            info.DataDataSet = ds;
+                            info.action[0] = DAction.Order발주확인;
+
+                            infoArray.Add(CommonData.AppUtils.Clone<DShopInfo>(info));
+                        }
+                        catch (Exception) { }
+                    }
+
+                    if (ckget3)
+                    {
+                        try
+                        {
+                            // 쇼핑몰 상태와 맞춰 볼, 아직 끝나지 않은 주문들
+                            var states = new OrderState[] { OrderState.신규주문, OrderState.송장출력, OrderState.송장입력, OrderState.출고, OrderState.배송중, OrderState.주문확인, OrderState.보류 };
+                            var ds = OrderProcess.GetOrderDataSet(bm, states, info.site_code, info.id, "number,ocode,pcode,popt,state,sender,sendno,wdate");
+                            ds.Tables[0].TableName = "data";
+                            ds.Tables.Add(apiTemp.Copy());
+                            ds.Tables.Add(AppData.MallTable.Copy());
+
+                            info.DataDataSet = ds;
+                            info.action[0] = DAction.Order주문상태동기화;
+
+                            infoArray.Add(CommonData.AppUtils.Clone<DShopInfo>(info));
+                        }
+                        catch (Exception) { }
+                    }
+                }
+            }
+
+            AddWork(infoArray.ToArray());
+
+            infoArray.Clear();
+            infoArray = null;
+        }
+
         // 주문통합관리
         public static void AddSendOrderWorkFunc(Boolean ckset, Boolean ckset1, Boolean ckset2, Boolean ckset3, List<DMall> doSites, String GroupCode, Boolean isHighPriority)
         {

@@ -38,7 +38,7 @@ namespace EMP
             _flex.ShowCursor = true;
             _flex.AllowEditing = false;
             _flex.ExtendLastCol = true;
-            _flex.BorderStyle = BorderStyleEnum.FixedSingle;
+            _flex.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
             _flex.SelectionMode = SelectionModeEnum.Row;
             _flex.AutoSearch = AutoSearchEnum.FromCursor;
             _flex.ScrollBars = ScrollBars.Vertical;

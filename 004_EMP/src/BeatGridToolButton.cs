@@ -8,7 +8,7 @@ namespace EMP
     /// Adds a column of GridHyperlink cells to a DataTable, each bound to its row's key and the
     /// shared ActionFunc.
     /// </summary>
-    internal class BeatGridToolButton
+    public class BeatGridToolButton
     {
         public string DataFieldName { get; set; }
         public string Caption { get; set; }

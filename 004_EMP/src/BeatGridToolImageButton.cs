@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace EMP
 {
-    internal class BeatGridToolImageButton : UserControl
+    public class BeatGridToolImageButton : UserControl
     {
         public string DataFieldName { get; set; }
         public string Caption { get; set; }

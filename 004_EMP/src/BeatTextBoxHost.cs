@@ -120,6 +120,15 @@ namespace EMP
             set { BeatTextBox.BorderColor = Color.FromArgb(211, 214, 217); }
         }
 
+        /// <summary>
+        /// Gets or sets the background color of the <see cref="BeatTextBoxHost"/>.
+        /// </summary>
+        public Color BackColor
+        {
+            get { return BeatTextBox.BackColor; }
+            set { BeatTextBox.BackColor = value; }
+        }
+
         public bool WordWrap
         {
             get { return BeatTextBox.WordWrap; }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using EMP.Common;
-using EMP.Common.AMPDataSetTableAdapters;
 using CommonData;
 using System.IO;
 using System.Data.SqlClient;
@@ -13,7 +12,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security;
 using System.Net.Security;
 using System.Net.Sockets;
-using NTP;
 using Renci.SshNet;
 using Newtonsoft.Json;
 using C1.Win.C1FlexGrid;
@@ -468,7 +466,7 @@ namespace EMP
 
             // The backup path and password apply only to a local database with auto backup on. In
             // every other case they are saved empty.
-            if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.LOCALDATABASE && AppData.ConfigRow.UseAutoDBBak)
+            if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT && AppData.ConfigRow.UseAutoDBBak)
             {
                 AppData.ConfigRow.DBBakFilePath = DBBakFilePath.Text.Trim();
                 AppData.ConfigRow.DBBakPass = DBBakPass.Text.Trim();
@@ -520,7 +518,7 @@ namespace EMP
                 }
             }
 
-            if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.LOCALDATABASE && AppData.ConfigRow.UseAutoDBBak)
+            if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT && AppData.ConfigRow.UseAutoDBBak)
             {
                 if (DBBakPass.Text.Trim() == "")
                 {

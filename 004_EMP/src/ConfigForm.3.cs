@@ -18,7 +18,6 @@ using System.Web;
 using System.Runtime.Remoting.Lifetime;
 using CommonData;
 using System.ServiceModel;
-using System.Net.Json;
 using EMP.Common;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;

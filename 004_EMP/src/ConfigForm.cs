@@ -257,7 +257,7 @@ namespace EMP
 			{
 				// Backup settings are loaded only for the mysql database type; for other types the
 				// fields keep their designer values.
-				if (AppData.User.ProgramDBType == ProgramDBType.mysql)
+				if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT)
 				{
 					// Called with null arguments so the backup controls take the enabled state
 					// that matches the checkbox.

@@ -1228,7 +1228,7 @@ namespace EMP {
 					try {
 						// Exceptions are swallowed here because an unhandled exception on a worker
 						// thread would end the process.
-						AppData.StartSCM(MallScm, MovePageType.None);
+						AppData.StartSCM(MallScm, MovePageType.None, null);
 					} catch {
 
 					}

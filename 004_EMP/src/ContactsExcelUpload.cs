@@ -235,7 +235,7 @@ namespace EMP
                         // and "이름" map to the same field. Columns whose title maps to no field are
                         // hidden and left out of the result sheet's visible data.
                         string colName = Convert.ToString(grid[HeaderRow.Index, c]).Replace("*", "").Replace(" ", "").Trim();
-                        string dbFN = Ext.TableDefine.Instance.GetNameR(AppData.TB_Contacts, colName);
+                        string dbFN = Ext.TableDefine.Instance.GetNameR(AppData.TB_Contacts, colName, false);
 
                         if (!String.IsNullOrEmpty(dbFN))
                         {

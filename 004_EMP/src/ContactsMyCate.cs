@@ -10,7 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Json;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;

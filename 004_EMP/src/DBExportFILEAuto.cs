@@ -10,8 +10,6 @@ using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using CommonLib;
-using CommonLib.Work;
-using CODEBASE;
 
 using CommonData;
 
@@ -123,11 +121,11 @@ namespace EMP
 				SavedFolder = AppData.ConfigRow.DBBakFilePath.Replace("/", "\\");
 				if (string.IsNullOrEmpty(SavedFolder))
 				{
-					SavedFolder = string.Format("{0}\\{1}\\DBAutoBackup", Environment.GetFolderPath(Environment.SpecialFolder.Personal), Program.Partner.PartnerKey);
+					SavedFolder = string.Format("{0}\\{1}\\DBAutoBackup", Environment.GetFolderPath(Environment.SpecialFolder.Personal), Program.a.ss);
 				}
 				// The name is the partner key plus a timestamp to the minute. "hh" is a 12-hour
 				// clock, so runs twelve hours apart on the same day produce the same name.
-				SaveFilePath = string.Format("{0}\\{2}_{1}.pmd", SavedFolder, DateTime.Now.ToString("yyyy-MM-dd-hh-mm"), Program.Partner.PartnerKey);
+				SaveFilePath = string.Format("{0}\\{2}_{1}.pmd", SavedFolder, DateTime.Now.ToString("yyyy-MM-dd-hh-mm"), Program.a.ss);
 
                 // Creation failures are ignored here. A missing folder surfaces later through the
                 // encryption step or the existence check.

@@ -1864,7 +1864,7 @@ CREATE TABLE IF NOT EXISTS `work_log_prod` (
                     {
                         // The step counts as a success only when Execute returns an int. Any other
                         // result, null included, is treated as a failure.
-                        if ( !(m.Execute(q.Value, CommonLib.BeatMysql.ExecuteType.None, "실패") is int) )
+                        if ( !(m.Execute(q.Value, CommonLib.BeatMysql.ExecuteType.NonQuery, "실패") is int) )
                         {
                             // Stops at the first failure so later entries that need this one's
                             // table do not run. Tables created so far stay in place: MySQL commits
@@ -1901,7 +1901,7 @@ CREATE TABLE IF NOT EXISTS `work_log_prod` (
                 // Any other exception is shown to the user and swallowed here. Execution continues
                 // to the size check, which then throws because the loop did not reach the end. The
                 // user sees this box first, then whatever the caller does with that exception.
-                MessageBox.Show("초기 DB를 설치하는 중 오류가 발생했습니다.\n오류가 계속되면 " + Program.Info.PName + " 본사로 문의 주십시오.\nERROR[012] DB NOT");
+                MessageBox.Show("초기 DB를 설치하는 중 오류가 발생했습니다.\n오류가 계속되면 " + Program.a.sp + " 본사로 문의 주십시오.\nERROR[012] DB NOT");
             }
 
             // Worked example: the client list holds 25 entries, 4 of them INSERTs. If the loop
@@ -1909,7 +1909,7 @@ CREATE TABLE IF NOT EXISTS `work_log_prod` (
             // toward the total just like tables.
             if ( dbSql.Count != resultCount )
             {
-                throw new Exception("초기 DB를 설치하는 중 오류가 발생했습니다.\n오류가 계속되면 " + Program.Info.PName + " 본사로 문의 주십시오.");
+                throw new Exception("초기 DB를 설치하는 중 오류가 발생했습니다.\n오류가 계속되면 " + Program.a.sp + " 본사로 문의 주십시오.");
             }
 
             // Reached only when every entry succeeded.
@@ -1967,7 +1967,7 @@ CREATE TABLE IF NOT EXISTS `work_log_prod` (
             {
                 // Only templates containing {0} or {1} for the engine use this value; the others
                 // state InnoDB or MyISAM in their text.
-                String engine = AppData.User.ProgramDBType == AppData.ProgramDBType.MyISAM ? "MyISAM" : "InnoDB";
+                String engine = AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT ? "MyISAM" : "InnoDB";
                 // This dictionary is rebuilt on every call. A repeated key in the Adds below
                 // throws ArgumentException, which the catch at the end swallows, and from then on
                 // every call returns "".

@@ -7,7 +7,6 @@ using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
 using CommonLib;
 using CommonData;
-using EMP.TStats;
 using EMP.Ext;
 using System.IO;
 using System.Reflection;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CommonLib;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -10,7 +11,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using Newtonsoft.Json;
 using System.Configuration;
-using System.Net.Json;
 
 namespace EMP
 {
@@ -81,7 +81,7 @@ namespace EMP
                     // Any network or decode failure is swallowed and the empty dictionary is
                     // returned, so an empty result cannot be told apart from a user with no saved
                     // data.
-                    result = CommonData.AppUtils.JsonDecode(w.DownloadString(string.Format("{3}/getUserData_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.Setting.buGallery)));
+                    result = CommonData.AppUtils.JsonDecode(w.DownloadString(string.Format("{3}/getUserData_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.a.buGallery)));
                     return result;
                 }
             }
@@ -109,7 +109,7 @@ namespace EMP
 
                     // The async request runs after this method returns; the surrounding catch only
                     // covers errors raised while starting it.
-                    w.DownloadStringAsync(new System.Uri(string.Format("{3}/getUserData_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.Setting.buGallery)));
+                    w.DownloadStringAsync(new System.Uri(string.Format("{3}/getUserData_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.a.buGallery)));
                 }
             }
             catch
@@ -123,7 +123,7 @@ namespace EMP
             {
                 // Save failures are swallowed, and the caller gets no sign that the data was not
                 // stored.
-                new CommonLib.BeatHttp().SendUrl(string.Format("{0}/saveUserData_gallery.php", Program.Setting.buGallery), BeatHttp.Method.POST, userData);
+                new CommonLib.BeatHttp().SendUrl(string.Format("{0}/saveUserData_gallery.php", Program.a.buGallery), BeatHttp.Method.POST, userData.Aggregate(new System.Collections.Specialized.NameValueCollection(), (n, kv) => { n.Add(kv.Key, kv.Value); return n; }));
             }
             catch
             {
@@ -140,7 +140,7 @@ namespace EMP
                 {
                     // The result is nested three levels deep, with the outer keys coming from the
                     // service response.
-                    result = CommonData.AppUtils.JsonDecode2(w.DownloadString(string.Format("{1}/getUserDataAll_gallery.php?Code={0}", AppData.User.ProgramCode, Program.Setting.buGallery)));
+                    result = CommonData.AppUtils.JsonDecode2(w.DownloadString(string.Format("{1}/getUserDataAll_gallery.php?Code={0}", AppData.User.ProgramCode, Program.a.buGallery)));
                     return result;
                 }
             }
@@ -158,7 +158,7 @@ namespace EMP
                 using (WebClient w = new WebClient())
                 {
                     // On failure an empty string is returned instead of an error page.
-                    result = w.DownloadString(string.Format("{3}/preview_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.Setting.buGallery));
+                    result = w.DownloadString(string.Format("{3}/preview_gallery.php?Code={0}&SiteCode={1}&SiteID={2}", AppData.User.ProgramCode, siteCode, siteID, Program.a.buGallery));
                     return result;
                 }
             }

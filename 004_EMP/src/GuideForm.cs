@@ -89,7 +89,7 @@ namespace EMP
 			{
 				// The guide URL is the partner home address plus a fixed path. The file is written
 				// to the path the user chose.
-				wc.DownloadFileAsync(new Uri(Program.Partner.buHome + "/guide/fenralix_emp_guide.pdf"), this.SaveFileName);
+				wc.DownloadFileAsync(new Uri(Program.a.buHome + "/guide/fenralix_emp_guide.pdf"), this.SaveFileName);
 				
 			}
 			catch (System.Exception ee)

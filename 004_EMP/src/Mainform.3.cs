@@ -15,15 +15,11 @@ using C1.Win.C1FlexGrid;
 using MySql.Data.MySqlClient;
 using C1.C1Preview;
 using C1.Win.C1Preview;
-using C1.C1Preview.MimeTypes;
 using System.IO.Compression;
-using C1.Win.C1TileControl;
 using C1.Win.C1Ribbon;
 using kr = EMP.kr;
 using System.ComponentModel.Design;
 using NCalc;
-using DALROZA.Encryption;
-using EMPRunner;
 using Yogesh.Extensions;
 using EMP.kr.co.fenralix.amp;
 using System.ServiceModel;
@@ -403,14 +399,14 @@ namespace EMP
                 if (Program.serverMode) return;
 
                 // Selects calendar rows whose sdate to edate range includes today's date.
-                string query = string.Format("select * from {0} where '{1}' between Date(sdate) and Date(edate)", CommonData.AppData.TB_Calendar, DateTime.Now.ToShortDateString());
+                string query = string.Format("select * from {0} where '{1}' between Date(sdate) and Date(edate)", AppData.TB_Calendar, DateTime.Now.ToShortDateString());
                 using (DataSet ds = m2.GetDataSet(query, AppData.TB_Calendar))
                 {
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
                         // A wid missing from UserSubData throws, and the catch then drops the
                         // whole alert.
-                        string[] msgs = ds.Tables[0].AsEnumerable().Select(o => string.Format("<span style='color:#0100FF'>{2} ~ {3}</span><br>\r\n<span style='font-size:10pt;font-weight:bold;'>{0} : {1}</span>", CommonData.AppData.User.UserSubData[o["wid"].ToString()], o["subject"], o["sdate"], o["edate"])).ToArray();
+                        string[] msgs = ds.Tables[0].AsEnumerable().Select(o => string.Format("<span style='color:#0100FF'>{2} ~ {3}</span><br>\r\n<span style='font-size:10pt;font-weight:bold;'>{0} : {1}</span>", AppData.User.UserSubData[o["wid"].ToString()], o["subject"], o["sdate"], o["edate"])).ToArray();
 
                         if (msgs != null)
                         {

@@ -44,7 +44,7 @@ namespace EMP
             progressBar1.Visible = false;
         }
 
-        public MakeExcelForm(CommonData.TabStatsOrderGrid t)
+        public MakeExcelForm(TabStatsOrderGrid t)
         {
             InitializeComponent();
             sheetName = "엑셀";

@@ -1,3 +1,4 @@
+using CommonLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,14 +6,11 @@ using System.Data;
 using System.Windows.Forms;
 using CommonLib;
 using CommonData;
-using AmpCore.Infra.API;
-using AmpCore.Infra.Auth;
 using System.Text.RegularExpressions;
 using System.Net.Json;
 using C1.Win.C1Command;
 using System.IO;
 using BRISANIX;
-using Yogesh.Extensions;
 
 namespace EMP
 {
@@ -24,7 +21,7 @@ namespace EMP
         /// </summary>
         /// <param name="msg">주문번호 char type split(@)</param>
         /// <param name="orderstate"></param>        
-        public static long CopyOrder(BeatMysql m, long pk, string msg, OrderState orderstate, DataRow orow, long numbering)
+        public static long CopyOrder(BeatMysql m, long pk, string msg, OrderState orderstate, DataRow orow, long numbering = 0)
         {
             string groupkey = "0"; // 그룹키
             string msg1 = "";

@@ -1,5 +1,3 @@
-using DouzoneMail;
-using EMP.Mall.Wisa.v2;
 using BRISANIX;
 using MoreLinq;
 using Newtonsoft.Json;
@@ -21,7 +19,6 @@ using CommonData;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
-using Excel = EMP.AppConfig.ADExcelObject;
 using Yogesh.ExcelXml;
 
 namespace EMP

@@ -2,7 +2,6 @@ using C1.Win.C1BarCode;
 using C1.Win.C1FlexGrid.Util;
 using CommonData;
 using CommonLib;
-using emp_pset;
 using EMP.emp_omp.kr.co.fenralix.amp;
 using EMPServer;
 using MoreLinq;
@@ -328,7 +327,7 @@ namespace EMP
                         // The server rebuilds the table from CSV and replaces OrderData. A reply
                         // containing "NONE USE CODE FORMAT" means no custom step applies, and the
                         // local table is kept.
-                        var newDt = service.GetReMakeDataTableForPrint(AppData.User.AMPKey, AppData.User.ProgramCode, csv, Convert.ToString(FormInfo["paper_name"]), "").JsonDecodePHP2DataTable("OrderData");
+                        var newDt = AppUtils.JsonDecodePHP2DataTable(service.GetReMakeDataTableForPrint(AppData.User.AMPKey, AppData.User.ProgramCode, csv, Convert.ToString(FormInfo["paper_name"]), ""), "OrderData");
                         SrcDataSet.Tables.Remove("OrderData");
                         SrcDataSet.AcceptChanges();
                         SrcDataSet.Tables.Add(newDt);

@@ -10,7 +10,6 @@ using CommonLib;
 using MoreLinq;
 using EMP;
 
-using Scm = LORROLIN.Scm;
 using LORROLIN;
 using EMPServer;
 using MySql.Data.MySqlClient;
@@ -454,13 +453,6 @@ namespace EMP
 
             // On failure this returns "1", which matches every row.
             return "1";
-        }
-
-        private static string EscapeSqlValue(object value)
-        {
-            var text = Convert.ToString(value);
-            // Null and empty both give "", which keeps the quoted literals well formed.
-            return string.IsNullOrEmpty(text) ? "" : MySqlHelper.EscapeString(text);
         }
 
         public static DataSet MakeExcelInfo()

@@ -22,7 +22,6 @@ using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using C1.Win.C1Input;
 using static EMP.FormEMPPrintOrderV2;
-using Yogesh.Extensions;
 using MoreLinq;
 
 namespace EMP

@@ -21,9 +21,6 @@ namespace EMP
 {
     public partial class OrderProcess
     {
-        public static string DefaultUniqHashKeys = "site_code,site_id,ocode,oname,pcode,src_pname,src_popt,count";
-        public static string DefaultGroupHashKeys = "site_code,site_id,ocode,gname,gaddress,gzip,msg,sender_name,dtype,deliv_method,box_cnt,gsmemo,worder_msg,work_msg,customer,customer_addcd,wdate,tel,tel2,cdate,sender_tel,sender_tel2,sender_gname,sender_address,sender_zip,misc7,misc5 ";
-        private static object lockOrderInsert = (object) new object();
 
         public static void FindAndSetOutskirts(BeatMysql m, List<DataRow> data)
         {
@@ -231,7 +228,7 @@ namespace EMP
         /// Recomputes groupkey inside MySQL as CRC32 over the concatenated columns of each listed
         /// order. Returning early on an empty list avoids generating "in ()".
         /// </summary>
-        public static void UpdateGroupKeyHash(BeatMysql m, long[] order_pks, bool forceUpdate, string forceGroupKey, bool subGroupKey = false)
+        public static void UpdateGroupKeyHash(BeatMysql m, long[] order_pks, bool forceUpdate, string forceGroupKey = "", bool subGroupKey = false)
         {
             if (order_pks.Length == 0)
             {

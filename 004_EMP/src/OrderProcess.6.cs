@@ -14,12 +14,8 @@ using CommonLib;
 using Newtonsoft.Json;
 using System.Net.Json;
 using NPOI.XSSF.UserModel;
-using EMPScrapper;
 using mshtml;
-using EMPLicense.C1Licenses;
 using EMPFTPClient;
-using FTPClient;
-using EMPOrderCol = System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.KeyValuePair<CommonData.AppConsts.SmartChangerKey, string>>;
 using System.Security.Cryptography;
 using System.Diagnostics.Eventing.Reader;
 
@@ -394,7 +390,7 @@ namespace EMP
             string ExportType = "";
             string ExportType_wn = "";
             string ExportServerPath = "";
-            string ExportPath = string.Format(@"{0}\{2}\주문EXCEL\{1}", Environment.GetFolderPath(Environment.SpecialFolder.Personal), DateTime.Now.ToString("yyyyMMdd"), Program.MainFrame.ss);
+            string ExportPath = string.Format(@"{0}\{2}\주문EXCEL\{1}", Environment.GetFolderPath(Environment.SpecialFolder.Personal), DateTime.Now.ToString("yyyyMMdd"), Program.a.ss);
             C1.Win.C1FlexGrid.C1FlexGrid g = new C1.Win.C1FlexGrid.C1FlexGrid();
             g.Cols.Count = 0; g.Cols.Fixed = 0;
             g.Rows.Count = 1; g.Rows.Fixed = 1;
@@ -409,7 +405,7 @@ namespace EMP
                     // The date uses "hh", a 12-hour clock, so a morning and an afternoon export at
                     // the same minute get the same name; GetFileNameDistinct below tells them
                     // apart with a suffix.
-                    ExportServerPath = String.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyyMMddhhmm"), "정리 매니저 변경내용", ExportType, Program.MainFrame.ss);
+                    ExportServerPath = String.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyyMMddhhmm"), "정리 매니저 변경내용", ExportType, Program.a.ss);
                     ExportServerPath = ExportServerPath.Replace(' ', '_');
                     ExportServerPath = ExportServerPath.Replace('/', '_');
 
@@ -428,7 +424,7 @@ namespace EMP
                         {
                             file.FileName = ExportServerPath; ;
                         }
-                        catch (Exception) { file.FileName = string.Format("{0}_{2}.{1}", DateTime.Now.ToString("yyyy-MM-dd"), ExportType, Program.MainFrame.ss); }
+                        catch (Exception) { file.FileName = string.Format("{0}_{2}.{1}", DateTime.Now.ToString("yyyy-MM-dd"), ExportType, Program.a.ss); }
 
                         // The dialog is never shown, so this path is not used for the saved file;
                         // the report goes to a temp file that is opened directly.

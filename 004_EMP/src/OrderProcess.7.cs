@@ -200,7 +200,7 @@ namespace EMP
 		}
 
 		//취소 반품 교환 마감 상태로 변경시 옵션값 기준으로 부가 작업
-		public static bool ChangeState(BeatMysql m, long pk, CommonData.OrderState newState, string msg, CommonData.OrderState[] agreeStates, ChangeStateTypeList ChangeStateType, DataRow orow)
+		public static bool ChangeState(BeatMysql m, long pk, CommonData.OrderState newState, string msg, CommonData.OrderState[] agreeStates = null, ChangeStateTypeList ChangeStateType = ChangeStateTypeList.normal, DataRow orow = null)
 		{
 			if (orow == null)
 			{

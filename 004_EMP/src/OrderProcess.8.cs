@@ -254,7 +254,7 @@ namespace EMP
 
             ds.Dispose();
         }
-        public static DataSet GetOrderDataSet(BeatMysql m, OrderState[] states, string site_code, string site_id, string selectFields, string OrderField, bool Desc)
+        public static DataSet GetOrderDataSet(BeatMysql m, OrderState[] states, string site_code, string site_id, string selectFields, string OrderField = null, bool Desc = false)
         {
             string QueryString = GetSQLByStateAndDate(site_code, site_id, states, null, DateTime.MinValue, DateTime.MinValue, selectFields, null, OrderField, Desc);
             return m.GetDataSet(QueryString, AppData.TB_Order, true);

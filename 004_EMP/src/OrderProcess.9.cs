@@ -3,6 +3,7 @@ using CommonData;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using CommonLib;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,11 +12,10 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using Yogesh.Extensions;
 
 namespace EMP
 {
-    public class OrderProcess
+    public partial class OrderProcess
     {
         #region SQL 쿼리
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonData;
 using CommonLib;
-using EMPScrapper;
 using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
 

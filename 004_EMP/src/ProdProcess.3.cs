@@ -12,8 +12,6 @@ using MySql.Data.MySqlClient;
 using CommonLib;
 using CommonData;
 using EMPFTPClient;
-using EMPRunner;
-using EMPScrapper;
 using EMPServer;
 using EMPLicense;
 using LORROLIN;

@@ -7,13 +7,10 @@ using System.Threading;
 using System.Windows.Forms;
 using EMP;
 using System.Text.RegularExpressions;
-using Yogesh.Extensions;
 using System.Collections;
 using System.Data.OleDb;
 using Microsoft.Win32;
-using EMPCommonED;
 using System.Web;
-using EMPKIPRISClient;
 using System.Xml.Linq;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
@@ -24,7 +21,7 @@ namespace EMP
 {
     public partial class ProdProcess
     {
-        public static string GetLastCategoryCodeBySite(string site_code, string c1, string c2, string c3, string c4, string c5)
+        public static string GetLastCategoryCodeBySite(string site_code, string c1, string c2, string c3, string c4, string c5 = "")
         {
             // Only the part before the first '-' is used and every 'Z' becomes 'A', so "Z037-x" is
             // handled as "A037". A leading digit is then replaced by 'A', e.g. "5037" is treated
@@ -408,7 +405,7 @@ namespace EMP
         /// Returns false without writing if code or msg is null or empty. "__FUNC__" values ask the
         /// insert helper to use the SQL expression rather than a literal string.
         /// </summary>
-        public static bool AddProdLog(BeatMysql m, string code, string msg, bool isUserCMT)
+        public static bool AddProdLog(BeatMysql m, string code, string msg, bool isUserCMT = false)
         {
             if (string.IsNullOrEmpty(code))
             {
@@ -520,7 +517,7 @@ namespace EMP
         /// the detail-mall table. The result is true only when a row changed, and the row filter
         /// state != new state makes repeating the same state return false.
         /// </summary>
-        public static bool ChangeState(BeatMysql m, string site_code, string site_id, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates, bool SaveLog, bool chekStateRule, bool insertDatailMall, string sku_code = "", string single_yn = "", string groupkey = "")
+        public static bool ChangeState(BeatMysql m, string site_code, string site_id, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates = null, bool SaveLog = true, bool chekStateRule = true, bool insertDatailMall = false, string sku_code = "", string single_yn = "", string groupkey = "")
         {
             // Moving to idle is refused when the site is marked not to change; a missing site row
             // or column is caught and allows the change.
@@ -632,7 +629,7 @@ namespace EMP
         /// Applies the change to every master mall with AutoProd "1", with logging and the idle
         /// rule always on.
         /// </summary>
-        public static void ChangeState(BeatMysql m, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates, bool insertDatailMall)
+        public static void ChangeState(BeatMysql m, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates = null, bool insertDatailMall = false)
         {
             ((from o in AppData.User.MasterMalls
               where o.AutoProd == "1"
@@ -824,7 +821,7 @@ namespace EMP
             prefix = Regex.Replace(prefix, "(XE[0-9]+)$", "");
             try
             {
-                List<Dictionary<string, string>> res = (List<Dictionary<string, string>>)m.Execute(string.Format("show table status where name='{0}'", AppData.TB_Shop), BeatMysql.ExecuteType.QueryDic, "");
+                List<Dictionary<string, string>> res = (List<Dictionary<string, string>>)m.Execute(string.Format("show table status where name='{0}'", AppData.TB_Shop), BeatMysql.ExecuteType.detail, "");
                 // The value is the table's next auto-increment plus 11; if reading it fails, 11 is
                 // used.
                 lidx = Convert.ToInt32(res[0]["Auto_increment"]) + 11;

@@ -344,13 +344,6 @@ namespace EMP
             }
         }
 
-        /// <summary>
-        /// Escapes a value for use inside the single-quoted SQL literals. A null value stays null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : MySqlHelper.EscapeString(value);
-        }
         #region 동기화
         /// <summary>
         /// Builds and queues a sync job. It adds a syncCode result column and carries fromState and

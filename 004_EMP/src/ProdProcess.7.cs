@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Data;
 using System.Net.Sockets;
-using System.Net.Json;
 using System.Linq;
 
 using Microsoft.Win32;
@@ -14,7 +13,6 @@ using C1.Win.C1FlexGrid;
 
 using CommonLib;
 using CommonData;
-using EMP.Service;
 using DALROZA;
 using System.Collections.Generic;
 using System.Web;
@@ -31,14 +29,6 @@ namespace EMP
     /// </summary>
 	public partial class ProdProcess
 	{
-        /// <summary>
-        /// Null becomes an empty string before escaping, so every value dropped into the hand-built
-        /// quoted SQL below is at worst ''. The result is only meant to sit inside single quotes.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value ?? "");
-        }
 
         /// <summary>
         /// Links one grid row to its marketplace listing as a manual registration. It writes the

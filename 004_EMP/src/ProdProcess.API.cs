@@ -10,15 +10,6 @@ namespace EMP
 {
     public partial class ProdProcess
     {
-        /// <summary>
-        /// Null passes through unchanged. Other values are escaped for embedding inside
-        /// single-quoted SQL literals.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null) return value;
-            return MySqlHelper.EscapeString(value);
-        }
 
         public static bool UpdateDefaultProdDetail(BeatMysql m, string[] codes)
         {
@@ -43,7 +34,7 @@ namespace EMP
         /// reinserts, restoring the snapshot on an exception. With OrderStock it updates or inserts
         /// by SKU and syncs real stock. It returns false on failure.
         /// </summary>
-        public static bool SaveProdOptOne(BeatMysql m, List<DProdOptData> opt_all, string code, bool insertMode, bool addopt, string etcInfo)
+        public static bool SaveProdOptOne(BeatMysql m, List<DProdOptData> opt_all, string code, bool insertMode, bool addopt, string etcInfo = "")
         {
             // addopt narrows the rows to type ADDOPT. With OrderStock set, only SELECT rows are
             // loaded and replaced. Otherwise every non-ADDOPT type is loaded and replaced.

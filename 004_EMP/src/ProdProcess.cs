@@ -1,6 +1,5 @@
 using CommonData;
 using CommonLib;
-using EMP.SubForms;
 using MoreLinq;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
@@ -280,7 +279,7 @@ namespace EMP
         /// <param name="prod"></param>
         /// <param name="checkValue">true면 상품명이 비었을때, 5번동안 재시도합니다.</param>
         /// <returns></returns>
-        public static int SaveProdOne(BeatMysql m, DProdData prod, bool checkValue, string etcInfo,  SiteIdData siteIdData = null)
+        public static int SaveProdOne(BeatMysql m, DProdData prod, bool checkValue, string etcInfo = "",  SiteIdData siteIdData = null)
         {
             // A product with number 0 or less is new and gets inserted; any other number is
             // updated by that number.

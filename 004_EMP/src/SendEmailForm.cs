@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using BEATCommon;
 using CommonLib;
 using CommonData;
 using MoreLinq;

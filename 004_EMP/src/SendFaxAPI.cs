@@ -6,7 +6,7 @@ using CommonLib;
 namespace EMP
 {
     /// <summary>
-    /// Static wrapper for the remote fax service; every call posts to Program.Settings.buFAX with
+    /// Static wrapper for the remote fax service; every call posts to Program.a.buFAX with
     /// the same id and pw fields and a mode naming the operation.
     /// </summary>
     public sealed class SendFaxAPI
@@ -24,7 +24,7 @@ namespace EMP
             try
             {
 
-                string fenralixAPIServerURL = Program.Settings.buFAX;
+                string fenralixAPIServerURL = Program.a.buFAX;
                 string fenralixCertKey = "";
 
                 NameValueCollection param = new NameValueCollection();
@@ -32,7 +32,7 @@ namespace EMP
                 param.Add("id", "YOUR_API_ID");
                 param.Add("pw", "YOUR_API_PASSWORD");
                 param.Add("mode", "getfaxauth");
-                param.Add("stype", Program.Settings.ss);
+                param.Add("stype", Program.a.ss);
 
                 fenralixCertKey = (new BeatHttp()).SendUrl(fenralixAPIServerURL, BeatHttp.Method.POST, param);
 
@@ -58,7 +58,7 @@ namespace EMP
         public static string CheckFax(string auth, string content_type, string content_url, string idx, string _fenralixid)
         {
 
-            string fenralixAPIServerURL = Program.Settings.buFAX;
+            string fenralixAPIServerURL = Program.a.buFAX;
             string fenralixCertKey = "";
 
             NameValueCollection param = new NameValueCollection();
@@ -100,7 +100,7 @@ namespace EMP
             // The catch below swallows every exception, so callers only ever get true or false.
             try
             {
-                string fenralixAPIServerURL = Program.Settings.buFAX;
+                string fenralixAPIServerURL = Program.a.buFAX;
                 string fenralixResult = "";
 
                 NameValueCollection param = new NameValueCollection();
@@ -108,7 +108,7 @@ namespace EMP
                 param.Add("id", "YOUR_API_ID");
                 param.Add("pw", "YOUR_API_PASSWORD");
                 param.Add("mode", "sendfax");
-                param.Add("stype", Program.Settings.ss);
+                param.Add("stype", Program.a.ss);
 
                 param.Add("fenralixid", _fenralixid);
                 param.Add("scode", program_code);

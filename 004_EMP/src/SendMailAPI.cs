@@ -8,7 +8,7 @@ namespace EMP
 
 
     /// <summary>
-    /// Static wrapper for the remote mail service at Program.Settings.buMail.
+    /// Static wrapper for the remote mail service at Program.a.buMail.
     /// </summary>
     public sealed class SendMailAPI
     {
@@ -23,7 +23,7 @@ namespace EMP
         public static Boolean SendMail(string to_email, string from_email, string from_name, string subject, string content, string _fenralixid, string program_code, int fee)
         {
 
-            string fenralixAPIServerURL = Program.Settings.buMail;
+            string fenralixAPIServerURL = Program.a.buMail;
             string fenralixResult = "";
 
             NameValueCollection param = new NameValueCollection();
@@ -31,7 +31,7 @@ namespace EMP
             param.Add("id", "YOUR_API_ID");
             param.Add("pw", "YOUR_API_PASSWORD");
             param.Add("mode", "sendmail");
-            param.Add("stype", Program.Settings.ss);
+            param.Add("stype", Program.a.ss);
             param.Add("fenralixid", _fenralixid);
             param.Add("scode", program_code);
             param.Add("fee", fee.ToString());

@@ -7,23 +7,14 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using BeatAPIParser;
-using BeatParserMW;
 using C1.Win.C1Input;
 using EMP.Ext;
 using EMPLicense;
 using FCKEditor;
 using Renci.SshNet.Messages;
 using WatiN.Core;
-using System.Net.Json;
 using CommonData;
 using CommonLib;
-using BeatAPIParser.Site_ACOUNTS;
-using BeatAPIParser.Site_BOOKK;
-using BeatAPIParser.Site_MD;
-using BeatAPIParser.Site_POPUSER;
-using BeatAPIParser.Site_WOIINYANG;
-using EMP.Pro.Json;
 using C1.Win.C1FlexGrid;
 
 namespace EMP

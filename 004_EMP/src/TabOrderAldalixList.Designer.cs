@@ -16,7 +16,7 @@ namespace EMP
         private RibbonApplicationMenu ribbonApplicationMenu1;
         private C1Ribbon c1Ribbon1;
         private TabOrderCS tabOrderCS1;
-        private TabOrderDataSet tabOrderDataSet1;
+        private EMP.TOrder.TabOrderDataSet tabOrderDataSet1;
         private RibbonConfigToolBar ribbonConfigToolBar1;
         private RibbonToolBar ribbonToolBar411;
         private RibbonToolBar ribbonToolBar31;

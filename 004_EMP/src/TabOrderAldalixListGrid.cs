@@ -614,7 +614,7 @@ namespace EMP
 
         List<string> pklist = BeatGridUtils.GetGridPksToArray(grid, "number", false).ToList();
 
-        Form TDNW = new TabOrderDetailNewWindow(sel, pklist);
+        Form TDNW = new TabOrderDetailNewWindow(sel, pklist, false);
         TDNW.Show();
         return true;
       }

@@ -12,7 +12,6 @@ using WatiN.Core;
 using System.IO.Compression;
 using EMP.Common;
 using CommonData;
-using FTPLib;
 using System.Drawing.Imaging;
 using System.Web;
 using Renci.SshNet;
@@ -22,14 +21,11 @@ using EMPServer;
 
 using System.Xml.XPath;
 using System.ServiceModel;
-using AutoItX3Lib;
 
 using Yogesh.ExcelXml;
 using Newtonsoft.Json;
 using Microsoft.Office.Interop.Excel;
 using NCalc;
-using Yogesh.Extensions;
-using static EMP.BeatEcountApi;
 using RabbitMQ.Client;
 using NPOI.SS.UserModel;
 using FCKEditor;

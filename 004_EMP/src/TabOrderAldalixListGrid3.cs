@@ -1,3 +1,4 @@
+using CommonLib;
 using System;
 using System.Linq;
 using System.Text;

@@ -926,7 +926,7 @@ namespace EMP
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EMP.TabOrderCSListGrid));
 			this.panel3 = new System.Windows.Forms.Panel();
-			this.grid = new CommonLib.BeatGrid();
+			this.grid = new BeatGrid();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.OrderDetailViewBT = new System.Windows.Forms.ToolStripMenuItem();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using CommonLib;
-using EMPCommonControl.DataMappingColumn;
 using System.Linq;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1InputPanel;

@@ -6,7 +6,6 @@ namespace EMP
     using C1.Win.C1SuperTooltip;
     using CommonData;
     using CommonLib;
-    using CommonLib.Yogesh.Extensions;
     using EMP.Common;
     using EMP.Data;
     using EMP.Dialog;

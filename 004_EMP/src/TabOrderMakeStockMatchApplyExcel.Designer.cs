@@ -52,7 +52,7 @@ namespace EMP
 
 			sheetname = string.Format(sheetNm,DownloadType);
 
-			SaveFilePath = string.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyy-MM-dd"), sheetname, ext, Program.g.ss);
+			SaveFilePath = string.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyy-MM-dd"), sheetname, ext, Program.a.ss);
 			SaveFilePath = SaveFilePath.Replace(' ', '_');
 			SaveFilePath = SaveFilePath.Replace('/', '_');
 

@@ -57,7 +57,7 @@ namespace EMP
             string sheetName = sheetNm;
 
             ///저장
-            SaveFileName = string.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyy-MM-dd"), sheetName, extension, Program.UserInfo.TeamNm);
+            SaveFileName = string.Format("{0}_{3}_{1}.{2}", DateTime.Now.ToString("yyyy-MM-dd"), sheetName, extension, Program.a.ss);
             // Spaces and slashes in the team name would break the suggested file name, so both are
             // replaced with underscores.
             SaveFileName = SaveFileName.Replace(' ', '_');

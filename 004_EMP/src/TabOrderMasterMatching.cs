@@ -175,7 +175,7 @@ namespace EMP
                                             master_code = map.Where(o2 => Convert.ToString(o2["pcode"]).Equals(rows.Key)).Select(o2 => o2["master_code"]).First();
 
                                             sql = string.Format("UPDATE {0} SET master_code='{2}' where number in ({1})", AppData.TB_Order, string.Join(",", rows.Select(row => Convert.ToString(row["number"])).ToArray()), SqlEscape(master_code));
-                                            m_order.Execute(sql, dummy: false, logLevel: 1, timeout: 500, errorStop: false);
+                                            m_order.Execute(sql, false, 1, 500, false);
 
                                             logMsg = string.Format("마스터코드 일괄매칭 기능을 통해 마스터코드( => {0}) 으로 매칭되었습니다.", master_code);
                                             rows.Select(row => Convert.ToInt64(row["number"])).ToList().ForEach(pk =>
@@ -264,7 +264,7 @@ namespace EMP
                                                 // column, so every order stores its line total. For
                                                 // example, 1500 * count 3 gives 4500.
                                                 sql = string.Format("UPDATE {0} SET master_code='{2}',customer='{3}',wprice1=({4}*count) {5} where number in ({1})", AppData.TB_Order, string.Join(",", rows.Select(row => Convert.ToString(row["number"])).ToArray() ), SqlEscape(master_code), SqlEscape(customer), wprice1, add_sql);
-                                                m_order.Execute(sql, dummy: false, logLevel: 1, timeout: 500, errorStop: false);
+                                                m_order.Execute(sql, false, 1, 500, false);
                                                 // Sales counters are only updated for SERVER
                                                 // databases. Other types update only the order rows.
                                                 if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.SERVER)
@@ -291,8 +291,8 @@ namespace EMP
 
                                                     // Both the product-wide counter and the per-mall
                                                     // counter go up by the same quantity.
-                                                    m_prod.Execute(string.Format(@"UPDATE LOW_PRIORITY {0} SET buy=buy+{1} where code='{2}';", AppData.TB_Shop, count, SqlEscape(master_code)), dummy: false, logLevel: 1, timeout: 500, errorStop: false);
-                                                    m_prod.Execute(slaveUpdateQuery, dummy: false, logLevel: 1, timeout: 500, errorStop: false);
+                                                    m_prod.Execute(string.Format(@"UPDATE LOW_PRIORITY {0} SET buy=buy+{1} where code='{2}';", AppData.TB_Shop, count, SqlEscape(master_code)), false, 1, 500, false);
+                                                    m_prod.Execute(slaveUpdateQuery, false, 1, 500, false);
                                                 }
 
                                                 logMsg = string.Format("마스터코드 일괄매칭 기능을 통해 마스터코드( => {0}) 으로 매칭되었습니다.", master_code);

@@ -1,7 +1,4 @@
-using CommonLib.BaseForm;
-using CommonLib.Extensions;
 using EMP.Ext;
-using EMP.OSE;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

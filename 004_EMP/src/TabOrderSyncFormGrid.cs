@@ -1,4 +1,3 @@
-using AutoItX3Lib;
 using C1.Win.C1FlexGrid;
 using CommonData;
 using System;
@@ -6,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Extension;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using EMP.Common;

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Drawing;
 
 using CommonLib;
-using CommonData.Model;
 
 namespace EMP
 {

@@ -75,7 +75,7 @@ namespace EMP
                 MakeProdDataSet(ref _DataSet);
 
                 string qry = GetSQLQuery();
-                m.FillDataSet(qry, "ProdMatch", _DataSet);
+                m.FillDataSet(qry, "ProdMatch", _DataSet, false);
 
                 DataTable dt = _DataSet.Tables[0];
                 if (AppData.User.isSingle)

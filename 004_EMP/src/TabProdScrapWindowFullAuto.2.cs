@@ -1,11 +1,9 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
-using C1.Win.C1Report;
 using CommonData;
 using CommonLib;
 using EMP.Ext;
 using EMPRunner;
-using EMPScrapper;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 using System;

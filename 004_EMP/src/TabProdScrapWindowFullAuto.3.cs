@@ -1,4 +1,3 @@
-using AutoItX3Lib;
 using CommonData;
 using CommonLib;
 using EMP.Ext;
@@ -17,10 +16,7 @@ using System.Xml.Linq;
 using Bugsnag;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
-using IFile = CommonData.IFile;
-using Yogesh.Forms.DataGridViewExcelFilter;
 using System.Collections.Concurrent;
-using MethodProg = CommonData.MethodProg;
 using C1.Win.C1FlexGrid;
 
 namespace EMP
@@ -127,7 +123,7 @@ namespace EMP
 
         private void prodCodeBt_Click(object sender, EventArgs e)
         {
-            if (AppData.DoConfirm(string.Format("\r\n·EMP의 마스터상품코드 = 쇼핑몰의 판매자상품코드 일치하면 바로 매칭! \r\n\r\n·{0}에 이미 등록되어 있는 상품DB의 '마스터 상품코드'와 수집하신 매칭대기 상품의 '판매자 상품코드'가 동일한 상품을 검색하여, 자동으로 매칭할 수 있는 기능입니다.\r\n·본 기능으로 매칭 작업을 진행할 경우, 매칭 적용 화면을 거치지 않고 바로 상품이 자동으로 매칭되오니, 매칭 되지 않은 상품은 매칭대기 리스트에서 재확인 후 수동으로 매칭해 주시기 바랍니다.\r\n\r\n* 주의 - 각 오픈마켓에 설정된 [판매자 상품코드]가 상품DB의 '마스터상품코드'가 아닐 경우에는 잘못 매칭될 수 있습니다. \r\n  위 사항에 동의하시고, 자동매칭 기능을 실행하시겠습니까?", Program.set.ss)))
+            if (AppData.DoConfirm(string.Format("\r\n·EMP의 마스터상품코드 = 쇼핑몰의 판매자상품코드 일치하면 바로 매칭! \r\n\r\n·{0}에 이미 등록되어 있는 상품DB의 '마스터 상품코드'와 수집하신 매칭대기 상품의 '판매자 상품코드'가 동일한 상품을 검색하여, 자동으로 매칭할 수 있는 기능입니다.\r\n·본 기능으로 매칭 작업을 진행할 경우, 매칭 적용 화면을 거치지 않고 바로 상품이 자동으로 매칭되오니, 매칭 되지 않은 상품은 매칭대기 리스트에서 재확인 후 수동으로 매칭해 주시기 바랍니다.\r\n\r\n* 주의 - 각 오픈마켓에 설정된 [판매자 상품코드]가 상품DB의 '마스터상품코드'가 아닐 경우에는 잘못 매칭될 수 있습니다. \r\n  위 사항에 동의하시고, 자동매칭 기능을 실행하시겠습니까?", Program.a.ss)))
             {
                 this.ResultBT.Visible = false;
 

@@ -15,8 +15,6 @@ using System.Windows.Forms.VisualStyles;
 using CommonData;
 using CommonLib;
 using EMPFTPClient;
-using EMPRunner;
-using EMPScrapper;
 using Newtonsoft.Json.Linq;
 
 namespace EMP

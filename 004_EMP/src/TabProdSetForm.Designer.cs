@@ -1,5 +1,4 @@
 using EMPLicense;
-using EMPScrapper;
 using EMPServer;
 using mshtml;
 using Newtonsoft.Json;

@@ -9,7 +9,6 @@ using CommonData;
 using C1.Win.C1FlexGrid;
 using System.Threading;
 using System.Runtime.Serialization.Formatters.Binary;
-using YogLib;
 
 namespace EMP
 {

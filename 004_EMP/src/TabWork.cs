@@ -4,13 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Windows.Forms;
-using EMPScrapper;
 using CommonLib;
 using System.IO.Compression;
 using C1.Win.C1Command;
 using System.ServiceModel;
 
-using EMPRunner;
 using EMP.Common;
 using System.Data;
 
@@ -70,7 +68,7 @@ namespace EMP
                 }
 
                 WorkGrid.SetTabCount();
-                WorkBackGround.CheckWorkingTimeConnectedStart();
+                WorkBackGround.CheckWorkingTimeConnectedStart(1000d);
 
                 AppData.ShowStatusMsg();
             }

@@ -166,7 +166,7 @@ namespace EMP
                 else
                 {
                     var res = new CommonLib.BeatHttp()
-                        ._SendUrl(UpdateFileURLS[0], CommonLib.BeatHttp.Method.Get);
+                        ._SendUrl(UpdateFileURLS[0], CommonLib.BeatHttp.Method.GET);
 
                     FileInfo info = new FileInfo(AMP_SETUP_FILE_NAME);
 

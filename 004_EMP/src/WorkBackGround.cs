@@ -1,10 +1,7 @@
-using C1.Win.C1BarCode.Native;
 using C1.Win.C1Win7Pack;
 using CommonData;
 using CommonLib;
 using EMP.Common;
-using Microsoft.mshtml;
-using NTP;
 using Renci.SshNet;
 using Renci.SshNet.Sftp;
 using System;
@@ -21,11 +18,7 @@ using System.Threading;
 using System.Web;
 using System.Web.Services;
 using System.Windows.Forms;
-using static CommonData.AppData;
-using static CommonLib.CommonLib;
-using static EMP.AppDataCore;
 using static EMP.Common.AMPDataSet;
-using static Yogesh.ExcelXml.ExcelXmlDocument;
 
 namespace EMP
 {
@@ -253,7 +246,7 @@ namespace EMP
                             AppData.CheckEDateAndPay();
                             // Order masking is applied only when the account's database type is
                             // MySql.
-                            if (AppData.User.ProgramDBType == CommonData.DAccountDBType.MySql)
+                            if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT)
                             {
                                 using (CommonLib.BeatMysql m = new CommonLib.BeatMysql(AppData.User.UserConn))
                                 {
@@ -657,7 +650,7 @@ namespace EMP
             {
                 try
                 {
-                    AppWork.AddSendOrderWorkFunc(true, o4, false, false, doSites, AppWork.GetGroupCode("주문스케쥴러"));
+                    AppWork.AddSendOrderWorkFunc(true, o4, false, false, doSites, AppWork.GetGroupCode("주문스케쥴러"), false);
                 }
                 catch { }
             }
@@ -1679,7 +1672,7 @@ namespace EMP
                                 // that type ran, and the last is the summed success count read
                                 // from their messages.
                                 string result = string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("주문:{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
-                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.AppInfo.ShortName + " 주문스케쥴러", Program.AppInfo.ShortName + " 주문 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n주문작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.AppInfo.ShortName), AppData.User.MemberID, AppData.User.ProgramCode, 1);
+                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.a.ss + " 주문스케쥴러", Program.a.ss + " 주문 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n주문작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.a.ss), AppData.User.MemberID, AppData.User.ProgramCode, 1);
                                 emailSent = true;
                             }
                         }
@@ -1836,7 +1829,7 @@ namespace EMP
                             if (crow.useNotifyEMail && !string.IsNullOrEmpty(crow.useNotifyEmail_Address))
                             {
                                 string result = string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("문의:{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
-                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.AppInfo.ShortName + " 문의스케쥴러", Program.AppInfo.ShortName + " 문의 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n문의작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.AppInfo.ShortName), AppData.User.MemberID, AppData.User.ProgramCode, 1);
+                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.a.ss + " 문의스케쥴러", Program.a.ss + " 문의 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n문의작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.a.ss), AppData.User.MemberID, AppData.User.ProgramCode, 1);
                                 emailSent = true;
                             }
                         }
@@ -1960,7 +1953,7 @@ namespace EMP
                             if (crow.useNotifyEMail && !string.IsNullOrEmpty(crow.useNotifyEmail_Address))
                             {
                                 string result = string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("상품:{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
-                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.AppInfo.ShortName + " 상품스케쥴러", Program.AppInfo.ShortName + " 상품 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n상품작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.AppInfo.ShortName), AppData.User.MemberID, AppData.User.ProgramCode, 1);
+                                SendMailAPI.SendMail(crow.useNotifyEmail_Address, crow.useNotifyEmail_Address, Program.a.ss + " 상품스케쥴러", Program.a.ss + " 상품 스케쥴러 결과 알림", string.Format("\r\n{3} 계정: {2}<br>\r\n스케쥴러 상태: {0}<br>\r\n상품작업 결과: {1}<br>\r\n", crow.Status, result, AppData.User.ProgramLabel, Program.a.ss), AppData.User.MemberID, AppData.User.ProgramCode, 1);
                             }
                             // This flag is set even when the e-mail block was skipped, so a group
                             // is still flagged as reported even if no e-mail address was set.

@@ -201,7 +201,7 @@ namespace EMP
                     FooterBT3.Click += (a, b) => { home_m4_Click(null, null); };
                     FooterBT4.Click += (a, b) => { this.ConfirmAgreement(true); };
                     FooterBT5.Click += (a, b) => { this.ShowIntro(true); };
-                    FooterBT6.Click += (a, b) => { this.ShowEMPTip(true); };
+                    FooterBT6.Click += (a, b) => { ShowEMPTip(true); };
                     FooterBT7.Click += (a, b) => { AppData.OpenWeb(EMP.Program.a.buHelpWeb + "/help_preview.html?solution=EMP&no=107"); };
                     FooterBT8.Click += (a, b) => { this.ShowExcSample(); };
                     FooterBT9.Click += (a, b) => { home_m13_Click(null, null); };
@@ -598,7 +598,7 @@ namespace EMP
 
                    AppData.GetDeafultWSInfo(ref svrip,ref svrport);
 
-                   AppData.ConnectWS(svrip, svrport);
+                   AppData.ConnectWS(svrip, svrport, false);
                 }
                 catch
                 {

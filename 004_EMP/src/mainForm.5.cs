@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CommonData;
-using EMPScrapper;
 using MoreLinq;
 using C1.Win.C1Ribbon;
 using C1.Win.C1Command;

@@ -611,7 +611,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     string station = AppData.CtiUserInfo["data"]["company_id"] + "_ST" + AppData.CtiUserInfo["data"]["stationId"];
 
 
-                    if (!AppData.CtiAgent.CTILogin(id, pw, station))
+                    if (!AppData.CtiAgent.CTILogin(id, pw, station, false))
                     {
                         if (MessageBox.Show("CTI로그인에 실패 하였습니다.\r\n\r\n[확인]을 클릭하시면 환경설정 창을 엽니다.", "진행 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -693,7 +693,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
         {
             using (var http = new BeatHttp())
             {
-                http.SendUrl(@"http://cron.example/order_cron_alnovio.php" , BeatHttp.Method.Get);
+                http.SendUrl(@"http://cron.example/order_cron_alnovio.php" , BeatHttp.Method.GET);
                 MessageBox.Show("미전송 상태의 주문건이 Alnovio 시스템으로 전송되었습니다.");
             }
         }

@@ -1,12 +1,9 @@
 #region using
 
 using CommonData;
-using CommonLib.UTIL;
-using EMP.ControlLib;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
-using CommonData.Common;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using System.Net.Json;
 using System.Runtime.Serialization;
 
 namespace BRISANIX

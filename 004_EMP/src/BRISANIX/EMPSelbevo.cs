@@ -23,7 +23,7 @@ namespace BRISANIX
 
             // Runs only after both checks pass, so update handling never starts for a logged-out
             // session.
-            EMP.AppData.UpdateCheckAndDo();
+            EMP.AppData.UpdateCheckAndDo("", null, false);
         }
 
         /// <summary>

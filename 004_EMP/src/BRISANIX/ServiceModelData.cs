@@ -5,9 +5,9 @@ using System.Runtime.Serialization;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
-using MIVOTO.TOrder.Excel;
-using MIVOTO.VelnoVel.Excel;
-using MIVOTO.TCS.Excel;
+using EMP.TOrder.Excel;
+using EMP.VelnoVel.Excel;
+using EMP.TCS.Excel;
 namespace BRISANIX
 {
     /// <summary>

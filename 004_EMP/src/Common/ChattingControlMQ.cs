@@ -11,7 +11,6 @@ using EMPLicense;
 using C1.Win.C1Win7Pack;
 using RabbitMQ.Client.Events;
 using EMPServer;
-using EMPScrapper;
 using CommonData;
 using Newtonsoft.Json;
 using Bugsnag;

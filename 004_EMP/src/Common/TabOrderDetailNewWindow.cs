@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.Net.Json;
 using System.Web.Services;
 using CommonLib;
-using CommonLib.Forms;
 using EMP.Properties;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
@@ -20,19 +19,10 @@ using Newtonsoft.Json;
 using C1.C1Pdf;
 using C1.Win.C1Command;
 using C1.Win.C1InputPanel;
-using CommonData.Data;
-using EMP.Class;
 using EMP.Ext;
-using EMP.Forms.Documents;
-using EMP.Forms.Product;
 using Excel = Microsoft.Office.Interop.Excel;
-using EMP.Forms.Plugin;
-using EMP.Forms.System;
 using C1.Win.C1Ribbon;
-using EMP.PopUp;
 using NCalc;
-using Yogesh.Extensions;
-using EMP.Forms.Columns;
 
 namespace EMP.Common
 {

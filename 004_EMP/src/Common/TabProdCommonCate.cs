@@ -1,6 +1,5 @@
 using System.Linq;
 using CommonLib;
-using CommonLib.Win.Base;
 using EMP.Ext;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using C1.Win.C1Command;
 using C1.Win.C1Input;
 using C1.Win.C1InputPanel;
-using CommonLib.Acrobat;
 using EMP.Common.Detail;
 using EMP.Common.Excel;
-using EMP.Common.Media;
 using EMP.Ext;
 using EMP.VelnoVel.Detail.Panels;
 using MySql.Data.MySqlClient;
@@ -13,7 +11,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Yogesh.Extensions;
 
 namespace EMP.Common
 {

@@ -1,7 +1,6 @@
 using DALROZA;
 using C1.Win.C1Ribbon;
 using C1.Win.C1InputPanel;
-using C1.Win.C1Report;
 using CommonData;
 using CommonLib;
 using EMP;
@@ -194,7 +193,7 @@ namespace EMP.Common
             if(guide_open == true)
             {
                 dlg.title = "상품 도움말";
-                dlg.urlStr = Program.AppInfo.buHome + "/help/guide_001.html";
+                dlg.urlStr = Program.a.buHome + "/help/guide_001.html";
                 dlg.Width = 920;
                 dlg.Height = 750;
                 // The dialog gets this form as its parent, which gives it a way to reach

@@ -1,17 +1,7 @@
 using System.Windows.Forms;
 
-using CommonLib.Utility;
 using CommonLib;
-using EMPControls.Dialogs;
 using C1.Win.C1FlexGrid;
-using CommonData.ViewModels;
-using CommonData.Managers;
-using EMP.Common.EF.NonDB;
-using CommonData.Utilities;
-using CommonData.Extensions;
-using EMPControls.Aops.Attributes;
-using EMPControls.Dialogs.Interfaces;
-using DRAWER = CommonLib.Utility.Drawer.Drawer;
 
 
 namespace EMP.Common

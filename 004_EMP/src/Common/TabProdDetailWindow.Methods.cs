@@ -4,19 +4,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using C1.Win.C1InputPanel;
-using C1.Win.C1Report;
 using System.Windows.Forms;
 using C1.Win.C1Command;
-using EMPControls;
 using CommonLib;
 using C1.Win.C1BarCode;
 using System.Runtime.InteropServices;
 using System.Web;
-using Yogesh.ExcelXml;
 using System.Xml.Linq;
 
-using Yogesh.Extensions;
-using Yogesh;
 using EMPFTPClient;
 
 namespace EMP.Common

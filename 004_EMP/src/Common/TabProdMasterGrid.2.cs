@@ -4,11 +4,9 @@ using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Json;
 using System.Web;
 using CommonData;
 using C1.Win.C1Command;
-using EMPScrapper;
 using MySql.Data.MySqlClient;
 using System.Data;
 
@@ -19,7 +17,7 @@ namespace EMP.Common
         private BeatMysql m_prod { get; }
         // 판매처: 전체(null)
         public CommonData.DMall Mall { get; set; }
-        public TabProd ParentTabProd { get; }
+        public TabProd ParentTabProd { get; private set; }
 
         /// <summary>
         /// Builds the WHERE clause for the product list over the product table aliased "a". It
@@ -407,7 +405,7 @@ namespace EMP.Common
         /// <summary>
         /// 상품-판매처 조인 판매처매솟 where쿼리 생성 메소드
         /// </summary>
-        private string GetWhereStringFromShopDetailMall(SQLSelectType type, string AddOnWhere, CommonData.DMall mall)
+        private string GetWhereStringFromShopDetailMall(SQLSelectType type, string AddOnWhere = "", CommonData.DMall mall = null)
         {
             try
             {

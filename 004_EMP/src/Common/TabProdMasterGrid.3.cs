@@ -1,13 +1,9 @@
 using DALROZA;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using C1.Win.C1Report;
 using CommonData;
 using CommonLib;
-using CommonLib.Model;
 using EMP;
-using EMP.Common.Extensions;
-using EMPScrapper;
 using LORROLIN;
 using Newtonsoft.Json;
 using System;
@@ -19,14 +15,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EMP.Ext;
-using EMP.Common.Yogesh;
 using System.Xml.Linq;
-using EMP.Common.Model;
-using EMP.Common.Net;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Security;
-using CommonData.Model;
 namespace EMP.Common
 {
     public partial class TabProdMasterGrid : UserControl, IPrintable, ISelectable, IPrintable2, IPrintable4, IPrintableSingleTable

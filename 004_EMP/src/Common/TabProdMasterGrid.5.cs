@@ -26,12 +26,6 @@ namespace EMP.Common
             base.Dispose(disposing);
         }
 
-        private static string EscapeSqlValue(object value)
-        {
-            // Every value put into the hand-built SQL strings goes through here for MySQL
-            // escaping; null becomes an empty string.
-            return MySqlHelper.EscapeString(Convert.ToString(value));
-        }
 
         #region 옵션분리 (추가/삭제)
         private void 필수옵션분리하기ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -614,7 +614,7 @@ namespace EMP.Common {
         private System.Windows.Forms.ToolStripButton SelectAllBT;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripButton BTSave;
-        private System.Windows.Forms.ToolStripButton BTSlaveBatch;
+        public System.Windows.Forms.ToolStripButton BTSlaveBatch;
         private System.Windows.Forms.ToolStripButton BTExcel;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;

@@ -5,9 +5,6 @@ namespace EMP.Common
     using CommonData;
     using CommonLib;
     using EMP;
-    using EMP.Common.CommonControl;
-    using EMP.Common.Forms;
-    using EMP.Components;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -19,7 +16,7 @@ namespace EMP.Common
     public partial class TabProdMasterGrid : UserControl, IPrintable, ISelectable, IPrintable2, IPrintable4, IPrintableSingleTable
     {
 
-        public string GetMasterSQLQuery(SQLSelectType type, string SelectFlag, string AddOnWhere, string GroupBy)
+        public string GetMasterSQLQuery(SQLSelectType type, string SelectFlag = "", string AddOnWhere = "", string GroupBy = "")
         {
             try
             {

@@ -7,14 +7,12 @@ using CommonLib;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Win7Pack;
 using System.Threading;
-using EMPLicense;
 using System.Data;
 using System.Xml.Linq;
 using CommonData;
 using System.IO;
 using EMPServer;
 using System.Text;
-using EMP.Window.Forms;
 using EMP.Ext;
 using MySql.Data.MySqlClient;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.IO.Compression;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Command;
-using C1.Win.C1Report;
 using System.Data;
 using CommonLib;
 using EMP.VelnoVel.Detail.Panels;

@@ -47,7 +47,7 @@ namespace EMP.Common
         {
             try
             {
-                this.DoubleBuffered = global::EMP.Common.Program.UseDoubleBuffered;
+                this.DoubleBuffered = global::EMP.Program.UseDoubleBuffered;
                 InitializeComponent();
                 CurSiteIdData = new SiteIdData();
                 CurSiteIdDataList = new List<SiteIdData>();

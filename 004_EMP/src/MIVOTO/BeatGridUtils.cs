@@ -10,15 +10,9 @@ using CommonData;
 using CommonLib;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1InputPanel;
-using MIVOTO.Ext;
-using MIVOTOClient.Ext;
-using MIVOTOLicense;
-using MIVOTOScrapper;
-using MIVOTOServer;
-using MIVOTOServer.misc;
-using MIVOTOWorks;
+using EMP.Ext;
 
-namespace MIVOTO
+namespace EMP
 {
 	internal class BeatGridUtils
 	{
@@ -40,7 +34,7 @@ namespace MIVOTO
 				// Clearing the styles also clears per-column formatting, so the column layout is
 				// saved first and restored afterwards.
 				string columnInfo = grid.ColumnInfo;
-				grid.VisualStyle = VisualStyle.Custom;
+				grid.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Custom;
 				grid.Clear(ClearFlags.Style);
 				grid.Styles.Clear();
 				grid.ColumnInfo = columnInfo;

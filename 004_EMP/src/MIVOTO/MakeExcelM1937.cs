@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-namespace MIVOTO
+namespace EMP
 {
     /// <summary>
     /// 회사 맞춤 주문서양식 - 임직원몰(M1937)

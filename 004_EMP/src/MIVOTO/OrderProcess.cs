@@ -1,4 +1,4 @@
-namespace MIVOTO
+namespace EMP
 {
 	using System;
 	using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace MIVOTO {
+namespace EMP {
 	partial class TabGalleryForm {
 		private System.ComponentModel.IContainer components = null;
 
@@ -122,7 +122,7 @@ namespace MIVOTO {
 			// ribbonApplicationMenu1
 			// 
 			this.ribbonApplicationMenu1.BottomPaneItems.Add(this.ribbonButton1);
-			this.ribbonApplicationMenu1.LargeImage = global::MIVOTO.Properties.Resources.종이비행기32;
+			this.ribbonApplicationMenu1.LargeImage = global::EMP.Properties.Resources.종이비행기32;
 			this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton2);
 			this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonSeparator2);
 			this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton3);
@@ -130,13 +130,13 @@ namespace MIVOTO {
 			this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonSeparator3);
 			this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton5);
 			this.ribbonApplicationMenu1.Name = "ribbonApplicationMenu1";
-			this.ribbonApplicationMenu1.SmallImage = global::MIVOTO.Properties.Resources.종이비행기16;
+			this.ribbonApplicationMenu1.SmallImage = global::EMP.Properties.Resources.종이비행기16;
 			this.ribbonApplicationMenu1.Visible = false;
 			// 
 			// ribbonButton1
 			// 
 			this.ribbonButton1.Name = "ribbonButton1";
-			this.ribbonButton1.SmallImage = global::MIVOTO.Properties.Resources.cross_octagon;
+			this.ribbonButton1.SmallImage = global::EMP.Properties.Resources.cross_octagon;
 			this.ribbonButton1.Text = "창닫기";
 			// 
 			// ribbonButton2
@@ -198,7 +198,7 @@ namespace MIVOTO {
 			// 
 			// SaveBT
 			// 
-			this.SaveBT.LargeImage = global::MIVOTO.Properties.Resources.저장_48;
+			this.SaveBT.LargeImage = global::EMP.Properties.Resources.저장_48;
 			this.SaveBT.Name = "SaveBT";
 			this.SaveBT.ShortcutKeys = System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control;
 			this.SaveBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("SaveBT.SmallImage")));
@@ -211,7 +211,7 @@ namespace MIVOTO {
 			// 
 			// ViewBT
 			// 
-			this.ViewBT.LargeImage = global::MIVOTO.Properties.Resources.검색시작;
+			this.ViewBT.LargeImage = global::EMP.Properties.Resources.검색시작;
 			this.ViewBT.Name = "ViewBT";
 			this.ViewBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("ViewBT.SmallImage")));
 			this.ViewBT.Text = "미리보기";
@@ -224,7 +224,7 @@ namespace MIVOTO {
 			// 
 			// SourceBT
 			// 
-			this.SourceBT.LargeImage = global::MIVOTO.Properties.Resources.상세검색;
+			this.SourceBT.LargeImage = global::EMP.Properties.Resources.상세검색;
 			this.SourceBT.Name = "SourceBT";
 			this.SourceBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("SourceBT.SmallImage")));
 			this.SourceBT.Text = "소스확인";
@@ -236,7 +236,7 @@ namespace MIVOTO {
 			// 
 			// CloseBT
 			// 
-			this.CloseBT.LargeImage = global::MIVOTO.Properties.Resources.창닫기;
+			this.CloseBT.LargeImage = global::EMP.Properties.Resources.창닫기;
 			this.CloseBT.Name = "CloseBT";
 			this.CloseBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("CloseBT.SmallImage")));
 			this.CloseBT.Text = "창닫기";
@@ -254,7 +254,7 @@ namespace MIVOTO {
 			// 
 			// ribbonButton6
 			// 
-			this.ribbonButton6.LargeImage = global::MIVOTO.Properties.Resources.도움말1;
+			this.ribbonButton6.LargeImage = global::EMP.Properties.Resources.도움말1;
 			this.ribbonButton6.Name = "ribbonButton6";
 			this.ribbonButton6.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton6.SmallImage")));
 			this.ribbonButton6.Text = "이용가이드";

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 
-namespace MIVOTO {
+namespace EMP {
 	public partial class TabGalleryForm : Form, IGuideOpen {
 
 		Dictionary<string, string> userData;

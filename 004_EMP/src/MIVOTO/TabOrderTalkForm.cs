@@ -6,21 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using Yogesh.Extensions;
-using MIVOTOLicense.Core.Extensions;
-using AutoItX3Lib;
 
 using CommonLib;
 using CommonData;
 using RabbitMQ.Client.Events;
 using System.Reflection.Emit;
-using MIVOTOServer;
 using MySql.Data.MySqlClient;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 
-namespace MIVOTO
+namespace EMP
 {
     public class TabOrderTalkForm : Form
     {
@@ -174,7 +170,7 @@ namespace MIVOTO
                     string postal_text = this.TalkTextBox.Text;
                     // Only Entire and Represent exist, so anything other than Entire is treated as
                     // Represent.
-                    MIVOTO.TOrder.TalkPrintType talkPrintType = (EntirePrintRadioButton.Checked ? MIVOTO.TOrder.TalkPrintType.ENTIRE : MIVOTO.TOrder.TalkPrintType.REPRESENT);
+                    TalkPrintType talkPrintType = (EntirePrintRadioButton.Checked ? TalkPrintType.ENTIRE : TalkPrintType.REPRESENT);
 
 
                     bool useAltSMS = UseAltSMSRadioButton.Checked;
@@ -182,7 +178,7 @@ namespace MIVOTO
 
                     var printReplacedText = this.ReplacedPrintRadioButton.Checked;
 
-                    MIVOTO.TOrder.TalkProcess magic = new MIVOTO.TOrder.TalkProcess(ds, plusFriend, templateText, postal_text, talkPrintType, true, useAltSMS, altPhone, printReplacedText);
+                    TOrder.TalkProcess magic = new TOrder.TalkProcess(ds, plusFriend, templateText, postal_text, talkPrintType, true, useAltSMS, altPhone, printReplacedText);
                     this.progressBar1.Value = 0;
                     //진행바 프로그레스 변경 이벤트 처리
                     magic.ProgressChanged += (int percent) =>
@@ -875,7 +871,7 @@ namespace MIVOTO
             // pictureBox1
             // 
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox1.Image = global::MIVOTO.Properties.Resources.SMS;
+            this.pictureBox1.Image = global::EMP.Properties.Resources.SMS;
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(155, 723);

@@ -1,4 +1,4 @@
-namespace MIVOTO
+namespace EMP
 {
     partial class TabProdPreSet
     {
@@ -23,7 +23,7 @@ namespace MIVOTO
             this.panel2 = new System.Windows.Forms.Panel();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.beatGrid1 = new MIVOTO.BeatGrid();
+            this.beatGrid1 = new EMP.BeatGrid();
             this.grid = new C1.Win.C1FlexGrid.C1FlexGrid();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -211,7 +211,7 @@ namespace MIVOTO
         private System.ComponentModel.BackgroundWorker bg1;
         private C1.Win.C1FlexGrid.C1FlexGrid grid;
         private System.Windows.Forms.Label label1;
-        private MIVOTO.BeatGrid beatGrid1;
+        private EMP.BeatGrid beatGrid1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Label label2;

@@ -9,10 +9,9 @@ using System.Drawing.Drawing2D;
 
 using CommonLib;
 using CommonData;
-using MIVOTO;
 using C1.Win.C1FlexGrid;
 
-namespace MIVOTO
+namespace EMP
 {
     public partial class TabProdPreSet : Form
     {
@@ -60,7 +59,7 @@ namespace MIVOTO
             grid.Cols[0].Width = 0;
             grid.Cols.Fixed = 0;
             grid.Rows.Fixed = 1;
-            BeatGridUtils.SetCommonGridStyle(grid);
+            BeatGridUtils.SetCommonGridStyle(grid, false);
             grid.DrawMode = DrawModeEnum.OwnerDraw;
             grid.ScrollBars = ScrollBars.Vertical;
             grid.AllowMerging = AllowMergingEnum.None;
@@ -77,7 +76,7 @@ namespace MIVOTO
             grid.ShowButtons = ShowButtonsEnum.Always;
 
             // 세트정보
-            BeatGridUtils.SetCommonGridStyle(this.beatGrid1);
+            BeatGridUtils.SetCommonGridStyle(this.beatGrid1, false);
             this.beatGrid1.StopEditingToolTip = true;
         }
 
@@ -339,7 +338,7 @@ namespace MIVOTO
                 // Binds a copy because the using block disposes the table when it ends.
                 flex.SetDataBinding(table.Copy(), null, true);
 
-                BeatFilterRow filter = new BeatFilterRow(flex, this, new string[] { "name" });
+                BeatFilterRow filter = new BeatFilterRow(flex, this, new string[] { "name" }, "", false);
                 filter.UpdateFilter();
             }
         }

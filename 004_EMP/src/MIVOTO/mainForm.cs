@@ -7,22 +7,18 @@ using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1Command;
 using C1.Win.C1Input;
-using CS_SOURCE;
 using System.IO;
 using System.Web;
 using System.Net.Mail;
 using System.Net.Mime;
 using Newtonsoft.Json;
 using CommonData;
-using CommonLib.ExtensionMethod;
 using System.Data;
-using CSScraping.SacndData;
 using System.Net.Sockets;
 using C1.Win.C1Ribbon;
-using MIVOTO.DAO;
 using AutoIt;
 
-namespace MIVOTO
+namespace EMP
 {
     public partial class mainForm : C1RibbonForm
     {
@@ -436,7 +432,7 @@ namespace MIVOTO
             t1.Start();
         }
 
-        public void ShowTab(string p, string arg1, string arg2)
+        public void ShowTab(string p, string arg1 = "", string arg2 = "")
         {
             // Calls made while the form is still initialising are ignored.
             if (this.InitializeComponentLoading == true)
@@ -565,7 +561,7 @@ namespace MIVOTO
                     this.FirstOpenTab(tabName);
 
                     if (tabName == "prod" || tabName == "order" || tabName == "cs")
-                        ShowMIVOTOTip(false);
+                        ShowEMPTip(false);
                 }
                 catch { }
             });

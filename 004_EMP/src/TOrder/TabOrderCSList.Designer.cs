@@ -6,7 +6,6 @@ namespace EMP.TOrder
 	using System.Windows.Forms;
 	using CommonData;
 	using CommonLib;
-	using EMPCore;
 	using EMP.Properties;
 	using EMP.TOrder;
 	using System.Data.SqlClient;

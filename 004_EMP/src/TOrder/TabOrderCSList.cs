@@ -2,7 +2,6 @@ namespace EMP.TOrder
 {
 	using CommonLib;
 	using CommonData;
-	using EMPCore;
 	using System;
 	using System.Windows.Forms;
 

@@ -7,9 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using EMP.ProdUploadAuto;
 using CommonLib;
-using EMP.ProdUploadAuto.EtcApp;
 using System.Data;
 using System.Threading;
 using C1.Win.C1InputPanel;
@@ -431,7 +429,7 @@ namespace EMP.TOrder
                 // An empty key opens nothing. Each call opens a new non-modal window.
                 if (string.IsNullOrEmpty(pk)) return;
 
-                TabOrderDetailNewWindow winodw = new TabOrderDetailNewWindow(pk);
+                TabOrderDetailNewWindow winodw = new TabOrderDetailNewWindow(pk, null, false);
 
                 winodw.Show();
             }

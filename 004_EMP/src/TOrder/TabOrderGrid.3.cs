@@ -5,7 +5,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Command;
 using C1.C1Zip;
 using EMPLicense;
-using C1.Win.C1Report;
 using MoreLinq;
 using System;
 using System.Collections.Generic;
@@ -17,16 +16,7 @@ using System.Web;
 using System.Web.UI;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using EMP.Common.Print.Purchase;
 using EMP.Common;
-using EMP.Common.Check;
-using EMP.Common.Interfaces.EMPControl.Grid;
-using EMP.Common.Interfaces.EMPControl.Grid.CellTypes;
-using EMPScrapper;
-using EMP.QQ;
-using EMPScrapper.Internal;
-using EMP.Common.Print;
-using static CommonData.StruckOrderWMS;
 
 namespace EMP.TOrder
 {
@@ -399,7 +389,7 @@ namespace EMP.TOrder
             }
             else
             {
-                TOrder.OrderStock.TabOrderStockProdMatchForm f = new TOrder.OrderStock.TabOrderStockProdMatchForm(getSelectedRow());
+                TOrder.OrderStock.TabOrderStockMatchWindow f = new TOrder.OrderStock.TabOrderStockMatchWindow(getSelectedRow());
                 f.Show();
             }
         }

@@ -263,7 +263,7 @@ namespace EMP.TOrder
 
         private void btnAldalixReceive_Click(object sender, EventArgs e)
         {
-            using (EMP.TOrder.TabOrderAldalixList orderAldalixList = new EMP.TOrder.TabOrderAldalixList())
+            using (EMP.TabOrderAldalixList orderAldalixList = new EMP.TabOrderAldalixList())
             {
                 int num = (int)orderAldalixList.ShowDialog((IWin32Window)this);
             }

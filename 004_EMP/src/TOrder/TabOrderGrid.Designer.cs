@@ -16,7 +16,7 @@ namespace EMP.TOrder
             this.tabMaster = new C1.Win.C1Command.C1DockingTab();
             this.tab1 = new C1.Win.C1Command.C1DockingTabPage();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.grid = new EMP.TOrder.BeatGrid();
+            this.grid = new EMP.BeatGrid();
             this.panel2 = new System.Windows.Forms.Panel();
             this.toolStrip2 = new System.Windows.Forms.ToolStrip();
             this.BTNext = new System.Windows.Forms.ToolStripButton();

@@ -1,6 +1,5 @@
 using CommonData;
 using CommonLib;
-using End.BaseWinForm;
 using System;
 using System.Data;
 using System.Drawing;

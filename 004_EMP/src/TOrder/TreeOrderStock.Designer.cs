@@ -1,6 +1,4 @@
 using EMP.Ext;
-using EMP.Shop;
-using EMP.WMS;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -105,7 +105,7 @@ namespace WatiN.Core
         }
     }
 
-    public class IE : Browser
+    public partial class IE : Browser
     {
         private bool disposed;
 
@@ -120,6 +120,7 @@ namespace WatiN.Core
             Engine = new WebBrowserEngine();
             lock (open) open.Add(this);
             GoToNoWait(url);
+            ShowWindow();
         }
 
         // Attaches to the browser object of a csExWB control (its WebbrowserObject).

@@ -2,7 +2,6 @@ using C1.Win.C1FlexGrid;
 using CommonData;
 using CommonLib;
 using MySql.Data.Types;
-using RPM;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,7 +16,7 @@ namespace EMP.Common.Detail
     /// Option-combination editor. The grid keeps one fixed header row, so data rows start at index
     /// 1 and data row count is Rows.Count - 1.
     /// </summary>
-    public class TabProdOpt1 : UserControl
+    public partial class TabProdOpt1 : UserControl
     {
         public TabProdOpt1()
         {

@@ -17,7 +17,7 @@ namespace EMP.Common.Detail {
     /// <summary>
     /// 옵션 구성 (HTML)
     /// </summary>
-    public class TabProdOpt4 : UserControl {
+    public partial class TabProdOpt4 : UserControl {
         private TabOPTMode _optMode;
         private BeatMysql _m;
         private BeatMysql m {
@@ -953,7 +953,7 @@ namespace EMP.Common.Detail {
 
 
                     m_DragInfo.dragging = false;
-                    grid.SetCellStyle(m_DragInfo.row, 0, null);
+                    grid.SetCellStyle(m_DragInfo.row, 0, (CellStyle)null);
                     grid.Cursor = Cursors.Default;
 
                     if (NoDropHere()) return;

@@ -10,9 +10,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CommonData;
 using CommonLib;
-using CommonLib.Process;
 using EMP.Common.Detail;
-using EMP.Properties;
 using EMP.TOrder.Detail;
 using Yogesh.Extensions;
 

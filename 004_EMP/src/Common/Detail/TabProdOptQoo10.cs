@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using C1.Win.C1Chart;
 
-using C1.Win.C1Report;
 using C1.Win.C1Ribbon;
 using C1.Win.C1SuperTooltip;
 using C1.Win.C1FlexGrid;
@@ -772,7 +771,7 @@ namespace EMP.Common.Detail
             
                 m_DragInfo.dragging = false;
                 // The drag source's row header style is reset.
-                this.grid.SetCellStyle(m_DragInfo.row, 0, null);
+                this.grid.SetCellStyle(m_DragInfo.row, 0, (CellStyle)null);
                 this.grid.Cursor = Cursors.Default;
             
                 if (NoDropHere())

@@ -12,7 +12,6 @@ using C1.C1Zip;
 using C1.Win.C1FlexGrid;
 using CommonData;
 using CommonLib;
-using EMPLicense;
 using EMP.Ext;
 
 namespace EMP.Common.Excel

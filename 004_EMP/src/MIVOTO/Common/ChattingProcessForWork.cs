@@ -1,5 +1,5 @@
 using CommonData;
-using MIVOTOServer;
+using EMPServer;
 using RabbitMQ.Client.Events;
 using System;
 using System.Data;
@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
-namespace MIVOTO.Common
+namespace EMP.Common
 {
     class ChattingProcessForWork
     {
@@ -46,7 +46,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var objs = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var objs = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
 
                 var st = (CommonData.ProcessState)objs[0];
 
@@ -102,7 +102,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var state_msg = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var state_msg = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["state_msg"] = state_msg;
                 try
                 {
@@ -127,7 +127,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var working_time = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var working_time = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["working_time"] = working_time;
             }
         }
@@ -140,7 +140,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var sdate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var sdate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["sdate"] = AppUtils.DateNull(sdate);
             }
         }
@@ -153,7 +153,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var edate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var edate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["edate"] = AppUtils.DateNull(edate);
             }
         }
@@ -166,7 +166,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                dr["percent"] = (int)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                dr["percent"] = (int)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
             }
         }
 
@@ -186,7 +186,7 @@ namespace MIVOTO.Common
                     {
                         return;
                     }
-                    var obj = (CommonData.DWorkProcess)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                    var obj = (CommonData.DWorkProcess)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                     Program.mf.tabWork1.WorkGrid._data.BeginLoadData();
                     var row = Program.mf.tabWork1.WorkGrid._data.NewRow();
                     obj.ToDataRow(ref row);
@@ -215,7 +215,7 @@ namespace MIVOTO.Common
                     {
                         return;
                     }
-                    ((CommonData.DWorkProcess[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body)).ToList()
+                    ((CommonData.DWorkProcess[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray())).ToList()
                         .ForEach(dd =>
                         {
                             Program.mf.tabWork1.WorkGrid._data.BeginLoadData();
@@ -245,7 +245,7 @@ namespace MIVOTO.Common
             {
                 try
                 {
-                    var objs = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                    var objs = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                     var IdxOfResult = (int)objs[0];
                     var IsCurWork = Program.mf.tabWork1.CurrentRow != null &&
                         Convert.ToInt32(Program.mf.tabWork1.CurrentRow["pk"]) == Convert.ToInt32(dr["pk"]);
@@ -277,7 +277,7 @@ namespace MIVOTO.Common
                                     try
                                     {
                                         WorkBackGround.DoCompleteWorkingPart(Convert.ToInt32(dr["pk"]), result);
-                                        AppData.MIVOTOServer.SetResultObjectPart(Convert.ToInt32(dr["pk"]), IdxOfResult, result);
+                                        AppData.EMPServer.SetResultObjectPart(Convert.ToInt32(dr["pk"]), IdxOfResult, result);
                                     }
                                     catch
                                     { }
@@ -307,7 +307,7 @@ namespace MIVOTO.Common
                                     try
                                     {
                                         WorkBackGround.DoCompleteWorkingPart(Convert.ToInt32(dr["pk"]), result);
-                                        AppData.MIVOTOServer.SetResultObjectPart(Convert.ToInt32(dr["pk"]), IdxOfResult, result);
+                                        AppData.EMPServer.SetResultObjectPart(Convert.ToInt32(dr["pk"]), IdxOfResult, result);
                                     }
                                     catch
                                     { }
@@ -342,7 +342,7 @@ namespace MIVOTO.Common
                 var dr = ParseWSMsg(ev);
                 if (dr != null)
                 {
-                    var arr = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                    var arr = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                     dr["ProgressCurrent"] = (int)arr[0];
                     dr["ProgressTotal"] = (int)arr[1];
                     dr["percent"] = -1;

@@ -1,5 +1,5 @@
 using CommonData;
-using MIVOTOServer;
+using EMPServer;
 using RabbitMQ.Client.Events;
 using System;
 using System.Data;
@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
-namespace MIVOTO.Common
+namespace EMP.Common
 {
     class ChattingProcessForWorkDoing
     {
@@ -47,7 +47,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var st = (CommonData.ProcessState)((object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body))[0];
+                var st = (CommonData.ProcessState)((object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray()))[0];
                 if (dr["state"].ToString() == st.ToString())
                 {
                     return;
@@ -64,7 +64,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var state_msg = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var state_msg = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["state_msg"] = state_msg;
             }
         }
@@ -77,7 +77,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var working_time = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var working_time = (string)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["working_time"] = working_time;
             }
         }
@@ -90,7 +90,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var sdate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var sdate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["sdate"] = AppUtils.DateNull(sdate);
             }
         }
@@ -103,7 +103,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                var edate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                var edate = (DateTime)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                 dr["edate"] = AppUtils.DateNull(edate);
             }
         }
@@ -116,7 +116,7 @@ namespace MIVOTO.Common
             var dr = ParseWSMsg(ev);
             if (dr != null)
             {
-                dr["percent"] = (int)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                dr["percent"] = (int)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
             }
         }
 
@@ -134,7 +134,7 @@ namespace MIVOTO.Common
                     {
                         return;
                     }
-                    var obj = (CommonData.DWorkProcess)ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                    var obj = (CommonData.DWorkProcess)ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                     if (Program.wf.tabWorkWin1.WorkGrid._data.AsEnumerable().Any(o => Convert.ToInt32(o["pk"]) == obj.pk))
                     {
                         return;
@@ -164,7 +164,7 @@ namespace MIVOTO.Common
                     {
                         return;
                     }
-                    ((CommonData.DWorkProcess[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body)).ToList()
+                    ((CommonData.DWorkProcess[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray())).ToList()
                         .ForEach(dd =>
                         {
                             Program.wf.tabWorkWin1.WorkGrid._data.BeginLoadData();
@@ -194,7 +194,7 @@ namespace MIVOTO.Common
                 var dr = ParseWSMsg(ev);
                 if (dr != null)
                 {
-                    var arr = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body);
+                    var arr = (object[])ObjectByteArrayConverter.ByteArrayToObject(ev.Body.ToArray());
                     dr["ProgressCurrent"] = (int)arr[0];
                     dr["ProgressTotal"] = (int)arr[1];
                     dr["percent"] = -1;

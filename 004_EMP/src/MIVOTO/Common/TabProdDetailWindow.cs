@@ -16,7 +16,6 @@ using Bugsnag.Payload;
 using System.Timers;
 
 using C1.Win.C1BarCode;
-using C1.BarcodeReader;
 using System.Windows;
 using System.Drawing.Text;
 
@@ -26,7 +25,7 @@ using Font = System.Drawing.Font;
 using System.ComponentModel;
 
 
-namespace MIVOTO.Common
+namespace EMP.Common
 {
     public partial class TabProdDetailWindow : C1.Win.C1Ribbon.C1RibbonForm, IPrintable, IGuideOpen
     {
@@ -98,7 +97,7 @@ namespace MIVOTO.Common
             this.languageInName = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption14 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption15 = new C1.Win.C1InputPanel.InputOption();
-            this.name = new Common.BeatTextBoxHost();
+            this.name = new BeatTextBoxHost();
             this.inputButton1 = new C1.Win.C1InputPanel.InputButton();
             this.allbt_name3 = new C1.Win.C1InputPanel.InputButton();
             this.nameByteChk = new C1.Win.C1InputPanel.InputLabel();
@@ -106,31 +105,31 @@ namespace MIVOTO.Common
             this.languageInName_1 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption18 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption19 = new C1.Win.C1InputPanel.InputOption();
-            this.name_1 = new Common.BeatTextBoxHost();
+            this.name_1 = new BeatTextBoxHost();
             this.minusNameButton_1 = new C1.Win.C1InputPanel.InputButton();
             this.name_1ByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.nameLabel_2 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInName_2 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption20 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption21 = new C1.Win.C1InputPanel.InputOption();
-            this.name_2 = new Common.BeatTextBoxHost();
+            this.name_2 = new BeatTextBoxHost();
             this.minusNameButton_2 = new C1.Win.C1InputPanel.InputButton();
             this.name_2ByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.nameLabel_3 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInName_3 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption22 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption23 = new C1.Win.C1InputPanel.InputOption();
-            this.name_3 = new Common.BeatTextBoxHost();
+            this.name_3 = new BeatTextBoxHost();
             this.minusNameButton_3 = new C1.Win.C1InputPanel.InputButton();
             this.name_3ByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel5 = new C1.Win.C1InputPanel.InputLabel();
-            this.name_short = new Common.BeatTextBoxHost();
+            this.name_short = new BeatTextBoxHost();
             this.name_shortByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel13 = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel23 = new C1.Win.C1InputPanel.InputLabel();
-            this.model = new Common.BeatTextBoxHost();
+            this.model = new BeatTextBoxHost();
             this.inputLabel3 = new C1.Win.C1InputPanel.InputLabel();
-            this.brand = new Common.BeatTextBoxHost();
+            this.brand = new BeatTextBoxHost();
             this.inputLabel17 = new C1.Win.C1InputPanel.InputLabel();
             this.madein_type = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption10 = new C1.Win.C1InputPanel.InputOption();
@@ -142,14 +141,14 @@ namespace MIVOTO.Common
             this.madein_type2 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption6 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption7 = new C1.Win.C1InputPanel.InputOption();
-            this.madein_text = new Common.BeatTextBoxHost();
+            this.madein_text = new BeatTextBoxHost();
             this.inputLabel19 = new C1.Win.C1InputPanel.InputLabel();
             this.made_date = new C1.Win.C1InputPanel.InputDatePicker();
             this.inputLabel18 = new C1.Win.C1InputPanel.InputLabel();
             this.expr_month = new C1.Win.C1InputPanel.InputComboBox();
             this.expr_date = new C1.Win.C1InputPanel.InputDatePicker();
             this.inputLabel21 = new C1.Win.C1InputPanel.InputLabel();
-            this.maker = new Common.BeatTextBoxHost();
+            this.maker = new BeatTextBoxHost();
             this.inputLabel20 = new C1.Win.C1InputPanel.InputLabel();
             this.tax = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption4 = new C1.Win.C1InputPanel.InputOption();
@@ -157,53 +156,53 @@ namespace MIVOTO.Common
             this.inputLabel11 = new C1.Win.C1InputPanel.InputLabel();
             this.customer = new C1.Win.C1InputPanel.InputComboBox();
             this.inputLabel25 = new C1.Win.C1InputPanel.InputLabel();
-            this.name2 = new Common.BeatTextBoxHost();
+            this.name2 = new BeatTextBoxHost();
             this.name2ByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel9 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInKeyword = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption16 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption17 = new C1.Win.C1InputPanel.InputOption();
-            this.keyword1 = new Common.BeatTextBoxHost();
-            this.keyword2 = new Common.BeatTextBoxHost();
-            this.keyword3 = new Common.BeatTextBoxHost();
-            this.keyword4 = new Common.BeatTextBoxHost();
-            this.keyword5 = new Common.BeatTextBoxHost();
+            this.keyword1 = new BeatTextBoxHost();
+            this.keyword2 = new BeatTextBoxHost();
+            this.keyword3 = new BeatTextBoxHost();
+            this.keyword4 = new BeatTextBoxHost();
+            this.keyword5 = new BeatTextBoxHost();
             this.inputButton2 = new C1.Win.C1InputPanel.InputButton();
             this.keywordLabel_1 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInKeyword_1 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption28 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption29 = new C1.Win.C1InputPanel.InputOption();
-            this.keyword1_1 = new Common.BeatTextBoxHost();
-            this.keyword2_1 = new Common.BeatTextBoxHost();
-            this.keyword3_1 = new Common.BeatTextBoxHost();
-            this.keyword4_1 = new Common.BeatTextBoxHost();
-            this.keyword5_1 = new Common.BeatTextBoxHost();
+            this.keyword1_1 = new BeatTextBoxHost();
+            this.keyword2_1 = new BeatTextBoxHost();
+            this.keyword3_1 = new BeatTextBoxHost();
+            this.keyword4_1 = new BeatTextBoxHost();
+            this.keyword5_1 = new BeatTextBoxHost();
             this.minusKeywordButton_1 = new C1.Win.C1InputPanel.InputButton();
             this.keywordLabel_2 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInKeyword_2 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption26 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption27 = new C1.Win.C1InputPanel.InputOption();
-            this.keyword1_2 = new Common.BeatTextBoxHost();
-            this.keyword2_2 = new Common.BeatTextBoxHost();
-            this.keyword3_2 = new Common.BeatTextBoxHost();
-            this.keyword4_2 = new Common.BeatTextBoxHost();
-            this.keyword5_2 = new Common.BeatTextBoxHost();
+            this.keyword1_2 = new BeatTextBoxHost();
+            this.keyword2_2 = new BeatTextBoxHost();
+            this.keyword3_2 = new BeatTextBoxHost();
+            this.keyword4_2 = new BeatTextBoxHost();
+            this.keyword5_2 = new BeatTextBoxHost();
             this.minusKeywordButton_2 = new C1.Win.C1InputPanel.InputButton();
             this.keywordLabel_3 = new C1.Win.C1InputPanel.InputLabel();
             this.languageInKeyword_3 = new C1.Win.C1InputPanel.InputComboBox();
             this.inputOption24 = new C1.Win.C1InputPanel.InputOption();
             this.inputOption25 = new C1.Win.C1InputPanel.InputOption();
-            this.keyword1_3 = new Common.BeatTextBoxHost();
-            this.keyword2_3 = new Common.BeatTextBoxHost();
-            this.keyword3_3 = new Common.BeatTextBoxHost();
-            this.keyword4_3 = new Common.BeatTextBoxHost();
-            this.keyword5_3 = new Common.BeatTextBoxHost();
+            this.keyword1_3 = new BeatTextBoxHost();
+            this.keyword2_3 = new BeatTextBoxHost();
+            this.keyword3_3 = new BeatTextBoxHost();
+            this.keyword4_3 = new BeatTextBoxHost();
+            this.keyword5_3 = new BeatTextBoxHost();
             this.minusKeywordButton_3 = new C1.Win.C1InputPanel.InputButton();
             this.inputLabel16 = new C1.Win.C1InputPanel.InputLabel();
-            this.bonus = new Common.BeatTextBoxHost();
+            this.bonus = new BeatTextBoxHost();
             this.bonusByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.etcLabel = new C1.Win.C1InputPanel.InputLabel();
-            this.etc = new Common.BeatTextBoxHost();
+            this.etc = new BeatTextBoxHost();
             this.leaders_lb1 = new C1.Win.C1InputPanel.InputLabel();
             this.leaders_state = new C1.Win.C1InputPanel.InputComboBox();
             this.대기 = new C1.Win.C1InputPanel.InputOption();
@@ -242,21 +241,21 @@ namespace MIVOTO.Common
             this.SlaveHeader = new C1.Win.C1InputPanel.InputGroupHeader();
             this.ImgHeader = new C1.Win.C1InputPanel.InputGroupHeader();
             this.ImgTagHeader = new C1.Win.C1InputPanel.InputGroupHeader();
-            this.imgtag = new Common.BeatTextBoxHost();
+            this.imgtag = new BeatTextBoxHost();
             this.inputHtmlLabel1 = new C1.Win.C1InputPanel.InputHtmlLabel();
             this.PlusDefaultInfoHeader = new C1.Win.C1InputPanel.InputGroupHeader();
             this.c1InputPanel2 = new C1.Win.C1InputPanel.C1InputPanel();
             this.inputGroupHeader3 = new C1.Win.C1InputPanel.InputGroupHeader();
             this.inputLabel12 = new C1.Win.C1InputPanel.InputLabel();
             this.ProdCodeCheckBox = new C1.Win.C1InputPanel.InputCheckBox();
-            this.code = new Common.BeatTextBoxHost();
+            this.code = new BeatTextBoxHost();
             this.masterCodeChk = new C1.Win.C1InputPanel.InputButton();
             this.codeByteChk = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel24 = new C1.Win.C1InputPanel.InputLabel();
-            this.tidNm = new Common.BeatTextBoxHost();
+            this.tidNm = new BeatTextBoxHost();
             this.myCateAdd = new C1.Win.C1InputPanel.InputButton();
             this.inputLabel10 = new C1.Win.C1InputPanel.InputLabel();
-            this.sku_code = new Common.BeatTextBoxHost();
+            this.sku_code = new BeatTextBoxHost();
             this.skuCodeChk = new C1.Win.C1InputPanel.InputButton();
             this.inputLabel14 = new C1.Win.C1InputPanel.InputLabel();
             this.sic_type = new C1.Win.C1InputPanel.InputComboBox();
@@ -266,7 +265,7 @@ namespace MIVOTO.Common
             this.upc = new C1.Win.C1InputPanel.InputOption();
             this.ean = new C1.Win.C1InputPanel.InputOption();
             this.hs = new C1.Win.C1InputPanel.InputOption();
-            this.sic = new Common.BeatTextBoxHost();
+            this.sic = new BeatTextBoxHost();
             this.sicChk = new C1.Win.C1InputPanel.InputButton();
             this.DetailTabs = new C1.Win.C1Command.C1DockingTab();
             this.inputLabel22 = new C1.Win.C1InputPanel.InputLabel();
@@ -279,14 +278,14 @@ namespace MIVOTO.Common
             this.inputLabel35 = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel36 = new C1.Win.C1InputPanel.InputLabel();
             this.inputLabel37 = new C1.Win.C1InputPanel.InputLabel();
-            this.inputTextBox2 = new Common.BeatTextBoxHost();
-            this.inputTextBox3 = new Common.BeatTextBoxHost();
-            this.inputTextBox4 = new Common.BeatTextBoxHost();
-            this.inputTextBox7 = new Common.BeatTextBoxHost();
-            this.inputTextBox8 = new Common.BeatTextBoxHost();
-            this.inputTextBox9 = new Common.BeatTextBoxHost();
-            this.inputTextBox10 = new Common.BeatTextBoxHost();
-            this.inputTextBox11 = new Common.BeatTextBoxHost();
+            this.inputTextBox2 = new BeatTextBoxHost();
+            this.inputTextBox3 = new BeatTextBoxHost();
+            this.inputTextBox4 = new BeatTextBoxHost();
+            this.inputTextBox7 = new BeatTextBoxHost();
+            this.inputTextBox8 = new BeatTextBoxHost();
+            this.inputTextBox9 = new BeatTextBoxHost();
+            this.inputTextBox10 = new BeatTextBoxHost();
+            this.inputTextBox11 = new BeatTextBoxHost();
             ((System.ComponentModel.ISupportInitialize)(this.c1Ribbon1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.c1StatusBar1)).BeginInit();
             this.siilTab.SuspendLayout();
@@ -333,19 +332,19 @@ namespace MIVOTO.Common
             // ribbonApplicationMenu1
             // 
             this.ribbonApplicationMenu1.BottomPaneItems.Add(this.ribbonButton1);
-            this.ribbonApplicationMenu1.LargeImage = global::MIVOTO.Properties.Resources.종이비행기32;
+            this.ribbonApplicationMenu1.LargeImage = global::EMP.Properties.Resources.종이비행기32;
             this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton2);
             this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonSeparator2);
             this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton3);
             this.ribbonApplicationMenu1.LeftPaneItems.Add(this.ribbonButton4);
             this.ribbonApplicationMenu1.Name = "ribbonApplicationMenu1";
-            this.ribbonApplicationMenu1.SmallImage = global::MIVOTO.Properties.Resources.종이비행기16;
+            this.ribbonApplicationMenu1.SmallImage = global::EMP.Properties.Resources.종이비행기16;
             this.ribbonApplicationMenu1.Visible = false;
             // 
             // ribbonButton1
             // 
             this.ribbonButton1.Name = "ribbonButton1";
-            this.ribbonButton1.SmallImage = global::MIVOTO.Properties.Resources.cross_octagon;
+            this.ribbonButton1.SmallImage = global::EMP.Properties.Resources.cross_octagon;
             this.ribbonButton1.Text = "창닫기";
             // 
             // ribbonButton2
@@ -400,7 +399,7 @@ namespace MIVOTO.Common
             // 
             // SaveBT
             // 
-            this.SaveBT.LargeImage = global::MIVOTO.Properties.Resources.저장_48;
+            this.SaveBT.LargeImage = global::EMP.Properties.Resources.저장_48;
             this.SaveBT.Name = "SaveBT";
             this.SaveBT.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
             this.SaveBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("SaveBT.SmallImage")));
@@ -415,7 +414,7 @@ namespace MIVOTO.Common
             // 
             // CopyBT
             // 
-            this.CopyBT.LargeImage = global::MIVOTO.Properties.Resources.복사;
+            this.CopyBT.LargeImage = global::EMP.Properties.Resources.복사;
             this.CopyBT.Name = "CopyBT";
             this.CopyBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("CopyBT.SmallImage")));
             this.CopyBT.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;
@@ -429,7 +428,7 @@ namespace MIVOTO.Common
             // 
             // DeleteBT
             // 
-            this.DeleteBT.LargeImage = global::MIVOTO.Properties.Resources.삭제_48;
+            this.DeleteBT.LargeImage = global::EMP.Properties.Resources.삭제_48;
             this.DeleteBT.Name = "DeleteBT";
             this.DeleteBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("DeleteBT.SmallImage")));
             this.DeleteBT.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;
@@ -445,7 +444,7 @@ namespace MIVOTO.Common
             // 
             // PrevProd
             // 
-            this.PrevProd.LargeImage = global::MIVOTO.Properties.Resources.이전상품;
+            this.PrevProd.LargeImage = global::EMP.Properties.Resources.이전상품;
             this.PrevProd.Name = "PrevProd";
             this.PrevProd.SmallImage = ((System.Drawing.Image)(resources.GetObject("PrevProd.SmallImage")));
             this.PrevProd.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;
@@ -459,7 +458,7 @@ namespace MIVOTO.Common
             // 
             // NextProd
             // 
-            this.NextProd.LargeImage = global::MIVOTO.Properties.Resources.다음상품;
+            this.NextProd.LargeImage = global::EMP.Properties.Resources.다음상품;
             this.NextProd.Name = "NextProd";
             this.NextProd.SmallImage = ((System.Drawing.Image)(resources.GetObject("NextProd.SmallImage")));
             this.NextProd.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;
@@ -473,7 +472,7 @@ namespace MIVOTO.Common
             // 
             // CloseBT
             // 
-            this.CloseBT.LargeImage = global::MIVOTO.Properties.Resources.창닫기;
+            this.CloseBT.LargeImage = global::EMP.Properties.Resources.창닫기;
             this.CloseBT.Name = "CloseBT";
             this.CloseBT.SmallImage = ((System.Drawing.Image)(resources.GetObject("CloseBT.SmallImage")));
             this.CloseBT.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;
@@ -493,7 +492,7 @@ namespace MIVOTO.Common
             // 
             // ribbonButton5
             // 
-            this.ribbonButton5.LargeImage = global::MIVOTO.Properties.Resources.도움말1;
+            this.ribbonButton5.LargeImage = global::EMP.Properties.Resources.도움말1;
             this.ribbonButton5.Name = "ribbonButton5";
             this.ribbonButton5.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton5.SmallImage")));
             this.ribbonButton5.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.SmallImageOnly;

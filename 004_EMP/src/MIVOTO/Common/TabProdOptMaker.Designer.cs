@@ -1,4 +1,4 @@
-namespace MIVOTO.Common
+namespace EMP.Common
 {
     partial class TabProdOptMaker
     {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MIVOTO.Common.Detail;
+using EMP.Common.Detail;
 
-namespace MIVOTO.Common
+namespace EMP.Common
 {
     public partial class TabProdOptMaker : Form
     {

@@ -1,7 +1,5 @@
 using C1.Win.C1FlexGrid;
 using CommonLib;
-using CommonLib.Data;
-using EMP.Const;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CommonData;
 using CommonLib;
-using EMPRunner;
 using System.Drawing;
 using LORROLIN;
 

@@ -2,9 +2,6 @@ using C1.Win.C1FlexGrid;
 using CommonData;
 using EMP;
 using EMP.Ext;
-using EMP.VelnoVel.NK;
-using EMP.VelnoVel.uploader;
-using EMP.TShop;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -486,7 +483,7 @@ namespace EMP.VelnoVel.Excel
                                 {
                                     Dictionary<string, string> detailMallDicFromGridRow = this.GetToShopDetailMallDicFromGridRow(row, this.UseForceImgCateError, number);
                                     string str1 = string.Format("(site_code, site_id) IN ({0})", (object)string.Join(",", array));
-                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", (object)this.getRTFToText(row["code"]), (object)str1), false, 1, 500);
+                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", (object)getRTFToText(row["code"]), (object)str1), false, 1, 500);
                                 }
 
                                 Match match = Regex.Match(((System.Data.Common.DbConnection)m.conn).DataSource, "[0-9]+\\.[0-9]+\\.+[0-9]+\\.([0-9]+)");

@@ -7,14 +7,10 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using C1.Win.C1FlexGrid;
 using Newtonsoft.Json;
-using CommonLib.WINS;
 using CommonLib;
 using CommonData;
-using CommonData.Partsprice;
 using MoreLinq;
 using Newtonsoft.Json.Linq;
-using Yogesh.Extensions;
-using Yogesh.ExcelXml;
 using System.Web;
 using EMP.Ext;
 
@@ -136,10 +132,10 @@ namespace EMP.VelnoVel.Excel
                     }
                 }
 
-                query.Add("useModeGift", this.IsDic(row, "gift") ? "direct" : "default");
+                query.Add("useModeGift", IsDic(row, "gift") ? "direct" : "default");
                 this.AddDic(row, "gift", ref query, "giftTitle_1");
 
-                query.Add("useModeModel", this.IsDic(row, "model") ? "direct" : "default");
+                query.Add("useModeModel", IsDic(row, "model") ? "direct" : "default");
                 this.AddDic(row, "model", ref query, "modelTitle_1");
 
                 this.AddDic(row, "shortTitle", ref query, "shortTitle_1");
@@ -151,7 +147,7 @@ namespace EMP.VelnoVel.Excel
                 this.AddDic(row, "realStock", ref query, "realStock");
                 this.AddDic(row, "SafetyStock", ref query, "SafetyStock");
 
-                if (this.IsDic(row, "madein"))
+                if (IsDic(row, "madein"))
                 {
                     if (row["madein"].ToString().Equals("기본정보사용"))
                     {
@@ -161,7 +157,7 @@ namespace EMP.VelnoVel.Excel
                     else
                     {
                         query.Add("madeinTitle", "direct");
-                        query.Add("madein", ProdProcess.GetMappedAutoMadein(m, this.getRTFToText(row["madein"])));
+                        query.Add("madein", ProdProcess.GetMappedAutoMadein(m, getRTFToText(row["madein"])));
                     }
                 }
 
@@ -223,9 +219,9 @@ namespace EMP.VelnoVel.Excel
                 // Image editing defaults to "Y" when the column is missing. The default image mode
                 // only applies on update, and insert always forces direct mode with image input
                 // on.
-                String edit_image = this.IsDic(row, "edit_image") ? Convert.ToString(row["edit_image"]).ToUpper() : "Y";
+                String edit_image = IsDic(row, "edit_image") ? Convert.ToString(row["edit_image"]).ToUpper() : "Y";
 
-                String imgUseMode = this.IsDic(row, "imgUseMode") && Convert.ToString(row["imgUseMode"]) == "기본" && !isInsertMode ? "default" : "direct";
+                String imgUseMode = IsDic(row, "imgUseMode") && Convert.ToString(row["imgUseMode"]) == "기본" && !isInsertMode ? "default" : "direct";
 
                 if (isInsertMode) edit_image = "Y";//등록일 경우 이미지 강제로 입력한다...
 
@@ -238,11 +234,11 @@ namespace EMP.VelnoVel.Excel
                         String colImage = string.Format("img{0}", i);
                         if (IsDic(row, colImage))
                         {
-                            var curImg = this.getRTFToText(row[colImage]);
+                            var curImg = getRTFToText(row[colImage]);
                             String backUpBackUpPath = "";
                             if (globalRow != null)
                             {
-                                backUpBackUpPath = string.Format("{0}/img/{1}_shop/{2}", AppData.User.ProgramData["homeurl"], AppData.User.ProgramCode, this.getRTFToText(globalRow[colImage]));
+                                backUpBackUpPath = string.Format("{0}/img/{1}_shop/{2}", AppData.User.ProgramData["homeurl"], AppData.User.ProgramCode, getRTFToText(globalRow[colImage]));
                             }
 
                             //만약 입력시도 한이미지가 적어도 양쪽 경로가 아닌경우에만 반영한다
@@ -601,7 +597,7 @@ namespace EMP.VelnoVel.Excel
 
                 // Unlike Qoo10, "기본" picks default image mode on insert too. Image values are
                 // lower-cased before they are saved or checked.
-                String imgUseMode = this.IsDic(row, "imgUseMode") && Convert.ToString(row["imgUseMode"]) == "기본" ? "default" : "direct";
+                String imgUseMode = IsDic(row, "imgUseMode") && Convert.ToString(row["imgUseMode"]) == "기본" ? "default" : "direct";
                 query.Add("imgUseMode", imgUseMode);
 
                 for (int i = 1; i <= 10; i++)

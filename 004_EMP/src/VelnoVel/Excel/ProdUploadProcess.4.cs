@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading;
-using Yogesh.ExcelXml;
 using CommonData;
 using CommonLib;
 using System.Text.RegularExpressions;
@@ -13,10 +12,8 @@ using System.Linq;
 using Renci.SshNet.Common;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using BEAT.AES;
 using RabbitMQ.Client;
 using Newtonsoft.Json;
-using EMP.TOrder.Builder;
 using System.Data.OleDb;
 
 namespace EMP.VelnoVel.Excel

@@ -1,5 +1,4 @@
 using CommonLib;
-using EMP.VelnoVel.Opts;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,5 @@
 using CommonData;
 using EMP.Ext;
-using EMPServer.Process;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
@@ -38,7 +37,7 @@ namespace EMP.VelnoVel.Excel
                                 // Excel cells may hold RTF, so each visible cell is converted to
                                 // text and all line breaks are removed before the rows are
                                 // checked.
-                                row[col.Index] = this.getRTFToText(row[col.Index]) /*RTF값으로 올때도 있음.*/
+                                row[col.Index] = getRTFToText(row[col.Index]) /*RTF값으로 올때도 있음.*/
                                 .Replace("\r\n", "").Replace("\n", "").Replace("\r", "").Trim();
                             });
                         });

@@ -1,7 +1,6 @@
 using CommonData;
 using CommonLib;
 using Microsoft.Office.Interop.Excel;
-using NTP;
 using Renci.SshNet.Messages;
 using System;
 using System.Diagnostics;
@@ -53,10 +52,10 @@ namespace EMP.VelnoVel.Excel
                         else if (frm.DialogResult == DialogResult.Yes)
                         {
                             //1:1 문의저장
-                            string qnaTitle = $"{Program.userInfo.ss} 엑셀 업로드 문의({totalCount}건 완료 / {failedCount}건 실패)";
+                            string qnaTitle = $"{Program.a.ss} 엑셀 업로드 문의({totalCount}건 완료 / {failedCount}건 실패)";
                             // The start time is formatted with the current culture, so its text
                             // follows the user's regional settings.
-                            string qnaContent = $"{Program.userInfo.ss} 엑셀 업로드 문의 (파일첨부)\r\n\r\n\r\n버전정보 : {AppData.User.ProgramLabel}\r\n설치버전 : {AppData.Version}\r\n업로드 시간 : {Convert.ToString(uploadStartTime)}";
+                            string qnaContent = $"{Program.a.ss} 엑셀 업로드 문의 (파일첨부)\r\n\r\n\r\n버전정보 : {AppData.User.ProgramLabel}\r\n설치버전 : {AppData.Version}\r\n업로드 시간 : {Convert.ToString(uploadStartTime)}";
                             using (AddQnAForm frm1 = new AddQnAForm())
                             {
                                 frm1.SetContent(qnaContent);
@@ -96,7 +95,7 @@ namespace EMP.VelnoVel.Excel
             }
             catch (Exception) { }
         }
-        public delegate void OnProgressHandler(int percentProgress, object userState);
+        public delegate void OnProgressHandler(int percentProgress, object userState = null);
 
         /// <summary>
         /// OpenResultExcelDialog does not read these numeric values; they are fixed, so keep them

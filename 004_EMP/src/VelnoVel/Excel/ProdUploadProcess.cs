@@ -1,7 +1,6 @@
 using CommonLib;
 using CommonData;
 using LORROLIN;
-using EMPScrapper;
 using EMP.Common;
 using System;
 using System.Linq;

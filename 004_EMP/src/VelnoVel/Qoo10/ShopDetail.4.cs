@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1InputPanel;
-using EMP.AppManager;
 using System;
 using System.Windows.Forms;
 

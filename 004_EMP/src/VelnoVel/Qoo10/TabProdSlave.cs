@@ -26,7 +26,7 @@ namespace EMP.VelnoVel.Qoo10
 		{
 			InitializeComponent();
 
-			grid.InitGrid( "TabProdDetailSlaveGrid" , "code" , false , "name3" , false );
+			grid.InitGrid( "TabProdDetailSlaveGrid" , "code" , false , false , AutoSizeField: "name3" );
 			grid.Tree.Column = 2;
 			grid.Tree.Style = TreeStyleFlags.Symbols | TreeStyleFlags.Lines
 				| TreeStyleFlags.ButtonBar;
@@ -230,7 +230,7 @@ namespace EMP.VelnoVel.Qoo10
 					"deliv_fee2",
 					"deliv2",
 				};
-				foreach ( var data in grid._DataSet.Tables[ 0 ].GetChangedDataTableDic( TableDefine.GetProdName , filter ) )
+				foreach ( var data in AppData.GetChangedDataTableDic( grid._DataSet.Tables[ 0 ] , TableDefine.GetProdName , filter ) )
 				{
 					var dataRow = data.Key;
 					var dic = data.Value;
@@ -260,7 +260,7 @@ namespace EMP.VelnoVel.Qoo10
 
 				if ( grid._DataSet.Tables.Count > 0 )
 				{
-					var result = grid._DataSet.Tables[ 0 ].GetChangedDataTable( TableDefine.GetProdName );
+					var result = AppData.GetChangedDataTable( grid._DataSet.Tables[ 0 ] , TableDefine.GetProdName );
 					// Only the first changed entry is returned. The result is null when nothing
 					// changed or on error.
 					return result.Count > 0 ? result.First().Value : null;
@@ -342,7 +342,7 @@ namespace EMP.VelnoVel.Qoo10
 			catch ( Exception ) { }
 		}
 
-		public bool HasProdState( ProdState [] what )
+		public bool HasProdState( params ProdState [] what )
 		{
 			try
 			{

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
-using System.Net.Json;
 using System.Security.Cryptography.X509Certificates;
 
-using EMPCOMMON;
 using C1.Win.C1Input;
 using System.Data.OleDb;
 

@@ -2,12 +2,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1InputPanel;
 using CommonLib;
 using EMP.Common;
-using EMP.DataCenter;
-using EMP.Framework;
-using EMP.Local;
-using EMP.SCM;
-using EMPService;
-using FCKeditorV2;
 using Microsoft.Office.Interop.Excel;
 using MoreLinq;
 using MySql.Data.MySqlClient;
@@ -20,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Yogesh.ExcelXml;
 
 namespace EMP.VelnoVel.Qoo10
 {

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using CommonLib;
 using EMP.Common;
-using Yogesh.Extensions;
 
 namespace EMP.VelnoVel.Qoo10
 {
@@ -312,7 +311,7 @@ namespace EMP.VelnoVel.Qoo10
         /// <summary>
         /// 대표 상품정보, 사이트별 상품정보 저장
         /// </summary>
-        public void SaveData(int number, string code, bool checkchangeMode, List<string> checkchangeArr)
+        public void SaveData(int number, string code, bool checkchangeMode, List<string> checkchangeArr = null)
         {
             // The number and code checks only matter when writing, because check-change mode only
             // compares values.

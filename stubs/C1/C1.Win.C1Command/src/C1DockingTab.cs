@@ -70,8 +70,14 @@ namespace C1.Win.C1Command
             set
             {
                 if (value < 0 || value >= allPages.Count) return;
-                if (TabPages.Contains(allPages[value])) SelectedTab = allPages[value];
+                if (base.TabPages.Contains(allPages[value])) SelectedTab = allPages[value];
             }
+        }
+
+        // every page, hidden ones included, in the order they were added
+        public new C1DockingTabPageCollection TabPages
+        {
+            get { return new C1DockingTabPageCollection(this, allPages); }
         }
 
         public void BeginInit() { }
@@ -107,19 +113,19 @@ namespace C1.Win.C1Command
             hiding = true;
             try
             {
-                if (visible && !TabPages.Contains(p))
+                if (visible && !base.TabPages.Contains(p))
                 {
                     int at = 0;
                     foreach (var q in allPages)
                     {
                         if (q == p) break;
-                        if (TabPages.Contains(q)) at++;
+                        if (base.TabPages.Contains(q)) at++;
                     }
-                    TabPages.Insert(at, p);
+                    base.TabPages.Insert(at, p);
                 }
-                else if (!visible && TabPages.Contains(p))
+                else if (!visible && base.TabPages.Contains(p))
                 {
-                    TabPages.Remove(p);
+                    base.TabPages.Remove(p);
                 }
             }
             finally
@@ -142,6 +148,34 @@ namespace C1.Win.C1Command
             base.OnSelectedIndexChanged(e);
             SelectedTabChanged?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    public class C1DockingTabPageCollection : IEnumerable<TabPage>
+    {
+        private readonly C1DockingTab owner;
+        private readonly List<TabPage> pages;
+
+        internal C1DockingTabPageCollection(C1DockingTab owner, List<TabPage> pages)
+        {
+            this.owner = owner;
+            this.pages = pages;
+        }
+
+        public int Count { get { return pages.Count; } }
+
+        public C1DockingTabPage this[int index] { get { return pages[index] as C1DockingTabPage; } }
+
+        public TabPage this[string key] { get { int i = IndexOfKey(key); return i < 0 ? null : pages[i]; } }
+
+        public void Add(TabPage page) { owner.Controls.Add(page); }
+
+        public void Remove(TabPage page) { if (owner.Controls.Contains(page)) owner.Controls.Remove(page); else pages.Remove(page); }
+
+        public int IndexOfKey(string key) { return pages.FindIndex(p => p.Name == key); }
+
+        public IEnumerator<TabPage> GetEnumerator() { return pages.GetEnumerator(); }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class C1DockingTabPage : TabPage

@@ -4,25 +4,15 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
-using MIVOTO.TCommCode;
-using MIVOTO.TPsql;
-using MIVOTO.TServTool;
-using MIVOTO.TCommcode.TSmallif.Forms;
-using Yogesh.Extensions;
 using MySql.Data.MySqlClient;
 using WatiN.Core;
-using WatiN.Core.Native.Windows;
-using edtFTPnet;
-using MIVOTO.TPLogin;
 using System.Windows.Input;
-using C1.C1Excel;
 using C1.Win.C1FlexGrid;
 using NPOI.SS.Formula.Functions;
 using NPOI.Util;
 using System.Linq.Expressions;
-using System.Windows.Media;
 
-namespace MIVOTO.VelnoVel.Qoo10 {
+namespace EMP.VelnoVel.Qoo10 {
     public partial class shopDetail : UserControl {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(shopDetail));
@@ -303,8 +293,8 @@ namespace MIVOTO.VelnoVel.Qoo10 {
             this.imageSelectGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
             this.prodTitleSave_2 = new C1.Win.C1InputPanel.InputButton();
             this.prodTitleSave_3 = new C1.Win.C1InputPanel.InputButton();
-            this.selectImages = new MIVOTO.VelnoVel.Qoo10.TabProdImages();
-            this.tabProdSlave2 = new MIVOTO.VelnoVel.Qoo10.TabProdSlave();
+            this.selectImages = new EMP.VelnoVel.Qoo10.TabProdImages();
+            this.tabProdSlave2 = new EMP.VelnoVel.Qoo10.TabProdSlave();
             ((System.ComponentModel.ISupportInitialize)(this.shopInfoInputPanel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgSelectInputPanel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.addInputPanel)).BeginInit();

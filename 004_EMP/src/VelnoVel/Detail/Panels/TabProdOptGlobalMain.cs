@@ -231,6 +231,14 @@ namespace EMP.VelnoVel.Detail.Panels
 		/// <summary>
 		/// True only for "SELECT" when the "with options" radio is on.
 		/// </summary>
+		/// <summary>
+		/// 선택형(opt_type5)이면 "SELECT", 아니면 "NONE" (LoadData, HasChanges, isChecked 와 같은 값)
+		/// </summary>
+		public string selectOptType()
+		{
+			return opt_type5.Checked ? "SELECT" : "NONE";
+		}
+
 		public bool isChecked(string opt_type)
 		{
 			bool result = false;

@@ -1,0 +1,135 @@
+namespace EMP.Properties {
+    
+    
+    /// <summary>
+    /// EMP's settings: the AMP web service addresses (Main copies EMPLicense's uuCommon/uuUpdate over the first and the
+    /// update service) and the error-report (Bugsnag) endpoint; all on this machine.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/AMPWebService")]
+        public string AMP_kr_co_fenralix_amp_AMPWebService {
+            get {
+                return ((string)(this["AMP_kr_co_fenralix_amp_AMPWebService"]));
+            }
+            set {
+                this["AMP_kr_co_fenralix_amp_AMPWebService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/EMP_OMPService")]
+        public string EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService {
+            get {
+                return ((string)(this["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"]));
+            }
+            set {
+                this["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/AMPUpdateService")]
+        public string EMP_update_kr_co_fenralix_amp_AMPUpdateService {
+            get {
+                return ((string)(this["EMP_update_kr_co_fenralix_amp_AMPUpdateService"]));
+            }
+            set {
+                this["EMP_update_kr_co_fenralix_amp_AMPUpdateService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/AMPEntService")]
+        public string EMP_ent_kr_co_fenralix_amp_AMPEntService {
+            get {
+                return ((string)(this["EMP_ent_kr_co_fenralix_amp_AMPEntService"]));
+            }
+            set {
+                this["EMP_ent_kr_co_fenralix_amp_AMPEntService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/DelivWebService")]
+        public string EMP_kr_co_fenralix_deliv_DelivWebService {
+            get {
+                return ((string)(this["EMP_kr_co_fenralix_deliv_DelivWebService"]));
+            }
+            set {
+                this["EMP_kr_co_fenralix_deliv_DelivWebService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/EXTServiceService")]
+        public string EMP_ext_kr_co_fenralix_amp_EXTServiceService {
+            get {
+                return ((string)(this["EMP_ext_kr_co_fenralix_amp_EXTServiceService"]));
+            }
+            set {
+                this["EMP_ext_kr_co_fenralix_amp_EXTServiceService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/AMPDBBackupService")]
+        public string EMP_dbb_kr_co_fenralix_amp_AMPDBBackupService {
+            get {
+                return ((string)(this["EMP_dbb_kr_co_fenralix_amp_AMPDBBackupService"]));
+            }
+            set {
+                this["EMP_dbb_kr_co_fenralix_amp_AMPDBBackupService"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string BugsnagApiKey {
+            get {
+                return ((string)(this["BugsnagApiKey"]));
+            }
+            set {
+                this["BugsnagApiKey"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/bugsnag")]
+        public string BugsnagEndpoint {
+            get {
+                return ((string)(this["BugsnagEndpoint"]));
+            }
+            set {
+                this["BugsnagEndpoint"] = value;
+            }
+        }
+    }
+}
