@@ -7,7 +7,7 @@ using System.IO;
 namespace CommonLib
 {
     /// <summary>이미지 데이터 변환 (base64, 썸네일, 형식)</summary>
-    public static class DBFile
+    public static partial class DBFile
     {
         public static Image Base64ToImage(string base64String)
         {

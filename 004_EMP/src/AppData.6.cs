@@ -240,7 +240,7 @@ namespace EMP
             return changes.ToArray();
         }
 
-        public static string[] GetChangedDataRowByDictionary(DataRow srcRow, Dictionary<string, string> decRow, Func<string, string> func, string[] OnlyDisplayFields)
+        public static string[] GetChangedDataRowByDictionary(DataRow srcRow, Dictionary<string, string> decRow, Func<string, string> func, string[] OnlyDisplayFields = null)
         {
             List<string> changed = new List<string>();
 

@@ -956,7 +956,7 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
         }
 
         // CS
-        public static void AddScrapCSWorkFunc(Boolean ckget, Boolean ckget1, Boolean ckget2, Boolean ckget3, List<DMall> doSites, String GroupCode, Boolean isHighPriority)
+        public static void AddScrapCSWorkFunc(Boolean ckget, Boolean ckget1, Boolean ckget2, Boolean ckget3, List<DMall> doSites, String GroupCode, Boolean isHighPriority = false)
         {
             List<DShopInfo> infoArray = new List<DShopInfo>();
 
@@ -1021,7 +1021,7 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
             infoArray.Clear();
             infoArray = null;
         }
-        public static void AddSendCSWorkFunc(Boolean ckset, Boolean ckset1, Boolean ckset2, Boolean ckset3, List<DMall> doSites, String GroupCode, Boolean isHighPriority)
+        public static void AddSendCSWorkFunc(Boolean ckset, Boolean ckset1, Boolean ckset2, Boolean ckset3, List<DMall> doSites, String GroupCode, Boolean isHighPriority = false)
         {
             List<DShopInfo> infoArray = new List<DShopInfo>();
 

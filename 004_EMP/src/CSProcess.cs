@@ -131,7 +131,7 @@ namespace EMP
             }
         }
 
-        public static bool ChangeState(BeatMysql m, int pk, CSState newState, string msg, CSState[] agreeStates)
+        public static bool ChangeState(BeatMysql m, int pk, CSState newState, string msg, CSState[] agreeStates = null)
         {
             string agr = "";
             if (agreeStates != null)
@@ -180,7 +180,7 @@ namespace EMP
             return false;
         }
 
-        public static bool[] ChangeState(BeatMysql m, int[] pk, CSState newState, string msg, CSState[] agreeStates)
+        public static bool[] ChangeState(BeatMysql m, int[] pk, CSState newState, string msg, CSState[] agreeStates = null)
         {
             List<bool> rs = new List<bool>();
             foreach (var p in pk)

@@ -261,7 +261,7 @@ namespace EMP
                     vals.Add("cname", name);
                     vals.Add("wid", AppData.User.UserID);
                     
-                    int r1 = m.Insert(table, vals);
+                    bool r1 = m.Insert(table, vals);
                     int r2 = m.MysqlInsertID();
 
                     // A top-level group gets its own number as its parent, and that number is only
@@ -325,7 +325,7 @@ namespace EMP
                 {
                     Dictionary<string, string> vals = new Dictionary<string, string>();
                     vals.Add("cname", name);
-                    int r = m.Update(table, vals, string.Format("number='{0}'", MySqlHelper.EscapeString(code)));
+                    bool r = m.Update(table, vals, string.Format("number='{0}'", MySqlHelper.EscapeString(code)));
                 }
 
             }

@@ -202,7 +202,7 @@ namespace EMP
                     "- 한번 발행된 자료를 재발행 하셔도 기존 송장번호로 재 출력 됩니다.\n" +
                     "- 운송장번호 발행 시 주문 데이터는 매 30분마다 일괄 업데이트 되며, 업데이트 완료 후 롯데(구,현대)에서 15분 후에 해당 데이터를 수집합니다."
                     + "\n\n" +
-                    "모든 사항을 숙지하였으며, 송장 발행을 진행 하시겠습니까?", nKey: "DHConfirmView")) return;
+                    "모든 사항을 숙지하였으며, 송장 발행을 진행 하시겠습니까?", 30, C1.Win.C1Win7Pack.TaskDialogCommonButtons.Yes, "DHConfirmView")) return;
             }
 
             FormPanel.Enabled = false;

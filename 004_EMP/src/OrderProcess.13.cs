@@ -933,7 +933,7 @@ namespace EMP
                         }
                         else
                         {
-                            groupKeyDatas.Add(orders["etc" + AppData.GetInternalEtc("etc_adjust_key")].ToStr());
+                            groupKeyDatas.Add(Convert.ToString(orders["etc" + AppData.GetInternalEtc("etc_adjust_key")]));
                         }
 
                         tb2.ImportRow(orders);

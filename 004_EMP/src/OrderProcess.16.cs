@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using System.Dynamic;
 using System.Timers;
 using C1.Win.C1FlexGrid;
-using pprClass;
 using System.Linq.Expressions;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;

@@ -232,7 +232,7 @@ namespace EMP
                 csv.Add(string.Join("\t", OrderListData.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "RESULT")
                     .Select(c => System.Text.RegularExpressions.Regex.Replace(Convert.ToString(dr[c]).Replace("\r", ""), @"\t|\n", " ")).ToArray()));
             }
-            string filename = shop.wc.FileDownload(string.Join("\n", csv.ToArray()), AppUtils.GetTempFileName("payback", "csv"));
+            string filename = shop.wc.FileDownload(string.Join("\n", csv.ToArray()), AppUtils.GetTempFileName("csv"));
             string siteid = string.Concat(Encoding.Default.GetBytes(SiteId).Select(b => Convert.ToString(b)).ToArray());
             string upFile = shop.UploadWebFile(SiteCode, siteid, filename);
             string dllCode = string.IsNullOrEmpty(si.dll_code) ? SiteCode : si.dll_code;

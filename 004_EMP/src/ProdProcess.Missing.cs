@@ -23,6 +23,14 @@ namespace EMP
     {
         static string Q(object v) { return MySqlHelper.EscapeString(Convert.ToString(v)); }
 
+        /// <summary>
+        /// 상품 이미지 이름 → 주소 (CommonLib 의 이미지 받기에도 같은 규칙)
+        /// </summary>
+        static ProdProcess()
+        {
+            DBFile.ImageUrl = getImageUrl;
+        }
+
         #region 이미지
         /// <summary>
         /// 상품 이미지 폴더 (웹 파일서버 기준): /img/{계정}_shop/
@@ -116,7 +124,7 @@ namespace EMP
                 }
                 string targetDir = "/" + (dir ?? "").Trim('/');
                 string file = WebFile.SaveFile(HomeUrl, targetDir, local, name, new List<string> { "jpg", "jpeg", "gif", "png", "bmp" });
-                return string.Format("{0}/{1}", targetDir, file).Substring(1).Insert(0, "/").Replace("//", "/");
+                return targetDir.TrimEnd('/') + "/" + file;
             }
             catch (Exception ex)
             {
@@ -216,10 +224,10 @@ namespace EMP
         /// <summary>
         /// 작업으로 판매처에 보낸 상품의 이미지 변경 표시를 지운다 (보낸 시각 기록)
         /// </summary>
-        public static void UpdateImageEditedToN(BeatMysql m, IEnumerable<string> codes, DateTime sendTime)
+        public static void UpdateImageEditedToN(BeatMysql m, IEnumerable<SlaveUniqKeys> keys, DateTime sendTime)
         {
-            foreach (var code in codes ?? new string[0])
-                AddProdLog(m, code, string.Format("변경 이미지 전송 완료 ({0:yyyy-MM-dd HH:mm:ss})", sendTime), false);
+            foreach (var k in keys ?? new SlaveUniqKeys[0])
+                AddProdLog(m, k.code, string.Format("{0}({1}) 변경 이미지 전송 완료 ({2:yyyy-MM-dd HH:mm:ss})", AppData.GetSiteName(k.site_code), k.site_id, sendTime), false);
         }
         #endregion
 

@@ -226,6 +226,11 @@ namespace EMP
                 qContent.Text = BeforeWorkNoticeForm.HtmlToText(Convert.ToString(currentData["qcontent"]));
                 aSubject.Text = Convert.ToString(currentData["asubject"]);
                 aContent.Text = Convert.ToString(currentData["acontent"]).Replace("\r\n", "\n").Replace("\n", "\r\n");
+                if (string.IsNullOrEmpty(aContent.Text.Trim()))
+                {
+                    // 아직 답변이 없으면 전역 머리말/꼬리말로 시작한다
+                    aContent.Text = CsTopBottomForm.Wrap("");
+                }
                 bool answerable = !Convert.ToBoolean(currentData["nonAnswer"] == DBNull.Value ? 0 : currentData["nonAnswer"]);
                 CSSkinBT(true);
                 saveButton.Enabled = answerable;

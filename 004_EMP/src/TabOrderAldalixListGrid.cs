@@ -146,7 +146,7 @@ namespace EMP
         newDS = new DataSet();
         using (DataSet oDS = new DataSet())
         {
-          m.FillDataSet(GetOrderSQLQuery(SQLSelectType.페이징, "", "", ""), AppData.TB_Order, oDS);
+          m.FillDataSet(GetOrderSQLQuery(SQLSelectType.페이징, "", "", ""), AppData.TB_Order, oDS, false);
           // site_name is not a database column. It is added after the fill and set per row as
           // "site_id(nickname)".
           oDS.Tables[AppData.TB_Order].Columns.Add("site_name", typeof(string));

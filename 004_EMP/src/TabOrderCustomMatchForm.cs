@@ -267,7 +267,7 @@ namespace EMP
             this.c1InputPanel1.Name = "c1InputPanel1";
             this.c1InputPanel1.Size = new System.Drawing.Size(439, 252);
             this.c1InputPanel1.TabIndex = 0;
-            this.c1InputPanel1.VisualStyle = VisualStyle.Office2010Black;
+            this.c1InputPanel1.VisualStyle = C1.Win.C1InputPanel.VisualStyle.Office2010Black;
             // 
             // title
             // 

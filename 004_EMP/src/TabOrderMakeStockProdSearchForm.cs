@@ -95,7 +95,7 @@ namespace EMP
             grid.Rows.Count = 1;
             grid.Cols[0].Width = 30;    // #. 번호 너비
             grid.Cols.Fixed = 1;        // #. 번호는 고정
-            grid.BorderStyle = BorderStyleEnum.None; // #. 그리드 외곽선 스타일 
+            grid.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.None; // #. 그리드 외곽선 스타일 
         }
 
         public void RefreshGrid()
@@ -188,7 +188,7 @@ namespace EMP
         {
             try
             {
-                AppData.OpenProdDetailWinAsync(code, BeatGridUtils.GetGridPksToArray(grid).ToList());
+                AppData.OpenProdDetailWinAsync(code, BeatGridUtils.GetGridPksToArray(grid, grid.PrimaryKeyFieldName, false).ToList());
             }
             catch { }
 

@@ -702,15 +702,15 @@ namespace EMP
                             // mark. Each order is updated with its own UPDATE. A failure partway
                             // through leaves only some orders marked, and the outer catch reports
                             // the error.
-                            DataSet ds = m.GetDataSet(selectByQuery, "temp");
+                            DataSet dsPrinted = m.GetDataSet(selectByQuery, "temp");
 
                             string queryPrint = "";
-                            foreach (DataRow row in ds.Tables[0].Rows)
+                            foreach (DataRow row in dsPrinted.Tables[0].Rows)
                             {
                                 queryPrint = string.Format("UPDATE {0} set labelPrintYN='O' where number={1}", AppData.TB_Order, Convert.ToInt32(row["number"]));
                                 m.Execute(queryPrint);
                             }
-                            ds.Dispose();
+                            dsPrinted.Dispose();
 
 
                             // The state change is limited to orders currently in one of

@@ -170,7 +170,7 @@ namespace EMP
                 {
                     // The paged query also sets NowPage, PageLimit, TotalData and TotalPage as a
                     // side effect.
-                    m.FillDataSet(GetOrderSQLQuery(SQLSelectType.페이징), AppData.TB_OrderTelCmt, ds);
+                    m.FillDataSet(GetOrderSQLQuery(SQLSelectType.페이징), AppData.TB_OrderTelCmt, ds, false);
 
                     // Clone copies only the table schema. The rows are copied next, grouped by
                     // order number, so all memos of one order sit next to each other. Subtotal

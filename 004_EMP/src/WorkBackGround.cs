@@ -3448,7 +3448,7 @@ namespace EMP
                             if (!string.IsNullOrEmpty(Convert.ToString(shop.dummy1)) && shop.dummy1.Equals("regist"))  //상품등록상태를 재등록으로 판단하여 사용하기 위한 목적
                             {
                                 shop.StateRegistre = shop.StateRegist;
-                                ProdProcess.setShopSlaveData(m, d, shop.StateRegistre);
+                                ProdProcess.setShopSlaveData(m, d, shop.StateRegistre, d.msg);
                             }
 
                             ProdProcess.ProcRegistReDo(m, d, shop.StateRegistre);
@@ -3697,6 +3697,60 @@ namespace EMP
         /// ERP resend marks orders as ERP sale. Otherwise, a SmartWMS account marks them as WMS
         /// orders, and any other account as ERP order sheet.
         /// </summary>
+        /// <summary>
+        /// 송장전송 완료 처리. The result is the job's DataSet: Tables[0] ("data") holds one row
+        /// per order (number, ocode, sender, sendno, ...) with result/result_error filled by the
+        /// engine. Sent orders go to 배송중 with a log line; failed ones get the error in their
+        /// order log and keep their state.
+        /// </summary>
+        private static void CompleteDelivno(DProcess proc, DWorkResult workResult)
+        {
+            try
+            {
+                object resultObject = AppData.EMPServer.GetResultObject(proc.pk);
+                if (resultObject == null || !(resultObject is DataSet) || ((DataSet)resultObject).Tables.Count == 0)
+                {
+                    workResult.msg = "전송 자료 없음";
+                    return;
+                }
+                DataTable data = ((DataSet)resultObject).Tables[0];
+                var agree = new OrderState[] { OrderState.신규주문, OrderState.송장출력, OrderState.송장입력, OrderState.출고, OrderState.발송요청, OrderState.배송준비중 };
+                using (CommonLib.BeatMysql m = new CommonLib.BeatMysql(AppData.User.UserConn))
+                {
+                    var completed = new List<long>();
+                    int failed = 0;
+                    foreach (DataRow dr in data.Rows)
+                    {
+                        long number;
+                        if (!data.Columns.Contains("number") || !long.TryParse(Convert.ToString(dr["number"]), out number)) { failed++; continue; }
+                        bool ok = false;
+                        try { ok = data.Columns.Contains("result") && dr["result"] != DBNull.Value && Convert.ToBoolean(dr["result"]); } catch { }
+                        try
+                        {
+                            string sendInfo = string.Format("{0} {1}", data.Columns.Contains("sender") ? Convert.ToString(dr["sender"]) : "", data.Columns.Contains("sendno") ? Convert.ToString(dr["sendno"]) : "").Trim();
+                            if (ok)
+                            {
+                                if (completed.Contains(number)) continue;
+                                completed.Add(number);
+                                OrderProcess.ChangeState(m, number, OrderState.배송중, "송장 자동 전송", agree);
+                                OrderProcess.AddOrderLog(m, number, string.Format("송장전송 완료 ({0})", sendInfo));
+                            }
+                            else
+                            {
+                                failed++;
+                                string err = data.Columns.Contains("result_error") ? Convert.ToString(dr["result_error"]) : "";
+                                OrderProcess.AddOrderLog(m, number, string.Format("송장전송 실패 ({0}) {1}", sendInfo, err).Trim());
+                            }
+                        }
+                        catch { }
+                    }
+                    workResult.result = failed == 0;
+                    workResult.msg = string.Format("{0}건 처리완료 / {1}건 실패", completed.Count, failed);
+                }
+            }
+            catch { }
+        }
+
         private static void CompleteErpData(DProcess proc, DWorkResult workResult)
         {
             try
@@ -3754,6 +3808,63 @@ namespace EMP
         #endregion
 
         #region [ 리더스 완료 처리 ]
+
+        /// <summary>
+        /// 리더스 입고/출고 전송 완료 처리 (Order출고지등록전송_리더스 / Order송장전송_리더스,
+        /// queued by EMP.TOrder.Leaders.TabLeadersOrderForm). The result DataSet's Tables[0] holds
+        /// the sent orders (number, ...) with result/result_error. Sent orders get
+        /// send_leadersYN='Y' and a log line; failed ones get the error in their order log.
+        /// </summary>
+        private static void CompleteLeadersDeliv(DProcess proc, DWorkResult workResult)
+        {
+            try
+            {
+                var shop = proc.DShopInfo;
+                string title = shop.action[0] == DAction.Order출고지등록전송_리더스 ? "LEADERS 입고 전송" : "LEADERS 출고 전송";
+                object resultObject = AppData.EMPServer.GetResultObject(proc.pk);
+                if (resultObject == null || !(resultObject is DataSet) || ((DataSet)resultObject).Tables.Count == 0)
+                {
+                    workResult.msg = "전송 자료 없음";
+                    return;
+                }
+                DataTable data = ((DataSet)resultObject).Tables[0];
+                using (CommonLib.BeatMysql m = new CommonLib.BeatMysql(AppData.User.UserConn))
+                {
+                    var completed = new List<long>();
+                    int failed = 0;
+                    foreach (DataRow dr in data.Rows)
+                    {
+                        long number;
+                        if (!data.Columns.Contains("number") || !long.TryParse(Convert.ToString(dr["number"]), out number)) { failed++; continue; }
+                        bool ok = false;
+                        try { ok = data.Columns.Contains("result") && dr["result"] != DBNull.Value && Convert.ToBoolean(dr["result"]); } catch { }
+                        try
+                        {
+                            if (ok)
+                            {
+                                if (completed.Contains(number)) continue;
+                                completed.Add(number);
+                            }
+                            else
+                            {
+                                failed++;
+                                string err = data.Columns.Contains("result_error") ? Convert.ToString(dr["result_error"]) : "";
+                                OrderProcess.AddOrderLog(m, number, string.Format("{0} 실패 {1}", title, err).Trim());
+                            }
+                        }
+                        catch { }
+                    }
+                    if (completed.Count > 0)
+                    {
+                        m.Execute(string.Format("UPDATE {0} SET send_leadersYN='Y' WHERE number IN ({1})", AppData.TB_Order, string.Join(",", completed)), false, 1, 500, false);
+                        OrderProcess.AddOrderLog(m, completed.ToArray(), string.Format("{0} 완료", title));
+                    }
+                    workResult.result = failed == 0;
+                    workResult.msg = string.Format("{0}건 처리완료 / {1}건 실패", completed.Count, failed);
+                }
+            }
+            catch { }
+        }
 
         /// <summary>
         /// Saves only products whose master code is not stored yet. Existing codes count as failed

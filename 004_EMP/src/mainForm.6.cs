@@ -58,7 +58,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                 // their age. Because wdate < 'yyyy-MM-dd' means before midnight of that day, rows
                 // written on the cutoff day itself survive.
                 string date = DateTime.Now.AddMonths(-6).ToString("yyyy-MM-dd");
-                m2.Delete(AppData.TB_PrivacyLog, "wdate < '{0}' and type != 'POWER'".SFormat(date));
+                m2.Delete(AppData.TB_PrivacyLog, "wdate < '{0}' and type != 'POWER'".format(date));
             }
             catch
             {
@@ -96,7 +96,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                 string date = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd");
 
 
-                using (DataSet ds = ml.GetDataSet("select pid from {0} where wdate < '{1}'".SFormat(AppData.TB_Work, date), AppData.TB_Work))
+                using (DataSet ds = ml.GetDataSet("select pid from {0} where wdate < '{1}'".format(AppData.TB_Work, date), AppData.TB_Work))
                 {
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
@@ -105,10 +105,10 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                         // pid is quoted and comma-joined, so pids 12 and 15 give "pid
                         // in('12','15')". When no row is older than the cutoff, nothing at all is
                         // deleted.
-                        ml.Delete(AppData.TB_Work, "wdate < '{0}'".SFormat(date));
-                        ml.Delete(AppData.TB_WorkLogCS, "pid in({0})".SFormat(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".SFormat(o["pid"])).ToArray())));
-                        ml.Delete(AppData.TB_WorkLogOrder, "pid in({0})".SFormat(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".SFormat(o["pid"])).ToArray())));
-                        ml.Delete(AppData.TB_WorkLogProd, "pid in({0})".SFormat(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".SFormat(o["pid"])).ToArray())));
+                        ml.Delete(AppData.TB_Work, "wdate < '{0}'".format(date));
+                        ml.Delete(AppData.TB_WorkLogCS, "pid in({0})".format(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".format(o["pid"])).ToArray())));
+                        ml.Delete(AppData.TB_WorkLogOrder, "pid in({0})".format(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".format(o["pid"])).ToArray())));
+                        ml.Delete(AppData.TB_WorkLogProd, "pid in({0})".format(String.Join(",", ds.Tables[0].AsEnumerable().Select(o => "'{0}'".format(o["pid"])).ToArray())));
                     }
                 }
             }
@@ -150,7 +150,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                         //서버방식 한셈은 제외
                         if (Program.serverMode == false || AppData.User.beldaroCustom == false)
                         {
-                            MessageBox.Show("지정하신 {0} 작업서버에 연결 할 수 없습니다.\r\n\r\n* 지정하신 서버 컴퓨터의 전원이 켜져 있는지 확인하십시오.\r\n* 지정하신 서버 컴퓨터의 우측 하단 트레이 아이콘 영역에서 EMP 작업 서버가 실행중인지 확인하십시오.\r\n* 서버의 방화벽 정책을 확인하여 포트가 열려있는지 확인 하십시오. (포트 {1})".SFormat(AppData.User.WorkServerIP, AppData.User.WorkServerPort.ToString()), "연결 오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("지정하신 {0} 작업서버에 연결 할 수 없습니다.\r\n\r\n* 지정하신 서버 컴퓨터의 전원이 켜져 있는지 확인하십시오.\r\n* 지정하신 서버 컴퓨터의 우측 하단 트레이 아이콘 영역에서 EMP 작업 서버가 실행중인지 확인하십시오.\r\n* 서버의 방화벽 정책을 확인하여 포트가 열려있는지 확인 하십시오. (포트 {1})".format(AppData.User.WorkServerIP, AppData.User.WorkServerPort.ToString()), "연결 오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     catch { }
@@ -187,12 +187,12 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
 
                 if (pids == null || pids.Length == 0)
                 {
-                    MessageBox.Show("재실행 가능한 {0} 상태의 작업이 없습니다.".SFormat(type), "확인");
+                    MessageBox.Show("재실행 가능한 {0} 상태의 작업이 없습니다.".format(type), "확인");
                     return;
                 }
 
 
-                WorkProcess.ReRunSelectedWorking(pids, tabWork1.RefreshDataAndGrid, false, "{0} 작업 모두 재실행 명령으로 대기중..".SFormat(type));
+                WorkProcess.ReRunSelectedWorking(pids, tabWork1.RefreshDataAndGrid, false, "{0} 작업 모두 재실행 명령으로 대기중..".format(type));
             }
             catch { }
         }
@@ -524,36 +524,36 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     // The lower bound is the day offset from today at 00:00:00, or 1900-01-01 for
                     // ALL. A Date value matching no case leaves orderSdate at -1, so the bound
                     // becomes yesterday.
-                    query = "wdate > '{0} 00:00:00'".SFormat(Convert.ToString(AppData.AMPDataSet1.CTIConfig.Rows[0]["Date"]) != "ALL" ? DateTime.Now.AddDays(orderSdate).ToString("yyyy-MM-dd") : "1900-01-01");
+                    query = "wdate > '{0} 00:00:00'".format(Convert.ToString(AppData.AMPDataSet1.CTIConfig.Rows[0]["Date"]) != "ALL" ? DateTime.Now.AddDays(orderSdate).ToString("yyyy-MM-dd") : "1900-01-01");
 
                     switch (Convert.ToString(AppData.AMPDataSet1.CTIConfig.Rows[0]["SearchType"]))
                     {
                         case "1": // 전체통합 뒤 5
-                            flag = "= '{0}'".SFormat(phone_num);
+                            flag = "= '{0}'".format(phone_num);
                             break;
                         case "2": // 수령인 앞 6
                             phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
-                            flag = "LIKE '{0}%'".SFormat(phone_num);
+                            flag = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "3": // 주문처통합 뒤 5
                             // By default all four phone columns are searched. Cases 3 and 5 keep
                             // only otel and ohtel, and cases 4 and 6 keep only gtel and ghtel.
                             types = new string[] { types[0], types[1] };
-                            flag = "= '{0}'".SFormat(phone_num);
+                            flag = "= '{0}'".format(phone_num);
                             break;
                         case "4": // 송하인 통합 뒤 5
                             types = new string[] { types[2], types[3] };
-                            flag = "= '{0}'".SFormat(phone_num);
+                            flag = "= '{0}'".format(phone_num);
                             break;
                         case "5": // 주문처 앞 6
                             types = new string[] { types[0], types[1] };
                             phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
-                            flag = "LIKE '{0}%'".SFormat(phone_num);
+                            flag = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "6": // 송하인 앞 6
                             types = new string[] { types[2], types[3] };
                             phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
-                            flag = "LIKE '{0}%'".SFormat(phone_num);
+                            flag = "LIKE '{0}%'".format(phone_num);
                             break;
 
                     }
@@ -561,12 +561,12 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     // Hyphens are stripped from the stored column before comparing, so a stored
                     // "02-123-4567" matches the call number "021234567".
                     foreach(string type in types)
-                        andORStr.Add("(replace({0}, '-', '') {1})".SFormat(type, flag));
+                        andORStr.Add("(replace({0}, '-', '') {1})".format(type, flag));
 
                     // The key "__NULL__" carries a finished where condition instead of a keyword.
                     // The column tests are joined with " or" and the date bound is appended with
                     // "and".
-                    keys.Add("__NULL__", "{0} and {1}".SFormat(string.Join(" or", andORStr.ToArray()), query));
+                    keys.Add("__NULL__", "{0} and {1}".format(string.Join(" or", andORStr.ToArray()), query));
 
                     AppData.CtiAgent.telLogComplereYN = false;
                     AppData.ShowOrderMultiSearchWindow(keys, "CTI");

@@ -563,44 +563,40 @@ namespace EMP
         }
 
         /// <summary>
-        /// 요금제 확인 (시작할 때): 만료된 계정이면 만료 안내
+        /// 이 기능을 쓸 수 있는 요금제(프로그램 등급 needLevel 이상)이고 사용기간 안인지. 아니면 ShowMessage 일 때 안내
+        /// (사용기간이 끝났으면 결제 안내). 시작할 때는 인자 없이 부른다. 등급이 숫자가 아닌 이름(BigSeller 등)이면 등급은 통과.
         /// </summary>
-        public void CheckUserPayType()
-        {
-            try
-            {
-                if (!CheckUserPayType(false, 1d) && AppData.User.endDateDay < 0)
-                {
-                    this.InvokeAsync(c => AppData.CheckEDateAndPay());
-                }
-            }
-            catch { }
-        }
-
-        /// <summary>
-        /// 이 기능을 쓸 수 있는 요금제(프로그램 등급 needLevel 이상)이고 사용기간 안인지. 아니면 ShowMessage 일 때 안내.
-        /// </summary>
-        public bool CheckUserPayType(bool ShowMessage, double needLevel)
+        public bool CheckUserPayType(bool ShowMessage = true, double needLevel = 1d)
         {
             double level;
-            if (!double.TryParse(AppData.User.ProgramLevel, NumberStyles.Any, CultureInfo.InvariantCulture, out level))
+            string pl = AppData.User.ProgramLevel ?? "";
+            if (!double.TryParse(pl, NumberStyles.Any, CultureInfo.InvariantCulture, out level))
             {
-                level = 0d;
+                level = pl.Trim() == "" ? 0d : double.MaxValue;
             }
             if (AppData.User.endDateDay < 0)
             {
-                if (ShowMessage) AppData.CheckEDateAndPay();
+                if (ShowMessage) RunOnUi(() => AppData.CheckEDateAndPay());
                 return false;
             }
             if (level < needLevel)
             {
                 if (ShowMessage)
                 {
-                    MessageBox.Show(this, string.Format("사용하시는 {0} 요금제에서는 이용하실 수 없는 기능입니다.\n\n요금제 변경 후 이용하여 주십시오.", AppData.User.ProgramLabel), "요금제 안내", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    RunOnUi(() => MessageBox.Show(this, string.Format("사용하시는 {0} 요금제에서는 이용하실 수 없는 기능입니다.\n\n요금제 변경 후 이용하여 주십시오.", AppData.User.ProgramLabel), "요금제 안내", MessageBoxButtons.OK, MessageBoxIcon.Information));
                 }
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// UI 스레드에서 (작업 스레드에서 불려도) 실행하고 끝날 때까지 기다린다
+        /// </summary>
+        private void RunOnUi(Action a)
+        {
+            if (this.IsHandleCreated && this.InvokeRequired) this.Invoke(a);
+            else a();
         }
 
         /// <summary>

@@ -890,7 +890,7 @@ namespace BRISANIX
 
                         if (ProdProcess.ProdOnlyChangeRuleCheck(state as string, NewStatus.ToString()))
                         {
-                            if (ProdProcess.ChangeState(m, tp.MallData.MallCode, tp.MallData.MallId, tp.MasterCode, NewStatus, string.Format("API를 통해  [{0}] => [{1}] 변경", state, NewStatus.ToString())) == true)
+                            if (ProdProcess.ChangeState(m, tp.MallData.MallCode, tp.MallData.MallId, tp.MasterCode, NewStatus, string.Format("API를 통해  [{0}] => [{1}] 변경", state, NewStatus.ToString()), null) == true)
                             {
                                 result.Add(new RegistProdResultType(ResultStatus.Success, "", tp.MasterCode, tp.MallData.MallCode, tp.MallData.MallId));
                             }

@@ -9,6 +9,7 @@ using CommonLib;
 using System.Threading;
 using EMPLicense;
 using C1.Win.C1Win7Pack;
+using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
 using EMPServer;
 using CommonData;
@@ -182,9 +183,9 @@ namespace EMP.Common
 
                     try
                     {
-                        factory.RequestedHeartbeat = 10;
+                        factory.RequestedHeartbeat = TimeSpan.FromSeconds(10);
                         connection = factory.CreateConnection();
-                        connection.AutoClose = false;
+                        // RabbitMQ.Client 6.x has no AutoClose (was set false here): a connection stays open until closed
                     }
                     catch (BrokerUnreachableException)
                     {
@@ -195,7 +196,7 @@ namespace EMP.Common
 
                     //전송 prop
                     prop = channelSend.CreateBasicProperties();
-                    prop.Headers = new Dictionary<object, object>();
+                    prop.Headers = new Dictionary<string, object>();
                     prop.Headers["MemberId"] = Encoding.UTF8.GetBytes(AppData.User.MemberID);
                     prop.Headers["UserId"] = Encoding.UTF8.GetBytes(AppData.User.UserID);
                     prop.Headers["UserName"] = Encoding.UTF8.GetBytes(AppData.User.UserName);
@@ -563,7 +564,7 @@ namespace EMP.Common
                             case MQType.AdminNotice:
                             case MQType.ForceQuitAndRestartUpdate:
                                 //중복 로그인 방지
-                                ProcAccountDuplication(type, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, paramToUsers, paramUserSiteCodes, paramUserEmpHosts);
+                                ProcAccountDuplication(type, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, paramToUsers, paramUserSiteCodes, paramUserEmpHosts);
 
                                 break;
 
@@ -584,7 +585,7 @@ namespace EMP.Common
                                 thrTxt.SetApartmentState(Program.DefState);
                                 thrTxt.Start();
 
-                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
+                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
 
                                 break;
 
@@ -594,7 +595,7 @@ namespace EMP.Common
 
                                 AppData.User.FireProdCateChanged();
 
-                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
+                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
 
                                 break;
 
@@ -604,7 +605,7 @@ namespace EMP.Common
 
                                 AppData.User.FireOrderCateChanged();
 
-                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
+                                AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
 
                                 break;
 
@@ -641,7 +642,7 @@ namespace EMP.Common
                                         }
                                     }
 
-                                    AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
+                                    AppendText(MQType.ServerInfo, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, null);
                                 }
                                 catch
                                 {
@@ -662,7 +663,7 @@ namespace EMP.Common
                             case MQType.MakeList:
                                 if (AppData.IsCheckingWhoIsThat && paramToUsers != null && paramToUsers.Contains(AppData.User.UserID))
                                 {
-                                    AppData.CurrentUserMQList.Add(Encoding.UTF8.GetString(ev.Body));
+                                    AppData.CurrentUserMQList.Add(Encoding.UTF8.GetString(ev.Body.ToArray()));
                                 }
 
                                 break;
@@ -746,7 +747,7 @@ namespace EMP.Common
 
                             //채팅 및 처리사항 표시
                             default:
-                                AppendText(type, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, paramToUsers);
+                                AppendText(type, String.Format("{0}({1})", senderNameKo, senderMemberId), System.Text.Encoding.UTF8.GetString(ev.Body.ToArray()), clientid, senderMemberId == AppData.User.UserID, usercolor, userfont, paramLinkTitle, paramLinkUrl, paramToUsers);
                                 break;
                         }
                         break;

@@ -428,7 +428,7 @@ namespace EMP.Common
         {
             try
             {
-                AppData.OpenProdDetailWinAsync(code, BeatGridUtils.GetGridPksToArray(grid, "code").ToList(), false, () =>
+                AppData.OpenProdDetailWinAsync(code, BeatGridUtils.GetGridPksToArray(grid, "code", false).ToList(), false, () =>
                 {
                     // The grid is not refreshed after the detail window closes while unsaved edits
                     // exist, so those edits are kept.

@@ -170,7 +170,7 @@ namespace EMP
                     string postal_text = this.TalkTextBox.Text;
                     // Only Entire and Represent exist, so anything other than Entire is treated as
                     // Represent.
-                    TalkPrintType talkPrintType = (EntirePrintRadioButton.Checked ? TalkPrintType.ENTIRE : TalkPrintType.REPRESENT);
+                    EMP.TOrder.TalkPrintType talkPrintType = (EntirePrintRadioButton.Checked ? EMP.TOrder.TalkPrintType.ENTIRE : EMP.TOrder.TalkPrintType.REPRESENT);
 
 
                     bool useAltSMS = UseAltSMSRadioButton.Checked;

@@ -672,7 +672,7 @@ namespace EMP.TOrder
         #endregion
 
         #region 저장
-        private void btSave_Click(object sender, EventArgs e)
+        public void btSave_Click(object sender, EventArgs e)
         {
             var t = new Thread(() =>
             {

@@ -100,7 +100,7 @@ namespace EMP.TOrder.Excel
         /// </summary>
         public static string SaveResult(DataTable dt, string prefix)
         {
-            string file = AppUtils.GetTempFileName(prefix, "xml");
+            string file = AppUtils.GetTempFileName("xml");
             DataTable copy = dt.Copy();
             if (string.IsNullOrEmpty(copy.TableName)) copy.TableName = "row";
             copy.WriteXml(file, XmlWriteMode.IgnoreSchema);

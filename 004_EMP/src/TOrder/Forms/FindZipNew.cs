@@ -124,4 +124,3 @@ namespace EMP
         }
     }
 }
-EOF

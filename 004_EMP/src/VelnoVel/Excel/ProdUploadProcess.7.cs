@@ -548,7 +548,7 @@ namespace EMP.VelnoVel.Excel
                     m.Update(AppData.TB_Shop, updateProd, $"code='{codeKey}'");
 
                     var col = addOpt ? "use_addopt" : "opt_type_select";
-                    var changes = AppData.GetChangedDataRowByDictionary(masterDr, updateProd, TableDefine.GetProdMultiName, col);
+                    var changes = AppData.GetChangedDataRowByDictionary(masterDr, updateProd, TableDefine.GetProdMultiName, new[] { col });
 
                     var addoptStr = addOpt ? "추가구매옵션" : "옵션";
                     ProdProcess.AddProdLog(m, optar.Key, $"상품 옵션 {mode} 일괄 수정 작업 실행 ({addoptStr})");

@@ -35,7 +35,7 @@ namespace C1.Win.C1FlexGrid
         public C1FlexGrid()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer
-                | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+                | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             TabStop = true;
             _rows = new RowCollection(this);
             _cols = new ColumnCollection(this);

@@ -150,10 +150,11 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        /// <summary>The fixed style of this row, made on first use.</summary>
+        /// <summary>The fixed style of this row, made on first use (the row's own style; setting it sets that style).</summary>
         public CellStyle StyleFixed
         {
             get { return StyleNew; }
+            set { Style = value; }
         }
 
         internal object GetCell(Column col)

@@ -102,7 +102,7 @@ namespace C1.Win.C1InputPanel
                     lineHeight = 0;
                 }
                 Size pref = item.DefaultSize;
-                int w = item.Width > 0 ? item.Width : item.FullRow ? right - x - item.Padding.Horizontal : pref.Width;
+                int w = item.Width > 0 ? item.Width : item.ElementWidth > 0 ? item.ElementWidth : item.FullRow ? right - x - item.Padding.Horizontal : pref.Width;
                 int h = item.Height > 0 ? item.Height : pref.Height;
                 v.Bounds = new Rectangle(x + item.Padding.Left, y + item.Padding.Top, Math.Max(1, w), Math.Max(1, h));
                 v.Visible = shown;

@@ -21,6 +21,7 @@ namespace C1.Win.C1InputPanel
         private string toolTipText = "";
         private bool enabled = true;
         private int elementHeight;
+        private int elementWidth;
 
         // the control showing this item (null for items that are not shown by themselves, such as combo box options)
         internal readonly Control View;
@@ -82,6 +83,8 @@ namespace C1.Win.C1InputPanel
 
         // height of the item's own box inside its place (0: the item's usual height)
         public int ElementHeight { get { return elementHeight; } set { elementHeight = value; Relayout(); } }
+        // width of the item's own box (0: Width, or the item's usual width)
+        public int ElementWidth { get { return elementWidth; } set { elementWidth = value; Relayout(); } }
         public int Width { get { return width; } set { width = value; Relayout(); } }
         public int Height { get { return height; } set { height = value; Relayout(); } }
         public Padding Padding { get { return padding; } set { padding = value; Relayout(); } }
@@ -166,6 +169,13 @@ namespace C1.Win.C1InputPanel
 
         // true when an item has that name
         public bool Contains(string name) { return this[name] != null; }
+
+        // position of the item with that name, -1 when none
+        public int IndexOf(string name)
+        {
+            for (int i = 0; i < Count; i++) if (this[i].Name == name) return i;
+            return -1;
+        }
 
         public void AddRange(InputComponent[] items)
         {

@@ -87,6 +87,9 @@ namespace C1.Win.C1InputPanel
 
         public Image Image { get { return ((Button)View).Image; } set { ((Button)View).Image = value; Relayout(); } }
 
+        // the image stands before the text (the only alignment the tree sets)
+        public InputImageAlignment ImageAlign { get; set; }
+
         internal override Size DefaultSize
         {
             get

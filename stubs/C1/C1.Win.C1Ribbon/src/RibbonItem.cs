@@ -189,7 +189,34 @@ namespace C1.Win.C1Ribbon
 
         private void ItemLayoutChanged(object sender, EventArgs e) { OnChanged(); }
 
-        private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        private int updating;
+        private bool changedWhileUpdating;
+
+        // holds back the Changed refresh until the matching EndUpdate
+        public void BeginUpdate() { updating++; }
+
+        public void EndUpdate()
+        {
+            if (updating > 0 && --updating == 0 && changedWhileUpdating)
+            {
+                changedWhileUpdating = false;
+                OnChanged();
+            }
+        }
+
+        // removes every item and disposes it
+        public void ClearAndDisposeItems()
+        {
+            var old = new List<RibbonItem>(Items());
+            Clear();
+            foreach (var i in old) i.Dispose();
+        }
+
+        private void OnChanged()
+        {
+            if (updating > 0) { changedWhileUpdating = true; return; }
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
 
         internal IEnumerable<RibbonItem> Items()
         {
@@ -235,6 +262,14 @@ namespace C1.Win.C1Ribbon
         public bool IsBalloon { get { return ToolTip.IsBalloon; } set { ToolTip.IsBalloon = value; } }
         public Color ForeColor { get { return ToolTip.ForeColor; } set { ToolTip.ForeColor = value; } }
         public Font Font { get; set; }
+        public bool Active { get { return ToolTip.Active; } set { ToolTip.Active = value; } }
+        public bool ShowAlways { get { return ToolTip.ShowAlways; } set { ToolTip.ShowAlways = value; } }
+        public bool StripAmpersands { get { return ToolTip.StripAmpersands; } set { ToolTip.StripAmpersands = value; } }
+        public bool UseFading { get { return ToolTip.UseFading; } set { ToolTip.UseFading = value; } }
+        // kept for the designer; the WinForms tooltip draws plainly
+        public double Opacity { get; set; } = 1.0;
+        public bool RoundedCorners { get; set; }
+        public bool Shadow { get; set; }
     }
 
     public enum ComboBoxAutoCompleteMode { None, Append, Suggest, AutoSuggest }

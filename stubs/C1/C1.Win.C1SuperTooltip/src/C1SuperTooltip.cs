@@ -12,6 +12,12 @@ namespace C1.Win.C1SuperTooltip
 
     public class C1SuperLabelLinkClickedEventArgs : EventArgs
     {
+        public C1SuperLabelLinkClickedEventArgs() : this("") { }
+
+        public C1SuperLabelLinkClickedEventArgs(string href) { HRef = href ?? ""; }
+
+        /// <summary>The href of the clicked link.</summary>
+        public string HRef { get; private set; }
     }
 
     internal static class Html
@@ -84,6 +90,13 @@ namespace C1.Win.C1SuperTooltip
         public void SetToolTip(Control control, string text)
         {
             _tip.SetToolTip(control, Html.ToText(text));
+        }
+
+        /// <summary>Hides any tip now shown (the tips come back on the next hover).</summary>
+        public void Hide()
+        {
+            _tip.Active = false;
+            _tip.Active = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -155,6 +155,15 @@ namespace C1.Win.C1Win7Pack
                     Image = cb.ShowElevationIcon ? SystemIcons.Shield.ToBitmap() : null,
                     TextImageRelation = TextImageRelation.ImageBeforeText,
                 };
+                b.Enabled = cb.Enabled;
+                EventHandler onEnabled = (s, e) =>
+                {
+                    if (b.IsDisposed) return;
+                    if (b.InvokeRequired) b.BeginInvoke((Action)(() => b.Enabled = button.Enabled));
+                    else b.Enabled = button.Enabled;
+                };
+                cb.EnabledChanged += onEnabled;
+                f.FormClosed += (s, e) => button.EnabledChanged -= onEnabled;
                 b.Click += (s, e) =>
                 {
                     ClickedCustomButton = button;
@@ -270,6 +279,16 @@ namespace C1.Win.C1Win7Pack
         {
             foreach (var b in items) Add(b);
         }
+
+        /// <summary>The button with this Name (null if none).</summary>
+        public C1CustomButton this[string name]
+        {
+            get
+            {
+                foreach (var b in this) if (b.Name == name) return b;
+                return null;
+            }
+        }
     }
 
     // A command button of a task dialog; pressing it closes the dialog with its ID as the result.
@@ -280,6 +299,22 @@ namespace C1.Win.C1Win7Pack
         public string Text { get; set; } = "";
         public string Note { get; set; } = "";
         public bool ShowElevationIcon { get; set; }
+
+        private bool enabled = true;
+
+        /// <summary>Whether the button can be pressed; a change shows on an open dialog at once.</summary>
+        public bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                if (enabled == value) return;
+                enabled = value;
+                EnabledChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        internal event EventHandler EnabledChanged;
     }
 
     public class TaskDialogTimerTickEventArgs : EventArgs

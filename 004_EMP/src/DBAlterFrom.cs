@@ -1,0 +1,125 @@
+using CommonLib;
+using System;
+using System.ComponentModel;
+using System.Linq;
+
+namespace EMP
+{
+    /// <summary>
+    /// DB 변경 적용 (로그인 때 AppData.__AlterDB 가 부른다): 나중 버전에서 생긴 테이블(DBInit.getMakeSQLAddTable)이 없으면 만든다.
+    /// 주문 테이블(order_*, matching_custom, user_replace)은 주문DB에, 나머지는 상품DB에.
+    /// </summary>
+    public class DBAlterFrom : DBWorkForm
+    {
+        public static readonly string[] AddTables = new[]
+        {
+            "order_wprice", "order_wprice1", "contacts", "contacts_cate", "contacts_cate_match", "delete_log",
+            "shop_detail_mall_content", "shop_preset", "order_custom", "matching_custom",
+            "order_master_inven", "shop_opt_inven", "shop_opt_inven_sub", "shop_opt_inven_cmt",
+            "order_erp_cmt", "order_telcmt", "shop_opt_coupang", "shop_detail_coupang", "user_replace", "order_beldaro", "order_beldaro_cmt",
+        };
+
+        /// <summary>
+        /// 나중 버전의 주문 코드가 읽고 쓰는 order_master 열 (이전 DB 에 없으면 더한다; MariaDB ADD COLUMN IF NOT EXISTS)
+        /// </summary>
+        public static readonly string[][] AddOrderColumns = new[]
+        {
+            new[] { "erpOrder", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "erpSale", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "sendWMS", "varchar(10) NOT NULL DEFAULT 'none'" },
+            new[] { "outshipping1", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "outshipping2", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "inven_match", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "matchtype", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "leaders_status", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "leaders_price", "double NOT NULL DEFAULT 0" },
+            new[] { "add_deliv_price", "int(11) NOT NULL DEFAULT 0" },
+            new[] { "send_leadersYN", "char(1) NOT NULL DEFAULT 'N'" },
+            new[] { "sendLF", "varchar(10) NOT NULL DEFAULT 'none'" },
+            new[] { "aldalix_state", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "aldalix_count", "int(11) NOT NULL DEFAULT 0" },
+            new[] { "qxpress", "varchar(10) NOT NULL DEFAULT ''" },
+            new[] { "labelPrintYN", "char(1) NOT NULL DEFAULT 'X'" },
+            new[] { "style_number", "varchar(50) NOT NULL DEFAULT ''" },
+            new[] { "currency", "varchar(20) NOT NULL DEFAULT ''" },
+        };
+
+        /// <summary>
+        /// order_master 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// </summary>
+        public static int AddMissingOrderColumns(BeatMysql orderDb)
+        {
+            if (!orderDb.TableExists(AppData.TB_Order)) return 0;
+            var have = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (System.Data.DataRow r in DBQuery.Select(orderDb,
+                "SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t", "@t", AppData.TB_Order).Rows)
+            {
+                have.Add(Convert.ToString(r[0]));
+            }
+            var adds = AddOrderColumns.Where(c => !have.Contains(c[0])).ToList();
+            if (adds.Count == 0) return 0;
+            DBQuery.Execute(orderDb, string.Format("ALTER TABLE `{0}` {1}", AppData.TB_Order,
+                string.Join(", ", adds.Select(c => string.Format("ADD COLUMN IF NOT EXISTS `{0}` {1}", c[0], c[1])))));
+            return adds.Count;
+        }
+
+        public DBAlterFrom()
+        {
+            Text = "DB 변경 적용";
+            infoLabel.Text = "새 버전에 필요한 DB 테이블을 확인하고 있습니다.";
+        }
+
+        public static bool IsOrderTable(string t)
+        {
+            return t.StartsWith("order_") || t == "matching_custom" || t == "user_replace";
+        }
+
+        /// <summary>
+        /// 없는 테이블을 만든다 (만든 테이블 수)
+        /// </summary>
+        public static int AddMissingTables(BeatMysql orderDb, BeatMysql prodDb, Action<int, int, string> progress)
+        {
+            int made = 0, i = 0;
+            using (DBInit init = new DBInit())
+            {
+                foreach (string t in AddTables)
+                {
+                    i++;
+                    BeatMysql m = IsOrderTable(t) ? orderDb : prodDb;
+                    if (progress != null) progress(i, AddTables.Length, t + " 확인중...");
+                    if (m.TableExists(t)) continue;
+                    string sql = init.getMakeSQLAddTable(t);
+                    if (string.IsNullOrEmpty(sql)) continue;
+                    DBQuery.Execute(m, sql);
+                    made++;
+                }
+            }
+            return made;
+        }
+
+        public override void Start()
+        {
+            Show();
+            base.Start();
+        }
+
+        protected override void DoWork(DoWorkEventArgs e)
+        {
+            using (BeatMysql m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
+            using (BeatMysql m2 = new BeatMysql(AppData.User.UserConnProd, AppData.ShowServerError))
+            {
+                int n = AddMissingTables(m, m2, (v, max, msg) => Report(v, max, msg));
+                Report(AddTables.Length, AddTables.Length, "주문 테이블 열 확인중...");
+                int c = AddMissingOrderColumns(m);
+                ResultMessage = "";
+                this.InvokeAsync(f => log.Text = string.Format("테이블 {0}개, 주문 열 {1}개 추가", n, c));
+            }
+        }
+
+        protected override void WorkCompleted()
+        {
+            if (Failed) base.WorkCompleted();
+            Close();
+        }
+    }
+}
