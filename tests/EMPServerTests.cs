@@ -77,6 +77,8 @@ public class T001 : CommonLib.BaseShop
 
         public void Dispose()
         {
+            // as EMPServerPanel.StopServer: RequestQuit also closes the server's RabbitMQ connection
+            Server.RequestQuit();
             Server.ClearEngineStor();
             ChannelServices.UnregisterChannel(channel);
         }

@@ -51,7 +51,13 @@ namespace CommonLib
         /// </summary>
         public static string GetImageFile(BeatMysql m, string code, int imgNo, string saveName, int size, bool overwrite)
         {
-            string img = m.SelectFieldQuery(string.Format("select img{0} from shop_detail where code='{1}'", imgNo, MySql.Data.MySqlClient.MySqlHelper.EscapeString(code ?? "")));
+            string img;
+            m.CheckAndReconnect(true);
+            using (var cmd = new MySql.Data.MySqlClient.MySqlCommand(string.Format("select img{0} from shop_detail where code=@code", imgNo), m.conn))
+            {
+                cmd.Parameters.AddWithValue("@code", code ?? "");
+                img = Convert.ToString(cmd.ExecuteScalar());
+            }
             if (string.IsNullOrEmpty(img)) return null;
             string cached = Download(img, string.Format("{0}_{1}", code, imgNo));
             if (cached == null) return null;

@@ -1093,7 +1093,7 @@ namespace EMP
                 {
                     if (masking)
                     {
-                        DateTime getTime = Convert.ToDateTime(wc.DownloadString(string.Format("http://timeserver.example/?TI=1")));
+                        DateTime getTime = Convert.ToDateTime(wc.DownloadString(string.Format(Properties.Settings.Default.TimeServerUrl)));
                         // The server reply is compared against the local clock rounded to whole
                         // seconds; when the two differ by at most one whole day the local time is
                         // returned, otherwise Convert.ToDateTime(null), which is
@@ -1105,7 +1105,7 @@ namespace EMP
                             return Convert.ToDateTime(null);
                     }
                     else
-                        return Convert.ToDateTime(wc.DownloadString(string.Format("http://timeserver.example/?TI=1")));
+                        return Convert.ToDateTime(wc.DownloadString(string.Format(Properties.Settings.Default.TimeServerUrl)));
                 }
             }
             catch

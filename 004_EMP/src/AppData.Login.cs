@@ -42,9 +42,9 @@ namespace EMP
             User.ProgramDBType = v("program_db_type", "0") == "1" ? ProgramDBTypes.SERVER : ProgramDBTypes.CLIENT;
             User.pricacyCode = v("pricacy_code", "");
 
-            // 만기일까지 남은 일수 (지나면 음수)
+            // 만기일까지 남은 일수 (지나면 음수, 만기일을 모르면 만료로 본다)
             DateTime edate;
-            User.endDateDay = DateTime.TryParse(v("edate", ""), out edate) ? (edate - DateTime.Now).TotalDays : 0d;
+            User.endDateDay = DateTime.TryParse(v("edate", ""), out edate) ? (edate - DateTime.Now).TotalDays : -1d;
 
             if (v("db_host", "") != "")
             {

@@ -915,7 +915,7 @@ namespace EMP
                 // These settings change process-wide HTTP behaviour, affecting every web request
                 // in the app, not only the service clients created here.
                 System.Net.ServicePointManager.Expect100Continue = false;
-                System.Net.ServicePointManager.EnableDnsRoundRobin = true;
+                try { System.Net.ServicePointManager.EnableDnsRoundRobin = true; } catch (NotImplementedException) { } // Mono: not implemented
                 System.Net.ServicePointManager.DefaultConnectionLimit = 30;
                 // The DNS refresh interval is 30 minutes, set as 30*60*1000 ms.
                 System.Net.ServicePointManager.DnsRefreshTimeout = 30 * 60 * 1000;

@@ -42,6 +42,8 @@ namespace EMP
             new[] { "labelPrintYN", "char(1) NOT NULL DEFAULT 'X'" },
             new[] { "style_number", "varchar(50) NOT NULL DEFAULT ''" },
             new[] { "currency", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "sku_code", "varchar(50) NOT NULL DEFAULT ''" },
+            new[] { "api_call", "tinyint(1) NOT NULL DEFAULT '0'" },
         };
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace EMP
     /// 값을 파라미터로 넘기는 조회/실행 (BeatMysql 의 연결을 그대로 쓴다).
     /// nameValues 는 "@이름", 값, "@이름", 값 ... 순서.
     /// </summary>
-    public static class DBQuery
+    public static partial class DBQuery
     {
         private static MySqlCommand MakeCommand(BeatMysql m, string sql, object[] nameValues)
         {

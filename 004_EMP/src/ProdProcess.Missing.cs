@@ -254,8 +254,12 @@ namespace EMP
             });
             CopyRows(m, AppData.TB_ShopDetail, "code", code, newCode, new[] { "number" }, null);
             CopyRows(m, AppData.TB_ShopOpt, "code", code, newCode, new[] { "number" }, null);
-            copyDetailMallInfo(m, null, code, newCode);
+            // 새 상품의 판매처 행을 만든 뒤 판매처마다 가격/재고/상품명/배송을 옮긴다
             UpdateDefaultShopDetailMallAll(m, ProdState.대기, new[] { newCode }, true);
+            using (DataSet sites = DBQuery.GetDataSet(m, string.Format("select distinct site_code from {0} where code=@code", AppData.TB_ShopDetailMall), "sites", "@code", code))
+                if (sites != null)
+                    foreach (DataRow r in sites.Tables[0].Rows)
+                        copyDetailMallInfo(m, Convert.ToString(r["site_code"]), code, newCode);
             AddProdLog(m, newCode, string.Format("상품 [{0}] 을(를) 복사하여 등록", code), false);
             return newCode;
         }
@@ -265,7 +269,7 @@ namespace EMP
         /// </summary>
         static void CopyRows(BeatMysql m, string table, string key, string oldCode, string newCode, string[] skip, Action<Dictionary<string, string>> change)
         {
-            using (DataSet ds = m.GetDataSet(string.Format("select * from {0} where {1}='{2}'", table, key, Q(oldCode)), table))
+            using (DataSet ds = DBQuery.GetDataSet(m, string.Format("select * from {0} where {1}=@code", table, key), table, "@code", oldCode))
             {
                 if (ds == null || ds.Tables.Count == 0) return;
                 foreach (DataRow row in ds.Tables[0].Rows)
@@ -273,14 +277,28 @@ namespace EMP
                     var d = new Dictionary<string, string>();
                     foreach (DataColumn col in ds.Tables[0].Columns)
                     {
-                        if (skip.Contains(col.ColumnName)) continue;
-                        d[col.ColumnName] = row[col] is DateTime ? ((DateTime)row[col]).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(row[col]);
+                        if (skip.Contains(col.ColumnName) || row[col] is DBNull) continue;
+                        d[col.ColumnName] = SqlValue(row[col]);
                     }
                     d[key] = newCode;
                     if (change != null) change(d);
                     m.Insert(table, d, false);
                 }
             }
+        }
+
+        /// <summary>
+        /// 읽은 값을 그대로 다시 쓸 수 있는 문자열로 (날짜는 MySQL 형식, 0000-00-00 도 그대로)
+        /// </summary>
+        static string SqlValue(object v)
+        {
+            if (v is DateTime) return ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss");
+            if (v is MySql.Data.Types.MySqlDateTime)
+            {
+                var d = (MySql.Data.Types.MySqlDateTime)v;
+                return d.IsValidDateTime ? d.GetDateTime().ToString("yyyy-MM-dd HH:mm:ss") : "0000-00-00 00:00:00";
+            }
+            return Convert.ToString(v);
         }
 
         /// <summary>
@@ -298,7 +316,7 @@ namespace EMP
             {
                 if (checkState)
                 {
-                    int selling = m.SelectCountQuery(string.Format("select count(*) from {0} where code='{1}' and slave_state in ('판매중','일시품절','수정대기','취소대기')", AppData.TB_ShopDetailMall, Q(code)));
+                    int selling = DBQuery.Count(m, string.Format("select count(*) from {0} where code=@code and slave_state in ('판매중','일시품절','수정대기','취소대기')", AppData.TB_ShopDetailMall), "@code", code);
                     if (selling > 0)
                         return string.Format("[{0}] 판매처에 등록된 상품은 판매취소 후 삭제할 수 있습니다.", code);
                 }
@@ -313,7 +331,7 @@ namespace EMP
                 foreach (var table in tables)
                 {
                     if (skipTables != null && skipTables.Contains(table)) continue;
-                    m.Delete(table, string.Format("{0}='{1}'", table == AppData.TB_ShopCS ? "pcode" : "code", Q(code)));
+                    DBQuery.Run(m, string.Format("DELETE FROM {0} WHERE {1}=@code", table, table == AppData.TB_ShopCS ? "pcode" : "code"), "@code", code);
                 }
                 var d = new Dictionary<string, string>();
                 d["wdate"] = "__FUNC__NOW()";
@@ -426,8 +444,8 @@ namespace EMP
             {
                 using (var m = new BeatMysql(AppData.User.UserConnProd, AppData.ShowServerError))
                 {
-                    string pk = m.SelectFieldQuery(string.Format("select number from {0} where acode='{1}' and ocode='{2}' and id='{3}' and base_set='1' order by number desc limit 1",
-                        AppData.TB_ShopSet, Q(AppData.User.ProgramCode), Q(mall.Code), Q(mall.ID)));
+                    string pk = DBQuery.Field(m, string.Format("select number from {0} where acode=@acode and ocode=@ocode and id=@id and base_set='1' order by number desc limit 1",
+                        AppData.TB_ShopSet), "@acode", AppData.User.ProgramCode, "@ocode", mall.Code, "@id", mall.ID);
                     return string.IsNullOrEmpty(pk) ? "0" : pk;
                 }
             }
@@ -453,7 +471,8 @@ namespace EMP
         public static string[] GetProdCodesByState(BeatMysql m, DMall mall, ProdState state, string[] tids, int max)
         {
             var where = new List<string>();
-            where.Add(string.Format("c.site_code='{0}' and c.site_id='{1}'", Q(mall.Code), Q(mall.ID)));
+            var param = new List<object> { "@sc", mall.Code, "@sid", mall.ID };
+            where.Add("c.site_code=@sc and c.site_id=@sid");
             switch (state)
             {
                 case ProdState.BeforeRegist:
@@ -469,14 +488,14 @@ namespace EMP
                     where.Add("c.slave_state in ('판매중','판매종료','판매취소')");
                     break;
                 default:
-                    where.Add(string.Format("c.slave_state='{0}'", Q(state.ToString())));
+                    where.Add("c.slave_state=@state"); param.Add("@state"); param.Add(state.ToString());
                     break;
             }
             if (tids != null && tids.Length > 0)
-                where.Add(string.Format("a.tid in ({0})", string.Join(",", tids.Select(o => "'" + Q(o) + "'").ToArray())));
+                where.Add(string.Format("a.tid in ({0})", DBQuery.In("tid", tids, param)));
             string sql = string.Format("select a.code from {0} as a inner join {1} as c on (a.code=c.code) where {2} order by a.number desc{3}",
                 AppData.TB_Shop, AppData.TB_ShopDetailMall, string.Join(" and ", where.ToArray()), max > 0 ? " limit " + max : "");
-            using (DataSet ds = m.GetDataSet(sql, "codes"))
+            using (DataSet ds = DBQuery.GetDataSet(m, sql, "codes", param.ToArray()))
                 return ds == null || ds.Tables.Count == 0 ? new string[0] : ds.Tables[0].AsEnumerable().Select(o => Convert.ToString(o["code"])).ToArray();
         }
 
@@ -486,15 +505,15 @@ namespace EMP
         public static bool IsDuplicateSiteCode(BeatMysql m, string site_code, string site_id, string slave_reg_code)
         {
             if (string.IsNullOrEmpty(slave_reg_code)) return false;
-            return m.SelectCountQuery(string.Format("select count(*) from {0} where site_code='{1}' and site_id='{2}' and slave_reg_code='{3}'",
-                AppData.TB_ShopDetailMall, Q(site_code), Q(site_id), Q(slave_reg_code))) > 1;
+            return DBQuery.Count(m, string.Format("select count(*) from {0} where site_code=@sc and site_id=@sid and slave_reg_code=@reg",
+                AppData.TB_ShopDetailMall), "@sc", site_code, "@sid", site_id, "@reg", slave_reg_code) > 1;
         }
 
         public static bool IsDuplicateSiteCode(BeatMysql m, DataRow r)
         {
             if (string.IsNullOrEmpty(Convert.ToString(r["slave_reg_code"]))) return false;
-            return m.SelectCountQuery(string.Format("select count(*) from {0} where site_code='{1}' and site_id='{2}' and slave_reg_code='{3}' and code<>'{4}'",
-                AppData.TB_ShopDetailMall, Q(r["site_code"]), Q(r["site_id"]), Q(r["slave_reg_code"]), Q(r["code"]))) > 0;
+            return DBQuery.Count(m, string.Format("select count(*) from {0} where site_code=@sc and site_id=@sid and slave_reg_code=@reg and code<>@code",
+                AppData.TB_ShopDetailMall), "@sc", Convert.ToString(r["site_code"]), "@sid", Convert.ToString(r["site_id"]), "@reg", Convert.ToString(r["slave_reg_code"]), "@code", Convert.ToString(r["code"])) > 0;
         }
 
         /// <summary>
@@ -549,8 +568,8 @@ namespace EMP
         /// </summary>
         public static void UpdateEndReadyProd(BeatMysql m, int cond_days)
         {
-            m.Execute(string.Format("update {0} set slave_state='종료대기', slave_state_date=now() where slave_state='판매중' and slave_reg_edate <> '0000-00-00' and slave_reg_edate < date_add(now(), interval {1} day)",
-                AppData.TB_ShopDetailMall, cond_days));
+            DBQuery.Run(m, string.Format("update {0} set slave_state='종료대기', slave_state_date=now() where slave_state='판매중' and slave_reg_edate <> '0000-00-00' and slave_reg_edate < date_add(now(), interval @days day)",
+                AppData.TB_ShopDetailMall), "@days", cond_days);
         }
 
         /// <summary>
@@ -567,8 +586,8 @@ namespace EMP
         /// </summary>
         public static void UpdateLastSetName(BeatMysql m, string code, string site_code, string site_id, string setName)
         {
-            m.Execute(string.Format("update {0} set last_set_name='{4}' where code='{1}' and site_code='{2}' and site_id='{3}'",
-                AppData.TB_ShopDetailMall, Q(code), Q(site_code), Q(site_id), Q(setName)));
+            DBQuery.Run(m, string.Format("update {0} set last_set_name=@name where code=@code and site_code=@sc and site_id=@sid",
+                AppData.TB_ShopDetailMall), "@code", code, "@sc", site_code, "@sid", site_id, "@name", setName);
         }
 
         /// <summary>
@@ -624,7 +643,7 @@ namespace EMP
             int parent = 0;
             foreach (var name in cateName.Split('>').Select(o => o.Trim()).Where(o => o != ""))
             {
-                string num = m.SelectFieldQuery(string.Format("select number from {0} where cname='{1}' and parent='{2}'", AppData.TB_ShopCate, Q(name), parent));
+                string num = DBQuery.Field(m, string.Format("select number from {0} where cname=@cname and parent=@parent", AppData.TB_ShopCate), "@cname", name, "@parent", parent.ToString());
                 if (string.IsNullOrEmpty(num))
                 {
                     var d = new Dictionary<string, string> { { "cname", name }, { "parent", parent.ToString() }, { "rid", "0" } };
@@ -644,7 +663,7 @@ namespace EMP
             int parent = 0;
             foreach (var name in (cateName ?? "").Split('>').Select(o => o.Trim()).Where(o => o != ""))
             {
-                string num = m.SelectFieldQuery(string.Format("select number from {0} where cname='{1}' and parent='{2}'", AppData.TB_ShopCate, Q(name), parent));
+                string num = DBQuery.Field(m, string.Format("select number from {0} where cname=@cname and parent=@parent", AppData.TB_ShopCate), "@cname", name, "@parent", parent.ToString());
                 if (string.IsNullOrEmpty(num)) return 0;
                 parent = Convert.ToInt32(num);
             }
@@ -662,7 +681,7 @@ namespace EMP
                 var queue = new Queue<string>(result);
                 while (queue.Count > 0)
                 {
-                    using (DataSet ds = m.GetDataSet(string.Format("select number from {0} where parent='{1}'", AppData.TB_ShopCate, Q(queue.Dequeue())), "c"))
+                    using (DataSet ds = DBQuery.GetDataSet(m, string.Format("select number from {0} where parent=@parent", AppData.TB_ShopCate), "c", "@parent", queue.Dequeue()))
                         foreach (DataRow r in ds.Tables[0].Rows)
                         {
                             string n = Convert.ToString(r["number"]);
@@ -693,7 +712,7 @@ namespace EMP
             if (string.IsNullOrEmpty(cate_code)) return "";
             try
             {
-                return m.SelectFieldQuery(string.Format("select name from {0} where code='{1}' limit 1", AppData.TB_FenralixCate, Q(cate_code)));
+                return DBQuery.Field(m, string.Format("select name from {0} where code=@code limit 1", AppData.TB_FenralixCate), "@code", cate_code);
             }
             catch { return ""; }
         }
@@ -706,7 +725,7 @@ namespace EMP
             if (string.IsNullOrEmpty(madein)) return madein;
             try
             {
-                string mapped = m.SelectFieldQuery(string.Format("select target from {0} where type='madein' and source='{1}' limit 1", AppData.TB_FenralixCateMap, Q(madein.Trim())));
+                string mapped = DBQuery.Field(m, string.Format("select target from {0} where type='madein' and source=@source limit 1", AppData.TB_FenralixCateMap), "@source", madein.Trim());
                 return string.IsNullOrEmpty(mapped) ? madein : mapped;
             }
             catch { return madein; }
@@ -777,7 +796,7 @@ namespace EMP
             if (!row.Table.Columns.Contains("aldalix_content")) return;
             try
             {
-                row["aldalix_content"] = m.SelectFieldQuery(string.Format("select content from {0} where code='{1}' and site_code='B851' limit 1", AppData.TB_ShopDetailMallContent, Q(row["code"])));
+                row["aldalix_content"] = DBQuery.Field(m, string.Format("select content from {0} where code=@code and site_code='B851' limit 1", AppData.TB_ShopDetailMallContent), "@code", Convert.ToString(row["code"]));
             }
             catch { }
         }
@@ -788,10 +807,10 @@ namespace EMP
         public static DataSet getOptDataToType(BeatMysql m, string code, string type, TabOPTGridMode gridMode, TabOPTMode optMode, SiteIdData siteIdData = null, string site_code = "")
         {
             string table = gridMode != TabOPTGridMode.일반용 ? AppData.TB_ShopTplDetail : (optMode == TabOPTMode.Qoo10 ? AppData.TB_ShopOptQoo10 : AppData.TB_ShopOpt);
-            string where = string.Format("code='{0}' and type='{1}'", Q((code ?? "").Replace("templete_code:", "")), Q(type));
-            if (!string.IsNullOrEmpty(site_code) && table == AppData.TB_ShopOptQoo10) where += string.Format(" and site_code='{0}'", Q(site_code));
+            string where = "code=@code and type=@type";
+            if (!string.IsNullOrEmpty(site_code) && table == AppData.TB_ShopOptQoo10) where += " and site_code=@sc";
             var ds = new DataSet();
-            m.FillDataSet(string.Format("select * from {0} where {1} order by rid, number asc", table, where), table, ds, false);
+            DBQuery.FillDataSet(m, string.Format("select * from {0} where {1} order by rid, number asc", table, where), table, ds, "@code", (code ?? "").Replace("templete_code:", ""), "@type", type, "@sc", site_code);
             if (ds.Tables.Count == 0) ds.Tables.Add(table);
             return ds;
         }
@@ -801,9 +820,10 @@ namespace EMP
         /// </summary>
         public static DataTable GetProdContentData(BeatMysql m, string codes)
         {
-            string list = codes.Contains("'") ? string.Format("'{0}'", codes) : string.Format("'{0}'", Q(codes));
+            var param = new List<object>();
+            string list = DBQuery.In("code", codes.Contains("'") ? codes.Split(new[] { "','" }, StringSplitOptions.None) : new[] { codes }, param);
             string sql = string.Format("select *, concat(site_code,'/',site_id) as fullcode from {0} where code in ({1}) order by code, site_code, site_id", AppData.TB_ShopDetailMallContent, list);
-            using (DataSet ds = m.GetDataSet(sql, AppData.TB_ShopDetailMallContent))
+            using (DataSet ds = DBQuery.GetDataSet(m, sql, AppData.TB_ShopDetailMallContent, param.ToArray()))
                 return ds == null || ds.Tables.Count == 0 ? null : ds.Tables[0].Copy();
         }
 
@@ -812,7 +832,7 @@ namespace EMP
         /// </summary>
         public static DataTable GetProdSlaveData(BeatMysql m, string code)
         {
-            using (DataSet ds = m.GetDataSet(string.Format("select * from {0} where code='{1}' order by site_code, site_id", AppData.TB_ShopDetailMall, Q(code)), AppData.TB_ShopDetailMall))
+            using (DataSet ds = DBQuery.GetDataSet(m, string.Format("select * from {0} where code=@code order by site_code, site_id", AppData.TB_ShopDetailMall), AppData.TB_ShopDetailMall, "@code", code))
                 return ds.Tables[0].Copy();
         }
 
@@ -821,16 +841,17 @@ namespace EMP
         /// </summary>
         public static DataTable GetProdSlaveData2(BeatMysql m, string codes, string addFields, List<DMall> malls)
         {
-            string list = string.Format("'{0}'", codes);
+            var param = new List<object>();
+            string list = DBQuery.In("code", codes.Split(new[] { "','" }, StringSplitOptions.None), param);
             string mallWhere = malls != null && malls.Count > 0
-                ? string.Format(" and (c.site_code, c.site_id) in ({0})", string.Join(",", malls.Select(o => string.Format("('{0}','{1}')", Q(o.Code), Q(o.ID))).ToArray()))
+                ? string.Format(" and (c.site_code, c.site_id) in ({0})", string.Join(",", malls.Select(o => string.Format("({0},{1})", DBQuery.In("msc", new[] { o.Code }, param), DBQuery.In("msid", new[] { o.ID }, param))).ToArray()))
                 : "";
             string sql = string.Format(@"select t.code, t.name, c.site_code, c.site_id, c.slave_reg_code, if(c.name3 is null or c.name3='', t.name, c.name3) as name3,
                     if(c.site_sprice is null, t.sprice, c.site_sprice) as site_sprice, if(c.site_stock is null, t.stock, c.site_stock) as site_stock,
                     c.deliv2, c.deliv_fee2, c.slave_state, c.cate_code2{3}
                 from {0} as t inner join {1} as c on (t.code=c.code{4}) where t.code in ({2}) order by t.code, c.site_code, c.site_id",
                 AppData.TB_Shop, AppData.TB_ShopDetailMall, list, addFields ?? "", mallWhere);
-            using (DataSet ds = m.GetDataSet(sql, "EXPORT"))
+            using (DataSet ds = DBQuery.GetDataSet(m, sql, "EXPORT", param.ToArray()))
                 return ds.Tables[0].Copy();
         }
 
@@ -839,10 +860,10 @@ namespace EMP
         /// </summary>
         public static DataSet GetProdLog(BeatMysql m, string code, string type = null)
         {
-            string where = string.Format("pcode='{0}'", Q(code));
-            if (!string.IsNullOrEmpty(type)) where += string.Format(" and type='{0}'", Q(type));
+            string where = "pcode=@code";
+            if (!string.IsNullOrEmpty(type)) where += " and type=@type";
             var ds = new DataSet();
-            m.FillDataSet(string.Format("select * from {0} where {1} order by wdate desc, number desc", AppData.TB_ShopCS, where), AppData.TB_ShopCS, ds, false);
+            DBQuery.FillDataSet(m, string.Format("select * from {0} where {1} order by wdate desc, number desc", AppData.TB_ShopCS, where), AppData.TB_ShopCS, ds, "@code", code, "@type", type);
             if (!ds.Tables.Contains(AppData.TB_ShopCS)) ds.Tables.Add(AppData.TB_ShopCS);
             return ds;
         }
@@ -852,12 +873,12 @@ namespace EMP
         /// </summary>
         public static DataSet GetProdLatetySearch(BeatMysql m, string code, string table, string site_code, string site_id)
         {
-            string where = string.Format("master_code='{0}'", Q(code));
-            if (!string.IsNullOrEmpty(site_code)) where += string.Format(" and site_code='{0}'", Q(site_code));
-            if (!string.IsNullOrEmpty(site_id)) where += string.Format(" and site_id='{0}'", Q(site_id));
+            string where = "master_code=@code";
+            if (!string.IsNullOrEmpty(site_code)) where += " and site_code=@sc";
+            if (!string.IsNullOrEmpty(site_id)) where += " and site_id=@sid";
             var ds = new DataSet();
             using (var mo = new BeatMysql(AppData.User.UserConn, null))
-                mo.FillDataSet(string.Format("select * from {0} where {1} order by number desc limit 20", table, where), table, ds, false);
+                DBQuery.FillDataSet(mo, string.Format("select * from {0} where {1} order by number desc limit 20", table, where), table, ds, "@code", code, "@sc", site_code, "@sid", site_id);
             if (!ds.Tables.Contains(table)) ds.Tables.Add(table);
             return ds;
         }

@@ -100,6 +100,8 @@ namespace EMP
             Properties.Settings.Default.AMP_kr_co_fenralix_amp_AMPWebService = a.uuCommon;
             Properties.Settings.Default.EMP_update_kr_co_fenralix_amp_AMPUpdateService = a.uuUpdate;
             CommonData.Properties.Settings.Default.CommonData_update_kr_co_fenralix_amp_AMPUpdateService = a.uuUpdate;
+            // AppData (and its AmpWeb) may already be made with the default address
+            AppData.AmpWeb.Url = a.uuCommon;
 
             // /SMK=host port : 서버모드, /LK=... : 업데이트 후 자동 로그인
             for (int i = 0; i < args.Length; i++)

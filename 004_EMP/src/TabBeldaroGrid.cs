@@ -144,7 +144,8 @@ namespace EMP
                     , null,true);
 
                 // Columns up to and including month stay frozen while scrolling horizontally.
-                grid.Cols.Frozen = grid.Cols["month"].SafeIndex;
+                // (Without designer columns they come with the first data; the rest of Init must still run.)
+                if (grid.Cols["month"] != null) grid.Cols.Frozen = grid.Cols["month"].SafeIndex;
                 grid.OnNeedRefresh += (sender, e) => {
                     isCheckEditRefesh();
                     RefreshGrid();

@@ -108,7 +108,8 @@ namespace EMP
 
 
             // Columns up to site_id stay frozen while scrolling horizontally.
-            grid.Cols.Frozen = grid.Cols["site_id"].SafeIndex;
+            // (The columns come with the first data when the designer layout has none.)
+            FreezeToSiteId();
 
 
             BeatGridUtils.SetImageMapCSState(grid, "state");
@@ -121,6 +122,7 @@ namespace EMP
                 // Forces SelectCS to reload the detail even when the same inquiry stays focused
                 // after a refresh.
                 CurrentPK = -1;
+                FreezeToSiteId();
                 // With exactly one result, that row is focused so its detail opens without a
                 // click.
                 if (grid.TotalData == 1) grid.Row = 1;
@@ -442,6 +444,11 @@ namespace EMP
         /// page drop-down. The drop-down shows a window of about 20 pages on each side of the
         /// current one, plus page 1 and the last page.
         /// </summary>
+        void FreezeToSiteId()
+        {
+            if (grid.Cols["site_id"] != null) grid.Cols.Frozen = grid.Cols["site_id"].SafeIndex;
+        }
+
         void SetGridUI()
         {
             LBTotal.Text = Convert.ToString(TotalPage);

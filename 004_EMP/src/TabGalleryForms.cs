@@ -188,10 +188,10 @@ namespace EMP
 
         void Search()
         {
-            string kw = MySql.Data.MySqlClient.MySqlHelper.EscapeString(keyword.Text.Trim());
-            string sql = string.Format("select c.slave_reg_code, a.code, a.name, c.slave_state from {0} as a inner join {1} as c on (a.code=c.code) where c.site_code='{2}' and c.site_id='{3}' and c.slave_reg_code<>'' and (a.name like '%{4}%' or a.code like '%{4}%') order by a.number desc limit 200",
-                AppData.TB_Shop, AppData.TB_ShopDetailMall, MySql.Data.MySqlClient.MySqlHelper.EscapeString(siteCode ?? ""), MySql.Data.MySqlClient.MySqlHelper.EscapeString(siteID ?? ""), kw);
-            using (DataSet ds = m.GetDataSet(sql, "search"))
+            string kw = keyword.Text.Trim();
+            string sql = string.Format("select c.slave_reg_code, a.code, a.name, c.slave_state from {0} as a inner join {1} as c on (a.code=c.code) where c.site_code=@sc and c.site_id=@sid and c.slave_reg_code<>'' and (a.name like concat('%',@kw,'%') or a.code like concat('%',@kw,'%')) order by a.number desc limit 200",
+                AppData.TB_Shop, AppData.TB_ShopDetailMall);
+            using (DataSet ds = DBQuery.GetDataSet(m, sql, "search", "@sc", siteCode ?? "", "@sid", siteID ?? "", "@kw", kw))
                 list.DataSource = ds.Tables[0].Copy();
         }
 

@@ -334,9 +334,9 @@ namespace EMP.VelnoVel.Etc
 
         void Search()
         {
-            string kw = MySql.Data.MySqlClient.MySqlHelper.EscapeString(keyword.Text.Trim());
-            using (DataSet ds = m.GetDataSet(string.Format(@"select o.number, o.code, a.name, o.type, o.opt1, o.opt2, o.opt3, o.sku_code from {0} as o inner join {1} as a on (a.code=o.code)
-                where o.type<>'NONE' and (a.code like '%{2}%' or a.name like '%{2}%') order by o.code, o.rid, o.number limit 1000", AppData.TB_ShopOpt, AppData.TB_Shop, kw), "opt"))
+            string kw = keyword.Text.Trim();
+            using (DataSet ds = DBQuery.GetDataSet(m, string.Format(@"select o.number, o.code, a.name, o.type, o.opt1, o.opt2, o.opt3, o.sku_code from {0} as o inner join {1} as a on (a.code=o.code)
+                where o.type<>'NONE' and (a.code like concat('%',@kw,'%') or a.name like concat('%',@kw,'%')) order by o.code, o.rid, o.number limit 1000", AppData.TB_ShopOpt, AppData.TB_Shop), "opt", "@kw", kw))
             {
                 table = ds.Tables[0].Copy();
                 table.AcceptChanges();
@@ -353,8 +353,8 @@ namespace EMP.VelnoVel.Etc
             foreach (DataRow r in table.Rows)
             {
                 if (r.RowState != DataRowState.Modified) continue;
-                m.Execute(string.Format("update {0} set sku_code='{1}' where number='{2}'", AppData.TB_ShopOpt,
-                    MySql.Data.MySqlClient.MySqlHelper.EscapeString(Convert.ToString(r["sku_code"]).Trim()), MySql.Data.MySqlClient.MySqlHelper.EscapeString(Convert.ToString(r["number"]))));
+                DBQuery.Run(m, string.Format("update {0} set sku_code=@sku where number=@pk", AppData.TB_ShopOpt),
+                    "@sku", Convert.ToString(r["sku_code"]).Trim(), "@pk", Convert.ToString(r["number"]));
                 ProdProcess.AddProdLog(m, Convert.ToString(r["code"]), string.Format("옵션 SKU 매칭 ({0} {1} {2} → {3})", r["opt1"], r["opt2"], r["opt3"], r["sku_code"]), false);
                 n++;
             }

@@ -343,6 +343,7 @@ namespace EMP
             this.ribbonButton95.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton95.SmallImage")));
             this.ribbonButton95.Text = "Button";
             this.Icons27.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Icons27.ImageStream")));
+            this.Icons27.Images.AddRange(global::EMP.Properties.Resources.BlankImages(2));
             this.Icons27.TransparentColor = System.Drawing.Color.Transparent;
             this.Icons27.Images.SetKeyName(0, "use1");
             this.Icons27.Images.SetKeyName(1, "use0");

@@ -82,6 +82,7 @@ namespace EMP {
             // Icons
             // 
             this.Icons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(res.GetObject("Icons.ImageStream")));
+            this.Icons.Images.AddRange(global::EMP.Properties.Resources.BlankImages(16));
             this.Icons.TransparentColor = System.Drawing.Color.Transparent;
             this.Icons.Images.SetKeyName(0, "node_select1");
             this.Icons.Images.SetKeyName(1, "node_normal0");

@@ -268,7 +268,7 @@ namespace EMP.Common
             {
                 string code = Convert.ToString(arg.row["code"]);
                 if (string.IsNullOrEmpty(code) || code.StartsWith(AppData.DF_NULLDATACODE)) { arg.Cancel = true; return; }
-                m.Update(table, new Dictionary<string, string>() { { "cname", Convert.ToString(arg.row["name"]) } }, string.Format("number='{0}'", MySqlHelper.EscapeString(code)));
+                DBQuery.Run(m, string.Format("update {0} set cname=@cname where number=@pk", table), "@cname", Convert.ToString(arg.row["name"]), "@pk", code);
             }
             catch
             {
@@ -287,8 +287,8 @@ namespace EMP.Common
                 string code = Convert.ToString(arg.row["code"]);
                 if (string.IsNullOrEmpty(code) || code.StartsWith(AppData.DF_NULLDATACODE)) { arg.Cancel = true; return; }
                 string safe = MySqlHelper.EscapeString(code);
-                m.Execute(string.Format("update {0} set tid='' where tid='{1}' or tid in (select number from (select number from {2} where parent='{1}') as t)", AppData.TB_Order, safe, table), false, 1, 500, false);
-                m.Delete(table, string.Format("number='{0}' or parent='{0}'", safe));
+                DBQuery.Run(m, string.Format("update {0} set tid='' where tid=@pk or tid in (select number from (select number from {1} where parent=@pk) as t)", AppData.TB_Order, table), "@pk", code);
+                DBQuery.Run(m, string.Format("DELETE FROM {0} WHERE number=@pk or parent=@pk", table), "@pk", code);
             }
             catch
             {
@@ -323,8 +323,9 @@ namespace EMP.Common
                 string title = Convert.ToString(r.Node.Data);
                 if (!AppData.DoConfirm(string.Format("선택하신 {0} 개의 주문을 [{1}]\n분류로 이동하시겠습니까?", ss.Length, title))) return;
 
-                int n = m.Execute(string.Format("update {0} set tid='{1}' where number in ({2})", AppData.TB_Order, MySqlHelper.EscapeString(tid),
-                    string.Join(",", ss.Select(o => string.Format("'{0}'", MySqlHelper.EscapeString(o ?? ""))).ToArray())));
+                var param = new List<object> { "@tid", tid };
+                int n = DBQuery.Run(m, string.Format("update {0} set tid=@tid where number in ({1})", AppData.TB_Order,
+                    DBQuery.In("pk", ss.Select(o => o ?? ""), param)), param.ToArray());
                 AfterDataChange(this, EventArgs.Empty);
                 MessageBox.Show(string.Format("총 {0}건의 주문의 분류가 변경되었습니다.", n), "분류 변경 완료", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 SelectionChanged(null, null);

@@ -105,7 +105,7 @@ namespace EMP.Common
         public static int SaveTemplate(BeatMysql m, string code, string type, string subject)
         {
             string table = AppData.TB_ShopOpt;
-            using (DataSet ds = m.GetDataSet(string.Format("select * from {0} where code='{1}' and type='{2}' order by rid, number", table, MySqlHelper.EscapeString(code), MySqlHelper.EscapeString(type)), "opt"))
+            using (DataSet ds = DBQuery.GetDataSet(m, string.Format("select * from {0} where code=@code and type=@type order by rid, number", table), "opt", "@code", code, "@type", type))
             {
                 if (ds.Tables[0].Rows.Count == 0) return 0;
                 DataRow prod = ProdProcess.GetProdDataMaster(m, code);
@@ -479,8 +479,8 @@ namespace EMP.Common
                 int old = AppUtils.getInt(row["sprice"]);
                 int price = NewPrice(old, byRate.Checked, (int)value.Value, (int)unit.Value);
                 if (price == old) continue;
-                m.Execute(string.Format("update {0} set sprice='{1}', edate=now() where code='{2}'", AppData.TB_Shop, price, MySqlHelper.EscapeString(code)));
-                m.Execute(string.Format("update {0} set site_sprice='{1}' where code='{2}'", AppData.TB_ShopDetailMall, price, MySqlHelper.EscapeString(code)));
+                DBQuery.Run(m, string.Format("update {0} set sprice=@price, edate=now() where code=@code", AppData.TB_Shop), "@price", price.ToString(), "@code", code);
+                DBQuery.Run(m, string.Format("update {0} set site_sprice=@price where code=@code", AppData.TB_ShopDetailMall), "@price", price.ToString(), "@code", code);
                 ProdProcess.AddProdLog(m, code, AppData.GetChangedMsg("판매가", old, price), false);
             }
             DialogResult = DialogResult.OK;
@@ -522,11 +522,11 @@ namespace EMP.Common
         /// <summary>
         /// 주문 건수 SQL: 상품코드, 판매처별 건수와 수량
         /// </summary>
-        public static string GetCountSQL(string[] codes, string site_code, int days)
+        public static string GetCountSQL(string[] codes, string site_code, int days, List<object> param)
         {
-            string where = string.Format("master_code in ({0}) and wdate >= date_sub(now(), interval {1} day)",
-                string.Join(",", codes.Select(o => "'" + MySqlHelper.EscapeString(o) + "'").ToArray()), days);
-            if (!string.IsNullOrEmpty(site_code)) where += string.Format(" and site_code='{0}'", MySqlHelper.EscapeString(site_code));
+            string where = string.Format("master_code in ({0}) and wdate >= date_sub(now(), interval @days day)", DBQuery.In("code", codes, param));
+            param.Add("@days"); param.Add(days);
+            if (!string.IsNullOrEmpty(site_code)) { where += " and site_code=@sc"; param.Add("@sc"); param.Add(site_code); }
             return string.Format("select master_code as code, site_code, count(*) as cnt, sum(count) as qty from {0} where {1} group by master_code, site_code order by cnt desc", AppData.TB_Order, where);
         }
 
@@ -539,8 +539,9 @@ namespace EMP.Common
                 using (DataSet ds = m.GetDataSet(parent.GetMasterSQLQuery(SQLSelectType.카운팅_셀렉트, "a.code"), "codes"))
                     codes = ds.Tables[0].AsEnumerable().Select(o => Convert.ToString(o["code"])).ToArray();
             if (codes.Length == 0) return;
+            var param = new List<object>();
             using (var mo = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
-            using (DataSet ds = mo.GetDataSet(GetCountSQL(codes, allSiteChk.Checked ? "" : site_code, (int)days.Value), "cnt"))
+            using (DataSet ds = DBQuery.GetDataSet(mo, GetCountSQL(codes, allSiteChk.Checked ? "" : site_code, (int)days.Value, param), "cnt", param.ToArray()))
                 result.DataSource = ds.Tables[0].Copy();
         }
     }

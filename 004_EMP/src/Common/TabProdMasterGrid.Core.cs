@@ -580,7 +580,7 @@ namespace EMP.Common
                 if (CurrentRow == null) return;
                 string code = Convert.ToString(CurrentRow["code"]);
                 bool use = Convert.ToString(CurrentRow["use_coupang"]) != "1";
-                m_prod.Execute(string.Format("update {0} set use_coupang='{1}' where code='{2}'", AppData.TB_Shop, use ? 1 : 0, MySqlHelper.EscapeString(code)));
+                DBQuery.Run(m_prod, string.Format("update {0} set use_coupang=@use where code=@code", AppData.TB_Shop), "@use", use ? "1" : "0", "@code", code);
                 ProdProcess.AddProdLog(m_prod, code, use ? "쿠팡 판매 사용" : "쿠팡 판매 사용안함", false);
                 RefreshGrid();
             }

@@ -12,6 +12,16 @@ namespace EMP.Properties
             return new Bitmap(size, size);
         }
 
+        /// <summary>
+        /// count blank 16px images for an ImageList whose ImageStream the first commit does not hold
+        /// </summary>
+        internal static Image[] BlankImages(int count)
+        {
+            Image[] images = new Image[count];
+            for (int i = 0; i < count; i++) images[i] = Blank(16);
+            return images;
+        }
+
         internal static Bitmap A001 { get { return Blank(16); } }
         internal static Bitmap A006 { get { return Blank(16); } }
         internal static Bitmap A027 { get { return Blank(16); } }

@@ -3,7 +3,7 @@ namespace EMP.Properties {
     
     /// <summary>
     /// EMP's settings: the AMP web service addresses (Main copies EMPLicense's uuCommon/uuUpdate over the first and the
-    /// update service) and the error-report (Bugsnag) endpoint; all on this machine.
+    /// update service), the error-report (Bugsnag) endpoint and the time server (AppData.GetKoreaStandardTime); all on this machine.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
@@ -129,6 +129,18 @@ namespace EMP.Properties {
             }
             set {
                 this["BugsnagEndpoint"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/amp/time/?TI=1")]
+        public string TimeServerUrl {
+            get {
+                return ((string)(this["TimeServerUrl"]));
+            }
+            set {
+                this["TimeServerUrl"] = value;
             }
         }
     }

@@ -77,7 +77,7 @@ namespace EMP
                 try
                 {
                     var upd = new Dictionary<string, string>() { { field, value } };
-                    if (m.Update(AppData.TB_Order, upd, string.Format("number='{0}'", pk), false, 1, 500))
+                    if (DBQuery.Update(m, AppData.TB_Order, upd, "number=@pk", "@pk", pk.ToString()))
                     {
                         changed.Add(pk);
                         AddErpLog(m, pk, string.Format("{0} : {1}", msg, send ? "전송" : "미전송"));

@@ -147,16 +147,16 @@ namespace EMP.TOrder
                 foreach (var inv in list)
                 {
                     string where = byNumber
-                        ? string.Format("number='{0}'", MySqlHelper.EscapeString(inv[0]))
-                        : string.Format("ocode='{0}'", MySqlHelper.EscapeString(inv[0]));
-                    using (var ds = m.GetDataSet(string.Format("select number,state from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order))
+                        ? "number=@key"
+                        : "ocode=@key";
+                    using (var ds = DBQuery.GetDataSet(m, string.Format("select number,state from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order, "@key", inv[0]))
                     {
                         if (ds.Tables[0].Rows.Count == 0) { fail++; }
                         foreach (DataRow o in ds.Tables[0].Rows)
                         {
                             var upd = new Dictionary<string, string>() { { "sendno", inv[2] } };
                             upd["sender"] = string.IsNullOrEmpty(inv[1]) ? AppData.ConfigRow.OrderDefaultSender : inv[1];
-                            if (m.Update(AppData.TB_Order, upd, string.Format("number='{0}'", o["number"]), false, 1, 500))
+                            if (DBQuery.Update(m, AppData.TB_Order, upd, "number=@pk", "@pk", Convert.ToString(o["number"])))
                             {
                                 long pk = Convert.ToInt64(o["number"]);
                                 string state = Convert.ToString(o["state"]);

@@ -352,7 +352,7 @@ namespace EMP.TOrder
             var words = new List<string>();
             try
             {
-                using (var ds = m.GetDataSet(string.Format("select * from {0} where brand='{1}'", AppData.TB_OrderBrand, MySqlHelper.EscapeString(brand ?? "")), AppData.TB_OrderBrand))
+                using (var ds = DBQuery.GetDataSet(m, string.Format("select * from {0} where brand=@brand", AppData.TB_OrderBrand), AppData.TB_OrderBrand, "@brand", brand ?? ""))
                 {
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
@@ -1079,7 +1079,8 @@ namespace EMP.TOrder
                     if (f.ShowDialog(this) != DialogResult.OK) return;
 
                     var date = dt.Value.ToString("yyyy-MM-dd HH:mm:ss");
-                    m.Execute(string.Format("update {0} set {1}='{2}' where number in ({3})", AppData.TB_Order, field, date, string.Join(",", pks)), false, 1, 500, false);
+                    var param = new List<object> { "@date", date };
+                    DBQuery.Run(m, string.Format("update {0} set {1}=@date where number in ({2})", AppData.TB_Order, field, DBQuery.In("pk", pks.Cast<object>(), param)), param.ToArray());
                     OrderProcess.AddOrderLog(m, pks.Select(o => (long)o).ToArray(), string.Format("{0} : {1}", title, date));
                 }
                 RefreshGrid("");
@@ -1284,8 +1285,8 @@ namespace EMP.TOrder
                     var name = Convert.ToString(r["oname"]);
                     var tel = !string.IsNullOrEmpty(Convert.ToString(r["ohtel"])) ? Convert.ToString(r["ohtel"]) : Convert.ToString(r["otel"]);
                     var gzip = Convert.ToString(r["gzip"]);
-                    if (m.SelectCountQuery(string.Format("select count(*) from {0} where type='{1}' and standard=0 and name='{2}' and gzip='{3}' and tel='{4}'",
-                        AppData.TB_UserData, type, MySqlHelper.EscapeString(name), MySqlHelper.EscapeString(gzip), MySqlHelper.EscapeString(tel))) > 0) continue;
+                    if (DBQuery.Count(m, string.Format("select count(*) from {0} where type=@type and standard=0 and name=@name and gzip=@gzip and tel=@tel",
+                        AppData.TB_UserData), "@type", type, "@name", name, "@gzip", gzip, "@tel", tel) > 0) continue;
 
                     m.Insert(AppData.TB_UserData, new Dictionary<string, string>()
                     {
@@ -1303,7 +1304,8 @@ namespace EMP.TOrder
 
                 // 등록한 목록을 지금 보이는 주문에도 바로 적용한다
                 var field = tag == "black" ? "black" : "white";
-                m.Execute(string.Format("update {0} set {1}='1' where number in ({2})", AppData.TB_Order, field, string.Join(",", rows.Select(o => Convert.ToString(o["number"])).ToArray())), false, 1, 500, false);
+                var param = new List<object>();
+                DBQuery.Run(m, string.Format("update {0} set {1}='1' where number in ({2})", AppData.TB_Order, field, DBQuery.In("pk", rows.Select(o => Convert.ToString(o["number"])), param)), param.ToArray());
 
                 MessageBox.Show(string.Format("{0}건이 {1}에 추가되었습니다.", cnt, type));
                 RefreshGrid("");

@@ -76,7 +76,7 @@ namespace EMP.TOrder
             {
                 if (row.Table.Columns.Contains(f)) upd[f] = Convert.ToString(Math.Round(Convert.ToDouble(row[f]) / count));
             }
-            m.Update(AppData.TB_Order, upd, string.Format("number='{0}'", pk), false, 1, 500);
+            DBQuery.Update(m, AppData.TB_Order, upd, "number=@pk", "@pk", pk.ToString());
             OrderProcess.AddOrderLog(m, pk, string.Format("주문분리: 수량 {0}개를 1개씩 {1}건으로 분리", count, made + 1));
             return made;
         }

@@ -47,8 +47,8 @@ namespace EMP.TOrder
             {
                 string sql = isBrand
                     ? string.Format("select * from {0} order by brand asc, number asc", AppData.TB_OrderBrand)
-                    : string.Format("select * from {0} where type='{1}' order by number desc", AppData.TB_UserData, MySqlHelper.EscapeString(type));
-                var ds = m.GetDataSet(sql, "list");
+                    : string.Format("select * from {0} where type=@type order by number desc", AppData.TB_UserData);
+                var ds = DBQuery.GetDataSet(m, sql, "list", "@type", type);
                 grid.DataSource = ds.Tables[0];
                 foreach (DataGridViewColumn c in grid.Columns)
                 {
@@ -165,8 +165,9 @@ namespace EMP.TOrder
             if (pks.Count == 0) return;
             if (!AppData.DoConfirm(string.Format("선택하신 {0}건을 삭제하시겠습니까?", pks.Count))) return;
 
-            m.Execute(string.Format("delete from {0} where number in ({1})", isBrand ? AppData.TB_OrderBrand : AppData.TB_UserData,
-                string.Join(",", pks.Select(o => string.Format("'{0}'", MySqlHelper.EscapeString(o))).ToArray())), false, 1, 500, false);
+            var param = new List<object>();
+            DBQuery.Run(m, string.Format("delete from {0} where number in ({1})", isBrand ? AppData.TB_OrderBrand : AppData.TB_UserData,
+                DBQuery.In("pk", pks, param)), param.ToArray());
             LoadData();
         }
 

@@ -61,26 +61,9 @@ namespace AMPServer
         #region 로그인, 회원/프로그램 정보
 
         [SoapReturn("key")]
-        public string GetAuthKey(string member_id, string user_id, string password)
-        {
-            return data.SignIn(member_id, user_id, password);
-        }
-
-        [SoapReturn("key")]
-        public string GetAuthKey2012(string member_id, string user_id, string password, string misc1, string JustprogCode)
-        {
-            return data.SignIn(member_id, user_id, password);
-        }
-
-        [SoapReturn("key")]
         public string GetAuthKey2014(string member_id, string user_id, string password, string misc1, string JustprogCode)
         {
             return data.SignIn(member_id, user_id, password);
-        }
-
-        public bool DeleteAuthKey(string key)
-        {
-            return data.SignOut(key);
         }
 
         /// <summary>사용자 정보: 회원사(프로그램) 값 위에 사용자 값 (비밀번호 제외), users 는 회원사 직원 {아이디: 이름}.</summary>
@@ -96,26 +79,6 @@ namespace AMPServer
                 foreach (JObject u in data.Arr("users").OfType<JObject>().Where(o => (string)o["member_id"] == s.MemberId)) users[(string)u["id"]] = (string)u["name"];
                 r["users"] = users.ToString(Formatting.None);
                 return r.ToString(Formatting.None);
-            }
-        }
-
-        public string GetMemberInfo(string key)
-        {
-            Session s = Need(key);
-            lock (data.Lock)
-            {
-                JObject r = Strings(s.Member, "program", "sms", "talk", "sign_sms", "customers", "iht_accounts", "lapi");
-                r["member_id"] = s.MemberId;
-                return r.ToString(Formatting.None);
-            }
-        }
-
-        public string GetVersionInfo(string key)
-        {
-            Session s = Need(key);
-            lock (data.Lock)
-            {
-                return Strings(data.Obj("programs")[(string)s.User["program_name"] ?? (string)s.Member["program_name"]] as JObject ?? new JObject()).ToString(Formatting.None);
             }
         }
 
@@ -153,11 +116,6 @@ namespace AMPServer
             return true;
         }
 
-        public string GetCustomerInfo(string key, string cid)
-        {
-            return GetCustomerInfo2014(key, cid, null);
-        }
-
         /// <summary>회원사의 거래처 {코드: 이름} (SetCustomerInfo 로 쌓인 것).</summary>
         public string GetCustomerInfo2014(string key, string cid, string program_code)
         {
@@ -183,12 +141,6 @@ namespace AMPServer
                 data.Save();
                 return true;
             }
-        }
-
-        public string GetServerIp(string key)
-        {
-            Need(key);
-            return "127.0.0.1";
         }
 
         public string GetKoreaStandardTime(string key)
@@ -219,40 +171,12 @@ namespace AMPServer
             }
         }
 
-        public string GetSupportedMalls()
-        {
-            return GetSupportedMalls2014(null, null);
-        }
-
-        public string GetSupportedMalls2010(string type)
-        {
-            return GetSupportedMalls2014(type, null);
-        }
-
-        public string GetSupportedMalls2012(string type, string program_code)
-        {
-            return GetSupportedMalls2014(type, program_code);
-        }
-
         /// <summary>쇼핑몰 표 (모든 열 글로).</summary>
         public string GetMallInfomations2014(string type, string program_code)
         {
             lock (data.Lock)
             {
                 return new JArray(Malls().Select(o => Strings(o))).ToString(Formatting.None);
-            }
-        }
-
-        public string GetMallInfomations(string type, string program_code)
-        {
-            return GetMallInfomations2014(type, program_code);
-        }
-
-        public string getMallTable(string site_code)
-        {
-            lock (data.Lock)
-            {
-                return new JArray(Malls().Where(o => string.IsNullOrEmpty(site_code) || (string)o["code"] == site_code).Select(o => Strings(o))).ToString(Formatting.None);
             }
         }
 
@@ -273,11 +197,6 @@ namespace AMPServer
                 }
                 return rows.ToString(Formatting.None);
             }
-        }
-
-        public string GetSiteIDList(string key, string program_code)
-        {
-            return GetSiteIDList2014(key, program_code);
         }
 
         /// <summary>쇼핑몰 아이디 추가(add)/수정(edit)/삭제(del). program_code 는 "코드|^|^|사용자|^|^|몰이름".</summary>
@@ -336,11 +255,6 @@ namespace AMPServer
             return EditSiteIDSecure2017v2(key, mode, program_code, site_code, id, pw, etc1, nickname, pk, etc2, etc3, etc4, null, null, null);
         }
 
-        public bool EditSiteIDSecure(string key, string mode, string program_code, string site_code, string id, string pw, string etc1, string nickname, int pk, string etc2, string etc3)
-        {
-            return EditSiteIDSecure2017v2(key, mode, program_code, site_code, id, pw, etc1, nickname, pk, etc2, etc3, null, null, null, null);
-        }
-
         /// <summary>사용자에게 숨긴 쇼핑몰 아이디들 [{site_code, site_id}].</summary>
         public string GetUserHiddenMalls(string program_code, string id)
         {
@@ -364,11 +278,6 @@ namespace AMPServer
                 string code = (prod_code ?? "").Split('|')[0];
                 return url.Replace("{prod_code}", Uri.EscapeDataString(code)).Replace("{site_id}", Uri.EscapeDataString(site_id ?? ""));
             }
-        }
-
-        public string GetSiteURL2(string key, string site_code, string prod_code, string site_id, string etc2, string from)
-        {
-            return GetSiteURL(key, site_code, prod_code, site_id, etc2);
         }
 
         /// <summary>686 몰(알달릭스) 아이디의 저장된 (암호화된) 비밀번호.</summary>
@@ -804,12 +713,6 @@ namespace AMPServer
             {
                 return Strings(data.Obj("cti_companies")[cid] as JObject ?? new JObject()).ToString(Formatting.None);
             }
-        }
-
-        public bool CheckCTIAllow(string key)
-        {
-            Session s = Need(key);
-            return (string)s.Member["use_cti"] == "1";
         }
 
         #endregion

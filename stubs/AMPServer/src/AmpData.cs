@@ -87,16 +87,6 @@ namespace AMPServer
             }
         }
 
-        public bool SignOut(string key)
-        {
-            lock (Lock)
-            {
-                bool removed = key != null && Obj("sessions").Remove(key);
-                if (removed) Save();
-                return removed;
-            }
-        }
-
         /// <summary>인증키의 세션 (없으면 null).</summary>
         public Session GetSession(string key)
         {

@@ -224,12 +224,6 @@ namespace AMPServer
             return Allowed("CJ대한통운", program_code, dh_id, dh_pw);
         }
 
-        public bool CheckHanjinAllow(string key, string program_code, string hanjin_id, string hanjin_pw)
-        {
-            Need(key, program_code);
-            return Allowed("한진택배", program_code, hanjin_id, hanjin_pw);
-        }
-
         public bool CheckLogenAllow(string key, string program_code, string logen_id, string logen_pw)
         {
             Need(key, program_code);
@@ -254,24 +248,6 @@ namespace AMPServer
         {
             Need(key, program_code);
             return new JArray(Forms("label_formats").OfType<JObject>().Where(o => format_code == "ALL" || (string)o["code"] == format_code)).ToString(Formatting.None);
-        }
-
-        /// <summary>송장번호 키(gkey, "|" 로 이음)마다 송장번호 {gkey: 번호}: 택배사 대역에서 차례로 매긴다.</summary>
-        public string GetNumberFromGKey(string key, string program_code, string gkeys)
-        {
-            Need(key, program_code);
-            lock (data.Lock)
-            {
-                JObject numbers = data.Obj("gkey_numbers");
-                var r = new JObject();
-                foreach (string g in (gkeys ?? "").Split('|').Where(o => o != ""))
-                {
-                    if (numbers[g] == null) numbers[g] = (numbers.Properties().Select(p => (long)p.Value).DefaultIfEmpty(600000000000L).Max() + 1);
-                    r[g] = ((long)numbers[g]).ToString();
-                }
-                data.Save();
-                return r.ToString(Formatting.None);
-            }
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace EMP.Common.Detail
             if (string.IsNullOrEmpty(code) || !HasChanges()) return;
             if (target == "master")
             {
-                m.Execute(string.Format("update {0} set cate_code='{1}' where code='{2}'", AppData.TB_Shop, MySqlHelper.EscapeString(selectedCate), MySqlHelper.EscapeString(code)));
+                DBQuery.Run(m, string.Format("update {0} set cate_code=@cate where code=@code", AppData.TB_Shop), "@cate", selectedCate, "@code", code);
             }
             loadedCate = selectedCate;
         }

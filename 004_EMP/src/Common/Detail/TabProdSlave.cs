@@ -83,10 +83,11 @@ namespace EMP.Common.Detail
                         .ToDictionary(f => f, f => Convert.ToString(dataRow[f]));
                     if (dic.Count == 0) continue;
 
-                    string where = string.Format("code='{0}' and site_code='{1}' and site_id='{2}'", Esc(CurrentCode), Esc(Convert.ToString(dataRow["site_code"])), Esc(Convert.ToString(dataRow["site_id"])));
-                    if (m.SelectCountQuery(string.Format("select count(*) from {0} where {1}", AppData.TB_ShopDetailMall, where)) > 0)
+                    string where = "code=@code and site_code=@sc and site_id=@sid";
+                    object[] wp = { "@code", CurrentCode, "@sc", Convert.ToString(dataRow["site_code"]), "@sid", Convert.ToString(dataRow["site_id"]) };
+                    if (DBQuery.Count(m, string.Format("select count(*) from {0} where {1}", AppData.TB_ShopDetailMall, where), wp) > 0)
                     {
-                        m.Update(AppData.TB_ShopDetailMall, dic, where, false, 1, 500);
+                        DBQuery.Update(m, AppData.TB_ShopDetailMall, dic, where, wp);
                     }
                     else
                     {

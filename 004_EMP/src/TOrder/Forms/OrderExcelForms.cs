@@ -277,9 +277,9 @@ namespace EMP
                     { "memo", Cell(r, "메모", "memo") },
                 };
                 string number = Cell(r, "고유번호", "number");
-                if (!string.IsNullOrEmpty(number) && m.SelectCountQuery(string.Format("select count(*) from {0} where number='{1}'", AppData.TB_UserReplace, MySqlHelper.EscapeString(number))) > 0)
+                if (!string.IsNullOrEmpty(number) && DBQuery.Count(m, string.Format("select count(*) from {0} where number=@pk", AppData.TB_UserReplace), "@pk", number) > 0)
                 {
-                    if (m.Update(AppData.TB_UserReplace, dic, string.Format("number='{0}'", MySqlHelper.EscapeString(number)), false, 1, 500)) upd++; else fail++;
+                    if (DBQuery.Update(m, AppData.TB_UserReplace, dic, "number=@pk", "@pk", number)) upd++; else fail++;
                 }
                 else
                 {

@@ -64,8 +64,8 @@ namespace EMP
         {
             try
             {
-                string where = pk > 0 ? string.Format("number='{0}'", pk) : (string.IsNullOrEmpty(baseWhere) ? "1" : baseWhere);
-                var ds = m.GetDataSet(string.Format("select * from {0} where {1} order by is_default desc, number asc limit 1", tableName, where), tableName);
+                string where = pk > 0 ? "number=@pk" : (string.IsNullOrEmpty(baseWhere) ? "1" : baseWhere);
+                var ds = DBQuery.GetDataSet(m, string.Format("select * from {0} where {1} order by is_default desc, number asc limit 1", tableName, where), tableName, "@pk", pk.ToString());
                 var t = ds.Tables[0];
                 if (t.Rows.Count == 0)
                 {
@@ -140,7 +140,7 @@ namespace EMP
             }
             if (pk > 0)
             {
-                return m.Update(tableName, dic, string.Format("number='{0}'", pk), false, 1, 500);
+                return DBQuery.Update(m, tableName, dic, "number=@pk", "@pk", pk.ToString());
             }
             dic["wdate"] = "__FUNC__NOW()";
             if (formRow.Table.Columns.Contains("is_default")) dic["is_default"] = "N";

@@ -41,7 +41,7 @@ namespace EMP
                 string now = Convert.ToString(r["outskirts"]) == "1" ? "1" : "0";
                 string was = before[Convert.ToString(r["number"])] == "1" ? "1" : "0";
                 if (now == was) continue;
-                if (m.Update(AppData.TB_Order, new Dictionary<string, string>() { { "outskirts", now } }, string.Format("number='{0}'", r["number"]), false, 1, 500))
+                if (DBQuery.Update(m, AppData.TB_Order, new Dictionary<string, string>() { { "outskirts", now } }, "number=@pk", "@pk", Convert.ToString(r["number"])))
                 {
                     changed++;
                 }

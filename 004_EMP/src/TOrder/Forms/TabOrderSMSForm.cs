@@ -189,9 +189,9 @@ namespace EMP
                 else
                 {
                     string query = DetailSMS
-                        ? string.Format("select * from {0} where number='{1}'", AppData.TB_Order, MySqlHelper.EscapeString(CurrentCode ?? ""))
+                        ? string.Format("select * from {0} where number=@pk", AppData.TB_Order)
                         : ((IPrintable)parent).GetSQLByGrid(RDSel1.Checked);
-                    using (var ds = m.GetDataSet(query, "sms"))
+                    using (var ds = DetailSMS ? DBQuery.GetDataSet(m, query, "sms", "@pk", CurrentCode ?? "") : m.GetDataSet(query, "sms"))
                     {
                         foreach (DataRow row in ds.Tables[0].Rows)
                         {

@@ -94,7 +94,7 @@ namespace EMP
                 {
                     if (CurrentRow != null)
                     {
-                        m.Update(AppData.TB_OrderReplace, dic, string.Format("number='{0}'", MySqlHelper.EscapeString(Convert.ToString(CurrentRow["number"]))), false, 1, 500);
+                        DBQuery.Update(m, AppData.TB_OrderReplace, dic, "number=@pk", "@pk", Convert.ToString(CurrentRow["number"]));
                     }
                     else
                     {

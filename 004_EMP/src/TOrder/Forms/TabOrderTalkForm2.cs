@@ -27,9 +27,9 @@ namespace EMP
             {
                 using (var m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
                 {
-                    var ds = m.GetDataSet(string.Format(
-                        "select pnumber as 주문DB번호, wdate as 일시, msg as 결과 from {0} where wid='{1}' and wdate >= DATE_SUB(NOW(), INTERVAL 10 MINUTE) and msg like '[알림톡 전송%' order by number desc",
-                        AppData.TB_OrderCS, MySql.Data.MySqlClient.MySqlHelper.EscapeString(AppData.User.UserID ?? "")), "talk");
+                    var ds = DBQuery.GetDataSet(m, string.Format(
+                        "select pnumber as 주문DB번호, wdate as 일시, msg as 결과 from {0} where wid=@wid and wdate >= DATE_SUB(NOW(), INTERVAL 10 MINUTE) and msg like '[알림톡 전송%' order by number desc",
+                        AppData.TB_OrderCS), "talk", "@wid", AppData.User.UserID ?? "");
                     var t = ds.Tables[0];
                     grid.DataSource = t;
                     int ok = 0, fail = 0;

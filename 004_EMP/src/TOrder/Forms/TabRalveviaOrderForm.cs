@@ -47,9 +47,8 @@ namespace EMP
         /// <summary>SQL of the orders in the state between the two dates (odate).</summary>
         public static string GetQuery(string state, DateTime from, DateTime to)
         {
-            return string.Format("SELECT {0} FROM {1} WHERE state='{2}' AND odate >= '{3} 00:00:00' AND odate <= '{4} 23:59:59' ORDER BY number",
-                string.Join(",", FileColumns.Select(c => c[0])), AppData.TB_Order,
-                MySql.Data.MySqlClient.MySqlHelper.EscapeString(state ?? ""), from.ToString("yyyy-MM-dd"), to.ToString("yyyy-MM-dd"));
+            return string.Format("SELECT {0} FROM {1} WHERE state=@state AND odate >= @from AND odate <= @to ORDER BY number",
+                string.Join(",", FileColumns.Select(c => c[0])), AppData.TB_Order);
         }
 
         /// <summary>The order file text: header line and one CSV line per row.</summary>
@@ -77,7 +76,8 @@ namespace EMP
             {
                 using (var m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
                 {
-                    var ds = m.GetDataSet(GetQuery(Convert.ToString(stateCombo.SelectedItem), sdate.Value, edate.Value), "data");
+                    var ds = DBQuery.GetDataSet(m, GetQuery(Convert.ToString(stateCombo.SelectedItem), sdate.Value, edate.Value), "data",
+                        "@state", Convert.ToString(stateCombo.SelectedItem) ?? "", "@from", sdate.Value.ToString("yyyy-MM-dd") + " 00:00:00", "@to", edate.Value.ToString("yyyy-MM-dd") + " 23:59:59");
                     orders = ds != null && ds.Tables.Contains("data") ? ds.Tables["data"] : new DataTable("data");
                 }
                 var col = orders.Columns.Add("선택", typeof(bool));

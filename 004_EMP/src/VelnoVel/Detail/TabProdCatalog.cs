@@ -37,8 +37,8 @@ namespace EMP.VelnoVel.Detail
             ds = new DataSet();
             if (!string.IsNullOrEmpty(code) && m != null)
             {
-                m.FillDataSet(string.Format("select a.catalog_id as esm_id, b.catalog_etc as esm_etc, a.model_id as shopn_id, b.model_etc as shopn_etc, a.tmall_catalog_id as tmall_id, b.tmall_catalog_etc as tmall_etc, a.inpark_catalog_id as inpark_id, b.inpark_catalog_etc as inpark_etc from {0} a left join {1} b on a.code=b.code where a.code='{2}'",
-                    AppData.TB_Shop, AppData.TB_ShopDetail, MySqlHelper.EscapeString(code)), "catalog", ds, false);
+                DBQuery.FillDataSet(m, string.Format("select a.catalog_id as esm_id, b.catalog_etc as esm_etc, a.model_id as shopn_id, b.model_etc as shopn_etc, a.tmall_catalog_id as tmall_id, b.tmall_catalog_etc as tmall_etc, a.inpark_catalog_id as inpark_id, b.inpark_catalog_etc as inpark_etc from {0} a left join {1} b on a.code=b.code where a.code=@code",
+                    AppData.TB_Shop, AppData.TB_ShopDetail), "catalog", ds, "@code", code);
             }
             DataRow row = ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null;
             this.InvokeAsync(c =>

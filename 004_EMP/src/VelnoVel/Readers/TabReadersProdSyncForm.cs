@@ -51,8 +51,8 @@ namespace EMP.VelnoVel.Readers
             {
                 using (var m = new BeatMysql(AppData.User.UserConnProd, AppData.ShowServerError))
                 {
-                    string n = m.SelectFieldQuery(string.Format("SELECT COUNT(*) FROM {0} WHERE customer='{1}'",
-                        AppData.TB_Shop, MySql.Data.MySqlClient.MySqlHelper.EscapeString(leadersMall.ID ?? "")));
+                    string n = DBQuery.Field(m, string.Format("SELECT COUNT(*) FROM {0} WHERE customer=@customer",
+                        AppData.TB_Shop), "@customer", leadersMall.ID ?? "");
                     countLabel.Text = string.Format("리더스 연동 상품 {0}건", string.IsNullOrEmpty(n) ? "0" : n);
                 }
             }
