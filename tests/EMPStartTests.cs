@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using CommonLib;
+using Xunit;
+
+namespace EMP.Tests
+{
+    // EMP's start path as LoginManager runs it: AMP sign-in (GetAuthKey2014) against the AMP stand-in, the user and
+    // program info into AppData.User, then ConnectDB (DBInit creates the schema on first start). Needs MariaDB on
+    // 127.0.0.1 (emp/emp1234) and an X display for the DBInit window (Xvfb in .ci/run).
+    public class EMPStartTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+        readonly AMPServer.SoapServer server;
+        readonly int port;
+
+        public EMPStartTests()
+        {
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "amp-data.json"), Path.Combine(dir, "amp-data.json"));
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            server = AMPServer.Program.Start(port, Path.Combine(dir, "amp-data.json"), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        [Fact]
+        public void SignInFillsTheUserAndConnectDBCreatesTheSchema()
+        {
+            var u = AppData.User;
+            AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+            Assert.True(string.IsNullOrEmpty(AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "wrong", u.GUID, u.ProgramName)));
+
+            u.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", u.GUID, u.ProgramName);
+            Assert.False(string.IsNullOrEmpty(u.AMPKey));
+            AppData.LoginProgramAppDataUser();
+            Assert.Equal("fenralix", u.MemberID);
+            Assert.Equal("P0001", u.ProgramCode);
+
+            AppData.ConnectDB(u.DBServerIP, u.DBServerPort);
+            using (var m = new BeatMysql(u.UserConn))
+            {
+                Assert.True(m.CheckConnected());
+                Assert.NotNull(m.GetDataSet("select * from config limit 1", "config"));
+            }
+        }
+    }
+}
