@@ -257,6 +257,12 @@ namespace CommonData
         /// <summary>수집기가 남긴 상품 파일(DProcess 파일처럼 암호화된 직렬화 파일)을 읽는다. 못 읽으면 null.</summary>
         public static DProdData LoadFile(string FileName)
         {
+            return LoadFile<DProdData>(FileName);
+        }
+
+        /// <summary>수집기가 남긴 암호화된 직렬화 파일을 T 로 읽는다 (상품 파일, EMP.DProdResultData 의 결과 파일). 못 읽으면 null.</summary>
+        public static T LoadFile<T>(string FileName) where T : class
+        {
             if (string.IsNullOrEmpty(FileName) || !File.Exists(FileName))
                 return null;
             string ss = AppUtils.GetTempFileName();
@@ -265,7 +271,7 @@ namespace CommonData
                 FileEnc.Decrypt(FileName, ss, DProcess.FileEncKey);
                 using (FileStream fs = File.Open(ss, FileMode.Open))
                 {
-                    return new BinaryFormatter().Deserialize(fs) as DProdData;
+                    return new BinaryFormatter().Deserialize(fs) as T;
                 }
             }
             catch (Exception)

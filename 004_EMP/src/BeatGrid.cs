@@ -213,11 +213,11 @@ namespace EMP
         /// query 를 읽어 묶는다. UI 스레드에서 부르면 읽기는 따로 돌리고 끝나면 묶는다. keepKey 가 있으면 그 키의 행을,
         /// 없으면 읽기 전에 고른 키의 행을 다시 고른다.
         /// </summary>
-        public void RefreshGrid(BeatMysql m, string query, string tableName, string keepKey = "")
+        public void RefreshGrid(BeatMysql m, string query, string tableName, string keepKey = "", params object[] nameValues)
         {
             if (InvokeRequired || !IsHandleCreated)
             {
-                RefreshGridSync(m, query, tableName, keepKey);
+                RefreshGridSync(m, query, tableName, keepKey, nameValues);
                 return;
             }
             string current = string.IsNullOrEmpty(keepKey) ? GetCurrentPK() : keepKey;
@@ -225,7 +225,7 @@ namespace EMP
             {
                 try
                 {
-                    DataSet ds = m.GetDataSet(query, tableName);
+                    DataSet ds = Read(m, query, tableName, nameValues);
                     this.InvokeAsync(g => Bind(ds, tableName, current));
                 }
                 catch (Exception ex)
@@ -251,12 +251,21 @@ namespace EMP
         }
 
         /// <summary>query 를 부른 스레드에서 읽고 묶기가 끝날 때까지 기다린다.</summary>
-        public void RefreshGridSync(BeatMysql m, string query, string tableName, string keepKey = "")
+        public void RefreshGridSync(BeatMysql m, string query, string tableName, string keepKey = "", params object[] nameValues)
         {
             string current = "";
             this.Invoke(g => current = string.IsNullOrEmpty(keepKey) ? GetCurrentPK() : keepKey);
-            DataSet ds = m.GetDataSet(query, tableName);
+            DataSet ds = Read(m, query, tableName, nameValues);
             this.Invoke(g => Bind(ds, tableName, current));
+        }
+
+        /// <summary>값(nameValues: "@이름", 값 ...)이 있으면 파라미터로 넘겨 읽는다.</summary>
+        static DataSet Read(BeatMysql m, string query, string tableName, object[] nameValues)
+        {
+            if (nameValues == null || nameValues.Length == 0) return m.GetDataSet(query, tableName);
+            DataSet ds = new DataSet();
+            DBQuery.FillDataSet(m, query, tableName, ds, nameValues);
+            return ds;
         }
 
         void Bind(DataSet ds, string tableName, string selectKey)

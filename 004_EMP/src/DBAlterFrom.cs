@@ -47,20 +47,34 @@ namespace EMP
         };
 
         /// <summary>
-        /// order_master 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// 송장 양식 화면들이 읽는 print_deliv_form 열 (택배사, 목록 순서): DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddPrintDelivFormColumns = new[]
+        {
+            new[] { "delivey_type", "varchar(20) NOT NULL DEFAULT 'CJ대한통운'" },
+            new[] { "rid", "int(11) NOT NULL DEFAULT 0" },
+        };
+
+        /// <summary>
+        /// order_master 와 print_deliv_form 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
         /// </summary>
         public static int AddMissingOrderColumns(BeatMysql orderDb)
         {
-            if (!orderDb.TableExists(AppData.TB_Order)) return 0;
+            return AddMissingColumns(orderDb, AppData.TB_Order, AddOrderColumns) + AddMissingColumns(orderDb, AppData.TB_PrintDelivForm, AddPrintDelivFormColumns);
+        }
+
+        static int AddMissingColumns(BeatMysql orderDb, string table, string[][] columns)
+        {
+            if (!orderDb.TableExists(table)) return 0;
             var have = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (System.Data.DataRow r in DBQuery.Select(orderDb,
-                "SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t", "@t", AppData.TB_Order).Rows)
+                "SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t", "@t", table).Rows)
             {
                 have.Add(Convert.ToString(r[0]));
             }
-            var adds = AddOrderColumns.Where(c => !have.Contains(c[0])).ToList();
+            var adds = columns.Where(c => !have.Contains(c[0])).ToList();
             if (adds.Count == 0) return 0;
-            DBQuery.Execute(orderDb, string.Format("ALTER TABLE `{0}` {1}", AppData.TB_Order,
+            DBQuery.Execute(orderDb, string.Format("ALTER TABLE `{0}` {1}", table,
                 string.Join(", ", adds.Select(c => string.Format("ADD COLUMN IF NOT EXISTS `{0}` {1}", c[0], c[1])))));
             return adds.Count;
         }

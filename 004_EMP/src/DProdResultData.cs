@@ -1,7 +1,5 @@
 using CommonData;
 using System;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 
 namespace EMP
 {
@@ -19,25 +17,7 @@ namespace EMP
         /// </summary>
         public static DProdResultData LoadFile(string FileName)
         {
-            if (string.IsNullOrEmpty(FileName) || !File.Exists(FileName))
-                return null;
-            string ss = AppUtils.GetTempFileName();
-            try
-            {
-                FileEnc.Decrypt(FileName, ss, DProcess.FileEncKey);
-                using (FileStream fs = File.Open(ss, FileMode.Open))
-                {
-                    return new BinaryFormatter().Deserialize(fs) as DProdResultData;
-                }
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-            finally
-            {
-                try { File.Delete(ss); } catch (Exception) { }
-            }
+            return DProdData.LoadFile<DProdResultData>(FileName);
         }
 
         public void Dispose()

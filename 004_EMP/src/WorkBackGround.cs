@@ -3856,7 +3856,8 @@ namespace EMP
                     }
                     if (completed.Count > 0)
                     {
-                        m.Execute(string.Format("UPDATE {0} SET send_leadersYN='Y' WHERE number IN ({1})", AppData.TB_Order, string.Join(",", completed)), false, 1, 500, false);
+                        var param = new List<object>();
+                        DBQuery.Run(m, string.Format("UPDATE {0} SET send_leadersYN='Y' WHERE number IN ({1})", AppData.TB_Order, DBQuery.In("pk", completed.Cast<object>(), param)), param.ToArray());
                         OrderProcess.AddOrderLog(m, completed.ToArray(), string.Format("{0} 완료", title));
                     }
                     workResult.result = failed == 0;

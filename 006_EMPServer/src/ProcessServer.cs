@@ -265,26 +265,28 @@ namespace EMPServer
             }
         }
 
-        public void SetSendSMSFlag(int pk, bool flag)
+        /// <summary>
+        /// 작업 하나의 값을 바꾸고 바뀐 작업으로 표시 (없는 작업이면 아무것도 안 한다)
+        /// </summary>
+        private void Change(int pk, Action<DProcess> set)
         {
             lock (sync)
             {
                 DProcess p = Find(pk);
                 if (p == null) return;
-                p.send_sms = flag;
+                set(p);
                 changed.Add(pk);
             }
         }
 
+        public void SetSendSMSFlag(int pk, bool flag)
+        {
+            Change(pk, p => p.send_sms = flag);
+        }
+
         public void SetSendEMailFlag(int pk, bool flag)
         {
-            lock (sync)
-            {
-                DProcess p = Find(pk);
-                if (p == null) return;
-                p.send_email = flag;
-                changed.Add(pk);
-            }
+            Change(pk, p => p.send_email = flag);
         }
 
         public void IncErrorRestartCount(int[] pks)
@@ -306,13 +308,7 @@ namespace EMPServer
         /// </summary>
         public void SetResultProcessComplete(int pk, bool complete)
         {
-            lock (sync)
-            {
-                DProcess p = Find(pk);
-                if (p == null) return;
-                p.ResultProcess = complete;
-                changed.Add(pk);
-            }
+            Change(pk, p => p.ResultProcess = complete);
         }
 
         // 엔진이 끝나 EMP 의 완료처리를 기다리는 작업

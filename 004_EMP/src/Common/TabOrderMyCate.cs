@@ -5,9 +5,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
@@ -17,11 +15,9 @@ namespace EMP.Common
     /// 주문 탭 좌측의 "내 분류" 트리 (order_cate). 분류는 2단계(대분류/소분류)이고,
     /// 주문 리스트에서 주문을 끌어다 놓으면 그 주문들의 tid 가 바뀐다.
     /// </summary>
-    public class TabOrderMyCate : UserControl
+    public class TabOrderMyCate : OrderTreeControl
     {
         private BeatMysql _m = null;
-        private System.ComponentModel.IContainer components = null;
-        public EMP.Ext.BeatTreeView beatTreeView1;
 
         private BeatMysql m
         {
@@ -189,26 +185,9 @@ namespace EMP.Common
                     }
                 }
 
-                XDocument xs = new XDocument(xml) { Declaration = new XDeclaration("1.0", "EUC-KR", "true") };
-                StringBuilder sb = new StringBuilder();
-                xs.Save(new StringWriter(sb));
-                beatTreeView1.LoadDataXmlFromString(sb.ToString(), 1);
+                LoadXml(xml);
             }
             catch { }
-        }
-
-        public Row GetCurrentRow()
-        {
-            try
-            {
-                return beatTreeView1.flex.Rows[beatTreeView1.flex.Row];
-            }
-            catch { return null; }
-        }
-
-        public void SetCount(DataTable tb, string field, string field2)
-        {
-            beatTreeView1.SetCount(tb, field, field2);
         }
 
         private void beatTreeView1_SelectionChanged(object sender, EventArgs e)
@@ -337,31 +316,12 @@ namespace EMP.Common
         {
             try { OrderProcess.OnMyCateChanged -= OrderProcess_OnMyCateChanged; } catch { }
             if (_m != null) _m.Dispose();
-            if (disposing && components != null) components.Dispose();
             base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            this.beatTreeView1 = new EMP.Ext.BeatTreeView();
-            this.SuspendLayout();
-            this.beatTreeView1.allowEditing = false;
-            this.beatTreeView1.BackColor = System.Drawing.Color.Transparent;
-            this.beatTreeView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.beatTreeView1.Font = new System.Drawing.Font("돋움", 9F);
-            this.beatTreeView1.Location = new System.Drawing.Point(0, 0);
-            this.beatTreeView1.Name = "beatTreeView1";
-            this.beatTreeView1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.beatTreeView1.Size = new System.Drawing.Size(201, 404);
-            this.beatTreeView1.TabIndex = 1;
-            this.beatTreeView1.TreeShowLevel = 1;
-            this.beatTreeView1.useColumnHeader = true;
-            this.beatTreeView1.useCounterColumn = true;
-            this.beatTreeView1.useDragMoveNode = false;
-            this.beatTreeView1.useDrop = false;
-            this.beatTreeView1.useMultiSelect = false;
-            this.beatTreeView1.XMLPath = null;
-            this.beatTreeView1.XMLString = null;
+            NewTree(404, 1);
             this.beatTreeView1.SelectionChanged += new System.EventHandler(this.beatTreeView1_SelectionChanged);
             this.beatTreeView1.BeforeAddNode += new System.EventHandler(this.beatTreeView1_BeforeAddNode);
             this.beatTreeView1.BeforeDeleteNode += new System.EventHandler(this.beatTreeView1_BeforeDeleteNode);
@@ -371,13 +331,7 @@ namespace EMP.Common
             this.beatTreeView1.DragOverGrid += new System.EventHandler(this.beatTreeView1_DragOverGrid);
             this.beatTreeView1.DragDropGrid += new System.EventHandler(this.beatTreeView1_DragDropGrid);
             this.beatTreeView1.AfterLoadXml += new System.EventHandler(this.beatTreeView1_AfterLoadXml);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.beatTreeView1);
-            this.Font = new System.Drawing.Font("돋움", 9F);
-            this.Name = "TabOrderMyCate";
-            this.Size = new System.Drawing.Size(201, 404);
-            this.ResumeLayout(false);
+            AddTree("TabOrderMyCate", 404, true);
         }
     }
 }

@@ -217,7 +217,7 @@ namespace EMP.Common
             int number = TemplateNumber;
             var tpl = new Dictionary<string, string> { { "subject", subject.Text.Trim() }, { "type", CurrentType ?? "SELECT" }, { "opt_data", opt_data ?? "" }, { "opt_type_select", opt_type_select ?? "" } };
             if (number > 0)
-                m.Update(AppData.TB_ShopTpl, tpl, string.Format("number='{0}'", number), false, 1, 500);
+                DBQuery.Update(m, AppData.TB_ShopTpl, tpl, "number=@pk", "@pk", number.ToString());
             else
             {
                 tpl["wid"] = AppData.User.UserID;

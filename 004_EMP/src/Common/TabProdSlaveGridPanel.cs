@@ -92,24 +92,32 @@ namespace EMP.Common
             return true;
         }
 
-        static string Esc(object v) { return MySqlHelper.EscapeString(Convert.ToString(v)); }
-
         /// <summary>
         /// 판매처 아이디 목록 SQL (select: null 이면 건수)
         /// </summary>
-        public string GetSlaveSQLQuery(bool counting, int page, int perPage)
+        public string GetSlaveSQLQuery(bool counting, int page, int perPage, List<object> param)
         {
             var where = new List<string>();
-            where.Add(string.Format("c.site_code='{0}' and c.site_id='{1}'", Esc(Mall == null ? "" : Mall.Code), Esc(Mall == null ? "" : Mall.ID)));
+            where.Add("c.site_code=@sc and c.site_id=@sid");
+            param.AddRange(new object[] { "@sc", Mall == null ? "" : Mall.Code, "@sid", Mall == null ? "" : Mall.ID });
             try
             {
                 string keyword = Program.mf.ProdKeyword.Text.Trim();
                 if (!string.IsNullOrEmpty(keyword))
-                    where.Add(string.Format("(a.code like '%{0}%' or a.name like '%{0}%' or c.name3 like '%{0}%' or c.slave_reg_code = '{0}')", Esc(keyword)));
+                {
+                    where.Add("(a.code like @kwlike or a.name like @kwlike or c.name3 like @kwlike or c.slave_reg_code = @kw)");
+                    param.AddRange(new object[] { "@kwlike", "%" + keyword + "%", "@kw", keyword });
+                }
                 if (!string.IsNullOrEmpty(Program.mf.ProdSdate.Text))
-                    where.Add(string.Format("c.slave_state_date >= '{0}'", Esc(Convert.ToDateTime(Program.mf.ProdSdate.Text).ToString("yyyy-MM-dd"))));
+                {
+                    param.AddRange(new object[] { "@sdate", Convert.ToDateTime(Program.mf.ProdSdate.Text).ToString("yyyy-MM-dd") });
+                    where.Add("c.slave_state_date >= @sdate");
+                }
                 if (!string.IsNullOrEmpty(Program.mf.ProdEdate.Text))
-                    where.Add(string.Format("c.slave_state_date < '{0}'", Esc(Convert.ToDateTime(Program.mf.ProdEdate.Text).AddDays(1).ToString("yyyy-MM-dd"))));
+                {
+                    param.AddRange(new object[] { "@edate", Convert.ToDateTime(Program.mf.ProdEdate.Text).AddDays(1).ToString("yyyy-MM-dd") });
+                    where.Add("c.slave_state_date < @edate");
+                }
             }
             catch { }
 
@@ -134,11 +142,13 @@ namespace EMP.Common
             {
                 try
                 {
-                    TotalData = m.SelectCountQuery(GetSlaveSQLQuery(true, 1, perPage));
+                    var countParam = new List<object>();
+                    TotalData = DBQuery.Count(m, GetSlaveSQLQuery(true, 1, perPage, countParam), countParam.ToArray());
                     TotalPage = Math.Max(1, (int)Math.Ceiling(TotalData / (double)perPage));
                     NowPage = Math.Min(Math.Max(page, 1), TotalPage);
                     grid.StartRowNumber = (NowPage - 1) * perPage;
-                    grid.RefreshGrid(m, GetSlaveSQLQuery(false, NowPage, perPage), AppData.TB_ShopDetailMall);
+                    var param = new List<object>();
+                    grid.RefreshGrid(m, GetSlaveSQLQuery(false, NowPage, perPage, param), AppData.TB_ShopDetailMall, "", param.ToArray());
                 }
                 catch { }
                 finally { isSearchDoing = false; }

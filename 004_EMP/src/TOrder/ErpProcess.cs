@@ -19,10 +19,11 @@ namespace EMP
         public static DataSet GetErpData(BeatMysql m, OrderState[] states, string field, string AddOnWhere, SQLSelectType type)
         {
             var wh = new List<string>();
+            var param = new List<object>();
             wh.Add("ocode!=''");
             if (states != null && states.Length > 0)
             {
-                wh.Add(string.Format("state in ({0})", string.Join(",", states.Select(o => string.Format("'{0}'", o)).ToArray())));
+                wh.Add(string.Format("state in ({0})", DBQuery.In("state", states.Select(o => (object)o.ToString()), param)));
             }
             if (!string.IsNullOrEmpty(field))
             {
@@ -36,7 +37,9 @@ namespace EMP
             string sql = string.Format("select {0} from {1} where {2} order by number asc",
                 type == SQLSelectType.카운팅 ? "count(*) as cnt" : "*",
                 AppData.TB_Order, string.Join(" AND ", wh.ToArray()));
-            return m.GetDataSet(sql, AppData.TB_Order, true);
+            var ds = new DataSet();
+            DBQuery.FillDataSet(m, sql, AppData.TB_Order, ds, param.ToArray());
+            return ds;
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace EMP.TOrder
                 }
                 else
                 {
-                    m.Update(isBrand ? AppData.TB_OrderBrand : AppData.TB_UserData, dic, string.Format("number='{0}'", MySqlHelper.EscapeString(pk)), false, 1, 500);
+                    DBQuery.Update(m, isBrand ? AppData.TB_OrderBrand : AppData.TB_UserData, dic, "number=@pk", "@pk", pk);
                 }
             }
             LoadData();

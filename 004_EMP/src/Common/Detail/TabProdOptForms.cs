@@ -121,7 +121,7 @@ namespace EMP.Common.Detail
                 ProdProcess.SaveImage(kv.Value, OptKey(kv.Key), path, 400, true);
             if (newFiles.Count > 0)
             {
-                m.Execute(string.Format("update {0} set use_optImg=1 where number={1}", AppData.TB_Shop, number));
+                DBQuery.Run(m, string.Format("update {0} set use_optImg=1 where number=@number", AppData.TB_Shop), "@number", number);
                 ProdProcess.AddProdLog(m, code, string.Format("옵션 이미지 {0}건 등록", newFiles.Count), false);
                 Editing = true;
             }

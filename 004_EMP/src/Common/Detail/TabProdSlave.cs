@@ -32,11 +32,6 @@ namespace EMP.Common.Detail
             grid.ExtendLastCol = true;
         }
 
-        static string Esc(string value)
-        {
-            return string.IsNullOrEmpty(value) ? "" : MySqlHelper.EscapeString(value);
-        }
-
         /// <summary>
         /// 사용자의 자동등록 판매처별 슬레이브 정보를 읽는다. 판매처별 값이 없으면 마스터 값을 보여준다.
         /// </summary>
@@ -55,11 +50,11 @@ namespace EMP.Common.Detail
             sbFields.Append(",if( c.slave_state is null , '판매대기' , c.slave_state ) as slave_state");
             sbFields.Append(",c.slave_reg_code, c.slave_reg_edate");
 
-            string tbFrom = string.Format("{0} as a INNER JOIN {1} as b on (b.autoProd=1 and b.aid='{3}') LEFT OUTER JOIN {2} as c on ( a.code = c.code and b.lcode = c.site_code and b.id = c.site_id )",
-                AppData.TB_Shop, AppData.TB_SiteID, AppData.TB_ShopDetailMall, Esc(Convert.ToString(AppData.User.UserID)));
-            string selectQuery = string.Format("select {0} from {1} where a.code='{2}' ORDER BY site_id_rid asc,site_code asc", sbFields, tbFrom, Esc(code));
+            string tbFrom = string.Format("{0} as a INNER JOIN {1} as b on (b.autoProd=1 and b.aid=@aid) LEFT OUTER JOIN {2} as c on ( a.code = c.code and b.lcode = c.site_code and b.id = c.site_id )",
+                AppData.TB_Shop, AppData.TB_SiteID, AppData.TB_ShopDetailMall);
+            string selectQuery = string.Format("select {0} from {1} where a.code=@code ORDER BY site_id_rid asc,site_code asc", sbFields, tbFrom);
 
-            grid.RefreshGridSync(m, selectQuery, AppData.TB_ShopDetailMall, "");
+            grid.RefreshGridSync(m, selectQuery, AppData.TB_ShopDetailMall, "", "@aid", Convert.ToString(AppData.User.UserID), "@code", code);
             OnAfterRefresh(this, EventArgs.Empty);
         }
 

@@ -1,7 +1,4 @@
 using System;
-using System.Data;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
@@ -11,12 +8,9 @@ namespace EMP.TOrder.Aldalix
     /// 주문 탭 좌측의 알달릭스 출고상태 트리 (aldalix_state: 출고확정/출고가능/부분출고/미출고).
     /// 고른 노드의 fullcode 가 TabOrder.SearchAldalixState 가 된다.
     /// </summary>
-    public class TabOrderAldalixTree : UserControl
+    public class TabOrderAldalixTree : EMP.Common.OrderTreeControl
     {
         public event EventHandler SelectionChanged = delegate { };
-
-        private System.ComponentModel.IContainer components = null;
-        private EMP.Ext.BeatTreeView beatTreeView1;
 
         public TabOrderAldalixTree()
         {
@@ -52,31 +46,11 @@ namespace EMP.TOrder.Aldalix
                     new XElement("row", new XAttribute("name", "부분출고"), new XAttribute("fullcode", "부분출고")),
                     new XElement("row", new XAttribute("name", "출고확정"), new XAttribute("fullcode", "출고확정")));
 
-                var xd = new XDocument(xdoc) { Declaration = new XDeclaration("1.0", "EUC-KR", "true") };
-                StringBuilder sb = new StringBuilder();
-                xd.Save(new StringWriter(sb));
-                beatTreeView1.LoadDataXmlFromString(sb.ToString(), 1);
+                LoadXml(xdoc);
             }
             catch (Exception)
             {
             }
-        }
-
-        public C1.Win.C1FlexGrid.Row GetCurrentRow()
-        {
-            try
-            {
-                return beatTreeView1.flex.Rows[beatTreeView1.flex.Row];
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-        }
-
-        public void SetCount(DataTable tb, string field, string field2)
-        {
-            beatTreeView1.SetCount(tb, field, field2);
         }
 
         private void beatTreeView1_SelectionChanged(object sender, EventArgs e)
@@ -84,43 +58,11 @@ namespace EMP.TOrder.Aldalix
             SelectionChanged(sender, EventArgs.Empty);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.beatTreeView1 = new EMP.Ext.BeatTreeView();
-            this.SuspendLayout();
-            this.beatTreeView1.allowEditing = false;
-            this.beatTreeView1.BackColor = System.Drawing.Color.Transparent;
-            this.beatTreeView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.beatTreeView1.Font = new System.Drawing.Font("돋움", 9F);
-            this.beatTreeView1.Location = new System.Drawing.Point(0, 0);
-            this.beatTreeView1.Name = "beatTreeView1";
-            this.beatTreeView1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.beatTreeView1.Size = new System.Drawing.Size(201, 125);
-            this.beatTreeView1.TabIndex = 0;
-            this.beatTreeView1.TreeShowLevel = 1;
-            this.beatTreeView1.useColumnHeader = true;
-            this.beatTreeView1.useCounterColumn = true;
-            this.beatTreeView1.useDragMoveNode = false;
-            this.beatTreeView1.useDrop = false;
-            this.beatTreeView1.useMultiSelect = false;
-            this.beatTreeView1.XMLPath = null;
-            this.beatTreeView1.XMLString = null;
+            NewTree(125, 0);
             this.beatTreeView1.SelectionChanged += new System.EventHandler(this.beatTreeView1_SelectionChanged);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.beatTreeView1);
-            this.Name = "TabOrderAldalixTree";
-            this.Size = new System.Drawing.Size(201, 125);
-            this.ResumeLayout(false);
+            AddTree("TabOrderAldalixTree", 125, false);
         }
     }
 }

@@ -60,9 +60,10 @@ namespace EMP
                 try
                 {
                     string sql = gridMode == ResultMode.erp
-                        ? string.Format("select wdate,wid,msg,number from {0} where pnumber={1} order by number asc", AppData.TB_OrderErpCmt, pk)
-                        : string.Format("select wdate,wid,msg,number from {0} where pnumber={1} and type='SYSTEM' order by number asc", AppData.TB_OrderCS, pk);
-                    var ds = m.GetDataSet(sql, gridMode == ResultMode.erp ? AppData.TB_OrderErpCmt : AppData.TB_OrderCS);
+                        ? string.Format("select wdate,wid,msg,number from {0} where pnumber=@pk order by number asc", AppData.TB_OrderErpCmt)
+                        : string.Format("select wdate,wid,msg,number from {0} where pnumber=@pk and type='SYSTEM' order by number asc", AppData.TB_OrderCS);
+                    var ds = new DataSet();
+                    DBQuery.FillDataSet(m, sql, gridMode == ResultMode.erp ? AppData.TB_OrderErpCmt : AppData.TB_OrderCS, ds, "@pk", pk);
                     this.InvokeAsync(c =>
                     {
                         if (PK != pk) return;

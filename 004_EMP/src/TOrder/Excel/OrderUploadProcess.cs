@@ -19,7 +19,7 @@ namespace EMP.TOrder.Excel
     /// DELEVERY: 주문번호(number 또는 site_code+site_id+ocode)에 송장(sender, sendno)을 넣는다.
     /// ADDORDER: 직접입력 주문(A999)으로 넣는다. ADDSHOPORDER: 줄의 판매처(site_code, site_id) 주문으로 넣는다.
     /// </summary>
-    public class OrderUploadProcess
+    public class OrderUploadProcess : UploadProcessBase
     {
         public enum ProdUpoadByEXCELorXMLMode
         {
@@ -39,27 +39,16 @@ namespace EMP.TOrder.Excel
         private readonly bool ChangeState;
         private readonly bool OverWrite;
         private readonly int startRow;
-        private readonly BackgroundWorker worker;
-        private readonly VelnoVel.Excel.ProdUploadProcess.OnProgressHandler onProgress;
-
-        public string SrcFileName { get; private set; }
-        public string ResultFileName { get; set; }
-        public int TotalCount { get; set; }
-        public int FailedCount { get; set; }
-        public List<ResultDetail> ResultData = new List<ResultDetail>();
 
         /// <param name="startRow">건너뛸 앞 줄 수</param>
         public OrderUploadProcess(string FileName, ProdUpoadByEXCELorXMLMode mode, OrderUpoadType type, bool ChangeState, bool OverWrite, int startRow, BackgroundWorker worker, VelnoVel.Excel.ProdUploadProcess.OnProgressHandler onProgress)
+            : base(FileName, worker, onProgress)
         {
-            SrcFileName = FileName;
             this.mode = mode;
             this.type = type;
             this.ChangeState = ChangeState;
             this.OverWrite = OverWrite;
             this.startRow = startRow;
-            this.worker = worker;
-            this.onProgress = onProgress;
-            ResultFileName = "";
         }
 
         /// <summary>
@@ -112,48 +101,16 @@ namespace EMP.TOrder.Excel
             return r.Table.Columns.Contains(col) && r[col] != DBNull.Value ? Convert.ToString(r[col]).Trim() : "";
         }
 
-        private void Progress(int done)
+        protected override void Progress(int done)
         {
-            if (onProgress != null) onProgress(done, TotalCount);
+            base.Progress(done);
             if (worker != null && worker.WorkerReportsProgress && TotalCount > 0) worker.ReportProgress(done * 100 / TotalCount);
         }
 
         public void OrderUpoadByEXCELorXML()
         {
-            DataTable dt = LoadTable(SrcFileName, mode == ProdUpoadByEXCELorXMLMode.XML);
-            List<DataRow> rows = dt.Rows.Cast<DataRow>().Skip(startRow).ToList();
-            TotalCount = rows.Count;
-            FailedCount = 0;
-            if (!dt.Columns.Contains("result")) dt.Columns.Add("result", typeof(string));
-            if (!dt.Columns.Contains("result_msg")) dt.Columns.Add("result_msg", typeof(string));
-
-            using (BeatMysql m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
-            {
-                int done = 0;
-                foreach (DataRow r in rows)
-                {
-                    if (worker != null && worker.CancellationPending) break;
-                    string code = Get(r, "ocode");
-                    string msg;
-                    bool ok;
-                    try
-                    {
-                        ok = type == OrderUpoadType.DELEVERY ? SaveDelivNo(m, r, out msg) : SaveOrder(m, r, out msg);
-                        if (Get(r, "number") != "") code = Get(r, "number");
-                    }
-                    catch (Exception ex)
-                    {
-                        ok = false;
-                        msg = ex.Message;
-                    }
-                    if (!ok) FailedCount++;
-                    r["result"] = ok ? "성공" : "실패";
-                    r["result_msg"] = msg;
-                    ResultData.Add(new ResultDetail(code, ok, msg));
-                    Progress(++done);
-                }
-            }
-            ResultFileName = SaveResult(dt, "order_upload_result");
+            Run(mode == ProdUpoadByEXCELorXMLMode.XML, startRow, type == OrderUpoadType.DELEVERY ? (SaveRowHandler)SaveDelivNo : SaveOrder,
+                (r, saved) => saved && Get(r, "number") != "" ? Get(r, "number") : Get(r, "ocode"), "order_upload_result");
         }
 
         /// <summary>

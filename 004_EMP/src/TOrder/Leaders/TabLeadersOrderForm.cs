@@ -60,22 +60,32 @@ namespace EMP.TOrder.Leaders
             catch { return null; }
         }
 
+        /// <summary>
+        /// GetLeadersMall, shown in mallLabel; without the account startBT is disabled and null is
+        /// returned (also used by TabReadersProdSyncForm).
+        /// </summary>
+        public static DMall ShowLeadersMall(Label mallLabel, Button startBT)
+        {
+            DMall mall = GetLeadersMall();
+            if (mall == null)
+            {
+                mallLabel.Text = "리더스 계정(L001)이 등록되어 있지 않습니다. 쇼핑몰 계정관리에서 리더스 계정을 등록하십시오.";
+                startBT.Enabled = false;
+                return null;
+            }
+            mallLabel.Text = string.Format("리더스 계정: {0}", mall.ID);
+            return mall;
+        }
+
         private void TabLeadersOrderForm_Load(object sender, EventArgs e)
         {
-            leadersMall = GetLeadersMall();
             bool scrap = string.Equals(orderAction, "scrap", StringComparison.OrdinalIgnoreCase);
             this.Text = scrap ? "리더스 주문 가져오기" : "리더스 주문 보내기";
             scrapPanel.Visible = scrap;
             orderPanel.Visible = !scrap;
             startBT.Text = scrap ? "가져오기" : "보내기";
-            if (leadersMall == null)
-            {
-                mallLabel.Text = "리더스 계정(L001)이 등록되어 있지 않습니다. 쇼핑몰 계정관리에서 리더스 계정을 등록하십시오.";
-                startBT.Enabled = false;
-                return;
-            }
-            mallLabel.Text = string.Format("리더스 계정: {0}", leadersMall.ID);
-            if (!scrap) LoadOrders();
+            leadersMall = ShowLeadersMall(mallLabel, startBT);
+            if (leadersMall != null && !scrap) LoadOrders();
         }
 
         /// <summary>SQL of the orders waiting to be sent for the chosen kind.</summary>
@@ -122,41 +132,17 @@ namespace EMP.TOrder.Leaders
         /// <summary>Builds the job for the checked orders (one "data" table with result columns).</summary>
         public static DShopInfo BuildSendJob(DMall mall, DataTable selected, bool outShipping, string groupCode)
         {
-            DShopInfo info = mall.ToDShopInfo();
-            info.group_code = groupCode;
-            info.work_type = AppWork.GetWorkType(groupCode);
-            info.isHighPriority = false;
-            info.action.Add(DAction.로그인);
-            var ds = new DataSet();
             var data = selected.Copy();
             data.TableName = "data";
             if (data.Columns.Contains("선택")) data.Columns.Remove("선택");
             if (!data.Columns.Contains("result")) data.Columns.Add("result", typeof(bool));
             if (!data.Columns.Contains("result_error")) data.Columns.Add("result_error", typeof(string));
-            ds.Tables.Add(data);
-            var api = AppWork.GetAPIDataTable();
-            api.AcceptChanges();
-            ds.Tables.Add(api.Copy());
-            try
-            {
-                AppData.MallTable.AcceptChanges();
-                ds.Tables.Add(AppData.MallTable.Copy());
-            }
-            catch { }
-            info.DataDataSet = ds;
-            info.action[0] = outShipping ? DAction.Order출고지등록전송_리더스 : DAction.Order송장전송_리더스;
-            return info;
+            return BuildJob(mall, data, outShipping ? DAction.Order출고지등록전송_리더스 : DAction.Order송장전송_리더스, groupCode);
         }
 
-        /// <summary>Builds a Leaders scrap job (new orders or state sync) for the period.</summary>
+        /// <summary>Builds a Leaders scrap job (new orders or state sync, or products) for the period.</summary>
         public static DShopInfo BuildScrapJob(DMall mall, DAction action, DateTime from, DateTime to, string groupCode)
         {
-            DShopInfo info = mall.ToDShopInfo();
-            info.group_code = groupCode;
-            info.work_type = AppWork.GetWorkType(groupCode);
-            info.isHighPriority = false;
-            info.action.Add(DAction.로그인);
-            var ds = new DataSet();
             var data = new DataTable("data");
             data.Columns.Add("scrap_doit", typeof(bool));
             data.Columns.Add("sdate", typeof(string));
@@ -164,6 +150,18 @@ namespace EMP.TOrder.Leaders
             data.Columns.Add("result", typeof(bool));
             data.Columns.Add("result_error", typeof(string));
             data.Rows.Add(true, from.ToString("yyyy-MM-dd"), to.ToString("yyyy-MM-dd"), DBNull.Value, DBNull.Value);
+            return BuildJob(mall, data, action, groupCode);
+        }
+
+        /// <summary>A Leaders job: login then action, with the "data" table, the API table and the mall table.</summary>
+        private static DShopInfo BuildJob(DMall mall, DataTable data, DAction action, string groupCode)
+        {
+            DShopInfo info = mall.ToDShopInfo();
+            info.group_code = groupCode;
+            info.work_type = AppWork.GetWorkType(groupCode);
+            info.isHighPriority = false;
+            info.action.Add(DAction.로그인);
+            var ds = new DataSet();
             ds.Tables.Add(data);
             var api = AppWork.GetAPIDataTable();
             api.AcceptChanges();

@@ -32,15 +32,8 @@ namespace EMP.VelnoVel.Readers
             InitializeComponent();
             this.Load += (s, e) =>
             {
-                leadersMall = EMP.TOrder.Leaders.TabLeadersOrderForm.GetLeadersMall();
-                if (leadersMall == null)
-                {
-                    mallLabel.Text = "리더스 계정(L001)이 등록되어 있지 않습니다. 쇼핑몰 계정관리에서 리더스 계정을 등록하십시오.";
-                    startBT.Enabled = false;
-                    return;
-                }
-                mallLabel.Text = string.Format("리더스 계정: {0}", leadersMall.ID);
-                ShowCount();
+                leadersMall = EMP.TOrder.Leaders.TabLeadersOrderForm.ShowLeadersMall(mallLabel, startBT);
+                if (leadersMall != null) ShowCount();
             };
         }
 
@@ -65,32 +58,7 @@ namespace EMP.VelnoVel.Readers
         /// <summary>The Leaders product scrap job for the period (one "data" row with scrap_doit).</summary>
         public static DShopInfo BuildScrapProdJob(DMall mall, DateTime from, DateTime to, string groupCode)
         {
-            DShopInfo info = mall.ToDShopInfo();
-            info.group_code = groupCode;
-            info.work_type = AppWork.GetWorkType(groupCode);
-            info.isHighPriority = false;
-            info.action.Add(DAction.로그인);
-            var ds = new DataSet();
-            var data = new DataTable("data");
-            data.Columns.Add("scrap_doit", typeof(bool));
-            data.Columns.Add("sdate", typeof(string));
-            data.Columns.Add("edate", typeof(string));
-            data.Columns.Add("result", typeof(bool));
-            data.Columns.Add("result_error", typeof(string));
-            data.Rows.Add(true, from.ToString("yyyy-MM-dd"), to.ToString("yyyy-MM-dd"), DBNull.Value, DBNull.Value);
-            ds.Tables.Add(data);
-            var api = AppWork.GetAPIDataTable();
-            api.AcceptChanges();
-            ds.Tables.Add(api.Copy());
-            try
-            {
-                AppData.MallTable.AcceptChanges();
-                ds.Tables.Add(AppData.MallTable.Copy());
-            }
-            catch { }
-            info.DataDataSet = ds;
-            info.action[0] = DAction.Prod상품수집_리더스;
-            return info;
+            return EMP.TOrder.Leaders.TabLeadersOrderForm.BuildScrapJob(mall, DAction.Prod상품수집_리더스, from, to, groupCode);
         }
 
         private void startBT_Click(object sender, EventArgs e)
