@@ -8,8 +8,10 @@ using Xunit;
 namespace EMP.Tests
 {
     // EMP's start path as LoginManager runs it: AMP sign-in (GetAuthKey2014) against the AMP stand-in, the user and
-    // program info into AppData.User, then ConnectDB (DBInit creates the schema on first start). Needs MariaDB on
-    // 127.0.0.1 (emp/emp1234) and an X display for the DBInit window (Xvfb in .ci/run).
+    // program info into AppData.User, then ConnectDB (DBInit creates the schema on first start) and
+    // mainForm.LoadingAppData (config row, controls, background work). Needs MariaDB on
+    // 127.0.0.1 (emp/emp1234), an X display for the DBInit window and the work server EMPServer on 127.0.0.1:9500
+    // (.ci/run starts them).
     public class EMPStartTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
@@ -34,7 +36,7 @@ namespace EMP.Tests
         }
 
         [Fact]
-        public void SignInFillsTheUserAndConnectDBCreatesTheSchema()
+        public void SignInConnectDBAndLoadingAppData()
         {
             var u = AppData.User;
             AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
@@ -52,6 +54,21 @@ namespace EMP.Tests
                 Assert.True(m.CheckConnected());
                 Assert.NotNull(m.GetDataSet("select * from config limit 1", "config"));
             }
+
+            var f = new mainForm();
+            AppData.setMainForm(f);
+            f.LoadingAppData();
+            Assert.Same(AppData.AMPDataSet1.ConfigData.Rows[0], AppData.ConfigRow);
+            // LoadingAppData's background part (user-level UI, combo boxes, chat sign-in, senders, masking) takes about a
+            // second; it must end before the test domain unloads. Then sign out of the chat as closing the window does.
+            for (int i = 0; i < 100; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            var status = (C1.Win.C1Ribbon.RibbonButton)typeof(mainForm).GetField("STWSConn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+            Assert.Equal("작업서버 " + u.WorkServerLabel, status.Text);
+            f.chattingControl1.LogoutMQ();
         }
     }
 }

@@ -13,6 +13,7 @@ namespace C1.Win.C1Command
     {
         private readonly List<TabPage> allPages = new List<TabPage>();
         private bool hiding;
+        private bool selectingFromCode;
         private bool showTabs = true;
         private Size shownItemSize;
 
@@ -70,7 +71,14 @@ namespace C1.Win.C1Command
             set
             {
                 if (value < 0 || value >= allPages.Count) return;
-                if (base.TabPages.Contains(allPages[value])) SelectedTab = allPages[value];
+                if (!base.TabPages.Contains(allPages[value]) || SelectedTab == allPages[value]) return;
+                // raised while the old page is still the selected one (Mono's TabControl has already switched in OnSelecting)
+                var args = new SelectedIndexChangingEventArgs(value);
+                SelectedIndexChanging?.Invoke(this, args);
+                if (args.Cancel) return;
+                selectingFromCode = true;
+                try { SelectedTab = allPages[value]; }
+                finally { selectingFromCode = false; }
             }
         }
 
@@ -137,7 +145,7 @@ namespace C1.Win.C1Command
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
-            if (hiding || e.TabPage == null) return;
+            if (hiding || selectingFromCode || e.TabPage == null) return;
             var args = new SelectedIndexChangingEventArgs(allPages.IndexOf(e.TabPage));
             SelectedIndexChanging?.Invoke(this, args);
             if (args.Cancel) e.Cancel = true;
