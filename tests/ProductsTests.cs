@@ -187,6 +187,19 @@ namespace EMP.Tests
         }
 
         [Fact]
+        public void Alter_AddsLastSetNameThatTheProductListReads_Once()
+        {
+            using (var m = Setup())
+            {
+                DBAlterFrom.AddMissingProdColumns(m);
+                Assert.Equal(0, DBAlterFrom.AddMissingProdColumns(m));
+                m.Insert(AppData.TB_ShopDetailMall, new Dictionary<string, string> { { "code", "P1" }, { "site_code", "A001" }, { "site_id", "id1" } }, false);
+                ProdProcess.UpdateLastSetName(m, "P1", "A001", "id1", "기본세트");
+                Assert.Equal("기본세트", m.SelectFieldQuery("select last_set_name from shop_detail_mall where code='P1'"));
+            }
+        }
+
+        [Fact]
         public void ChangePrice_RateAndAmountAreRoundedDownToUnit()
         {
             Assert.Equal(11000, TabProdChangePrice.NewPrice(10000, true, 10, 100));

@@ -29,7 +29,7 @@ namespace EMP
 				} };
 				foreach (string text in Enum.GetNames(typeof(OrderState)))
 				{
-					dictionary.Add(text, text);
+					dictionary[text] = text;
 				}
 				OrderDefaultTab.SetDataTable(dictionary);
 				// The empty key stands for "no default sender" and is listed first.

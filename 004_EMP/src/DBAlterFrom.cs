@@ -56,6 +56,31 @@ namespace EMP
         };
 
         /// <summary>
+        /// 상품 목록 쿼리(TabProdMasterGrid)가 user_siteid(b)에서 읽는 열: DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddSiteIdColumns = new[]
+        {
+            new[] { "globalYN", "char(1) NOT NULL DEFAULT ''" },
+            new[] { "singleYN", "char(1) NOT NULL DEFAULT ''" },
+        };
+
+        /// <summary>
+        /// 상품 목록 쿼리가 shop_detail_mall(c)에서 읽는 열 (ProdProcess.UpdateLastSetName 이 쓴다): DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddShopDetailMallColumns = new[]
+        {
+            new[] { "last_set_name", "varchar(200) NOT NULL DEFAULT ''" },
+        };
+
+        /// <summary>
+        /// 상품DB user_siteid 와 shop_detail_mall 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// </summary>
+        public static int AddMissingProdColumns(BeatMysql prodDb)
+        {
+            return AddMissingColumns(prodDb, AppData.TB_SiteID, AddSiteIdColumns) + AddMissingColumns(prodDb, AppData.TB_ShopDetailMall, AddShopDetailMallColumns);
+        }
+
+        /// <summary>
         /// order_master 와 print_deliv_form 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
         /// </summary>
         public static int AddMissingOrderColumns(BeatMysql orderDb)
@@ -126,7 +151,7 @@ namespace EMP
             {
                 int n = AddMissingTables(m, m2, (v, max, msg) => Report(v, max, msg));
                 Report(AddTables.Length, AddTables.Length, "주문 테이블 열 확인중...");
-                int c = AddMissingOrderColumns(m);
+                int c = AddMissingOrderColumns(m) + AddMissingProdColumns(m2);
                 ResultMessage = "";
                 this.InvokeAsync(f => log.Text = string.Format("테이블 {0}개, 주문 열 {1}개 추가", n, c));
             }

@@ -103,10 +103,10 @@ namespace EMP.Common
                 AddColumn(this, "OrderSearchDate", typeof(string), "");
                 AddColumn(this, "OrderSearchDate2", typeof(string), "");
                 AddColumn(this, "OrderDelivDate", typeof(string), "");
-                AddColumn(this, "OrderDelivDate1", typeof(string), "");
-                AddColumn(this, "OrderDelivDate2", typeof(string), "");
-                AddColumn(this, "OrderDelivDate3", typeof(string), "");
-                AddColumn(this, "OrderDelivDate4", typeof(string), "");
+                AddColumn(this, "OrderDelivDate1", typeof(bool), false);
+                AddColumn(this, "OrderDelivDate2", typeof(bool), false);
+                AddColumn(this, "OrderDelivDate3", typeof(bool), false);
+                AddColumn(this, "OrderDelivDate4", typeof(bool), false);
                 AddColumn(this, "OrderDelivDate1_1", typeof(string), "");
                 AddColumn(this, "OrderDelivDate2_1", typeof(string), "");
                 AddColumn(this, "OrderDelivDate3_1", typeof(string), "");
@@ -210,10 +210,10 @@ namespace EMP.Common
             public string OrderSearchDate { get { return Get<string>("OrderSearchDate"); } set { this["OrderSearchDate"] = value; } }
             public string OrderSearchDate2 { get { return Get<string>("OrderSearchDate2"); } set { this["OrderSearchDate2"] = value; } }
             public string OrderDelivDate { get { return Get<string>("OrderDelivDate"); } set { this["OrderDelivDate"] = value; } }
-            public string OrderDelivDate1 { get { return Get<string>("OrderDelivDate1"); } set { this["OrderDelivDate1"] = value; } }
-            public string OrderDelivDate2 { get { return Get<string>("OrderDelivDate2"); } set { this["OrderDelivDate2"] = value; } }
-            public string OrderDelivDate3 { get { return Get<string>("OrderDelivDate3"); } set { this["OrderDelivDate3"] = value; } }
-            public string OrderDelivDate4 { get { return Get<string>("OrderDelivDate4"); } set { this["OrderDelivDate4"] = value; } }
+            public bool OrderDelivDate1 { get { return Get<bool>("OrderDelivDate1"); } set { this["OrderDelivDate1"] = value; } }
+            public bool OrderDelivDate2 { get { return Get<bool>("OrderDelivDate2"); } set { this["OrderDelivDate2"] = value; } }
+            public bool OrderDelivDate3 { get { return Get<bool>("OrderDelivDate3"); } set { this["OrderDelivDate3"] = value; } }
+            public bool OrderDelivDate4 { get { return Get<bool>("OrderDelivDate4"); } set { this["OrderDelivDate4"] = value; } }
             public string OrderDelivDate1_1 { get { return Get<string>("OrderDelivDate1_1"); } set { this["OrderDelivDate1_1"] = value; } }
             public string OrderDelivDate2_1 { get { return Get<string>("OrderDelivDate2_1"); } set { this["OrderDelivDate2_1"] = value; } }
             public string OrderDelivDate3_1 { get { return Get<string>("OrderDelivDate3_1"); } set { this["OrderDelivDate3_1"] = value; } }

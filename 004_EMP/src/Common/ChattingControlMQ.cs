@@ -552,7 +552,7 @@ namespace EMP.Common
                             paramLinkUrl = ev.BasicProperties.Headers["UserLinkContent"] != null ? Encoding.UTF8.GetString((byte[])ev.BasicProperties.Headers["UserLinkContent"]) : null;
                             paramToUsers = ev.BasicProperties.Headers["ToUsers"] != null ? Encoding.UTF8.GetString((byte[])ev.BasicProperties.Headers["ToUsers"]).Split('^') : null;
                             paramUserSiteCodes = ev.BasicProperties.Headers["UserSiteCodes"] != null ? Encoding.UTF8.GetString((byte[])ev.BasicProperties.Headers["UserSiteCodes"]).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries) : null;
-                            paramUserEmpHosts = ev.BasicProperties.Headers["UserEmpHosts"] != null ? Encoding.UTF8.GetString((byte[])ev.BasicProperties.Headers["UserEmpHosts"]).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries) : null;
+                            paramUserEmpHosts = ev.BasicProperties.Headers.TryGetValue("UserEmpHosts", out object empHosts) && empHosts != null ? Encoding.UTF8.GetString((byte[])ev.BasicProperties.Headers["UserEmpHosts"]).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries) : null;
                         }
 
                         switch (type)

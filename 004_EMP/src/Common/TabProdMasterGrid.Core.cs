@@ -65,12 +65,10 @@ namespace EMP.Common
             m_prod = new BeatMysql(AppData.User.UserConnProd, AppData.ShowServerError);
         }
 
-        /// <summary>
-        /// 이 그리드를 품은 상품 탭 (검색 조건을 읽는다)
-        /// </summary>
-        protected override void OnParentChanged(EventArgs e)
+        public void Init()
         {
-            base.OnParentChanged(e);
+            // 이 그리드를 품은 상품 탭 (검색 조건을 읽는다). The designer adds the grid to its panel
+            // before the panel joins the tab, so the tab is looked up here, once the tab is whole.
             for (Control c = Parent; c != null; c = c.Parent)
             {
                 if (c is TabProd)
@@ -79,10 +77,7 @@ namespace EMP.Common
                     break;
                 }
             }
-        }
 
-        public void Init()
-        {
             grid.InitGrid("TabProdMasterGrid", "code", true, true, false, null, OpenProdDetailWindow, "", "", "", "name", gridContextMenu, true, true);
             grid.OnNeedRefresh += (sender, e) =>
             {
@@ -245,6 +240,14 @@ namespace EMP.Common
                 try
                 {
                     grid.SetRedraw(false);
+                    // The owner draw (TabProdMasterGrid.4) and BeatGridUtils read this column on every
+                    // row to tell the grouping rows; the query does not give it, so it is added here.
+                    if (!grid.Cols.Contains("groupCheckNode"))
+                    {
+                        Column gc = grid.Cols.Add();
+                        gc.Name = "groupCheckNode";
+                        gc.Visible = false;
+                    }
                     grid.Tree.Column = grid.Cols.Contains("code") ? grid.Cols["code"].Index : grid.Cols.Fixed;
                     grid.Subtotal(AggregateEnum.Clear);
                     if (!UnsetTree)

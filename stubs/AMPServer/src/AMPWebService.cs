@@ -349,7 +349,7 @@ namespace AMPServer
             }
         }
 
-        /// <summary>쇼핑몰별 주문 개인정보 마스킹 규칙 {몰코드: {date_type, date_word, state_type}}.</summary>
+        /// <summary>쇼핑몰별 주문 개인정보 마스킹 규칙 {몰코드: {date_type, date_word, state_type, search_type, process_type, masking_type, name/tel/address_maskingYN}}.</summary>
         public string GetOrderMaskingInfo(string type)
         {
             lock (data.Lock)

@@ -86,6 +86,13 @@ namespace AMPServer
                 catch (Exception ex) { Console.WriteLine("{0:HH:mm:ss} files {1}", DateTime.Now, ex.Message); try { ctx.Response.StatusCode = 500; ctx.Response.Close(); } catch { } }
                 return;
             }
+            if (path.StartsWith("/amp/time"))
+            {
+                // the time server (Settings.TimeServerUrl) answers Korea Standard Time as plain text
+                byte[] now = Encoding.UTF8.GetBytes(DateTime.UtcNow.AddHours(9).ToString("yyyy-MM-dd HH:mm:ss"));
+                try { ctx.Response.ContentType = "text/plain; charset=utf-8"; ctx.Response.OutputStream.Write(now, 0, now.Length); ctx.Response.Close(); } catch { }
+                return;
+            }
             string op = "", ns = "";
             int status = 200;
             string body;

@@ -241,12 +241,12 @@ namespace C1.Win.C1FlexGrid
                 if (st != null) fmt = st.Format;
             }
             if (!string.IsNullOrEmpty(fmt) && v is IFormattable) return ((IFormattable)v).ToString(fmt, CultureInfo.CurrentCulture);
-            if (v is string && !string.IsNullOrEmpty(fmt) && c.DataType != null && c.DataType != typeof(string))
+            if (v is string && row >= _rows.Fixed && !string.IsNullOrEmpty(fmt) && c.DataType != null && c.DataType != typeof(string))
             {
                 var cv = Coerce(v, c.DataType, false) as IFormattable;
                 if (cv != null) return cv.ToString(fmt, CultureInfo.CurrentCulture);
             }
-            return Convert.ToString(v, CultureInfo.CurrentCulture);
+            return v.ToString();
         }
 
         public string GetDataDisplay(int row, string colName)

@@ -22,7 +22,8 @@ namespace C1.Win.C1FlexGrid
         public object UserData { get; set; }
         public bool AllowEditing { get; set; } = true;
         public bool AllowMerging { get; set; }
-        public Type DataType { get; set; }
+        /// <summary>Kept in the row or column style, as the real grid does: setting it (binding does) makes the style.</summary>
+        public Type DataType { get { return _style != null ? _style.DataType : null; } set { StyleNew.DataType = value; } }
         public string Format { get; set; }
         public string ComboList { get; set; }
         public IDictionary DataMap { get; set; }
@@ -314,6 +315,18 @@ namespace C1.Win.C1FlexGrid
         internal RowCollection(C1FlexGrid grid) : base(grid, 18) { }
 
         internal override Row Make() { return new Row(); }
+
+        /// <summary>Fixed rows. The column captions are row 0's content, so a row 0 that stops being fixed keeps them as its cells.</summary>
+        public new int Fixed
+        {
+            get { return _fixed; }
+            set
+            {
+                if (_fixed > 0 && value == 0 && _list.Count > 0)
+                    foreach (Column c in _grid.Cols) if (c._caption != null) _list[0].SetCell(c, c._caption);
+                base.Fixed = value;
+            }
+        }
 
         /// <summary>Adds a row; a grid bound to a list adds a new item to the list.</summary>
         public new Row Add()

@@ -130,9 +130,19 @@ namespace C1.Win.C1InputPanel
         {
             items.Added += i => { if (i is InputOption) ((InputOption)i).Combo = this; RefreshOptions(); };
             items.Removed += i => { if (i is InputOption && ((InputOption)i).Combo == this) ((InputOption)i).Combo = null; RefreshOptions(); };
-            Box.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            // a choice changes the shown text, so it raises TextChanged first (Mono's list-style box does not)
+            Box.SelectedIndexChanged += (s, e) => { if (Box.SelectedIndex >= 0) RaiseTextChanged(); else raisedText = Box.Text; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
             Box.SelectionChangeCommitted += (s, e) => ChangeCommitted?.Invoke(this, EventArgs.Empty);
-            Box.TextChanged += (s, e) => TextChanged?.Invoke(this, EventArgs.Empty);
+            Box.TextChanged += (s, e) => RaiseTextChanged();
+        }
+
+        private string raisedText;
+
+        private void RaiseTextChanged()
+        {
+            if (Box.Text == raisedText) return;
+            raisedText = Box.Text;
+            TextChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private ComboBox Box { get { return (ComboBox)View; } }
