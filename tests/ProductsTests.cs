@@ -1,20 +1,72 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
 using CommonData;
 using CommonLib;
 using EMP;
 using EMP.Common;
+using EMP.Common.Excel;
 using EMP.VelnoVel.Excel;
+using EMPServer;
 using Xunit;
 
 namespace EMP.Tests
 {
+    /// <summary>
+    /// A work server for the product jobs: ProcessServer under EMP's channel name on a free 127.0.0.1 port, joined with
+    /// AppData.ConnectWS as at sign-in. Jobs are only queued, never run. When another test class has already registered
+    /// the server under that name (RestWorkServer), that one is served on this port; otherwise this one is put up
+    /// and taken down again, so the name is free for the others.
+    /// </summary>
+    public class ProductsWorkServer : IDisposable
+    {
+        readonly TcpChannel channel;
+        readonly ProcessServer own;
+
+        public ProductsWorkServer()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "ProductsTests" } };
+            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
+            ChannelServices.RegisterChannel(channel, false);
+            if (!RemotingConfiguration.GetRegisteredWellKnownServiceTypes().Any(o => o.ObjectUri == Program.a.DefWSChannelName))
+            {
+                own = new ProcessServer();
+                RemotingServices.Marshal(own, Program.a.DefWSChannelName);
+            }
+            AppData.ConnectWS("127.0.0.1", port, true);
+        }
+
+        public void Dispose()
+        {
+            AppData.CloseWS();
+            AppData.EMPServerConnected = false;
+            if (own != null)
+            {
+                own.RequestQuit();
+                RemotingServices.Disconnect(own);
+            }
+            ChannelServices.UnregisterChannel(channel);
+        }
+    }
+
     // Product area (PRD) against MariaDB on 127.0.0.1 (emp/emp1234, .ci/run): the product tables come from EMP's own DBInit.
     [Collection("ProductsDB")]
-    public class ProductsTests
+    public class ProductsTests : IClassFixture<ProductsWorkServer>
     {
         const string Db = "emp_prod_test";
 
@@ -24,43 +76,35 @@ namespace EMP.Tests
             return string.Format(AppData.MysqlConStringBase, db, "127.0.0.1", "3306", "emp", "emp1234");
         }
 
-        static readonly object setupLock = new object();
-        static bool ready;
-
         /// <summary>
-        /// 상품 DB(빈 테이블)와 AppData.User 를 준비한다
+        /// 상품 DB 를 EMP 가 만드는 대로 새로 만들고 (DBInit 의 표, alter 가 더하는 표와 열) AppData.User 를 그 DB 에 맞춘다
         /// </summary>
-        static BeatMysql Setup()
+        static BeatMysql Setup(bool alter = true)
         {
-            lock (setupLock)
+            using (var m = new BeatMysql(Conn("mysql")))
             {
-                if (!ready)
-                {
-                    using (var m = new BeatMysql(Conn("mysql")))
-                    {
-                        m.Execute(string.Format("DROP DATABASE IF EXISTS {0}", Db));
-                        m.Execute(string.Format("CREATE DATABASE {0} DEFAULT CHARACTER SET utf8", Db));
-                    }
-                    var init = new DBInit();
-                    using (var m = new BeatMysql(Conn(Db)))
-                    {
-                        foreach (var table in new[] { "shop", "shop_detail", "shop_detail_mall", "shop_opt", "shop_cmt", "shop_cate", "delete_log" })
-                            if (init.SERVER_PROD_DB_INIT_SQL.ContainsKey(table)) m.Execute(init.SERVER_PROD_DB_INIT_SQL[table]);
-                    }
-                    init.Dispose();
-                    AppData.User.UserConnProd = Conn(Db);
-                    AppData.User.UserConn = Conn(Db);
-                    AppData.User.UserID = "tester";
-                    AppData.User.ProgramCode = "test";
-                    AppData.User.ProgramProdCountNoLimit = true;
-                    AppData.User.ProgramVersion = "EMP";
-                    ready = true;
-                }
-                var db = new BeatMysql(Conn(Db));
-                foreach (var table in new[] { "shop", "shop_detail", "shop_detail_mall", "shop_opt", "shop_cmt", "shop_cate" })
-                    db.Execute("TRUNCATE TABLE " + table);
-                return db;
+                m.Execute(string.Format("DROP DATABASE IF EXISTS {0}", Db));
+                m.Execute(string.Format("CREATE DATABASE {0} DEFAULT CHARACTER SET utf8", Db));
             }
+            var db = new BeatMysql(Conn(Db));
+            using (var init = new DBInit())
+            {
+                foreach (var table in new[] { "shop", "shop_detail", "shop_detail_mall", "shop_opt", "shop_cmt", "shop_cate", "shop_slave", "shop_count", "user_siteid" })
+                    db.Execute(init.SERVER_PROD_DB_INIT_SQL[table]);
+            }
+            if (alter)
+            {
+                DBAlterFrom.AddMissingTables(db, db, null);
+                DBAlterFrom.AddMissingProdColumns(db);
+            }
+            AppData.User.UserConnProd = Conn(Db);
+            AppData.User.UserConn = Conn(Db);
+            AppData.User.UserID = "tester";
+            AppData.User.ProgramCode = "test";
+            AppData.User.ProgramProdCountNoLimit = true;
+            AppData.User.ProgramVersion = "EMP";
+            AppData.User.Malls = new List<DMall>();
+            return db;
         }
 
         static void AddProduct(BeatMysql m, string code, string name, int sprice)
@@ -189,7 +233,7 @@ namespace EMP.Tests
         [Fact]
         public void Alter_AddsLastSetNameThatTheProductListReads_Once()
         {
-            using (var m = Setup())
+            using (var m = Setup(false))
             {
                 DBAlterFrom.AddMissingProdColumns(m);
                 Assert.Equal(0, DBAlterFrom.AddMissingProdColumns(m));
@@ -221,6 +265,234 @@ namespace EMP.Tests
                     Assert.Equal("의류>상의", ProdProcess.GetMyCateName(leaf.ToString(), ds.Tables[0].Rows));
                 }
             }
+        }
+    
+
+        // What AppWork puts beside a job's data (settings row, AMP program data, mall names); no working window opens.
+        static ProcessServer WorkServer()
+        {
+            AppData.ConfigRow = new AMPDataSet().ConfigData.NewConfigDataRow();
+            AppData.ConfigRow.DontUseOpenWorkingWin = true;
+            AppData.User.ProgramData = new Dictionary<string, string> { { "homedir", "" }, { "homeurl", "" }, { "homeurl_read", "" }, { "tmpdir", "" }, { "tmpurl", "" } };
+            var mall = new DataTable("mall");
+            mall.Columns.Add("site_code");
+            mall.Columns.Add("site_name");
+            mall.PrimaryKey = new[] { mall.Columns["site_code"] };
+            mall.Rows.Add("B999", "수기몰");
+            AppData.MallTable = mall;
+            return AppData.EMPServer;
+        }
+
+        // The queued job (the last one of that mall account) with its unpacked data
+        static DShopInfo QueuedJob(ProcessServer ws, string site_code, string id, out DataSet data)
+        {
+            var w = ws.WorkProcess.Where(o => o.site_code == site_code && o.site_id == id).OrderBy(o => o.pk).Last();
+            var info = ws.GetProcessInfoByPK(w.pk).DShopInfo;
+            data = (DataSet)DShopInfo.getGzipDataSet((byte[])info.result);
+            ws.DeleteProcess(w.pk);
+            return info;
+        }
+
+        // The main window with its product tab as the program opens it (CreateProdTab, tab Init, search bar reset)
+        static TabProd OpenProdTab(mainForm f)
+        {
+            Program.mf = f;
+            f.CreateProdTab(null, "TabProd", null, null, true);
+            var tab = f.tabProd1;
+            tab.Init();
+            tab.InitSearchToolBar();
+            tab.CommonCateList = new Dictionary<string, bool> { { "전체", true } };
+            tab.MyCateList = new List<string> { "전체" };
+            return tab;
+        }
+
+        // 상품 조회 (job 17): the product tab's list query with a keyword in the main window's search bar lists only the
+        // products whose name holds it, on the page.
+        [Fact]
+        public void ProductList_KeywordSearchListsMatchingProductsOnly()
+        {
+            using (var m = Setup())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                AddProduct(m, "L1", "면 양말", 1000);
+                AddProduct(m, "L2", "털 모자", 2000);
+                AddProduct(m, "L3", "수면 양말", 3000);
+                var old = Program.mf;
+                var f = new mainForm();
+                try
+                {
+                    var tab = OpenProdTab(f);
+                    f.ProdKeyword.Text = "양말";
+                    string query = tab.MasterGrid.GetMasterSQLQuery(SQLSelectType.페이징);
+                    Assert.Equal(new[] { "L1", "L3" }, m.GetDataSet(query, "p").Tables["p"].AsEnumerable().Select(r => Convert.ToString(r["code"])).OrderBy(o => o).ToArray());
+                }
+                finally
+                {
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
+
+        // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
+        // the one with its number.
+        [Fact]
+        public void SaveProdOne_InsertsNewProductThenUpdatesItByNumber()
+        {
+            using (var m = Setup())
+            {
+                var prod = new DProdData { code = "N1", name = "새 상품", sprice = 5000, wdate = DateTime.Now };
+                int number = ProdProcess.SaveProdOne(m, prod, true);
+                Assert.True(number > 0);
+                prod.number = number;
+                prod.name = "고친 상품";
+                prod.sprice = 6000;
+                ProdProcess.SaveProdOne(m, prod, true);
+                var row = m.GetDataSet("select * from shop", "s").Tables["s"];
+                Assert.Equal(1, row.Rows.Count);
+                Assert.Equal("고친 상품", row.Rows[0]["name"]);
+                Assert.Equal(6000m, Convert.ToDecimal(row.Rows[0]["sprice"]));
+            }
+        }
+
+        // 상품 등록 (job 19): registering products on a mall account queues one temporary-register job on the work server
+        // carrying the products, the mall's set from AMP (LoadProdSet) and its name.
+        [Fact]
+        public void RegistOnMall_QueuesJobWithProductsAndTheChosenSet()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "amp-data.json"), Path.Combine(dir, "amp-data.json"));
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            using (var amp = AMPServer.Program.Start(port, Path.Combine(dir, "amp-data.json"), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            using (var m = Setup())
+            {
+                AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+                AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                AppData.User.ProgramCode = "P0001";
+                var ws = WorkServer();
+                AddProduct(m, "R1", "등록 상품", 1000);
+                AddProduct(m, "R2", "다른 상품", 1000);
+                var mall = new DMall { Code = "B999", ID = "scmuser", GlobalYN = "0" };
+                var working = new DProdWorkingData { codes = new[] { "R1" }, fromState = ProdState.판매대기, RunAction = DAction.Prod상품등록 };
+                ProdProcess.StartWokingDo(working, mall, 1, AppWork.GetGroupCode("상품등록", false), false, false);
+
+                DataSet data;
+                var job = QueuedJob(ws, "B999", "scmuser", out data);
+                Assert.Equal(DAction.상품임시등록, job.action[0]);
+                Assert.Equal("세트명: 기본 세트", job.Desc);
+                Assert.Equal(new[] { "R1" }, data.Tables["data"].AsEnumerable().Select(r => Convert.ToString(r["code"])).ToArray());
+                Assert.Equal("무료", data.Tables["data_set"].Rows[0]["deliv"]);
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        // 갤러리 갱신 (job 23): a gallery refresh queues a gallery job for the mall account carrying the count and order asked.
+        [Fact]
+        public void GalleryRefresh_QueuesGalleryJobWithCountAndOrder()
+        {
+            using (Setup())
+            {
+                var ws = WorkServer();
+                ProdProcess.StartGalleryDo(new DMall { Code = "B999", ID = "gallery1" }, "40", "new", false, new List<string>());
+                DataSet data;
+                var job = QueuedJob(ws, "B999", "gallery1", out data);
+                Assert.Equal(DAction.Galleryding, job.action[0]);
+                Assert.Equal(40, job.dummy1);
+                Assert.Equal("new", job.dummy2);
+            }
+        }
+
+        // 상품 엑셀 다운로드 (job 21): the product Excel form's [상품기본] export of the product list writes the listed
+        // products into the chosen file.
+        [Fact]
+        public void ProductExcelDownload_WritesTheListedProducts()
+        {
+            using (var m = Setup())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                AddProduct(m, "X1", "엑셀 상품", 1500);
+                // (the C1 stand-in's SaveExcel can't write MySQL zero dates, so the product's dates are set)
+                m.Execute("update shop set edate=now(), made_date=curdate(), expr_date=curdate()");
+                var old = Program.mf;
+                var f = new mainForm();
+                string file = Path.Combine(Path.GetTempPath(), "prd_down_" + Guid.NewGuid().ToString("N") + ".xls");
+                try
+                {
+                    var tab = OpenProdTab(f);
+                    using (var form = new TabProdExcelForm(tab.MasterGrid))
+                    {
+                        form.SaveFileName = file;
+                        typeof(TabProdExcelForm).GetMethod("bg1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { "상품기본", false, false, false }) });
+                    }
+                    using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+                    {
+                        g.LoadExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
+                        var cells = Enumerable.Range(0, g.Rows.Count).SelectMany(r => Enumerable.Range(0, g.Cols.Count).Select(c => Convert.ToString(g[r, c]))).ToList();
+                        Assert.Contains("X1", cells);
+                        Assert.Contains("엑셀 상품", cells);
+                    }
+                }
+                finally
+                {
+                    Program.mf = old;
+                    f.Dispose();
+                    File.Delete(file);
+                }
+            }
+        }
+
+        // 수동 매칭 (job 22): matching a product to a mall's listing code records the link (shop_slave) and puts the
+        // trimmed code, the price without separators and the stock on the product's mall row.
+        [Fact]
+        public void ManualMatch_LinksProductToTheMallListing()
+        {
+            using (var m = Setup())
+            {
+                AddProduct(m, "M1", "매칭 상품", 1000);
+                m.Insert(AppData.TB_ShopDetailMall, new Dictionary<string, string> { { "code", "M1" }, { "site_code", "B999" }, { "site_id", "scmuser" }, { "slave_state", "판매대기" } }, false);
+                var t = new DataTable();
+                foreach (var c in new[] { "code", "site_code", "site_code2", "site_id", "slave_reg_code", "slave_reg_code_sub", "slave_reg_edate", "site_sprice", "site_stock" })
+                    t.Columns.Add(c);
+                t.Rows.Add("M1", "수기몰", "B999", "scmuser", " 987654 ", "", "2030-01-01", "12,900", "7");
+                ProdProcess.ProdMatchOne(m, t.Rows[0], true);
+                Assert.Equal("987654", m.SelectFieldQuery("select reg_code from shop_slave where code='M1' and site_code='B999' and reg_id='scmuser'"));
+                var row = m.GetDataSet("select * from shop_detail_mall where code='M1'", "d").Tables["d"].Rows[0];
+                Assert.Equal("987654", row["slave_reg_code"]);
+                Assert.Equal(12900m, Convert.ToDecimal(row["site_sprice"]));
+                Assert.Equal(7m, Convert.ToDecimal(row["site_stock"]));
+            }
+        }
+
+        // 엑셀 다운로드 (job 37): the generic Excel form saves the grid it is given (as the pay-back list hands it) to the
+        // chosen file.
+        [Fact]
+        public void GridExcelExport_SavesTheGridToTheChosenFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "grid_down_" + Guid.NewGuid().ToString("N") + ".xls");
+            using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+            using (var form = new MakeExcelForm { grid = g, sheetName = "월별정산내역", SaveFileName = file })
+            {
+                var t = new DataTable();
+                t.Columns.Add("정산월");
+                t.Columns.Add("금액", typeof(long));
+                t.Rows.Add("2024-03", 15000L);
+                g.Cols.Fixed = 0;
+                g.DataSource = t;
+                form.RDSel1.Checked = true;
+                form.bg1_DoWork(null, new DoWorkEventArgs(new object[] { form.sheetName }));
+            }
+            using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+            {
+                g.LoadExcel(file, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells);
+                Assert.Equal("2024-03", Convert.ToString(g[1, 0]));
+                Assert.Equal("15000", Convert.ToString(g[1, 1]));
+            }
+            File.Delete(file);
         }
     }
 }

@@ -73,11 +73,21 @@ namespace EMP
         };
 
         /// <summary>
-        /// 상품DB user_siteid 와 shop_detail_mall 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// 상품 저장(DProdData.ToShopDictionary, 엑셀 업로드)이 shop 에 쓰는 Qoo10 옵션 열: DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddShopColumns = new[]
+        {
+            new[] { "qoo10_opt_type", "varchar(20) NOT NULL DEFAULT 'NONE'" },
+            new[] { "qoo10_opt_type_select", "varchar(20) NOT NULL DEFAULT ''" },
+        };
+
+        /// <summary>
+        /// 상품DB user_siteid, shop_detail_mall 과 shop 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
         /// </summary>
         public static int AddMissingProdColumns(BeatMysql prodDb)
         {
-            return AddMissingColumns(prodDb, AppData.TB_SiteID, AddSiteIdColumns) + AddMissingColumns(prodDb, AppData.TB_ShopDetailMall, AddShopDetailMallColumns);
+            return AddMissingColumns(prodDb, AppData.TB_SiteID, AddSiteIdColumns) + AddMissingColumns(prodDb, AppData.TB_ShopDetailMall, AddShopDetailMallColumns)
+                + AddMissingColumns(prodDb, AppData.TB_Shop, AddShopColumns);
         }
 
         /// <summary>

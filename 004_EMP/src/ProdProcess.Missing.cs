@@ -907,7 +907,8 @@ namespace EMP
         /// </summary>
         public static string GetMasterSQLToExport(BeatMysql m, string[] codes)
         {
-            return string.Format("select a.*, b.* from {0} as a left join {1} as b on (a.code=b.code) where a.code in ({2}) order by a.number desc", AppData.TB_Shop, AppData.TB_ShopDetail, CodesIn(codes));
+            // 엑셀 양식이 읽고 채우는 열: 옵션 종류(opt_type2)와 옵션/추가옵션/키워드 글 (use_addopt 는 글로 채운다)
+            return string.Format("select cast(a.use_addopt as char) as use_addopt, a.*, b.*, a.opt_type as opt_type2, '' as select_opt, '' as input_opt, a.use_addopt as use_addopt2, '' as keyword from {0} as a left join {1} as b on (a.code=b.code) where a.code in ({2}) order by a.number desc", AppData.TB_Shop, AppData.TB_ShopDetail, CodesIn(codes));
         }
 
         /// <summary>
