@@ -60,15 +60,18 @@ namespace EMP.Tests
             f.LoadingAppData();
             Assert.Same(AppData.AMPDataSet1.ConfigData.Rows[0], AppData.ConfigRow);
             // LoadingAppData's background part (user-level UI, combo boxes, chat sign-in, senders, masking) takes about a
-            // second; it must end before the test domain unloads. Then sign out of the chat as closing the window does.
+            // second; it must end before the test domain unloads. Then sign out of the chat as closing the window does, and
+            // let the window go as the program's exit would: WorkBackGround's one-minute timer would sign its chat in again.
             for (int i = 0; i < 100; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
             }
             var status = (C1.Win.C1Ribbon.RibbonButton)typeof(mainForm).GetField("STWSConn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-            Assert.Equal("작업서버 " + u.WorkServerLabel, status.Text);
+            string shown = status.Text;
             f.chattingControl1.LogoutMQ();
+            Program.mf = null;
+            Assert.Equal("작업서버 " + u.WorkServerLabel, shown);
         }
     }
 }

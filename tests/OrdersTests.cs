@@ -24,7 +24,7 @@ namespace EMP.Tests
         }
 
         // A fresh order DB (order_master, order_cmt from DBInit) and the AppData state the order code reads.
-        static BeatMysql OpenOrderDb()
+        static BeatMysql OpenOrderDb(params string[] more)
         {
             using (var m = new BeatMysql(Conn("mysql")))
             {
@@ -34,10 +34,12 @@ namespace EMP.Tests
             Assert.True(my.CheckConnected());
             using (var init = new DBInit())
             {
-                foreach (var t in new[] { "order_master", "order_cmt" })
+                foreach (var t in new[] { "order_master", "order_cmt" }.Concat(more))
                 {
                     my.Execute("DROP TABLE IF EXISTS " + t);
                     my.Execute(init.CLIENT_DB_INIT_SQL[t], false, 1, 500, true);
+                    // the default rows DBInit puts into a new table (base Excel form, default print form)
+                    if (init.CLIENT_DB_INIT_SQL.ContainsKey(t + "_INSERT")) my.Execute(init.CLIENT_DB_INIT_SQL[t + "_INSERT"], false, 1, 500, true);
                 }
             }
             // the later order columns, added at sign-in (AppData.__AlterDB)
@@ -163,6 +165,154 @@ namespace EMP.Tests
                 AddOrder(m, "D-4", "송장입력", "B999", "seller2");
                 var ds = OrderProcess.GetOrderDataSet(m, new[] { OrderState.송장입력 }, "B999", "seller1", "number,ocode");
                 Assert.Equal(new[] { "D-1", "D-2" }, ds.Tables[0].AsEnumerable().Select(r => Convert.ToString(r["ocode"])).OrderBy(o => o).ToArray());
+            }
+        }
+
+        // 일괄입력(수기주문 A999): each filled sheet row becomes a new manual order; a row breaking a rule is refused
+        // with its reason in RESULT, the others are still stored.
+        [Fact]
+        public void BulkInputStoresGoodRowsAndRefusesBadOnes()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            {
+                AppData.User.SenderData = new Dictionary<string, string>();
+                var sheet = new DataTable("sheet");
+                foreach (var c in new[] { "주문일", "*주문번호", "상품명", "옵션", "수량", "판매가", "원가", "추가구매옵션", "배송료", "배송방법", "주문자", "주문자전화", "주문자핸드폰", "주문자이메일",
+                    "수령자", "전화", "핸드폰", "수령자영문이름", "수령자주민등록번호(통관용)", "우편번호", "주소", "배송메세지", "배송사명", "송장번호", "사은품" })
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("2024-03-01", "B-1", "양말", "검정", "2", "1,200", "500", "", "2500", "선결제", "김구매", "", "010-1111-2222", "", "홍길동", "", "010-3333-4444", "", "", "06236", "서울", "", "", "", "");
+                sheet.Rows.Add("2024-03-01", "B-2", "모자", "", "1", "9000", "0", "", "0", "택배", "김구매", "", "", "", "홍길동", "", "", "", "", "06236", "서울", "", "", "", "");
+                new DataSet().Tables.Add(sheet);
+                string text = "", file = "";
+                OrderProcess.UploadOrderCopy(m, "A999", "root", null, ref text, ref file, sheet, "COPY");
+
+                Assert.Equal("총 2건 중 1건 성공 / 1건 실패", text);
+                var o = m.GetDataSet("select * from order_master", "o").Tables["o"];
+                Assert.Equal(1, o.Rows.Count);
+                Assert.Equal("B-1", o.Rows[0]["ocode"]);
+                Assert.Equal("A999", o.Rows[0]["site_code"]);
+                Assert.Equal("신규주문", o.Rows[0]["state"]);
+                Assert.Equal(1200L, Convert.ToInt64(o.Rows[0]["price"]));
+            }
+        }
+
+        // 블랙리스트/화이트리스트: a collected order is marked when its recipient (standard 1) or buyer (standard 0)
+        // matches a list entry by name, zip code and one of the phone numbers.
+        [Fact]
+        public void BlackAndWhiteListsMarkMatchingRecipientsAndBuyers()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            {
+                m.Execute("insert into user_data (name,gzip,tel,type,standard,memo) values ('홍길동','06236','010-1111-2222','블랙리스트',1,''),('김구매','06236','02-123-4567','화이트리스트',0,'')");
+                Func<string, string, string, DOrderData> order = (gname, oname, tel) => new DOrderData {
+                    gname = gname, oname = oname, gzip = "06236", gtel = "", ghtel = tel, otel = tel, ohtel = "" };
+                var data = new List<DOrderData> { order("홍길동", "누구", "010-1111-2222"), order("홍길동", "누구", "010-9999-9999"), order("아무개", "김구매", "02-123-4567") };
+                OrderProcess.FindAndSetBlack(m, data);
+                Assert.Equal(new[] { 1, 0, 0 }, data.Select(o => (int)o.black).ToArray());
+                Assert.Equal(new[] { 0, 0, 1 }, data.Select(o => (int)o.white).ToArray());
+            }
+        }
+
+        // 도서산간: an order is a remote-area order when its zip is listed (standard 1) or starts with a listed 3-digit
+        // prefix of the zip kind (standard 0, '신' = 5 digits), unless that prefix lists the zip as an exception (standard 2).
+        [Fact]
+        public void RemoteAreasByZipPrefixExactZipAndException()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            {
+                m.Execute("insert into user_data (name,gzip,tel,type,standard,memo) values ('제주','632','신','도서산간',0,''),('632','63210','신','도서산간',2,''),('울릉','40200','','도서산간',1,'')");
+                var data = new[] { "63200", "63210", "40200", "06236" }.Select(z => new DOrderData { gzip = z }).ToList();
+                OrderProcess.FindAndSetOutskirts(m, data);
+                Assert.Equal(new[] { 1, 0, 1, 0 }, data.Select(o => (int)o.outskirts).ToArray());
+            }
+        }
+
+        // 고객 CS 메모 (also the note a sent 알림톡 leaves): stored as a USER comment and added to the order's CS text.
+        [Fact]
+        public void CustomerMemoIsStoredAndAddedToTheOrdersCS()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "M-1", "신규주문");
+                m.Execute("update order_master set msg3='첫 문의' where number=" + pk);
+                Assert.True(OrderProcess.AddOrderCS(m, pk, "부재시 경비실"));
+                Assert.Equal("부재시 경비실", m.SelectFieldQuery("select msg from order_cmt where type='USER' and pnumber=" + pk));
+                var o = Order(m, pk);
+                Assert.Equal("첫 문의\r\n부재시 경비실", Convert.ToString(o["msg3"]));
+                Assert.False(OrderProcess.AddOrderCS(m, pk, ""));
+            }
+        }
+
+        // 인쇄: the print data of the grid's orders as RunPrint reads it (form, orders, output rows); with 묶음 checked
+        // the orders of one recipient (the form's group key gname,gzip,gaddress) share a group.
+        [Fact]
+        public void PrintDataGroupsTheOrdersOfOneRecipient()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_form"))
+            {
+                // signed in (the print query reads whether the order DB is MariaDB)
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                AddOrder(m, "P-1", "신규주문");
+                AddOrder(m, "P-2", "신규주문");
+                m.Execute("update order_master set gname='김철수' where number=" + AddOrder(m, "P-3", "신규주문"));
+                string query = "select * from order_master where ocode!='' ORDER BY number desc";
+
+                Assert.Equal("인쇄시묻기", OrderProcess.GetPrintForm(m, 1).Tables["FormInfo"].Rows[0]["printer_name"]);
+                var print = OrderProcess.GetOutputDataSet(m, query, true, 1, OutputType.인쇄);
+                Assert.Equal(3, OrderProcess.GetOrders(query).Tables[0].Rows.Count);
+                var rows = print.Tables["OUTPUT"].AsEnumerable().ToDictionary(r => Convert.ToString(r["ocode"]));
+                Assert.Equal(rows["P-1"]["group_number"], rows["P-2"]["group_number"]);
+                Assert.NotEqual(rows["P-1"]["group_number"], rows["P-3"]["group_number"]);
+                Assert.Equal("4", rows["P-1"]["sum_count"]);
+                Assert.Equal("2", rows["P-3"]["sum_count"]);
+            }
+        }
+
+        // 송장출력: the invoice number and courier are stored and the order goes to 배송중 with a log line; a re-print
+        // (재출력) changes only the number and leaves the state.
+        [Fact]
+        public void InvoicePrintStoresTheNumberAndShipsAndRePrintKeepsTheState()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "V-1", "신규주문");
+                Assert.True(OrderProcess.UpdateSendInfo(m, pk.ToString(), "대한통운", "111122223333", "CJ대한통운 송장출력", false, true));
+                var o = Order(m, pk);
+                Assert.Equal("배송중", o["state"]);
+                Assert.Equal("CJ대한통운", o["sender"]);
+                Assert.Equal("111122223333", o["sendno"]);
+                Assert.Equal(1, Logs(m, pk));
+
+                m.Execute("update order_master set state='수취확인' where number=" + pk);
+                Assert.True(OrderProcess.UpdateSendInfo(m, pk.ToString(), "CJ대한통운", "999988887777", "송장 재출력기능으로 운송장 재발행", false, true));
+                o = Order(m, pk);
+                Assert.Equal("수취확인", o["state"]);
+                Assert.Equal("999988887777", o["sendno"]);
+            }
+        }
+
+        // 주문 조회 (order search as the local API runs it): only the orders of the asked mall account, in the asked states,
+        // collected in the asked days, a page at a time.
+        [Fact]
+        public void OrderSearchListsTheAskedAccountStatesAndDaysOnly()
+        {
+            using (var m = OpenOrderDb())
+            {
+                // signed in (the search reads whether the order DB is MariaDB)
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                AddOrder(m, "L-1", "송장입력", "B999", "seller1");
+                AddOrder(m, "L-2", "신규주문", "B999", "seller1");
+                AddOrder(m, "L-3", "송장입력", "B999", "seller2");
+                m.Execute("update order_master set wdate=now() - interval 10 day where number=" + AddOrder(m, "L-4", "송장입력", "B999", "seller1"));
+                AddOrder(m, "L-5", "송장입력", "B999", "seller1");
+                var malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
+
+                var ds = OrderProcess.GetOrderDataList(m, malls, SearchOrderType.수집일, new[] { OrderState.송장입력 }, today, today, false, 1, 100);
+                Assert.Equal(new[] { "L-1", "L-5" }, ds.Tables[0].AsEnumerable().Select(r => Convert.ToString(r["ocode"])).OrderBy(o => o).ToArray());
+                Assert.Equal(1, OrderProcess.GetOrderDataList(m, malls, SearchOrderType.수집일, new[] { OrderState.송장입력 }, today, today, false, 2, 1).Tables[0].Rows.Count);
             }
         }
     }

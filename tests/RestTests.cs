@@ -3,19 +3,75 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Collections;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
 using BRISANIX;
+using EMPServer;
 using CommonData;
 using CommonLib;
 using Xunit;
 
 namespace EMP.Tests
 {
+    // A work server of the tests' own (ProcessServer on a free 127.0.0.1 port under EMP's channel name, as EMPServer hosts
+    // it) that EMP joins with AppData.ConnectWS as at sign-in. Jobs are only queued here, never run (no DeQueue).
+    // A main window left by another test is put aside meanwhile: its chat would sign in again (AppWork announces jobs
+    // through it) and answer the chat test's users as a third one in this process.
+    public class RestWorkServer : IDisposable
+    {
+        readonly TcpChannel channel;
+        readonly mainForm mainWindow = Program.mf;
+
+        public RestWorkServer()
+        {
+            Program.mf = null;
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "RestTests" } };
+            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
+            ChannelServices.RegisterChannel(channel, false);
+            RemotingConfiguration.RegisterWellKnownServiceType(typeof(ProcessServer), Program.a.DefWSChannelName, WellKnownObjectMode.Singleton);
+            AppData.ConnectWS("127.0.0.1", port, true);
+        }
+
+        public void Dispose()
+        {
+            AppData.EMPServer.RequestQuit();
+            AppData.CloseWS();
+            AppData.EMPServerConnected = false;
+            ChannelServices.UnregisterChannel(channel);
+            Program.mf = mainWindow;
+        }
+    }
+
     // EMP's CS / statistics / pay-back / Beldaro / work log / DB tools / local API code against MariaDB on 127.0.0.1
     // (emp/emp1234, .ci/run). Every test starts from an empty database emp_rest_test whose tables come from DBInit.
     // DBInit is a form, so these tests need an X display (DISPLAY, Xvfb in .ci/run).
-    public class RestTests
+    // Work-server jobs go to RestWorkServer; the chat test needs RabbitMQ on 127.0.0.1.
+    public class RestTests : IClassFixture<RestWorkServer>
     {
         const string Db = "emp_rest_test";
+
+        // What AppWork puts beside a job's data (settings row, AMP program data); no working window opens.
+        static ProcessServer WorkServer()
+        {
+            AppData.ConfigRow = new EMP.Common.AMPDataSet().ConfigData.NewConfigDataRow();
+            AppData.ConfigRow.DontUseOpenWorkingWin = true;
+            AppData.User.ProgramData = new Dictionary<string, string> { { "homedir", "" }, { "homeurl", "" }, { "homeurl_read", "" }, { "tmpdir", "" }, { "tmpurl", "" } };
+            return AppData.EMPServer;
+        }
+
+        static DataSet JobData(ProcessServer ws, DWorkProcess w)
+        {
+            return (DataSet)DShopInfo.getGzipDataSet((byte[])ws.GetProcessInfoByPK(w.pk).DShopInfo.result);
+        }
 
         static string Conn(string db)
         {
@@ -210,6 +266,123 @@ namespace EMP.Tests
                 Assert.ThrowsAny<Exception>(() => DBBackup.Import(m, file, "wrong", null));
             }
             File.Delete(file);
+        }
+    
+        [Fact]
+        public void AnswerSendJobsCarryTheAnsweredQuestionsOfTheirKind()
+        {
+            using (var m = Fresh("cs", "cs_cmt"))
+            {
+                var ws = WorkServer();
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop", Name = "테스트몰" } };
+                var notice = Question("A001", "shop", "Q3", DateTime.Now);
+                notice.type = "긴급메세지";
+                CSProcess.AddCSData(m, new List<DCSData> { Question("A001", "shop", "Q1", DateTime.Now), Question("A001", "shop", "Q2", DateTime.Now), notice });
+                CSProcess.SaveCS(m, CSProcess.GetPK(m, "A001", "shop", "Q1"), "답변", "내일 갑니다", "");
+                CSProcess.SaveCS(m, CSProcess.GetPK(m, "A001", "shop", "Q3"), "확인", "확인했습니다", "");
+
+                new EMPLocalService().SendCSToMall(new[] { new MallInfo { MallCode = "A001", MallId = "shop" } }, true, true, false);
+
+                var jobs = ws.WorkProcess.Where(o => o.group_code.Contains("API답변전송")).ToList();
+                Func<DAction, string[]> sent = a => JobData(ws, jobs.Single(o => ws.GetProcessInfoByPK(o.pk).DShopInfo.action[0] == a))
+                    .Tables["data"].AsEnumerable().Select(o => Convert.ToString(o["ocode"])).ToArray();
+                Assert.Equal(2, jobs.Count);
+                Assert.Equal(new[] { "Q1" }, sent(DAction.반품문의전송));
+                Assert.Equal(new[] { "Q3" }, sent(DAction.배송문의전송));
+                jobs.ForEach(o => ws.DeleteProcess(o.pk));
+            }
+        }
+
+        [Fact]
+        public void WorkManagerReRunsFinishedJobsAndDeletesByStateOnlyItsAccounts()
+        {
+            var ws = WorkServer();
+            AppData.User.ProgramCode = "P0001";
+            Func<string, ProcessState, int> job = (account, state) =>
+            {
+                var info = new DShopInfo { site_code = "T001", id = "seller", account_code = account, worker_id = "tester", group_code = "주문" };
+                info.action.Add(DAction.Order신규주문수집);
+                ws.AddQueue(info);
+                int pk = ws.WorkProcess.Max(o => o.pk);
+                ws.SetState(pk, state, 50, "");
+                return pk;
+            };
+            int failed = job("P0001", ProcessState.오류), running = job("P0001", ProcessState.진행중), done = job("P0001", ProcessState.완료), other = job("P0002", ProcessState.완료);
+
+            WorkProcess.ReRunSelectedWorking(new[] { failed, running, other }, null, false, "");
+            AppWork.DeleteProcessState("완료", true);
+
+            Func<int, string> state = pk => ws.WorkProcess.Where(o => o.pk == pk).Select(o => o.state).SingleOrDefault();
+            Assert.Equal("대기", state(failed));
+            Assert.Equal("재실행 대기중..", ws.WorkProcess.Single(o => o.pk == failed).state_msg);
+            Assert.Equal("진행중", state(running));
+            Assert.Null(state(done));
+            Assert.Equal("완료", state(other));
+            foreach (int pk in new[] { failed, running, other }) ws.DeleteProcess(pk);
+        }
+
+        [Fact]
+        public void MonthlyStatsSumEachMonthOfTheUsersMallsWithCancelsApart()
+        {
+            using (var m = Fresh("order_master"))
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop" } };
+                Order(m, "A001", "shop", "O1", "P1", 1, "2024-03-05 10:00:00");
+                Order(m, "A001", "shop", "O2", "P1", 2, "2024-03-31 23:00:00");
+                Order(m, "A001", "shop", "O3", "P1", 4, "2024-04-01 00:00:00", "취소");
+                Order(m, "A001", "shop", "O4", "P1", 8, "2024-05-01 00:00:00");   // after the period
+                Order(m, "B999", "other", "O5", "P3", 50, "2024-03-05 10:00:00"); // not one of the user's malls
+
+                using (var grid = new TabStatsGrid { myDate = StatsDate.월별, sdate = new DateTime(2024, 3, 15), edate = new DateTime(2024, 4, 2) })
+                {
+                    var rows = m.GetDataSet(grid.GetStatsSQLQuery(""), "t").Tables[0].AsEnumerable().ToList();
+                    Assert.Equal(new[] { "2024-03", "2024-04" }, rows.Select(o => Convert.ToString(o["date"])).ToArray());
+                    Assert.Equal(3m, Convert.ToDecimal(rows[0]["scnt"]));
+                    Assert.Equal(30000m, Convert.ToDecimal(rows[0]["sprice"]));
+                    Assert.Equal(4m, Convert.ToDecimal(rows[1]["ccnt"]));
+                }
+            }
+        }
+    
+        [Fact]
+        public void ChatMessageOfOneUserArrivesAtTheOtherOverRabbitMQ()
+        {
+            // two users of one member, each with the chat control as the main window has it (RabbitMQ from the program's settings)
+            AppData.User.MemberID = "rest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AppData.User.UserName = "테스터";
+            AppData.User.ProgramMultiLogin = true;
+            var got = new List<string>();
+            Func<string, EMP.Common.ChattingControlMQ> login = user =>
+            {
+                AppData.User.UserID = user;
+                var c = new EMP.Common.ChattingControlMQ();
+                c.CreateControl();
+                c.OnArrivedChat += (type, text, byme) => got.Add(string.Format("{0}:{1}:{2}:{3}", user, type, text, byme));
+                c.LoginMQ();
+                return c;
+            };
+            Action<Func<bool>> pump = done =>
+            {
+                for (int i = 0; i < 100 && !done(); i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            };
+            var a = login("userA");
+            pump(() => got.Any(o => o.StartsWith("userA:Greeting")));
+            var b = login("userB");
+            pump(() => got.Any(o => o.StartsWith("userA:Greeting:테스터(userB)")));
+            try
+            {
+                a.SendMessage(MQType.ChattingGrpCS, "배송 시작했어요");
+                pump(() => got.Contains("userB:ChattingGrpCS:배송 시작했어요:False"));
+                Assert.Contains(got, o => o.StartsWith("userA:Greeting:테스터(userB)님이 로그인 하셨습니다."));
+                Assert.Contains("userB:ChattingGrpCS:배송 시작했어요:False", got);
+            }
+            finally
+            {
+                a.LogoutMQ();
+                b.LogoutMQ();
+                a.Dispose();
+                b.Dispose();
+            }
         }
     }
 }

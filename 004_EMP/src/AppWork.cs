@@ -1043,7 +1043,7 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                     {
                         // Answered inquiries are loaded per site with the listed columns. The
                         // product inquiry branch loads every column.
-                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변 },
+                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변완료 },
                             info.site_code, info.id,
                             "number,type,ocode,pcode,qid,qname,asubject,acontent,qdate,adate,misc1,misc2,misc3,misc4,misc5,qsubject",
                             null, false, DAction.반품문의전송
@@ -1064,7 +1064,7 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
 
                     if (ckset2)
                     {
-                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변 },
+                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변완료 },
                             info.site_code, info.id,
                             "number,type,ocode,pcode,qid,qname,asubject,acontent,qdate,adate,misc1,misc2,misc3,misc4,misc5",
                             null, false, DAction.배송문의전송
@@ -1085,7 +1085,7 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
 
                     if (ckset3)
                     {
-                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변 },
+                        var ds = CSProcess.GetCSDataSet(new CSState[] { CSState.답변완료 },
                             info.site_code, info.id,
                             "*",
                             null, false, DAction.상품문의전송

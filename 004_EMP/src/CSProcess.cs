@@ -207,12 +207,15 @@ namespace EMP
             switch (action)
             {
                 case DAction.GV2CS:
+                case DAction.반품문의전송:
                     AddOnWhere = "type!='긴급공지' and type!='긴급메세지' and type!='상품평'";
                     break;
                 case DAction.EM2CS:
+                case DAction.배송문의전송:
                     AddOnWhere = "type in ('긴급공지','긴급메세지')";
                     break;
                 case DAction.PV2CS:
+                case DAction.상품문의전송:
                     AddOnWhere = "type='상품평'";
                     break;
             }

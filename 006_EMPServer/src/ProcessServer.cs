@@ -893,7 +893,8 @@ namespace EMPServer
             {
                 lock (mqSync)
                 {
-                    MQ.SendMQ(type, pk, value);
+                    // a stopped server (RequestQuit) sends nothing more: MQServer would open its link again
+                    if (!isStoped) MQ.SendMQ(type, pk, value);
                 }
             }
             catch
