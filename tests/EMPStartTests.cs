@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using CommonLib;
@@ -61,7 +62,8 @@ namespace EMP.Tests
             Assert.Same(AppData.AMPDataSet1.ConfigData.Rows[0], AppData.ConfigRow);
             // LoadingAppData's background part (user-level UI, combo boxes, chat sign-in, senders, masking) takes about a
             // second; it must end before the test domain unloads. Then sign out of the chat as closing the window does, and
-            // let the window go as the program's exit would: WorkBackGround's one-minute timer would sign its chat in again.
+            // let the window go and stop WorkBackGround's timers as the program's exit would: they would sign the chat in again
+            // and complete jobs on the later tests' work servers and databases.
             for (int i = 0; i < 100; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
@@ -71,6 +73,8 @@ namespace EMP.Tests
             string shown = status.Text;
             f.chattingControl1.LogoutMQ();
             Program.mf = null;
+            foreach (var t in typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Select(o => o.GetValue(null)).OfType<System.Timers.Timer>())
+                t.Stop();
             Assert.Equal("작업서버 " + u.WorkServerLabel, shown);
         }
     }
