@@ -24,30 +24,25 @@ using Xunit;
 namespace EMP.Tests
 {
     /// <summary>
-    /// A work server for the product jobs: ProcessServer under EMP's channel name on a free 127.0.0.1 port, joined with
-    /// AppData.ConnectWS as at sign-in. Jobs are only queued, never run. When another test class has already registered
-    /// the server under that name (RestWorkServer), that one is served on this port; otherwise this one is put up
-    /// and taken down again, so the name is free for the others.
+    /// A work server for the job tests (products, CS/work): ProcessServer under EMP's channel name on a free 127.0.0.1 port,
+    /// as EMPServer hosts it, joined with AppData.ConnectWS as at sign-in. Jobs are only queued, never run. It is put up
+    /// and taken down again per test class, so the name is free for the next.
     /// </summary>
-    public class ProductsWorkServer : IDisposable
+    public class WorkServerFixture : IDisposable
     {
         readonly TcpChannel channel;
-        readonly ProcessServer own;
+        readonly ProcessServer own = new ProcessServer();
 
-        public ProductsWorkServer()
+        public WorkServerFixture()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "ProductsTests" } };
+            var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "WorkServerFixture" } };
             channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
             ChannelServices.RegisterChannel(channel, false);
-            if (!RemotingConfiguration.GetRegisteredWellKnownServiceTypes().Any(o => o.ObjectUri == Program.a.DefWSChannelName))
-            {
-                own = new ProcessServer();
-                RemotingServices.Marshal(own, Program.a.DefWSChannelName);
-            }
+            RemotingServices.Marshal(own, Program.a.DefWSChannelName);
             AppData.ConnectWS("127.0.0.1", port, true);
         }
 
@@ -55,18 +50,15 @@ namespace EMP.Tests
         {
             AppData.CloseWS();
             AppData.EMPServerConnected = false;
-            if (own != null)
-            {
-                own.RequestQuit();
-                RemotingServices.Disconnect(own);
-            }
+            own.RequestQuit();
+            RemotingServices.Disconnect(own);
             ChannelServices.UnregisterChannel(channel);
         }
     }
 
     // Product area (PRD) against MariaDB on 127.0.0.1 (emp/emp1234, .ci/run): the product tables come from EMP's own DBInit.
     [Collection("ProductsDB")]
-    public class ProductsTests : IClassFixture<ProductsWorkServer>
+    public class ProductsTests : IClassFixture<WorkServerFixture>
     {
         const string Db = "emp_prod_test";
 

@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Collections;
-using System.Net;
-using System.Net.Sockets;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Tcp;
-using System.Runtime.Serialization.Formatters;
 using BRISANIX;
 using EMPServer;
 using CommonData;
@@ -18,44 +11,11 @@ using Xunit;
 
 namespace EMP.Tests
 {
-    // A work server of the tests' own (ProcessServer on a free 127.0.0.1 port under EMP's channel name, as EMPServer hosts
-    // it) that EMP joins with AppData.ConnectWS as at sign-in. Jobs are only queued here, never run (no DeQueue).
-    // A main window left by another test is put aside meanwhile: its chat would sign in again (AppWork announces jobs
-    // through it) and answer the chat test's users as a third one in this process.
-    public class RestWorkServer : IDisposable
-    {
-        readonly TcpChannel channel;
-        readonly mainForm mainWindow = Program.mf;
-
-        public RestWorkServer()
-        {
-            Program.mf = null;
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "RestTests" } };
-            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
-            ChannelServices.RegisterChannel(channel, false);
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(ProcessServer), Program.a.DefWSChannelName, WellKnownObjectMode.Singleton);
-            AppData.ConnectWS("127.0.0.1", port, true);
-        }
-
-        public void Dispose()
-        {
-            AppData.EMPServer.RequestQuit();
-            AppData.CloseWS();
-            AppData.EMPServerConnected = false;
-            ChannelServices.UnregisterChannel(channel);
-            Program.mf = mainWindow;
-        }
-    }
-
     // EMP's CS / statistics / pay-back / Beldaro / work log / DB tools / local API code against MariaDB on 127.0.0.1
     // (emp/emp1234, .ci/run). Every test starts from an empty database emp_rest_test whose tables come from DBInit.
     // DBInit is a form, so these tests need an X display (DISPLAY, Xvfb in .ci/run).
-    // Work-server jobs go to RestWorkServer; the chat test needs RabbitMQ on 127.0.0.1.
-    public class RestTests : IClassFixture<RestWorkServer>
+    // Work-server jobs go to WorkServerFixture; the chat test needs RabbitMQ on 127.0.0.1.
+    public class RestTests : IClassFixture<WorkServerFixture>
     {
         const string Db = "emp_rest_test";
 
