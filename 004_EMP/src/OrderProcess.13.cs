@@ -731,7 +731,7 @@ namespace EMP
                 // The view is built from the current OrderData and filtered to the group's first
                 // row. It is sorted with the per-row order orderSort2, and the group-level order
                 // orderSort1 is applied afterwards.
-                var oDv = SrcDataSet.Tables["OrderData"].AsDataView();
+                var oDv = new DataView(SrcDataSet.Tables["OrderData"]);
 
                 if (GrField != null)
                 {
@@ -908,7 +908,7 @@ namespace EMP
 
                 // tb2 is OrderTb re-sorted by orderSort1 (group summaries) and takes the first
                 // slot of the pair. The unsorted OrderTb goes second.
-                var dv = OrderTb.Copy().AsDataView();
+                var dv = new DataView(OrderTb.Copy());
                 dv.Sort = string.Format("{0}", orderSort1);
 
                 var TempTb = dv.ToTable("OrderData");

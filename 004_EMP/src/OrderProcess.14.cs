@@ -172,7 +172,7 @@ namespace EMP
                     tb2.Rows.Add(row);
                 }
 
-                var tb_proc = tb2.AsDataView().ToTable("OrderData");
+                var tb_proc = new DataView(tb2).ToTable("OrderData");
 
                 List<DataTable> sheet = new List<DataTable>();
                 // Sheet order is fixed: summary first, detail second.

@@ -59,7 +59,7 @@ namespace EMP
 			site_code.DataSource = CList;
 			site_code.DisplayMember = "site_name";
 			site_code.ValueMember = "site_code";
-			site_id.DataSource = IList.AsDataView();
+			site_id.DataSource = new DataView(IList);
 			site_id.DisplayMember = "site_id";
 			site_id.ValueMember = "site_id";
 			adtiming.SelectedIndex = 0;

@@ -222,9 +222,5 @@ namespace EMP.Common
         private C1.Win.C1Command.C1DockingTabPage csSearch;
         private EMP.TabCSGrid csSearchGrid;
         private C1.Win.C1SuperTooltip.C1SuperTooltip c1SuperTooltip1;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Drawing.Size MinimumSize;
     }
 }
