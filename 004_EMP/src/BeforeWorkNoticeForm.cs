@@ -96,11 +96,7 @@ namespace EMP
         /// </summary>
         public static string HtmlToText(string html)
         {
-            if (string.IsNullOrEmpty(html)) return "";
-            string s = System.Text.RegularExpressions.Regex.Replace(html, @"<\s*(br|/p|/div|/li|/tr)\s*/?\s*>", "\r\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            var doc = new HtmlAgilityPack.HtmlDocument();
-            doc.LoadHtml(s);
-            return System.Net.WebUtility.HtmlDecode(doc.DocumentNode.InnerText).Replace("\r\n", "\n").Replace("\n", "\r\n").Trim();
+            return CommonData.WebView.HtmlToText(html);
         }
 
         private void InitializeComponent()

@@ -128,19 +128,19 @@ namespace EMP
     {
         public string SiteCode { get; set; }
         public string SiteID { get; set; }
-        WebBrowser browser;
+        CommonData.WebView browser;
 
         public TabGalleryView()
         {
             Text = "갤러리 미리보기";
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterParent;
-            browser = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+            browser = new CommonData.WebView { Dock = DockStyle.Fill };
             Controls.Add(browser);
             Shown += (s, e) =>
             {
                 string html = GalleryProcess.GetPreviewHTML(SiteCode, SiteID);
-                browser.DocumentText = string.IsNullOrEmpty(html) ? "<html><body>갤러리 미리보기를 가져오지 못했습니다.</body></html>" : html;
+                browser.ShowHtml(string.IsNullOrEmpty(html) ? "<html><body>갤러리 미리보기를 가져오지 못했습니다.</body></html>" : html);
             };
         }
     }

@@ -1,8 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace EMP
@@ -14,8 +11,7 @@ namespace EMP
     public class TabHomeWeb : UserControl
     {
         private LinkLabel addressLink;
-        private WebBrowser browser;
-        private TextBox textView;
+        private CommonData.WebView webView;
 
         /// <summary>
         /// 지금 보이는 메뉴 번호와 주소
@@ -67,58 +63,15 @@ namespace EMP
         private void Navigate(string url)
         {
             addressLink.Text = url;
-            if (browser != null)
-            {
-                try
-                {
-                    browser.Navigate(url);
-                    return;
-                }
-                catch
-                {
-                    browser = null;
-                }
-            }
-            textView.Text = "불러오는 중...";
-            Thread t = new Thread(() =>
-            {
-                string text;
-                try
-                {
-                    using (WebClient wc = new WebClient { Encoding = Encoding.UTF8 })
-                    {
-                        text = BeforeWorkNoticeForm.HtmlToText(wc.DownloadString(url));
-                    }
-                }
-                catch (Exception ex)
-                {
-                    text = "페이지를 불러오지 못했습니다.\r\n" + ex.Message;
-                }
-                this.InvokeAsync(c => { if (CurrentUrl == url) textView.Text = text; });
-            });
-            t.IsBackground = true;
-            t.Start();
+            webView.Navigate(url);
         }
 
         private void InitializeComponent()
         {
             this.addressLink = new LinkLabel { Dock = DockStyle.Top, Height = 22, TextAlign = ContentAlignment.MiddleLeft, Padding = new Padding(4, 0, 0, 0) };
             this.addressLink.LinkClicked += (s, e) => AppData.OpenWeb(CurrentUrl);
-            this.textView = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, BackColor = Color.White };
-            this.Controls.Add(this.textView);
-            try
-            {
-                // Mono 에는 웹브라우저 엔진이 없으므로 글 보기만 쓴다
-                if (Type.GetType("Mono.Runtime") != null) throw new PlatformNotSupportedException();
-                this.browser = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
-                this.Controls.Add(this.browser);
-                this.browser.BringToFront();
-            }
-            catch
-            {
-                // 웹브라우저 컨트롤이 없는 환경: 글 보기만 쓴다
-                this.browser = null;
-            }
+            this.webView = new CommonData.WebView { Dock = DockStyle.Fill };
+            this.Controls.Add(this.webView);
             this.Controls.Add(this.addressLink);
             this.Font = new Font("돋움", 9F);
             this.Name = "TabHomeWeb";

@@ -19,7 +19,7 @@ namespace FCKEditor
         private readonly string pass;
         private bool loginTried = false;
 
-        private WebBrowser browser = new WebBrowser();
+        private CommonData.WebView view = new CommonData.WebView();
         private CheckedListBox imageList = new CheckedListBox();
         private FlowLayoutPanel buttons = new FlowLayoutPanel();
         private Button okBT = new Button();
@@ -33,9 +33,9 @@ namespace FCKEditor
 
             Text = "이미지호스팅";
             StartPosition = FormStartPosition.CenterParent;
-            browser.Dock = DockStyle.Fill;
-            browser.ScriptErrorsSuppressed = true;
-            browser.DocumentCompleted += browser_DocumentCompleted;
+            view.Dock = DockStyle.Fill;
+            if (view.Browser != null) view.Browser.DocumentCompleted += browser_DocumentCompleted;
+            view.TextLoaded += view_TextLoaded;
             imageList.Dock = DockStyle.Bottom;
             imageList.Height = 140;
             imageList.CheckOnClick = true;
@@ -49,18 +49,33 @@ namespace FCKEditor
             CancelButton = cancelBT;
             buttons.Controls.Add(cancelBT);
             buttons.Controls.Add(okBT);
-            Controls.Add(browser);
+            Controls.Add(view);
             Controls.Add(imageList);
             Controls.Add(buttons);
 
-            browser.Navigate(url);
+            view.Navigate(url);
+        }
+
+        // 글 보기(웹브라우저가 없는 환경): 받은 페이지의 이미지를 목록에 (자동로그인은 할 수 없다)
+        private void view_TextLoaded(string url, string html)
+        {
+            if (html == null) return;
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(html);
+            imageList.Items.Clear();
+            foreach (HtmlAgilityPack.HtmlNode img in doc.DocumentNode.SelectNodes("//img[@src]") ?? new HtmlAgilityPack.HtmlNodeCollection(null))
+            {
+                Uri src;
+                if (Uri.TryCreate(new Uri(url), System.Net.WebUtility.HtmlDecode(img.GetAttributeValue("src", "")), out src) && !imageList.Items.Contains(src.AbsoluteUri))
+                    imageList.Items.Add(src.AbsoluteUri);
+            }
         }
 
         private void browser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             try
             {
-                HtmlDocument doc = browser.Document;
+                HtmlDocument doc = view.Browser.Document;
                 if (doc == null) return;
 
                 // 자동로그인: 비밀번호 입력칸이 있는 첫 폼에 한 번만 아이디/비밀번호를 넣고 전송
@@ -84,7 +99,7 @@ namespace FCKEditor
                     }
                 }
 
-                Uri baseUri = browser.Url;
+                Uri baseUri = view.Browser.Url;
                 imageList.Items.Clear();
                 foreach (HtmlElement img in doc.Images)
                 {

@@ -47,6 +47,7 @@ namespace AMPServer
         {
             Port = port;
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/amp/", port));
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/print/", port));
         }
 
         /// <summary>/amp/{name} 으로 들어온 요청을 service 의 메서드로 보낸다.</summary>
@@ -84,6 +85,19 @@ namespace AMPServer
             {
                 try { Files.Handle(ctx, path.Substring("/amp/files/".Length)); }
                 catch (Exception ex) { Console.WriteLine("{0:HH:mm:ss} files {1}", DateTime.Now, ex.Message); try { ctx.Response.StatusCode = 500; ctx.Response.Close(); } catch { } }
+                return;
+            }
+            if (path.StartsWith("/print/"))
+            {
+                // the paper layouts (Program.a.buPRINT + paper_version.xml): print/ beside the exe
+                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print", Path.GetFileName(Uri.UnescapeDataString(path)));
+                try
+                {
+                    if (!File.Exists(file)) ctx.Response.StatusCode = 404;
+                    else { byte[] b = File.ReadAllBytes(file); ctx.Response.ContentType = "text/xml"; ctx.Response.OutputStream.Write(b, 0, b.Length); }
+                    ctx.Response.Close();
+                }
+                catch { }
                 return;
             }
             if (path.StartsWith("/amp/time"))

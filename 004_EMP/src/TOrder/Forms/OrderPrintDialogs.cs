@@ -15,7 +15,7 @@ namespace EMP
     public class TabOrderPrintView : Form
     {
         private readonly string fileName;
-        private WebBrowser browser;
+        private CommonData.WebView browser;
         private Button printBT, openBT, closeBT;
 
         public TabOrderPrintView(string fileName)
@@ -27,7 +27,7 @@ namespace EMP
             {
                 try
                 {
-                    if (File.Exists(fileName)) browser.Navigate(new Uri(Path.GetFullPath(fileName)));
+                    if (File.Exists(fileName)) browser.Navigate(new Uri(Path.GetFullPath(fileName)).AbsoluteUri);
                 }
                 catch
                 {
@@ -40,7 +40,7 @@ namespace EMP
         {
             try
             {
-                browser.ShowPrintDialog();
+                if (!browser.Print()) return;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -66,7 +66,7 @@ namespace EMP
 
         private void InitializeComponent()
         {
-            this.browser = new WebBrowser() { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+            this.browser = new CommonData.WebView() { Dock = DockStyle.Fill };
             var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40 };
             this.printBT = new Button() { Text = "인쇄", Width = 90, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.openBT = new Button() { Text = "브라우저로 열기", Width = 110, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };

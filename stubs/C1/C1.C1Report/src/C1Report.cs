@@ -47,8 +47,8 @@ namespace C1.C1Report
         // prints the pages of the last Render
         public PrintDocument Document { get { return document; } }
 
-        // the pages of the last Render as a print document
-        public C1PrintDocument C1Document { get { return new C1PrintDocument(pages); } }
+        // the pages of the last Render as a print document (rendered here if not since the last Load/Clear)
+        public C1PrintDocument C1Document { get { if (pages.Count == 0) Render(); return new C1PrintDocument(pages); } }
 
         public string ReportDefinition
         {
