@@ -269,6 +269,64 @@ namespace EMP.Tests
             }
         }
 
+        // The print data as RunPrint builds it for the chosen orders (TabOrderPrintForm.RunPrint: output rows with the sheet's
+        // added columns, then OrderProcess.GetAdjustPrintOptDataTable), and the shipped report definition loaded from
+        // RunningPath, filled and rendered.
+        static List<DataTable[]> PrintData(BeatMysql m, DataRow form, string query)
+        {
+            var print = OrderProcess.GetOutputDataSet(m, query, true, 1, OutputType.인쇄);
+            print.Tables[0].TableName = "OrderData";
+            foreach (var c in new[] { "pname_full", "prod_model", "cdate1" }) print.Tables[0].Columns.Add(c, typeof(string));
+            foreach (DataRow r in print.Tables[0].Rows) r["pname_full"] = "품명: " + r["pname"] + "\n옵션: " + r["popt"] + " - " + r["count"] + "개";
+            return OrderProcess.GetAdjustPrintOptDataTable(print, form, false, "number desc");
+        }
+
+        static C1.C1Report.C1Report Report(string file, string name, DataTable[] data)
+        {
+            // beside EMP.exe: the test's own folder (xunit runs a shadow copy of EMP.dll)
+            AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            var report = new C1.C1Report.C1Report();
+            report.Load(AppData.RunningPath + file, name);
+            report.DataSource.Recordset = data[0];
+            if (report.Fields.Contains("Subreport1")) report.Fields["Subreport1"].Subreport.DataSource.Recordset = data[1];
+            // every column a field shows is one the print data has
+            foreach (var f in report.Fields)
+                foreach (System.Text.RegularExpressions.Match c in System.Text.RegularExpressions.Regex.Matches(f.Text ?? "", @"\[(\w+)\]"))
+                    Assert.True(data[0].Columns.Contains(c.Groups[1].Value), f.Name + ": " + c.Value);
+            return report;
+        }
+
+        // 인쇄 → 미리보기 / 인쇄 with the default form (기본양식): the print data of the chosen orders (Mono runs it: no
+        // AsDataView) goes into the shipped order sheet, which renders and prints to a file.
+        [Fact]
+        public void DefaultOrderSheetShowsTheChosenOrdersAndPrintsToAFile()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_form"))
+            {
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                AddOrder(m, "S-1", "신규주문");
+                AddOrder(m, "S-2", "신규주문");
+                AddOrder(m, "S-3", "신규주문");
+                var form = OrderProcess.GetPrintForm(m, 1).Tables["FormInfo"].Rows[0];
+                var data = PrintData(m, form, "select * from order_master where ocode in ('S-1','S-3') ORDER BY number desc");
+                Assert.Equal(new[] { "S-1", "S-3" }, data.SelectMany(t => t[0].AsEnumerable()).Select(r => Convert.ToString(r["ocode"])).OrderBy(o => o).ToArray());
+                Assert.Equal("홍길동", data[0][0].Rows[0]["gname_secure"]);
+
+                var report = Report(@"\TOrder\Print\TabOrderPrintReport.xml", "TabOrderPrintReport", data[0]);
+                report.Fields["TitleText"].Text = Convert.ToString(form["print_title"]);
+                report.Render();
+                string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+                using (var doc = new C1.C1Preview.C1MultiDocument())
+                {
+                    doc.Items.Add(report.C1Document);
+                    doc.Export(pdf);
+                }
+                Assert.True(new System.IO.FileInfo(pdf).Length > 1000);
+                System.IO.File.Delete(pdf);
+            }
+        }
+
         // 송장출력: the invoice number and courier are stored and the order goes to 배송중 with a log line; a re-print
         // (재출력) changes only the number and leaves the state.
         [Fact]

@@ -249,6 +249,19 @@ namespace EMP
 				if (!d.ContainsKey("org_odate"))
 					export.Columns.Add("org_odate");
 
+				// 출력 정리(GetAdjustPrintOptDataTable)가 읽는 주문별 수량/금액과 정산키 열(etc + etc_adjust_key)
+				if (!d.ContainsKey("etc"))
+					export.Columns.Add("etc");
+
+				if (!d.ContainsKey("qty"))
+					export.Columns.Add("qty");
+
+				if (!d.ContainsKey("org_qty"))
+					export.Columns.Add("org_qty");
+
+				if (!d.ContainsKey("org_price"))
+					export.Columns.Add("org_price");
+
 				if (!d.ContainsKey("InvenCode"))
 					export.Columns.Add("InvenCode");
 
@@ -465,6 +478,13 @@ namespace EMP
 								tmp = date.GetDateTime().ToString("yyyy-MM-dd HH:mm:ss");
 							}
 							catch { }
+							break;
+						case "qty":
+						case "org_qty":
+							tmp = Convert.ToString(r["count"]);
+							break;
+						case "org_price":
+							tmp = Convert.ToString(r["price"]);
 							break;
 					}
 
