@@ -311,7 +311,7 @@ namespace EMP.Tests
                 var form = OrderProcess.GetPrintForm(m, 1).Tables["FormInfo"].Rows[0];
                 var data = PrintData(m, form, "select * from order_master where ocode in ('S-1','S-3') ORDER BY number desc");
                 Assert.Equal(new[] { "S-1", "S-3" }, data.SelectMany(t => t[0].AsEnumerable()).Select(r => Convert.ToString(r["ocode"])).OrderBy(o => o).ToArray());
-                Assert.Equal("홍길동", data[0][0].Rows[0]["gname_secure"]);
+                Assert.All(data[0][0].AsEnumerable(), r => Assert.Equal("홍길동", r["gname_secure"]));
 
                 var report = Report(@"\TOrder\Print\TabOrderPrintReport.xml", "TabOrderPrintReport", data[0]);
                 report.Fields["TitleText"].Text = Convert.ToString(form["print_title"]);

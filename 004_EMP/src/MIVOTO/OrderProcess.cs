@@ -299,6 +299,10 @@ namespace EMP
 			{
 				if (!export.Columns.Contains("customer"))
 					export.Columns.Add("customer");
+
+				// 수령자 정보(마스킹 출력이 읽는다; 송장 양식들은 직접 만든다)
+				if (!export.Columns.Contains("ginfo"))
+					export.Columns.Add("ginfo");
 			}
 
 			int rownumber = 0;
@@ -485,6 +489,9 @@ namespace EMP
 							break;
 						case "org_price":
 							tmp = Convert.ToString(r["price"]);
+							break;
+						case "ginfo":
+							if (type == OutputType.인쇄) tmp = r["gname"] + " / " + r["gtel"] + " / " + r["ghtel"];
 							break;
 					}
 
