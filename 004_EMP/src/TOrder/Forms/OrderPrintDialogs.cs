@@ -67,7 +67,7 @@ namespace EMP
         private void InitializeComponent()
         {
             this.browser = new CommonData.WebView() { Dock = DockStyle.Fill };
-            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40 };
+            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40, Width = 900 };
             this.printBT = new Button() { Text = "인쇄", Width = 90, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.openBT = new Button() { Text = "브라우저로 열기", Width = 110, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.closeBT = new Button() { Text = "닫기", Width = 90, Top = 7, DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right };

@@ -36,6 +36,15 @@ namespace C1.C1Preview
             return bmp;
         }
 
+        // prints the page as a 300 dpi picture on the printer's page (its display unit is a hundredth of an inch): Mono's
+        // printer graphics place text at another scale than shapes and pictures
+        public void Print(Graphics g)
+        {
+            g.PageUnit = GraphicsUnit.Display;
+            using (var bmp = ToBitmap(300))
+                g.DrawImage(bmp, 0, 0, Size.Width, Size.Height);
+        }
+
         // makes the world unit of g a hundredth of an inch (by a scale on device pixels, which every GDI+ draws alike)
         public static void Hundredths(Graphics g)
         {
@@ -369,8 +378,7 @@ namespace C1.C1Preview
             {
                 if (next < pages.Count)
                 {
-                    PageDef.Hundredths(e.Graphics);
-                    pages[next].Paint(e.Graphics);
+                    pages[next].Print(e.Graphics);
                 }
                 next++;
                 e.HasMorePages = next < pages.Count;

@@ -330,8 +330,7 @@ namespace C1.C1Report
             {
                 if (next < pages.Count)
                 {
-                    PageDef.Hundredths(e.Graphics);
-                    pages[next].Paint(e.Graphics);
+                    pages[next].Print(e.Graphics);
                 }
                 next++;
                 e.HasMorePages = next < pages.Count;
