@@ -327,6 +327,63 @@ namespace EMP.Tests
             }
         }
 
+        // 포장리스트 인쇄 (TabOrderPackingForm) and the Qxpress sheet (TabOrderQxpressPrintForm2): their shipped definitions
+        // load from RunningPath, show columns the print data has and render the chosen orders.
+        [Fact]
+        public void PackingListAndQxpressSheetRenderThePrintData()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_form"))
+            {
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                for (int i = 1; i <= 3; i++) AddOrder(m, "K-" + i, "신규주문");
+                var form = OrderProcess.GetPrintForm(m, 1).Tables["FormInfo"].Rows[0];
+                var packing = Report(@"\TOrder\Packing\TabOrderPackingReport.xml", "TabOrderPackingReport", PrintData(m, form, "select * from order_master ORDER BY number desc")[0]);
+                packing.Render();
+                Assert.Single(packing.GetPageImages());
+                var qxpress = Report(@"\TOrder\Print\TabOrderQxpressPrintReport.xml", "TabOrderQxpressPrintReport", PrintData(m, form, "select * from order_master ORDER BY number desc")[0]);
+                // taken unrendered, as the courier form takes it
+                using (var doc = new C1.C1Preview.C1MultiDocument())
+                {
+                    doc.Items.Add(qxpress.C1Document);
+                    Assert.Equal(1, doc.PageCount);
+                }
+            }
+        }
+
+        // 건별입력 / 주문 상세 opens at its designed size and font (InitializeComponent sets the Form's own properties).
+        [Fact]
+        public void OrderWindowOpensAtItsDesignedSize()
+        {
+            using (var w = new TabOrderDetailNewWindow("", null, true))
+            {
+                Assert.Equal(new System.Drawing.Size(1024, 684), w.MinimumSize);
+                Assert.True(w.Width >= 1024 && w.Height >= 684);
+                Assert.Equal("돋움", w.Font.OriginalFontName ?? w.Font.Name);
+            }
+        }
+
+        // [서버] 주문서 → TabOrderPrintView: with no web browser engine (Mono) the sheet the server made is shown as text,
+        // a row's cells apart, so it can be read and printed.
+        [Fact]
+        public void ServerSheetViewShowsTheSheetText()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + "_주문서.htm");
+            System.IO.File.WriteAllText(file, "<html><head><title>주문서</title></head><body><h2>[서버] 기본 주문서</h2><table><tr><th>주문번호</th><th>받는분</th></tr><tr><td>ORD-1</td><td>홍길동</td></tr></table></body></html>");
+            using (var v = new TabOrderPrintView(file))
+            {
+                v.Show();
+                var view = v.Controls.OfType<CommonData.WebView>().Single();
+                for (int i = 0; i < 200 && !view.PageText.Contains("ORD-1"); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Contains("ORD-1\t홍길동", view.PageText);
+            }
+            System.IO.File.Delete(file);
+        }
+
         // 송장출력: the invoice number and courier are stored and the order goes to 배송중 with a log line; a re-print
         // (재출력) changes only the number and leaves the state.
         [Fact]
