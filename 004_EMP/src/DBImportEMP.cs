@@ -21,6 +21,11 @@ namespace EMP
         /// </summary>
         public static readonly string[] Tables = new[] { "order_master", "order_cmt", "order_payback", "cs", "cs_cmt", "cell_note", "order_cate", "user_data" };
 
+        /// <summary>
+        /// 메모 테이블과 그 부모(주문/문의): 부모는 지금 DB의 마지막 번호 뒤로 번호를 옮겨 넣고, 메모는 이번에 들어간 부모에 잇는다
+        /// </summary>
+        public static readonly Dictionary<string, string> Parents = new Dictionary<string, string> { { "order_cmt", "order_master" }, { "cs_cmt", "cs" } };
+
         private TextBox oldDbBox;
 
         public DBImportEMP()
@@ -45,6 +50,7 @@ namespace EMP
                 throw new Exception(string.Format("DB({0})를 찾을 수 없습니다.", oldDb));
             }
             int copied = 0, i = 0;
+            var offsets = new Dictionary<string, long>();
             foreach (string t in Tables)
             {
                 i++;
@@ -53,8 +59,24 @@ namespace EMP
                 var curCols = DBQuery.Select(m, "select column_name from information_schema.columns where table_schema=@db and table_name=@t", "@db", curDb, "@t", t).Rows.Cast<DataRow>().Select(o => Convert.ToString(o[0])).ToList();
                 var cols = curCols.Where(o => oldCols.Contains(o)).Select(o => "`" + o + "`").ToArray();
                 if (cols.Length == 0) continue;
-                string list = string.Join(",", cols);
-                copied += DBQuery.Execute(m, string.Format("insert ignore into `{0}`.`{1}` ({2}) select {2} from `{3}`.`{1}`", curDb, t, list, oldDb));
+                string parent;
+                if (Parents.ContainsValue(t))
+                {
+                    offsets[t] = Convert.ToInt64(DBQuery.Scalar(m, string.Format("select ifnull(max(number),0) from `{0}`.`{1}`", curDb, t)));
+                    copied += DBQuery.Execute(m, string.Format("insert ignore into `{0}`.`{1}` ({2}) select {3} from `{4}`.`{1}`", curDb, t, string.Join(",", cols),
+                        string.Join(",", cols.Select(o => o == "`number`" ? "`number`+@off" : o).ToArray()), oldDb), "@off", offsets[t]);
+                }
+                else if (Parents.TryGetValue(t, out parent) && offsets.ContainsKey(parent))
+                {
+                    cols = cols.Where(o => o != "`number`").ToArray();
+                    copied += DBQuery.Execute(m, string.Format("insert into `{0}`.`{1}` ({2}) select {3} from `{4}`.`{1}` c inner join `{0}`.`{5}` p on p.number = c.pnumber+@off", curDb, t, string.Join(",", cols),
+                        string.Join(",", cols.Select(o => o == "`pnumber`" ? "c.`pnumber`+@off" : "c." + o).ToArray()), oldDb, parent), "@off", offsets[parent]);
+                }
+                else
+                {
+                    string list = string.Join(",", cols);
+                    copied += DBQuery.Execute(m, string.Format("insert ignore into `{0}`.`{1}` ({2}) select {2} from `{3}`.`{1}`", curDb, t, list, oldDb));
+                }
             }
             return copied;
         }

@@ -49,10 +49,11 @@ namespace EMP
         }
 
         /// <summary>
-        /// 진행 알림 (일꾼 스레드에서)
+        /// 진행 알림 (일꾼 스레드에서). 닫으며 취소했으면 여기서 작업을 멈춘다.
         /// </summary>
         protected void Report(int value, int max, string msg)
         {
+            if (bg.CancellationPending) throw new OperationCanceledException();
             bg.ReportProgress(max <= 0 ? 0 : Math.Min(100, value * 100 / max), msg);
         }
 
@@ -74,6 +75,10 @@ namespace EMP
             {
                 DoWork(e);
             }
+            catch (OperationCanceledException)
+            {
+                e.Cancel = true;
+            }
             catch (Exception ex)
             {
                 Failed = true;
@@ -83,12 +88,14 @@ namespace EMP
 
         private void bg_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (IsDisposed) return;
             progressBar1.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
             if (e.UserState != null) log.Text = e.UserState.ToString();
         }
 
         private void bg_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || IsDisposed) return;
             progressBar1.Value = 100;
             runButton.Enabled = true;
             log.Text = Failed ? "오류: " + ResultMessage : "완료";

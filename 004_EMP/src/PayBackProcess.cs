@@ -193,15 +193,24 @@ namespace EMP
 
                 if (!OrderListData.Columns.Contains("RESULT")) OrderListData.Columns.Add("RESULT", typeof(string));
                 int success = 0;
-                for (int i = 0; i < results.Count; i++)
+                foreach (var r in results)
                 {
-                    bool ok = results[i]["result"] == "true";
+                    bool ok = r["result"] == "true";
                     if (ok) success++;
-                    if (i < OrderListData.Rows.Count)
+                    // 그 주문번호가 든 엑셀 줄에 (읽힌 줄과 엑셀 줄은 차례가 같지 않을 수 있다)
+                    foreach (DataRow dr in OrderListData.Rows.Cast<DataRow>().Where(o => r["ocode"] != "" && o.ItemArray.Any(v => Convert.ToString(v).Trim() == r["ocode"])))
                     {
-                        OrderListData.Rows[i]["RESULT"] = ok ? "성공" : "정산저장 실패 (" + (results[i].ContainsKey("result_msg") ? results[i]["result_msg"] : "") + ")";
+                        dr["RESULT"] = ok ? "성공" : "정산저장 실패 (" + (r.ContainsKey("result_msg") ? r["result_msg"] : "") + ")";
                     }
                 }
+                // 결과 엑셀 (주문 붙여넣기 UploadOrderCopy 와 같이)
+                try
+                {
+                    string file = AppUtils.GetTempFileName(AppData.TempPath, "xls");
+                    Yogesh.ExcelXml.ExcelXmlWorkbook.DataSetToWorkbook(OrderListData.DataSet).Export(file);
+                    ResultFileName = file;
+                }
+                catch (Exception) { }
                 if (progress != null) progress.Value = progress.Maximum;
                 ResultText = string.Format("총 {0}건 중 {1}건 정산등록 성공", results.Count, success);
                 return ResultText;

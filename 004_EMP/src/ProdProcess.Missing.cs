@@ -600,17 +600,16 @@ namespace EMP
         }
 
         /// <summary>
-        /// 갤러리 작업 결과 반영: 판매처에 올린 갤러리 정보를 판매처 상품에 기록
+        /// 갤러리 수집 결과 반영: 판매처 아이디의 갤러리 노출 상품(gallery)을 수집한 상품들로 바꾼다
         /// </summary>
-        public static void ProcGalleryDo(BeatMysql m, object data, string site_code, string site_id)
+        public static void ProcGalleryDo(BeatMysql m, List<DProdData> data, string site_code, string site_id)
         {
-            var table = data as DataTable;
-            if (table == null && data is DataSet && ((DataSet)data).Tables.Count > 0) table = ((DataSet)data).Tables[0];
-            if (table == null) return;
-            foreach (DataRow row in table.Rows)
+            DBQuery.Run(m, string.Format("delete from {0} where site_code=@sc and site_id=@sid", AppData.TB_Gallery), "@sc", site_code, "@sid", site_id);
+            foreach (DProdData d in data)
             {
-                if (!table.Columns.Contains("code")) break;
-                AddProdLog(m, Convert.ToString(row["code"]), string.Format("{0}({1}) 갤러리 등록", AppData.GetSiteName(site_code), site_id), false);
+                DBQuery.Run(m, string.Format("insert ignore into {0} (wdate, site_code, site_id, code, name, name2, brand, maker, madein, nprice, sprice, bimg, simg, deliv) values (now(), @sc, @sid, @code, @name, @name2, @brand, @maker, @madein, @nprice, @sprice, @img, @img, @deliv)", AppData.TB_Gallery),
+                    "@sc", site_code, "@sid", site_id, "@code", string.IsNullOrEmpty(d.slave_reg_code) ? d.code : d.slave_reg_code, "@name", d.name, "@name2", d.name2, "@brand", d.brand,
+                    "@maker", d.maker, "@madein", d.madein, "@nprice", d.nprice, "@sprice", d.sprice, "@img", d.img1, "@deliv", d.deliv);
             }
         }
         #endregion

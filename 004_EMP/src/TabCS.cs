@@ -319,7 +319,7 @@ namespace EMP
                 f.MinimizeBox = false;
 
                 CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                foreach (DMall mall in AppData.User.Malls)
+                foreach (DMall mall in AppData.User.Malls.Where(o => o.AutoCs == "1" && o.FreeSite == "0"))
                 {
                     list.Items.Add(new MallItem(mall), malls.Contains(mall));
                 }

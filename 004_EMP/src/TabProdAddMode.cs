@@ -192,55 +192,6 @@ namespace EMP
     }
 
     /// <summary>
-    /// 상품 스케쥴러: 자동 상품작업(등록/수정/품절...) 설정표(PASConfig)를 고치고 저장한다. 엘노벡스 계정은 전용 설정.
-    /// </summary>
-    public class TabProdAutomationForm : Form
-    {
-        DataGridView grid;
-
-        public TabProdAutomationForm()
-        {
-            Text = "상품 스케쥴러";
-            ClientSize = new Size(640, 560);
-            StartPosition = FormStartPosition.CenterParent;
-            Font = new Font("돋움", 9F);
-            var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 38, FlowDirection = FlowDirection.RightToLeft };
-            var close = new Button { Text = "닫기", DialogResult = DialogResult.Cancel };
-            var stop = new Button { Text = "실행 중지", AutoSize = true };
-            var save = new Button { Text = "저장" };
-            bottom.Controls.AddRange(new Control[] { close, stop, save });
-
-            if (AppData.User.elnovexCustom)
-            {
-                Controls.Add(new EMP.VelnoVel.Etc.SenProdPASControl { Dock = DockStyle.Fill });
-                save.Click += (s, e) => { AppData.SaveSenPASConfigDataSet(false); MessageBox.Show("저장되었습니다."); };
-                stop.Click += (s, e) => { AppData.SaveSenPASConfigDataSet(true); MessageBox.Show("중지되었습니다."); };
-            }
-            else
-            {
-                grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-                Controls.Add(grid);
-                Load += (s, e) =>
-                {
-                    if (AppData.AMPDataSet1.PASConfig.Rows.Count == 0)
-                        AppData.AMPDataSet1.PASConfig.Rows.Add(AppData.AMPDataSet1.PASConfig.NewPASConfigRow());
-                    grid.DataSource = AppData.AMPDataSet1.PASConfig;
-                };
-                save.Click += (s, e) =>
-                {
-                    grid.EndEdit();
-                    AppData.SavePASConfigDataSet(false);
-                    MessageBox.Show("저장되었습니다.");
-                };
-                stop.Click += (s, e) => { AppData.SavePASConfigDataSet(true); MessageBox.Show("중지되었습니다."); };
-            }
-            Controls.Add(bottom);
-            Load += (s, e) => AppData.PASEditing = true;
-            FormClosed += (s, e) => AppData.PASEditing = false;
-        }
-    }
-
-    /// <summary>
     /// 세트 그룹 관리: 판매처 아이디별 상품등록 세트 목록 (세트 관리 모드의 세트 목록)
     /// </summary>
     public class TabProdSetManager : Form

@@ -191,6 +191,7 @@ namespace EMP
             this.g1.Dock = DockStyle.Fill;
             this.g1.Name = "g1";
             this.g1.AfterSelChange += new C1.Win.C1FlexGrid.RangeEventHandler(this.g1_AfterSelChange);
+            this.g1.AfterDeleteRow += new C1.Win.C1FlexGrid.RowColEventHandler(this.g1_AfterDeleteRow);
             this.g1.MouseDoubleClick += new MouseEventHandler(this.g1_MouseDoubleClick);
             this.g1.KeyDown += new KeyEventHandler(this.g1_KeyDown);
             this.panel11.Dock = DockStyle.Right;

@@ -99,8 +99,8 @@ namespace EMP
         public string GetListSQL(List<object> param)
         {
             string field = new string[] { "number", "wdate", "state", "site_code", "site_id", "type", "wid", "work_name", "start_date", "end_date", "cnt_total", "cnt_success", "cnt_fail" }.Contains(SortField) ? SortField : "number";
-            return string.Format("select number, pid, wdate, state, type, site_code, site_id, work_name, state_msg, start_date, end_date, cnt_total, cnt_success, cnt_fail, wid, ip from work where {0} order by {1} {2} limit {3}, {4}",
-                GetWhere(param), field, SortOrder == SortOrder.Ascending ? "asc" : "desc", (Math.Max(Page, 1) - 1) * PageSize, PageSize);
+            return string.Format("select number, pid, wdate, state, type, site_code, site_id, work_name, state_msg, start_date, end_date, cnt_total, cnt_success, cnt_fail, wid, ip from {5} where {0} order by {1} {2} limit {3}, {4}",
+                GetWhere(param), field, SortOrder == SortOrder.Ascending ? "asc" : "desc", (Math.Max(Page, 1) - 1) * PageSize, PageSize, AppData.TB_Work);
         }
 
         public void RefreshGrid()
@@ -116,7 +116,7 @@ namespace EMP
                 {
                     dt = DBQuery.Select(m, sql, param.ToArray());
                     List<object> p2 = new List<object>();
-                    TotalCount = Convert.ToInt32(DBQuery.Scalar(m, "select count(*) from work where " + GetWhere(p2), p2.ToArray()));
+                    TotalCount = Convert.ToInt32(DBQuery.Scalar(m, "select count(*) from " + AppData.TB_Work + " where " + GetWhere(p2), p2.ToArray()));
                 }
                 grid.DataSource = dt;
                 SetColumns();
@@ -166,7 +166,7 @@ namespace EMP
             {
                 _myType = "";
                 List<object> param = new List<object>();
-                string sql = "select type, count(*) as cnt from work where " + GetWhere(param) + " group by type";
+                string sql = "select type, count(*) as cnt from " + AppData.TB_Work + " where " + GetWhere(param) + " group by type";
                 using (BeatMysql m = NewConn())
                 {
                     foreach (DataRow r in DBQuery.Select(m, sql, param.ToArray()).Rows)
@@ -199,7 +199,7 @@ namespace EMP
                     SiteIdData keep = CurSiteIdData;
                     CurSiteIdData = null;
                     List<object> param = new List<object>();
-                    string sql = "select count(*) as cnt, concat(site_code, '/', site_id) as fullcode from work where " + GetWhere(param) + " group by site_code, site_id";
+                    string sql = "select count(*) as cnt, concat(site_code, '/', site_id) as fullcode from " + AppData.TB_Work + " where " + GetWhere(param) + " group by site_code, site_id";
                     CurSiteIdData = keep;
                     DataTable dt;
                     using (BeatMysql m = NewConn())

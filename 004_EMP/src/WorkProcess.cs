@@ -353,37 +353,29 @@ namespace EMP
         {
             title = "";
             string pid = row.Table.Columns.Contains("pid") ? Convert.ToString(row["pid"]) : Convert.ToString(row["pk"]);
-            string type = row.Table.Columns.Contains("type") ? Convert.ToString(row["type"]) : "";
             string name = row.Table.Columns.Contains("work_name") ? Convert.ToString(row["work_name"]) : "";
             title = string.Format("상세로그 - {0}", name);
 
             using (BeatMysql m = new BeatMysql(AppData.User.UserConnLog, AppData.ShowServerError))
             {
-                DataTable dt = DBQuery.Select(m, GetLogDetailSQL(type), "@pid", pid);
+                DataTable dt = DBQuery.Select(m, GetLogDetailSQL(name), "@pid", pid);
                 dt.TableName = "detail";
                 return dt;
             }
         }
 
         /// <summary>
-        /// 작업 종류에 맞는 로그 테이블에서 그 작업(@pid)의 결과를 읽는 SQL
+        /// 작업 이름에 맞는 로그 테이블에서 그 작업(@pid)의 결과를 읽는 SQL (EMPLocalService.GetWorkDetail 과 같이 고른다)
         /// </summary>
-        public static string GetLogDetailSQL(string type)
+        public static string GetLogDetailSQL(string name)
         {
-            string table;
-            switch (type)
-            {
-                case "주문":
-                    table = "work_log_order";
-                    break;
-                case "문의":
-                case "고객":
-                    table = "work_log_cs";
-                    break;
-                default:
-                    table = "work_log_prod";
-                    break;
-            }
+            string table = AppData.TB_WorkLogProd;
+            if (name.Contains("상품") && !name.Contains("상품평") || name.Contains("갤러리"))
+                table = AppData.TB_WorkLogProd;
+            else if (name.Contains("주문") || name.Contains("송장") || name.Contains("발주"))
+                table = AppData.TB_WorkLogOrder;
+            else if (name.Contains("상품평") || name.Contains("긴급") || name.Contains("문의"))
+                table = AppData.TB_WorkLogCS;
             return string.Format("select * from {0} where pid=@pid order by no", table);
         }
 

@@ -261,6 +261,14 @@ namespace C1.Win.C1FlexGrid
             if (CellChanged != null) CellChanged(this, e);
         }
 
+        /// <summary>After rows were removed (Rows.Remove / RemoveRange, bound rows with their list items).</summary>
+        public event RowColEventHandler AfterDeleteRow;
+
+        internal void OnAfterDeleteRow(RowColEventArgs e)
+        {
+            if (AfterDeleteRow != null) AfterDeleteRow(this, e);
+        }
+
         // ---- cell styles, checks and images ----
 
         CellStyle CellStyleOf(int row, int col)

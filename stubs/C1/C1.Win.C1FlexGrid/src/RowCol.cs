@@ -337,15 +337,14 @@ namespace C1.Win.C1FlexGrid
             return base.Add();
         }
 
-        /// <summary>Removes rows; rows bound to list items remove their items from the list.</summary>
+        /// <summary>Removes rows; rows bound to list items remove their items from the list. Then AfterDeleteRow.</summary>
         public override void RemoveRange(int index, int count)
         {
             if (_grid.IsBound && _list.Skip(index).Take(count).Any(r => r._item != null))
-            {
                 _grid.RemoveBoundRows(_list.GetRange(index, count));
-                return;
-            }
-            base.RemoveRange(index, count);
+            else
+                base.RemoveRange(index, count);
+            _grid.OnAfterDeleteRow(new RowColEventArgs(index, -1));
         }
 
         internal Row InsertNode(int index, int level)
