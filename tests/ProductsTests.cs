@@ -398,6 +398,52 @@ namespace EMP.Tests
             }
         }
 
+        // 갤러리 수집 완료 (WorkBackGround.DoCompleteWorking): the products a gallery job brings back become that account's gallery rows, in place of the earlier ones.
+        [Fact]
+        public void GalleryCollectResultBecomesTheAccountsGallery()
+        {
+            using (var m = Setup())
+            {
+                using (var init = new DBInit()) m.Execute(init.SERVER_PROD_DB_INIT_SQL["gallery"]);
+                m.Execute("insert into gallery (site_code, site_id, code) values ('B999', 'gallery1', 'OLD'), ('B999', 'other', 'KEEP')");
+                var ws = WorkServer();
+                var info = new DShopInfo { site_code = "B999", id = "gallery1", account_code = "test", worker_id = "tester", group_code = "갤러리" };
+                info.action.Add(DAction.Prod갤러리수집);
+                ws.AddQueue(info);
+                int pk = ws.WorkProcess.Max(o => o.pk);
+                ws.SetResultObject(pk, new List<DProdData> { new DProdData { slave_reg_code = "G1", name = "갤러리 상품", sprice = 9000 }, new DProdData { slave_reg_code = "G2", name = "둘째" } });
+
+                var result = new DWorkResult();
+                typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("DoCompleteWorking").Invoke(null, new object[] { ws.GetProcessInfoByPK(pk), result });
+                ws.DeleteProcess(pk);
+                Assert.Equal("2건 처리완료", result.msg);
+                Assert.Equal(new[] { "G1", "G2", "KEEP" }, m.GetDataSet("select code from gallery order by code", "g").Tables[0].AsEnumerable().Select(r => Convert.ToString(r[0])).ToArray());
+                Assert.Equal("9000", m.SelectFieldQuery("select sprice from gallery where code='G1'"));
+            }
+        }
+
+        // 상품 스케쥴러: "이 사용자로 실행" on the scheduler form saves the product scheduler as running under this user, the
+        // RunningID that WorkBackGround.CheckToStartPAS reads back before it starts any product job.
+        [Fact]
+        public void ProductSchedulerRunsUnderThisUserAsCheckToStartPASReadsIt()
+        {
+            using (var m = Setup())
+            {
+                using (var init = new DBInit()) m.Execute(init.CLIENT_DB_INIT_SQL["config"]);
+                AppData.AMPDataSet1.PASConfig.Clear();
+                using (var f = new TabProdAutomationForm())
+                {
+                    f.Show();
+                    f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(p => p.Controls.OfType<System.Windows.Forms.Button>()).Single(b => b.Text == "이 사용자로 실행").PerformClick();
+                    f.Close();
+                }
+                AppData.AMPDataSet1.PASConfig.Clear();
+                AppData.GetPASConfigDataSet(m);
+                Assert.Equal("tester", ((AMPDataSet.PASConfigRow)AppData.AMPDataSet1.PASConfig.Rows[0]).RunningID);
+                Assert.False(AppData.PASEditing);
+            }
+        }
+
         // 상품 엑셀 다운로드 (job 21): the product Excel form's [상품기본] export of the product list writes the listed
         // products into the chosen file.
         [Fact]

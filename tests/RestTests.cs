@@ -57,7 +57,7 @@ namespace EMP.Tests
                 foreach (string t in tables)
                 {
                     string sql;
-                    if (!init.CLIENT_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_LOG_DB_INIT_SQL.TryGetValue(t, out sql))
+                    if (!init.CLIENT_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_LOG_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_PROD_DB_INIT_SQL.TryGetValue(t, out sql))
                     {
                         sql = init.getMakeSQLAddTable(t);
                     }
@@ -172,19 +172,80 @@ namespace EMP.Tests
         }
 
         [Fact]
-        public void WorkLogDetailReadsTheJobsRowsFromTheTableOfItsType()
+        public void WorkLogDetailReadsTheJobsRowsFromTheTableOfItsJob()
         {
             using (var m = Fresh("work_log_order", "work_log_prod"))
             {
                 m.Execute("insert into work_log_order (pid, number, ocode, result) values ('W7', 2, 'O2', 'false'), ('W7', 1, 'O1', 'true'), ('W8', 1, 'O9', 'true')");
                 var row = new DataTable();
                 row.Columns.Add("pid"); row.Columns.Add("type"); row.Columns.Add("work_name");
-                row.Rows.Add("W7", "주문", "주문수집");
+                row.Rows.Add("W7", "스케쥴러", "주문수집");
 
                 string title;
                 DataTable detail = WorkProcess.GetLogDetailTable(row.Rows[0], out title);
                 Assert.Equal(new[] { "O2", "O1" }, detail.AsEnumerable().Select(o => Convert.ToString(o["ocode"])).ToArray());
                 Assert.Contains("주문수집", title);
+            }
+        }
+
+        [Fact]
+        public void LogDeletePurgesOldJobsWithTheirWorkLogRows()
+        {
+            using (var m = Fresh("privacy_log", "work", "work_log_order"))
+            {
+                m.Execute("insert into privacy_log (wdate, type) values ('2020-01-01', 'ORDER'), (now(), 'ORDER')");
+                m.Execute("insert into work (pid, wdate) values ('OLD', '2020-01-01'), ('NEW', now())");
+                m.Execute("insert into work_log_order (pid, number, ocode) values ('OLD', 1, 'O1'), ('NEW', 2, 'O2')");
+
+                Assert.Equal(3, DBOptimize.DeleteLogs(m, m, DateTime.Today.AddMonths(-6), false, null));
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from privacy_log"));
+                Assert.Equal("NEW", m.SelectFieldQuery("select pid from work"));
+                Assert.Equal("O2", m.SelectFieldQuery("select group_concat(ocode) from work_log_order"));
+            }
+        }
+
+        // An old EMP database beside the current one: order 1 there is another order than order 1 here, with its memo.
+        static void OldDb(BeatMysql m)
+        {
+            m.Execute("DROP DATABASE IF EXISTS emp_rest_old");
+            m.Execute("CREATE DATABASE emp_rest_old DEFAULT CHARACTER SET utf8");
+            m.Execute("create table emp_rest_old.order_master like order_master");
+            m.Execute("create table emp_rest_old.order_cmt like order_cmt");
+            m.Execute("insert into emp_rest_old.order_master (number, site_code, site_id, ocode, uniq) values (1, 'A001', 'shop', 'OLD1', sha1('OLD1'))");
+            m.Execute("insert into emp_rest_old.order_cmt (pnumber, msg) values (1, '예전 메모')");
+            Order(m, "A001", "shop", "NOW1", "P1", 1, "2024-03-05 10:00:00");
+        }
+
+        [Fact]
+        public void OldDbImportRenumbersClashingOrdersAndKeepsTheirMemosWithThem()
+        {
+            using (var m = Fresh("order_master", "order_cmt"))
+            {
+                OldDb(m);
+                Assert.Equal(2, DBImportEMP.CopyFrom(m, "emp_rest_old", Db, null));
+                Assert.Equal(2, m.SelectCountQuery("select count(*) from order_master"));
+                Assert.Equal("OLD1", m.SelectFieldQuery("select o.ocode from order_cmt c inner join order_master o on o.number = c.pnumber"));
+                Assert.Equal(0, DBImportEMP.CopyFrom(m, "emp_rest_old", Db, null));
+                m.Execute("DROP DATABASE emp_rest_old");
+            }
+        }
+
+        [Fact]
+        public void DBToolClosedWhileRunningStopsItsWork()
+        {
+            using (var m = Fresh("order_master", "order_cmt"))
+            {
+                OldDb(m);
+                using (var f = new DBImportEMP())
+                {
+                    f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(p => p.Controls.OfType<System.Windows.Forms.TextBox>()).Single().Text = "emp_rest_old";
+                    f.Start();
+                    f.bg.CancelAsync();
+                    for (int i = 0; i < 500 && f.bg.IsBusy; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.False(f.bg.IsBusy);
+                }
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from order_master"));
+                m.Execute("DROP DATABASE emp_rest_old");
             }
         }
 
