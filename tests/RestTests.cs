@@ -204,16 +204,16 @@ namespace EMP.Tests
             }
         }
 
-        // An old EMP database beside the current one: order 1 there is another order than order 1 here, with its memo.
+        // An old EMP database beside the current one: the number of the order here is another order there, with its memo.
         static void OldDb(BeatMysql m)
         {
             m.Execute("DROP DATABASE IF EXISTS emp_rest_old");
             m.Execute("CREATE DATABASE emp_rest_old DEFAULT CHARACTER SET utf8");
             m.Execute("create table emp_rest_old.order_master like order_master");
             m.Execute("create table emp_rest_old.order_cmt like order_cmt");
-            m.Execute("insert into emp_rest_old.order_master (number, site_code, site_id, ocode, uniq) values (1, 'A001', 'shop', 'OLD1', sha1('OLD1'))");
-            m.Execute("insert into emp_rest_old.order_cmt (pnumber, msg) values (1, '예전 메모')");
             Order(m, "A001", "shop", "NOW1", "P1", 1, "2024-03-05 10:00:00");
+            m.Execute("insert into emp_rest_old.order_master (number, site_code, site_id, ocode, uniq) select number, 'A001', 'shop', 'OLD1', sha1('OLD1') from order_master");
+            m.Execute("insert into emp_rest_old.order_cmt (pnumber, msg) select number, '예전 메모' from order_master");
         }
 
         [Fact]
@@ -239,10 +239,11 @@ namespace EMP.Tests
                 using (var f = new DBImportEMP())
                 {
                     f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(p => p.Controls.OfType<System.Windows.Forms.TextBox>()).Single().Text = "emp_rest_old";
+                    var done = new System.Threading.ManualResetEvent(false);
+                    f.bg.DoWork += (s, e) => done.Set();
                     f.Start();
                     f.bg.CancelAsync();
-                    for (int i = 0; i < 500 && f.bg.IsBusy; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                    Assert.False(f.bg.IsBusy);
+                    Assert.True(done.WaitOne(10000));
                 }
                 Assert.Equal(1, m.SelectCountQuery("select count(*) from order_master"));
                 m.Execute("DROP DATABASE emp_rest_old");
