@@ -151,6 +151,41 @@ namespace EMP.Tests
             }
         }
 
+        // 정산 붙여넣기 (TabOrderDetailCopyWindow): each order read from the pasted sheet marks its own sheet row, also where the
+        // conversion skipped a row, and 결과 gets the result file.
+        [Fact]
+        public void PayBackCopyMarksEachOrdersOwnRowAndLeavesTheResultFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            using (var amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, false), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            using (var m = Fresh("order_master", "order_payback"))
+            {
+                WorkServer();
+                AppData.User.ProgramData["homeurl"] = "http://127.0.0.1:" + port + "/amp/files";
+                AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+                AppData.AmpEnt.Url = "http://127.0.0.1:" + port + "/amp/AMPEntService";
+                AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop", Name = "테스트몰" } };
+                var sheet = new DataTable("sheet");
+                foreach (var c in new[] { "주문일", "주문번호", "상품명", "옵션", "수량", "판매가" }) sheet.Columns.Add(c);
+                sheet.Rows.Add("2024-03-01", "PB1", "양말", "", "1", "1000");
+                sheet.Rows.Add("", "", "", "", "", "");
+                sheet.Rows.Add("2024-03-01", "PB2", "모자", "", "1", "2000");
+                new DataSet().Tables.Add(sheet);
+                string text = "", file = "";
+
+                Assert.Equal("총 2건 중 2건 정산등록 성공", PayBackProcess.UploadPayBackCopy(m, "A001", "shop", null, ref text, ref file, sheet, "COPY", ""));
+                Assert.Equal(new[] { "성공", "", "성공" }, sheet.AsEnumerable().Select(r => Convert.ToString(r["RESULT"])).ToArray());
+                Assert.True(File.Exists(file));
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
         [Fact]
         public void BeldaroImportReplacesTheMonthAndLinksTheOrder()
         {

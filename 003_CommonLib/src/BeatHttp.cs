@@ -102,9 +102,14 @@ namespace CommonLib
             return Request(url, method, null, null, null);
         }
 
-        /// <summary>url 의 내용을 fileName 으로 저장하고 fileName 을 돌려줌</summary>
+        /// <summary>url 의 내용을 fileName 으로 저장하고 fileName 을 돌려줌. 주소가 아니면 그 글 자체를 저장 (주문/정산 붙여넣기의 CSV)</summary>
         public string FileDownload(string url, string fileName)
         {
+            if (!url.Contains("://"))
+            {
+                File.WriteAllText(fileName, url);
+                return fileName;
+            }
             using (WebResponse res = Request(url, Method.GET, null, null, null))
             using (Stream s = res.GetResponseStream())
             using (FileStream fs = File.Create(fileName))
