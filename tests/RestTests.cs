@@ -350,6 +350,28 @@ namespace EMP.Tests
             }
         }
 
+        // 문의 가져오기 (TabCS.StartSyncFom): the window lists, and so queues, only the accounts the ribbon's CS menu offers.
+        [Fact]
+        public void CSCollectWindowQueuesOnlyTheAutoCsAccounts()
+        {
+            var ws = WorkServer();
+            AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "auto", Name = "자동", AutoCs = "1", FreeSite = "0" }, new DMall { Code = "A001", ID = "manual", Name = "수동", AutoCs = "0", FreeSite = "0" } };
+            using (var tab = new TabCS())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(o => o.Text == "문의 가져오기");
+                    if (f != null) { timer.Stop(); f.AcceptButton.PerformClick(); }
+                };
+                timer.Start();
+                tab.StartSyncFom(CSWorkType.문의가져오기, null);
+            }
+            var jobs = ws.WorkProcess.Where(o => o.group_code.Contains("문의수집")).ToList();
+            jobs.ForEach(o => ws.DeleteProcess(o.pk));
+            Assert.Equal(new[] { "auto" }, jobs.Select(o => o.site_id).Distinct().ToArray());
+        }
+
         [Fact]
         public void WorkManagerReRunsFinishedJobsAndDeletesByStateOnlyItsAccounts()
         {
