@@ -292,6 +292,9 @@ namespace EMP
             // A copy is added, not the committed table itself. A table can belong to only one
             // DataSet.
             info.DataDataSet.Tables.Add(tempTable.Copy());
+            // 엔진(BaseShop.InitConfig)은 작업마다 몰 목록(MallTable)을 읽는다: 싣지 않은 작업(CS 등)에도 싣는다
+            if (AppData.MallTable != null && !info.DataDataSet.Tables.Contains(AppData.MallTable.TableName))
+                info.DataDataSet.Tables.Add(AppData.MallTable.Copy());
 
             for (int i = 0; i < 3; i++)
             {

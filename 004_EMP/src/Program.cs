@@ -17,6 +17,12 @@ namespace EMP
         /// </summary>
         public static EMPLicense.EMPLicense a = EMPLicense.EMPLicense.GetLicense();
 
+        // 상세설명의 갤러리(BaseShop.MappingGallerySource)도 EMP 가 쓰는 갤러리 서버를 연다
+        static Program()
+        {
+            CommonLib.BaseShop.GalleryURL = a.buGallery;
+        }
+
         public static mainForm mf;
         public static TWork.TabWorkWindow wf;
         public static EMPFTPClient.FTPClientForm FTPMNG;

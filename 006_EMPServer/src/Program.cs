@@ -10,6 +10,12 @@ namespace EMPServer
         /// </summary>
         public static EMPLicense.EMPLicense a = EMPLicense.EMPLicense.GetLicense();
 
+        // 엔진이 상세설명에 넣는 갤러리(BaseShop.MappingGallerySource)는 EMP 와 같은 갤러리 서버를 연다
+        static Program()
+        {
+            CommonLib.BaseShop.GalleryURL = a.buGallery;
+        }
+
         /// <summary>
         /// 작업서버 매니저를 띄운다. 첫번째 인자로 포트를 주면 그 포트로, 없으면 Program.a.DefWSPort 로 연다.
         /// </summary>

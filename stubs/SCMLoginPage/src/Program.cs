@@ -1,63 +1,41 @@
-// Stand-in for a mall admin (SCM) site: serves login.html on 127.0.0.1 and prints every login form posted to it.
+// Stand-in for a mall admin (SCM) site: serves login.html and the admin pages of the stand-in mall (MallSite) on
+// 127.0.0.1 and prints every request (and login) posted to it.
 // With a .psi file name it also writes the start info of one stand-in mall (code B999) pointing at this page,
 // through LORROLIN.DScmStartInfo.SaveFilePSI, for `LORROLIN.exe <file.psi>`.
 using System;
-using System.Collections.Specialized;
 using System.Data;
 using System.IO;
-using System.Net;
 using System.Text;
-using System.Web;
+using System.Threading;
 using LORROLIN;
 
 namespace SCMLoginPage
 {
-    static class Program
+    public static class Program
     {
-        // SCMLoginPage.exe [port] [file.psi]
+        // SCMLoginPage.exe [port] [file.psi|-] [mall-data.json]
         static void Main(string[] args)
         {
             int port = args.Length > 0 ? Convert.ToInt32(args[0]) : 18480;
             string prefix = string.Format("http://127.0.0.1:{0}/", port);
 
-            if (args.Length > 1)
+            if (args.Length > 1 && args[1] != "-")
             {
                 DScmStartInfo.SaveFilePSI(MakeStartInfo(prefix + "login.html"), args[1]);
                 Console.WriteLine("psi: " + args[1]);
             }
 
-            string page = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "login.html"), Encoding.UTF8);
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            Console.WriteLine("login page: " + prefix + "login.html");
-
-            while (true)
+            using (Start(port, args.Length > 2 ? args[2] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mall-data.json")))
             {
-                HttpListenerContext ctx = listener.GetContext();
-                string body = page;
-                if (ctx.Request.HttpMethod == "POST")
-                {
-                    string posted;
-                    using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                    {
-                        posted = reader.ReadToEnd();
-                    }
-                    NameValueCollection form = HttpUtility.ParseQueryString(posted);
-                    Console.WriteLine("LOGIN " + ctx.Request.Url.AbsolutePath + " userid=" + form["userid"] + " passwd=" + form["passwd"]);
-                    body = "<html><head><meta charset=\"utf-8\"><title>SCM 관리자</title></head><body>"
-                        + HttpUtility.HtmlEncode(form["userid"]) + " 님 로그인되었습니다.</body></html>";
-                }
-                else
-                {
-                    Console.WriteLine("GET " + ctx.Request.Url.PathAndQuery);
-                }
-                byte[] bytes = Encoding.UTF8.GetBytes(body);
-                ctx.Response.ContentType = "text/html; charset=utf-8";
-                ctx.Response.ContentLength64 = bytes.Length;
-                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                ctx.Response.Close();
+                Console.WriteLine("login page: " + prefix + "login.html, admin: " + prefix + "admin/orders");
+                new ManualResetEvent(false).WaitOne();
             }
+        }
+
+        /// <summary>몰(로그인 화면과 관리자 화면)을 port 에서 연다 (테스트도 이것으로 띄운다). dataFile 이 null 이면 메모리에만 둔다.</summary>
+        public static MallSite Start(int port, string dataFile)
+        {
+            return new MallSite(port, dataFile);
         }
 
         // AMP 의 mall 목록 한 줄(GetMallInfomations2014)에 해당: 로그인 필드명과 로그인 버튼
