@@ -1,11 +1,10 @@
 using CommonData;
 using EMPServer;
-using Microsoft.CSharp;
 using RabbitMQ.Client;
 using System;
-using System.CodeDom.Compiler;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -21,48 +20,28 @@ namespace EMP.Tests
 {
     /// <summary>
     /// The work server hosted like EMPServerPanel.StartServer does (TcpChannel on 127.0.0.1, Singleton ProcessServer),
-    /// reached like AppData.ConnectWS does, with a mall engine T001.dll compiled into the engine folder.
+    /// reached like AppData.ConnectWS does; its jobs run through the stand-in mall's engine B999.dll that the build puts in
+    /// the engine folder, against the stand-in mall (SCMLoginPage) on a free 127.0.0.1 port.
     /// </summary>
     public class EMPServerFixture : IDisposable
     {
         public ProcessServer Server;
+        public SCMLoginPage.MallSite Mall;
         private TcpChannel channel;
 
-        private const string EngineSource = @"
-using System;
-using System.Collections.Generic;
-using System.Net;
-using System.Threading;
-using CommonData;
-public class T001 : CommonLib.BaseShop
-{
-    public T001(DProcess p) { proc = p; info = p.DShopInfo; }
-    public void Order신규주문수집() { SetResultObject(new List<DOrderData> { new DOrderData { ocode = info.id + ""-1"" } }); }
-    public void Order정산수집() { throw new WebException(""연결이 끊어졌습니다""); }
-    public void Order주문상태동기화() { for (int i = 0; i < 300; i++) { SetResultObject(i); Thread.Sleep(100); } }
-}";
-
-        public EMPServerFixture()
+        public static int FreePort()
         {
-            string engineDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "engine");
-            Directory.CreateDirectory(engineDir);
-            CompilerParameters opt = new CompilerParameters { OutputAssembly = Path.Combine(engineDir, "T001.dll") };
-            foreach (var a in new[] { typeof(CommonLib.BaseShop).Assembly, typeof(DProcess).Assembly })
-            {
-                opt.ReferencedAssemblies.Add(a.Location);
-                foreach (var r in a.GetReferencedAssemblies())
-                {
-                    try { opt.ReferencedAssemblies.Add(System.Reflection.Assembly.Load(r).Location); }
-                    catch (FileNotFoundException) { } // not needed to compile the engine
-                }
-            }
-            CompilerResults res = new CSharpCodeProvider().CompileAssemblyFromSource(opt, EngineSource);
-            Assert.False(res.Errors.HasErrors, string.Join("\n", res.Errors.Cast<CompilerError>()));
-
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
+            return port;
+        }
+
+        public EMPServerFixture()
+        {
+            Mall = SCMLoginPage.Program.Start(FreePort(), null);
+            int port = FreePort();
 
             Hashtable props = new Hashtable();
             props["port"] = port;
@@ -81,22 +60,37 @@ public class T001 : CommonLib.BaseShop
             Server.RequestQuit();
             Server.ClearEngineStor();
             ChannelServices.UnregisterChannel(channel);
+            Mall.Dispose();
         }
     }
 
     public class EMPServerTests : IClassFixture<EMPServerFixture>
     {
         private readonly ProcessServer ws;
+        private readonly SCMLoginPage.MallSite mall;
 
         public EMPServerTests(EMPServerFixture f)
         {
             ws = f.Server;
+            mall = f.Mall;
         }
 
-        private static DShopInfo Job(string account, DAction action)
+        // A job for the stand-in mall's seller ID, carrying (packed, as AppWork sends it) the api row and the mall table row with the admin address
+        private static DShopInfo Job(string account, DAction action, string mallUrl, string site_code = "B999")
         {
-            DShopInfo info = new DShopInfo { site_code = "T001", site_name = "테스트몰", id = "seller", account_code = account, worker_id = "user1", group_code = "주문" };
+            DShopInfo info = new DShopInfo { site_code = site_code, site_name = "스탠드인 몰", id = "scmuser", pw = "scmpass", account_code = account, worker_id = "user1", group_code = "주문" };
             info.action.Add(action);
+            DataTable malls = new DataTable("MallTable");
+            malls.Columns.Add("code");
+            malls.Columns.Add("url_admin");
+            malls.Rows.Add(site_code, mallUrl + "login.html");
+            DataTable api = new DataTable("api");
+            api.Columns.Add("amp_program_code");
+            api.Rows.Add(account);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(api);
+            ds.Tables.Add(malls);
+            info.result = DShopInfo.setGzipDataSet(ds);
             return info;
         }
 
@@ -110,7 +104,8 @@ public class T001 : CommonLib.BaseShop
         [Fact]
         public void QueuedJobRunsThroughItsEngineAndIsCompletedByTheClient()
         {
-            ws.AddQueue(Job("acc1", DAction.Order신규주문수집));
+            string ocode = (string)EngineJobsTests.MallPost(mall, "shop/order", "pname", "양말", "price", "3000", "gname", "홍길동", "gaddress", "서울")["ocode"];
+            ws.AddQueue(Job("acc1", DAction.Order신규주문수집, mall.Url));
             int pk = ws.WorkProcess.Single(o => o.account_code == "acc1").pk;
             ws.DeQueue();
 
@@ -122,7 +117,7 @@ public class T001 : CommonLib.BaseShop
             ws.SetState(proc.pk, ProcessState.Complete, 100, string.Format("{0}건 처리완료", orders.Count));
 
             Assert.Equal(pk, proc.pk);
-            Assert.Equal("seller-1", orders.Single().ocode);
+            Assert.Equal(ocode, orders.Single().ocode);
             DWorkProcess w = ws.WorkProcess.Single(o => o.pk == pk);
             Assert.Equal("완료", w.state);
             Assert.Equal("1건 처리완료", w.state_msg);
@@ -132,7 +127,8 @@ public class T001 : CommonLib.BaseShop
         [Fact]
         public void NetworkErrorOfTheEngineIsOfferedForRestart()
         {
-            ws.AddQueue(Job("acc2", DAction.Order정산수집));
+            // nothing listens on the mall's address: the connection is refused
+            ws.AddQueue(Job("acc2", DAction.Order정산수집, string.Format("http://127.0.0.1:{0}/", EMPServerFixture.FreePort())));
             ws.DeQueue();
 
             // WorkBackGround.FindErrorWorkingRestart, then the rerun puts it back to 대기
@@ -150,7 +146,10 @@ public class T001 : CommonLib.BaseShop
         [Fact]
         public void CancelRequestStopsTheRunningEngine()
         {
-            ws.AddQueue(Job("acc3", DAction.Order주문상태동기화));
+            // a mall that takes the connection and never answers keeps the engine running
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            ws.AddQueue(Job("acc3", DAction.Order주문상태동기화, string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)silent.LocalEndpoint).Port)));
             ws.DeQueue();
             WaitFor(() => ws.GetRunningCount("acc3") == 1);
             int pk = ws.WorkProcess.Single(o => o.account_code == "acc3").pk;
@@ -164,6 +163,20 @@ public class T001 : CommonLib.BaseShop
             Assert.Equal(last, ws.GetResultObject(pk));
             Assert.Equal(pk, ws.GetReqeustCancelProcess("acc3").Single().pk);
             ws.DeleteProcess(pk);
+            silent.Stop();
+        }
+
+        [Fact]
+        public void JobOfAMallWithoutEngineEndsInTheLoadError()
+        {
+            ws.AddQueue(Job("acc5", DAction.Order신규주문수집, mall.Url, "T404"));
+            ws.DeQueue();
+
+            WaitFor(() => ws.WorkProcess.Single(o => o.account_code == "acc5").state == "오류");
+            DWorkProcess w = ws.WorkProcess.Single(o => o.account_code == "acc5");
+            Assert.StartsWith("엔진로드실패 ", w.state_msg);
+            Assert.EndsWith(Path.Combine("engine", "T404.dll"), w.state_msg);
+            ws.DeleteProcess(w.pk);
         }
 
         [Fact]
@@ -175,7 +188,7 @@ public class T001 : CommonLib.BaseShop
             {
                 string q = ch.QueueDeclare().QueueName;
                 ch.QueueBind(q, ws.GetMQServerExchangeName(), "");
-                ws.AddQueue(Job("acc4", DAction.Order신규주문수집));
+                ws.AddQueue(Job("acc4", DAction.Order신규주문수집, mall.Url));
 
                 BasicGetResult msg = null;
                 WaitFor(() => (msg = ch.BasicGet(q, true)) != null && msg.BasicProperties.Type == "WS_NewWorkAdded");

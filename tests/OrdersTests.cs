@@ -24,7 +24,7 @@ namespace EMP.Tests
         }
 
         // A fresh order DB (order_master, order_cmt from DBInit) and the AppData state the order code reads.
-        static BeatMysql OpenOrderDb(params string[] more)
+        internal static BeatMysql OpenOrderDb(params string[] more)
         {
             using (var m = new BeatMysql(Conn("mysql")))
             {

@@ -71,7 +71,7 @@ namespace EMP.Tests
         /// <summary>
         /// 상품 DB 를 EMP 가 만드는 대로 새로 만들고 (DBInit 의 표, alter 가 더하는 표와 열) AppData.User 를 그 DB 에 맞춘다
         /// </summary>
-        static BeatMysql Setup(bool alter = true)
+        internal static BeatMysql Setup(bool alter = true)
         {
             using (var m = new BeatMysql(Conn("mysql")))
             {
@@ -99,7 +99,7 @@ namespace EMP.Tests
             return db;
         }
 
-        static void AddProduct(BeatMysql m, string code, string name, int sprice)
+        internal static void AddProduct(BeatMysql m, string code, string name, int sprice)
         {
             m.Insert(AppData.TB_Shop, new Dictionary<string, string> { { "code", code }, { "name", name }, { "sprice", sprice.ToString() }, { "stock", "5" }, { "wdate", "__FUNC__NOW()" } }, false);
             m.Insert(AppData.TB_ShopDetail, new Dictionary<string, string> { { "code", code } }, false);

@@ -3230,8 +3230,8 @@ namespace EMP
         }
 
         /// <summary>
-        /// Rows sent successfully are moved to auto-answered only if they are still registered or
-        /// answered. Failures are written to the inquiry log.
+        /// Rows sent successfully are moved to 전송완료 only if they are still 신규 or 답변완료.
+        /// Failures are written to the inquiry log.
         /// </summary>
         private static void CompleteSendCS(DProcess proc, DWorkResult workResult)
         {
@@ -3260,8 +3260,8 @@ namespace EMP
                             }
                             catch (Exception) { }
                         }
-                        CommonData.CSState[] cf = new CommonData.CSState[] { CommonData.CSState.Registered, CommonData.CSState.Answered };
-                        CSProcess.ChangeState(m, completed.ToArray(), CommonData.CSState.AutoAnswered, "답변 자동 전송", cf);
+                        CommonData.CSState[] cf = new CommonData.CSState[] { CommonData.CSState.신규, CommonData.CSState.답변완료 };
+                        CSProcess.ChangeState(m, completed.ToArray(), CommonData.CSState.전송완료, "답변 자동 전송", cf);
                         workResult.result = (data.Rows.Count - completed.Count) == 0;
                         workResult.msg = string.Format("{0}건 완료 / {1}건 실패", completed.Count, data.Rows.Count - completed.Count);
                     }

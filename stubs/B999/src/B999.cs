@@ -264,11 +264,6 @@ public class B999 : BaseShop, IShop
         SendRows("송장 전송중", row => Mall("/admin/orders/invoice", Form("ocode", G(row, "ocode"), "sender", G(row, "sender"), "sendno", G(row, "sendno"))));
     }
 
-    public void 발송요청()
-    {
-        Order송장전송();
-    }
-
     /// <summary>발주확인: 신규주문을 몰에서 배송준비중으로</summary>
     public void Order발주확인()
     {
@@ -340,17 +335,11 @@ public class B999 : BaseShop, IShop
     }
 
     public void CS문의수집() { ScrapCS("문의"); }
-    public void 반품문의수집() { ScrapCS("문의"); }
     public void CS발송안내수집() { ScrapCS("긴급메세지"); }
-    public void 배송문의수집() { ScrapCS("긴급메세지"); }
     public void CS상품평수집() { ScrapCS("상품평"); }
-    public void 상품문의수집() { ScrapCS("상품평"); }
     public void CS문의답변전송() { SendCS(); }
-    public void 반품문의전송() { SendCS(); }
     public void CS발송안내답변전송() { SendCS(); }
-    public void 배송문의전송() { SendCS(); }
     public void CS상품평답변전송() { SendCS(); }
-    public void 상품문의전송() { SendCS(); }
 
     #endregion
 
@@ -364,7 +353,9 @@ public class B999 : BaseShop, IShop
             name = Convert.ToString(p["name"]),
             sprice = (decimal)Num(p["price"]),
             stock = (decimal)Num(p["stock"]),
-            etc = Convert.ToString(p["no"]),
+            content = Convert.ToString(p["content"]) ?? "",
+            img1 = Convert.ToString(p["image"]) ?? "",
+            slave_reg_code = Convert.ToString(p["no"]),
         };
     }
 
@@ -375,16 +366,30 @@ public class B999 : BaseShop, IShop
         SetResultObject(((JArray)Mall(string.Format("/admin/gallery?count={0}&order={1}", info.dummy1, info.dummy2))).Select(ToProd).ToList());
     }
 
-    public void Galleryding()
-    {
-        Prod갤러리수집();
-    }
-
-    /// <summary>상품 가져오기: 몰의 상품 전체 (결과는 상품 목록, etc = 몰 상품번호)</summary>
-    public void Prod상품수집()
+    /// <summary>상품 가져오기 1단계: 몰의 상품번호 전체 (결과는 List&lt;string&gt;), 로그인은 다음 단계가 이어 쓴다</summary>
+    public void StartFullAutoScrap()
     {
         Login();
-        SetResultObject(((JArray)Mall("/admin/products")).Select(ToProd).ToList());
+        SetLogined(true, wc.GetCookieString(mallUrl));
+        SetResultObject(((JArray)Mall("/admin/products")).Select(o => Convert.ToString(o["no"])).ToList());
+    }
+
+    /// <summary>상품 가져오기 2단계: 작업의 상품번호(prod_codes)마다 상품 하나 (결과는 DProdData, 없으면 실패 결과)</summary>
+    public void StartScrap_Product()
+    {
+        string cookie = GetLogined();
+        if (cookie == null) Login();
+        else wc.setCookie(cookie);
+        int i = 0;
+        foreach (string no in info.prod_codes ?? new string[0])
+        {
+            SetStateMsg(ProcessState.ScrapingSlaveProduct, string.Format("상품 가져오는중 ({0}/{1})", ++i, info.prod_codes.Length));
+            JArray list = (JArray)Mall("/admin/products?no=" + Uri.EscapeDataString(no));
+            if (list.Count > 0)
+                SetResultObject(ToProd(list[0]));
+            else
+                SetResultObject(GetFailResult(info, no, null, "몰에 없는 상품입니다.", no));
+        }
     }
 
     #endregion

@@ -239,7 +239,7 @@ namespace SCMLoginPage
                         JObject p = List("products").Cast<JObject>().FirstOrDefault(o => (string)o["no"] == form["no"]);
                         if (p != null && (string)p["state"] != "판매중") throw new ArgumentException(string.Format("상품 {0} 은(는) {1} 상태입니다.", p["no"], p["state"]));
                         JObject o2 = new JObject { { "ocode", DateTime.Now.ToString("yyyyMMdd") + "-" + Next("") }, { "odate", Now() }, { "state", "결제완료" },
-                            { "pcode", p == null ? form["pcode"] : (string)p["no"] }, { "pname", p == null ? form["pname"] : (string)p["name"] }, { "count", form["count"] ?? "1" } };
+                            { "pcode", p == null ? form["pcode"] ?? "" : (string)p["no"] }, { "pname", p == null ? form["pname"] : (string)p["name"] }, { "count", form["count"] ?? "1" } };
                         o2["price"] = p == null ? form["price"] : (string)p["price"];
                         Put(o2, form, "popt", "oname", "otel", "ohtel", "oemail", "gname", "gtel", "ghtel", "gzip", "gaddress", "msg");
                         if (string.IsNullOrEmpty((string)o2["pname"]) || string.IsNullOrEmpty((string)o2["gname"]) || string.IsNullOrEmpty((string)o2["gaddress"]))

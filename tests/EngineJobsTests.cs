@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CommonData;
+using CommonLib;
+using EMP;
+using EMP.Common;
+using EMPServer;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace EMP.Tests
+{
+    /// <summary>
+    /// The mall jobs end to end: EMP queues them with its own classes (AppWork, ProdProcess), the work server runs them
+    /// through the stand-in mall's engine (engine/B999.dll beside the tests) against the stand-in mall (SCMLoginPage on a
+    /// free 127.0.0.1 port), and EMP's completion (WorkBackGround.FindEndingWorkingAndDo) saves what came back. The mall
+    /// table comes from the AMP stand-in signed in as a paid account, its B999 row pointed at this test's mall.
+    /// </summary>
+    [Collection("ProductsDB")]
+    public class EngineJobsTests : IClassFixture<WorkServerFixture>, IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+        readonly IDisposable amp;
+        readonly SCMLoginPage.MallSite mall;
+        readonly DMall site = new DMall { Code = "B999", ID = "scmuser", Password = "scmpass", Name = "스탠드인 몰", GlobalYN = "0" };
+
+        public EngineJobsTests()
+        {
+            Directory.CreateDirectory(dir);
+            int port = EMPServerFixture.FreePort();
+            amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, true), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+            AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+            AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+            mall = SCMLoginPage.Program.Start(EMPServerFixture.FreePort(), null);
+        }
+
+        public void Dispose()
+        {
+            mall.Dispose();
+            amp.Dispose();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        // A page of the mall: a buyer's post (/shop/...), or with a seller's login the admin pages (/admin/...)
+        internal static JToken MallPost(SCMLoginPage.MallSite mall, string path, params string[] kv)
+        {
+            var form = new NameValueCollection { { "format", "json" } };
+            for (int i = 0; i + 1 < kv.Length; i += 2) form[kv[i]] = kv[i + 1];
+            return JToken.Parse(new BeatHttp().SendUrl(mall.Url + path, BeatHttp.Method.POST, form));
+        }
+
+        string AdminPage(string path)
+        {
+            var http = new BeatHttp();
+            http.SendUrl(mall.Url + "login", BeatHttp.Method.POST, new NameValueCollection { { "userid", "scmuser" }, { "passwd", "scmpass" } });
+            return http.SendUrl(mall.Url + path, BeatHttp.Method.GET);
+        }
+
+        // What sign-in leaves for the jobs: the program's account, the user's mall IDs, settings and the mall table from AMP
+        void SignedIn()
+        {
+            AppData.User.ProgramCode = "P0001";
+            AppData.User.Malls = new List<DMall> { site };
+            AppData.User.ProgramData = new Dictionary<string, string> { { "homedir", "" }, { "homeurl", "" }, { "homeurl_read", "" }, { "tmpdir", "" }, { "tmpurl", "" } };
+            AppData.ConfigRow = new AMPDataSet().ConfigData.NewConfigDataRow();
+            AppData.ConfigRow.DontUseOpenWorkingWin = true;
+            AppData.GetMallTable();
+            AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
+        }
+
+        // The job just queued runs on the work server; then EMP completes it as its timer does
+        static DWorkProcess RunJob()
+        {
+            var ws = AppData.EMPServer;
+            int pk = ws.WorkProcess.Where(o => o.site_code == "B999").Max(o => o.pk);
+            ws.DeQueue();
+            for (int i = 0; i < 300 && ws.GetEndingProcessCount(AppData.User.ProgramCode, AppData.User.UserID) == 0 && ws.WorkProcess.Single(o => o.pk == pk).state != "오류"; i++)
+                Thread.Sleep(100);
+            typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("FindEndingWorkingAndDo").Invoke(null, new object[] { pk });
+            var w = ws.WorkProcess.Single(o => o.pk == pk);
+            ws.DeleteProcess(pk);
+            return w;
+        }
+
+        string Buy()
+        {
+            return (string)MallPost(mall, "shop/order", "pname", "면 양말", "price", "4500", "count", "2", "gname", "홍길동", "ghtel", "010-1111-2222", "gaddress", "서울 중구 세종대로 110")["ocode"];
+        }
+
+        // 주문 가져오기: the mall's new (paid) order lands in order_master as a 신규주문 of the mall account.
+        [Fact]
+        public void CollectOrders_PutsTheMallsNewOrderIntoOrderMaster()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                string ocode = Buy();
+
+                AppWork.AddScrapOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("주문가져오기"), false);
+                var w = RunJob();
+
+                Assert.Equal("완료", w.state);
+                var row = m.GetDataSet("select * from order_master where site_code='B999' and site_id='scmuser'", "o").Tables["o"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(ocode, row["ocode"]);
+                Assert.Equal("신규주문", row["state"]);
+                Assert.Equal("홍길동", row["gname"]);
+                Assert.Equal(9000m, Convert.ToDecimal(row["price"]));
+            }
+        }
+
+        // 송장 전송: an order waiting to be sent (발송요청) goes out with its courier and number; the order moves on to 배송중
+        // and the mall's order list shows the number. A number the mall refuses (an order it doesn't have) stays back.
+        [Fact]
+        public void SendInvoice_MovesTheOrderOnAndTheMallShowsTheNumber()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                string ocode = Buy();
+                foreach (var o in new[] { ocode, "19990101-99999" })
+                    m.Insert("order_master", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "site_code", "B999" }, { "site_id", "scmuser" }, { "ocode", o },
+                        { "state", "발송요청" }, { "pname", "면 양말" }, { "gname", "홍길동" }, { "sender", "CJ대한통운" }, { "sendno", "6012345678901" }, { "uniq", o } });
+
+                AppWork.AddSendOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("송장전송"), false);
+                var w = RunJob();
+
+                Assert.Equal("1건 처리완료 / 1건 실패", w.state_msg);
+                Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
+                Assert.Equal("발송요청", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
+                Assert.Contains("6012345678901", AdminPage("admin/orders"));
+            }
+        }
+
+        // 문의 가져오기 / 답변 전송: the buyer's question comes into EMP's CS list; the answer written there goes back to the
+        // mall's question and the CS row is marked sent (전송완료).
+        [Fact]
+        public void CollectCSAndSendAnswer_WorkBothWays()
+        {
+            using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt"))
+            {
+                SignedIn();
+                string qid = (string)MallPost(mall, "shop/qna", "type", "상품문의", "qname", "최문의", "subject", "사이즈", "content", "280도 맞나요?")["qid"];
+
+                AppWork.AddScrapCSWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("문의가져오기"));
+                Assert.Equal("완료", RunJob().state);
+                int pk = CSProcess.GetPK(m, "B999", "scmuser", qid);
+                Assert.Equal("280도 맞나요?", m.SelectFieldQuery("select qcontent from cs where number=" + pk));
+
+                CSProcess.SaveCS(m, pk, "답변", "네 맞습니다", "");
+                AppWork.AddSendCSWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("답변전송"));
+                var w = RunJob();
+
+                Assert.Equal("1건 완료 / 0건 실패", w.state_msg);
+                Assert.Equal("전송완료", m.SelectFieldQuery("select state from cs where number=" + pk));
+                Assert.Equal("네 맞습니다", (string)((JArray)JToken.Parse(AdminPage("admin/qna?format=json"))).Single()["answer"]);
+            }
+        }
+
+        // 상품 등록: registering a product on the mall account lists it on the mall and stores the mall's product number
+        // as the product's code on that mall (shop_slave.reg_code).
+        [Fact]
+        public void RegistProduct_StoresTheMallsProductCode()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                SignedIn();
+                ProductsTests.AddProduct(m, "R1", "등록 상품", 12000);
+                var working = new DProdWorkingData { codes = new[] { "R1" }, fromState = ProdState.판매대기, RunAction = DAction.Prod상품등록 };
+                ProdProcess.StartWokingDo(working, site, 1, AppWork.GetGroupCode("상품등록", false), false, false);
+                var w = RunJob();
+
+                JToken listed = ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Single();
+                Assert.Equal("R1", (string)listed["code"]);
+                Assert.Equal("12000", (string)listed["price"]);
+                Assert.Equal((string)listed["no"], m.SelectFieldQuery("select reg_code from shop_slave where code='R1' and site_code='B999' and reg_id='scmuser'"));
+                Assert.Equal("1건 완료 / 0건 실패 ( 세트명 : 기본 세트 )", w.state_msg);
+            }
+        }
+    }
+}
