@@ -123,8 +123,8 @@ namespace EMP.Tests
                 SignedIn();
                 string ocode = Buy();
                 foreach (var o in new[] { ocode, "19990101-99999" })
-                    m.Insert("order_master", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "site_code", "B999" }, { "site_id", "scmuser" }, { "ocode", o },
-                        { "state", "발송요청" }, { "pname", "면 양말" }, { "gname", "홍길동" }, { "sender", "CJ대한통운" }, { "sendno", "6012345678901" }, { "uniq", o } });
+                    OrdersTests.AddOrder(m, o, "발송요청", "B999", "scmuser");
+                m.Execute("update order_master set sender='CJ대한통운', sendno='6012345678901'");
 
                 AppWork.AddSendOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("송장전송"), false);
                 var w = RunJob();

@@ -55,7 +55,7 @@ namespace EMP.Tests
             return my;
         }
 
-        static long AddOrder(BeatMysql m, string ocode, string state, string site_code = "A999", string site_id = "root", int price = 10000, int count = 2)
+        internal static long AddOrder(BeatMysql m, string ocode, string state, string site_code = "A999", string site_id = "root", int price = 10000, int count = 2)
         {
             Assert.True(m.Insert("order_master", new Dictionary<string, string> {
                 { "wdate", "__FUNC__NOW()" }, { "site_code", site_code }, { "site_id", site_id }, { "tid", "" }, { "ocode", ocode },
