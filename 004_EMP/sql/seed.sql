@@ -152,8 +152,8 @@ CREATE TABLE IF NOT EXISTS `shop_group_set_amp` (
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COMMENT='상품 세트 (AMP 서비스가 관리; set_data 는 "키=값" 줄들)';
 
 INSERT IGNORE INTO `shop_group_set_amp` (`number`,`wdate`,`acode`,`ocode`,`id`,`name`,`rid`,`mini`,`base_set`,`cate_code`,`tid`,`mall_cate_name`,`set_data`) VALUES
- (1,'2024-01-01 00:00:00','P0001','B999','scmuser','기본 세트',5,'0','1','','','','deliv=무료\ndeliv_fee=0\nsell_term=90\nstock=999'),
- (2,'2024-01-01 00:00:00','P0001','B999','scmuser','착불 세트',5,'0','0','','','','deliv=착불\ndeliv_fee=3000\nsell_term=30\nstock=100');
+ (1,'2024-01-01 00:00:00','P0001','B999','scmuser','기본 세트',5,'0','1','','','','deliv=무료\ndeliv_fee=0\nsell_term=90\nstock=999\ncontent1=\ncontent2='),
+ (2,'2024-01-01 00:00:00','P0001','B999','scmuser','착불 세트',5,'0','0','','','','deliv=착불\ndeliv_fee=3000\nsell_term=30\nstock=100\ncontent1=\ncontent2=');
 
 CREATE DATABASE IF NOT EXISTS `emp_prod` DEFAULT CHARACTER SET utf8;
 USE `emp_prod`;
