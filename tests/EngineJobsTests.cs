@@ -113,8 +113,8 @@ namespace EMP.Tests
             }
         }
 
-        // 송장 전송: an order waiting to be sent (발송요청) goes out with its courier and number; the order moves on to 배송중
-        // and the mall's order list shows the number. A number the mall refuses (an order it doesn't have) stays back.
+        // 송장 전송: a shipped-out order (출고) goes out with its courier and number; the order moves on to 배송중 and the
+        // mall's order list shows the number. A number the mall refuses (an order it doesn't have) stays back.
         [Fact]
         public void SendInvoice_MovesTheOrderOnAndTheMallShowsTheNumber()
         {
@@ -123,7 +123,7 @@ namespace EMP.Tests
                 SignedIn();
                 string ocode = Buy();
                 foreach (var o in new[] { ocode, "19990101-99999" })
-                    OrdersTests.AddOrder(m, o, "발송요청", "B999", "scmuser");
+                    OrdersTests.AddOrder(m, o, "출고", "B999", "scmuser");
                 m.Execute("update order_master set sender='CJ대한통운', sendno='6012345678901'");
 
                 AppWork.AddSendOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("송장전송"), false);
@@ -131,7 +131,7 @@ namespace EMP.Tests
 
                 Assert.Equal("1건 처리완료 / 1건 실패", w.state_msg);
                 Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
-                Assert.Equal("발송요청", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
+                Assert.Equal("출고", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
                 Assert.Contains("6012345678901", AdminPage("admin/orders"));
             }
         }

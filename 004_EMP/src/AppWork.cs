@@ -663,7 +663,8 @@ namespace EMP
                         {
                             try
                             {
-                                var state = new OrderState[] { OrderState.발송요청 };
+                                // 송장을 보낼 주문: 출고 상태 (order_master.state 에 발송요청은 없다; 고른 주문을 보내는 아래 오버로드와 같다)
+                                var state = new OrderState[] { OrderState.출고 };
                                 var ds = OrderProcess.GetOrderDataSet(bm, state, info.site_code, info.id, "*");
 
                                 // For C003 and C010 orders flagged qxpress "사용함", a blocking
