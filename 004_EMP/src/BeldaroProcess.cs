@@ -14,6 +14,7 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1SplitContainer;
 using C1.Win.C1Chart;
 using System.Net.Mail;
+using System.Net.Json;
 
 namespace EMP
 {

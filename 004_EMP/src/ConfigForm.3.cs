@@ -18,6 +18,7 @@ using System.Web;
 using System.Runtime.Remoting.Lifetime;
 using CommonData;
 using System.ServiceModel;
+using System.Net.Json;
 using EMP.Common;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;

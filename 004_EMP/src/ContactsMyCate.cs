@@ -10,6 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net.Json;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;

@@ -11,6 +11,7 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using Newtonsoft.Json;
 using System.Configuration;
+using System.Net.Json;
 
 namespace EMP
 {

@@ -20,6 +20,7 @@ using C1.Win.C1Ribbon;
 using kr = EMP.kr;
 using System.ComponentModel.Design;
 using NCalc;
+using EMPRunner;
 using Yogesh.Extensions;
 using EMP.kr.co.fenralix.amp;
 using System.ServiceModel;

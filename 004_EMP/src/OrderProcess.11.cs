@@ -11,6 +11,7 @@ using System.Net.Json;
 using C1.Win.C1Command;
 using System.IO;
 using BRISANIX;
+using Yogesh.Extensions;
 
 namespace EMP
 {

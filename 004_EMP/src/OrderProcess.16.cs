@@ -21,6 +21,7 @@ using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using C1.Win.C1Input;
 using static EMP.FormEMPPrintOrderV2;
+using Yogesh.Extensions;
 using MoreLinq;
 
 namespace EMP

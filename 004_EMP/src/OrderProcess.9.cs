@@ -12,6 +12,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
+using Yogesh.Extensions;
 
 namespace EMP
 {

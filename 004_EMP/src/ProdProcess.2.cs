@@ -11,6 +11,7 @@ using System.Web;
 using System.Windows.Forms;
 using Renci.SshNet;
 using CommonLib;
+using System.Net.Json;
 using EMPServer;
 using EMP.Common;
 using System.ServiceModel;

@@ -12,6 +12,7 @@ using MySql.Data.MySqlClient;
 using CommonLib;
 using CommonData;
 using EMPFTPClient;
+using EMPRunner;
 using EMPServer;
 using EMPLicense;
 using LORROLIN;

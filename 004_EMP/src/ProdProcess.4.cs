@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using EMP;
 using System.Text.RegularExpressions;
+using Yogesh.Extensions;
 using System.Collections;
 using System.Data.OleDb;
 using Microsoft.Win32;

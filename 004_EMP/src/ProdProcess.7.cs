@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Data;
 using System.Net.Sockets;
+using System.Net.Json;
 using System.Linq;
 
 using Microsoft.Win32;

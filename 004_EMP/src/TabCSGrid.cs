@@ -13,6 +13,7 @@ using EMPLicense;
 using FCKEditor;
 using Renci.SshNet.Messages;
 using WatiN.Core;
+using System.Net.Json;
 using CommonData;
 using CommonLib;
 using C1.Win.C1FlexGrid;

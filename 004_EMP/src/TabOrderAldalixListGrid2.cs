@@ -26,6 +26,7 @@ using Yogesh.ExcelXml;
 using Newtonsoft.Json;
 using Microsoft.Office.Interop.Excel;
 using NCalc;
+using Yogesh.Extensions;
 using RabbitMQ.Client;
 using NPOI.SS.UserModel;
 using FCKEditor;

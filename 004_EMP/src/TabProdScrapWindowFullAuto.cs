@@ -15,6 +15,7 @@ using System.Windows.Forms.VisualStyles;
 using CommonData;
 using CommonLib;
 using EMPFTPClient;
+using EMPRunner;
 using Newtonsoft.Json.Linq;
 
 namespace EMP

@@ -8,6 +8,7 @@ using CommonLib;
 using System.IO.Compression;
 using C1.Win.C1Command;
 using System.ServiceModel;
+using EMPRunner;
 
 using EMP.Common;
 using System.Data;

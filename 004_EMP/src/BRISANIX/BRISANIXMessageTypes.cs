@@ -1,4 +1,5 @@
 using System;
+using System.Net.Json;
 using System.Runtime.Serialization;
 
 namespace BRISANIX

@@ -19,6 +19,7 @@ using EMP;
 using System.Runtime.Remoting;
 using Bugsnag;
 using Yogesh;
+using Yogesh.Extensions;
 using EMP.Common;
 using System.Security.Policy;
 using Microsoft.Office.Interop.Excel;

@@ -23,6 +23,7 @@ using EMP.Ext;
 using Excel = Microsoft.Office.Interop.Excel;
 using C1.Win.C1Ribbon;
 using NCalc;
+using Yogesh.Extensions;
 
 namespace EMP.Common
 {

@@ -10,6 +10,7 @@ using C1.Win.C1Input;
 using CommonData;
 using FCKEditor;
 using MoreLinq.Extensions;
+using Yogesh.Extensions;
 using C1.Win.C1Ribbon;
 using C1.Win.C1InputPanel;
 using C1.Win.C1FlexGrid.Util;

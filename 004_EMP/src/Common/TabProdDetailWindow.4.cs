@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Yogesh.Extensions;
 
 namespace EMP.Common
 {

@@ -10,7 +10,9 @@ using CommonLib;
 using C1.Win.C1BarCode;
 using System.Runtime.InteropServices;
 using System.Web;
+using Yogesh.ExcelXml;
 using System.Xml.Linq;
+using Yogesh.Extensions;
 
 using EMPFTPClient;
 

@@ -4,6 +4,7 @@ using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Json;
 using System.Web;
 using CommonData;
 using C1.Win.C1Command;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
+using Yogesh.Extensions;
 
 using CommonLib;
 using CommonData;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
+using System.Net.Json;
 using System.Web;
 using CommonLib;
 using CommonData;

@@ -11,6 +11,7 @@ using C1.Win.C1FlexGrid;
 using CommonData;
 using CommonLib;
 using EMP.Common.Detail;
+using EMP.Properties;
 using EMP.TOrder.Detail;
 using Yogesh.Extensions;
 

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CommonData;
 using CommonLib;
+using EMPRunner;
 using System.Drawing;
 using LORROLIN;
 

@@ -11,6 +11,8 @@ using CommonLib;
 using CommonData;
 using MoreLinq;
 using Newtonsoft.Json.Linq;
+using Yogesh.Extensions;
+using Yogesh.ExcelXml;
 using System.Web;
 using EMP.Ext;
 

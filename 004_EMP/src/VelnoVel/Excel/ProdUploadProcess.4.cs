@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading;
+using Yogesh.ExcelXml;
 using CommonData;
 using CommonLib;
 using System.Text.RegularExpressions;

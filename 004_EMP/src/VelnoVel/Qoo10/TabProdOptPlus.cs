@@ -9,6 +9,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonLib;
+using Yogesh.ExcelXml;
 using EMP.Common;
 using EMP.Common.Detail;
 

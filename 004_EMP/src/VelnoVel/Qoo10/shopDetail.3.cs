@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using CommonLib;
 using EMP.Common;
+using EMP.Properties;
 using MySql.Data.MySqlClient;
 
 #endregion Using Directives

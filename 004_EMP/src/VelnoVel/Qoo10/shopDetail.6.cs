@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
+using System.Net.Json;
 
 using System.Security.Cryptography.X509Certificates;
 

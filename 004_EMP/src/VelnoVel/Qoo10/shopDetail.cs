@@ -14,6 +14,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
+using Yogesh.ExcelXml;
 
 namespace EMP.VelnoVel.Qoo10
 {

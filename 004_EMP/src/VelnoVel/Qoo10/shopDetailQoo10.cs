@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommonLib;
 using EMP.Common;
+using Yogesh.Extensions;
 
 namespace EMP.VelnoVel.Qoo10
 {

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
+using Yogesh.Extensions;
 using MySql.Data.MySqlClient;
 using WatiN.Core;
 using System.Windows.Input;
