@@ -256,11 +256,11 @@ namespace CommonData
             this.toState = "";
 
             // The success branch runs when state is DProdWorkingCompleteState.성공 or when toState
-            // exactly matches a ProdState member name. The match is case-sensitive, so a
+            // exactly matches a ProdStateOnLine member name. The match is case-sensitive, so a
             // non-success result with a recognised toState still keeps the passed dates and
             // registration values.
             if (state == DProdWorkingCompleteState.성공
-                || Enum.GetNames(typeof(ProdState)).Contains(toState))
+                || Enum.GetNames(typeof(ProdStateOnLine)).Contains(toState))
             {
                 this.msg = msg;
                 this.slave_wdate = slave_wdate;

@@ -84,6 +84,25 @@ namespace CommonData
     }
 
     /// <summary>
+    /// 판매처(온라인 몰)에 올라간 상품의 상태: shop_detail_mall.slave_state 컬럼(enum)의 값.
+    /// </summary>
+    [Serializable]
+    public enum ProdStateOnLine
+    {
+        판매대기,
+        판매중,
+        수정대기,
+        취소대기,
+        판매취소,
+        판매종료,
+        판매제외,
+        종료대기,
+        일시품절,
+        재고품절대기,
+        승인대기
+    }
+
+    /// <summary>
     /// 상품 작업(등록/수정/동기화 ...) 한 건의 결과 상태.
     /// </summary>
     [Serializable]

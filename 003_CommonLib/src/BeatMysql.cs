@@ -26,12 +26,24 @@ namespace CommonLib
         Dictionary<string, string> ProceErrorCatchList;
 
         private static MySqlErrorCode[] connectionErrorCodes = {
-            (MySqlErrorCode)2013, // LostConnection (client error CR_SERVER_LOST; not a member of MySql.Data's MySqlErrorCode)
+            MySqlErrorCode.LostConnection,
             MySqlErrorCode.LockWaitTimeout,
-            (MySqlErrorCode)2003, // UnableToConnect (CR_CONN_HOST_ERROR)
-            (MySqlErrorCode)2005, // BadHost (CR_UNKNOWN_HOST)
-            MySqlErrorCode.UnableToConnectToHost // ConnectionErrorCodeEnd is not a MySqlErrorCode member either; its connection error code
+            MySqlErrorCode.UnableToConnect,
+            MySqlErrorCode.BadHost,
+            MySqlErrorCode.ConnectionErrorCodeEnd
         };
+
+        /// <summary>
+        /// The connection error numbers named above; MySql.Data's MySqlErrorCode lacks the client ones (CR_*).
+        /// </summary>
+        private enum MySqlErrorCode
+        {
+            LockWaitTimeout = 1205,
+            ConnectionErrorCodeEnd = 1042, // ER_BAD_HOST_ERROR (MySql.Data: UnableToConnectToHost)
+            UnableToConnect = 2003, // CR_CONN_HOST_ERROR
+            BadHost = 2005, // CR_UNKNOWN_HOST
+            LostConnection = 2013 // CR_SERVER_LOST
+        }
 
         public enum ExecuteType
         {

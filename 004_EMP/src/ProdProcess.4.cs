@@ -517,8 +517,9 @@ namespace EMP
         /// Updates the state on the slave table first; only when no slave row changed does it try
         /// the detail-mall table. The result is true only when a row changed, and the row filter
         /// state != new state makes repeating the same state return false.
+        /// isPopForStock marks a change made by a stock edit (the slave Excel upload's negative stock); it updates the same.
         /// </summary>
-        public static bool ChangeState(BeatMysql m, string site_code, string site_id, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates = null, bool SaveLog = true, bool chekStateRule = true, bool insertDatailMall = false, string sku_code = "", string single_yn = "", string groupkey = "")
+        public static bool ChangeState(BeatMysql m, string site_code, string site_id, string code, ProdState newState, string msg, ProdState[] agreeStates, string[] addUpdates = null, bool SaveLog = true, bool chekStateRule = true, bool insertDatailMall = false, string sku_code = "", string single_yn = "", string groupkey = "", bool isPopForStock = false)
         {
             // Moving to idle is refused when the site is marked not to change; a missing site row
             // or column is caught and allows the change.

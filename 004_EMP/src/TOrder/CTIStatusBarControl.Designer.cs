@@ -258,9 +258,8 @@ namespace EMP.TOrder
             // 
             // Icons27
             // 
-            // The icons (use1 / use0) were in the form's .resx, which the first commit lacks: two blank placeholders.
-            this.Icons27.Images.Add(new System.Drawing.Bitmap(16, 16));
-            this.Icons27.Images.Add(new System.Drawing.Bitmap(16, 16));
+            this.Icons27.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Icons27.ImageStream")));
+            this.Icons27.Images.AddRange(global::EMP.Properties.Resources.BlankImages(2));
             this.Icons27.TransparentColor = System.Drawing.Color.Transparent;
             this.Icons27.Images.SetKeyName(0, "use1");
             this.Icons27.Images.SetKeyName(1, "use0");

@@ -140,7 +140,7 @@ namespace EMP.VelnoVel.Excel
                     // popup. Any other change moves it from EDIT_POSS to EDIT_IMPOSS.
                     if (updatedc.ContainsKey("site_stock") && Convert.ToInt32(updatedc["site_stock"]) < 0)
                     {
-                        ProdProcess.ChangeState(m, site_code, site_id, code, CommonData.ProdState.EDIT_ended, string.Format("슬레이브 전용 {0} 일괄 수정", mode), new CommonData.ProdState[] { ProdState.EDIT_POSS, ProdState.EDIT_IMPOSS, ProdState.SYNC_end }, null, true);
+                        ProdProcess.ChangeState(m, site_code, site_id, code, CommonData.ProdState.EDIT_ended, string.Format("슬레이브 전용 {0} 일괄 수정", mode), new CommonData.ProdState[] { ProdState.EDIT_POSS, ProdState.EDIT_IMPOSS, ProdState.SYNC_end }, null, true, isPopForStock: true);
                     }
                     else
                     {
