@@ -75,6 +75,7 @@ namespace EMP.Tests
         }
 
         // 신규주문수집: the orders a mall job brings are stored once; collecting them again is refused as a duplicate.
+        // Two lines of one order that a mall sends without product codes (O-3) are two products, not a duplicate.
         [Fact]
         public void CollectedOrdersAreStoredOnceEach()
         {
@@ -90,13 +91,15 @@ namespace EMP.Tests
 
                 Func<List<DOrderData>> orders = () => new[] { "O-1", "O-2" }.Select(o => new DOrderData {
                     site_code = "B999", site_id = "seller1", ocode = o, pcode = "P" + o, pname = "상품 " + o, popt = "", count = 1,
-                    price = 5000, gname = "홍길동", gaddress = "서울", state = OrderState.신규주문 }).ToList();
+                    price = 5000, gname = "홍길동", gaddress = "서울", state = OrderState.신규주문 })
+                    .Concat(new[] { "A", "B" }.Select(p => new DOrderData { site_code = "B999", site_id = "seller1", ocode = "O-3", pcode = "",
+                        pname = "상품 " + p, popt = "", count = 1, price = 5000, gname = "홍길동", gaddress = "서울", state = OrderState.신규주문 })).ToList();
 
                 var first = OrderProcess.AddOrderDataNew(m, orders(), "AUTO");
                 Assert.All(first, r => Assert.Equal("True", r["result"]));
                 var second = OrderProcess.AddOrderDataNew(m, orders(), "AUTO");
                 Assert.All(second, r => Assert.Equal("이미 등록된 주문입니다.", r["result_msg"]));
-                Assert.Equal(2, m.SelectCountQuery("select count(*) from order_master where site_code='B999'"));
+                Assert.Equal(4, m.SelectCountQuery("select count(*) from order_master where site_code='B999'"));
             }
         }
 

@@ -204,6 +204,7 @@ namespace EMP
         public static DataSet GetCSDataSet(CSState[] states, string site_code, string site_id, string selectFields, string OrderField, bool Desc, DAction action)
         {
             string AddOnWhere = "";
+            // The answer-send jobs (AppWork.AddSendCSWorkFunc) send 문의 / 긴급메세지 / 상품평 under 반품 / 배송 / 상품문의전송, filtered as its pks form does.
             switch (action)
             {
                 case DAction.GV2CS:

@@ -21,6 +21,8 @@ namespace EMP
 {
     public partial class OrderProcess
     {
+        // The mall's own text (src_pname, src_popt, copied before the insert) as getUniqHashKeys' choices use; DefaultGroupHashKeys stays in OrderProcess.cs (this copy named columns order_master lacks).
+        public static string DefaultUniqHashKeys = "site_code,site_id,ocode,oname,pcode,src_pname,src_popt,count";
 
         public static void FindAndSetOutskirts(BeatMysql m, List<DataRow> data)
         {

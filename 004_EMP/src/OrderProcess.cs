@@ -32,11 +32,6 @@ namespace EMP
         public static Dictionary<string, List<string>> OrderDetailChangeRule2 = new Dictionary<string, List<string>>();
 
         /// <summary>
-        /// This is a comma-separated column list that identifies one order line, down to the
-        /// product option.
-        /// </summary>
-        public static string DefaultUniqHashKeys = "site_code,site_id,ocode,pcode,popt";
-        /// <summary>
         /// Orders are grouped per calendar day of wdate plus site and recipient fields. The
         /// constructor may replace this per account.
         /// </summary>
