@@ -7,6 +7,7 @@ using CommonLib;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Win7Pack;
 using System.Threading;
+using EMPLicense;
 using System.Data;
 using System.Xml.Linq;
 using CommonData;
@@ -15,6 +16,7 @@ using EMPServer;
 using System.Text;
 using EMP.Ext;
 using MySql.Data.MySqlClient;
+using INI = EMPLicense.INI; // the settings AppData.DoConfirm writes (CommonData.INI is another file)
 
 namespace EMP.Common
 {

@@ -12,7 +12,9 @@ using C1.C1Zip;
 using C1.Win.C1FlexGrid;
 using CommonData;
 using CommonLib;
+using EMPLicense;
 using EMP.Ext;
+using INI = EMPLicense.INI; // the settings AppData.DoConfirm writes (CommonData.INI is another file)
 
 namespace EMP.Common.Excel
 {
