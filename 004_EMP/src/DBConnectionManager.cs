@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace EMP
 {
     /// <summary>
-    /// 개인PC DB 연결관리 (Program.DBConnMNG): 주소 직접 입력(DB_CONNECT_MODE 0: DB_ADDRESS/DB_PORT) 또는 PIN 번호(1: DB_PINCODE, AMP 가 주소를 알려준다).
-    /// 연결을 누르면 접속을 확인하고 INI 에 저장한 뒤 AppData.ConnectDB 로 다시 연결한다.
+    /// 개인PC DB 연결관리 (Program.DBConnMNG): 서버주소(DB_CONNECT_MODE 0: 로그인 때 AMP 가 준 주소, 이번 접속에 한해 고칠 수 있다) 또는 PIN 번호(1: DB_PINCODE, AMP 가 주소를 알려준다).
+    /// 연결을 누르면 접속을 확인하고 EMPDBConfig 의 ConfigForm 처럼 DB_CONNECT_MODE, DB_PINCODE 만 INI 에 저장한 뒤 AppData.ConnectDB 로 다시 연결한다.
     /// </summary>
     public class DBConnectionManager : Form
     {
@@ -30,8 +30,8 @@ namespace EMP
             int mode = Convert.ToInt32(EMPLicense.INI.ReadIni("DB_CONNECT_MODE", "1"));
             rdDirect.Checked = mode == 0;
             rdPin.Checked = mode != 0;
-            hostBox.Text = Convert.ToString(EMPLicense.INI.ReadIni("DB_ADDRESS", AppData.User.DBServerIP ?? "127.0.0.1"));
-            portBox.Value = Math.Max(1, Math.Min(65535, Convert.ToInt32(EMPLicense.INI.ReadIni("DB_PORT", AppData.User.DBServerPort > 0 ? AppData.User.DBServerPort : 3306))));
+            hostBox.Text = AppData.User.DBServerIP;
+            portBox.Value = Math.Max(1, Math.Min(65535, AppData.User.DBServerPort > 0 ? AppData.User.DBServerPort : 3306));
             pinBox.Text = Convert.ToString(EMPLicense.INI.ReadIni("DB_PINCODE", ""));
             stateLabel.Text = AppData.CheckDBConnected() ? "연결됨: " + AppData.User.DBServerLabel : "DB에 연결되어 있지 않습니다.";
         }
@@ -84,9 +84,7 @@ namespace EMP
                     MessageBox.Show(this, string.Format("DB서버({0}:{1})에 연결할 수 없습니다.", host, port), Text);
                     return;
                 }
-                EMPLicense.INI.WriteIni("DB_CONNECT_MODE", rdPin.Checked ? "1" : "0");
-                EMPLicense.INI.WriteIni("DB_ADDRESS", host);
-                EMPLicense.INI.WriteIni("DB_PORT", port);
+                EMPLicense.INI.WriteIni("DB_CONNECT_MODE", rdPin.Checked ? 1 : 0);
                 if (rdPin.Checked) EMPLicense.INI.WriteIni("DB_PINCODE", pinBox.Text.Trim());
                 AppData.ConnectDB(host, port);
                 if (Program.mf != null) Program.mf.SetServerStatus();
