@@ -76,13 +76,6 @@ namespace EMP
             }
         }
 
-        protected class MallItem
-        {
-            public readonly DMall Mall;
-            public MallItem(DMall m) { Mall = m; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
-
         private void InitializeComponent()
         {
             this.infoLabel = new Label { Dock = DockStyle.Top, Height = 28, TextAlign = ContentAlignment.MiddleLeft, Padding = new Padding(6, 0, 0, 0) };

@@ -352,13 +352,6 @@ namespace EMP
             }
         }
 
-        private class MallItem
-        {
-            public readonly DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
-
         #endregion
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -69,13 +69,6 @@ namespace EMP
             MessageBox.Show(made > 0 ? string.Format("{0:N0}개 판매처의 갤러리 갱신 작업을 시작했습니다.", made) : "갱신할 판매처를 선택하십시오.");
             if (made > 0) Close();
         }
-
-        class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
     }
 
     /// <summary>

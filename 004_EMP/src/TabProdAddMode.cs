@@ -269,13 +269,6 @@ namespace EMP
             var site = item == null ? new SiteIdData() { mode = SiteIdMode.Master } : new SiteIdData(item.Mall.Code, item.Mall.ID) { mode = SiteIdMode.SiteId };
             setList.LoadSetList(site, 0);
         }
-
-        class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
     }
 }
 

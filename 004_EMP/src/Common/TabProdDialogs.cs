@@ -569,12 +569,5 @@ namespace EMP.Common
                 DialogResult = DialogResult.OK;
             });
         }
-
-        class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
     }
 }

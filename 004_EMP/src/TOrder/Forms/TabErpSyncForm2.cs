@@ -45,13 +45,6 @@ namespace EMP
             this.Shown += (s, e) => ShowCounts();
         }
 
-        private class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", AppData.GetSiteName(Mall.Code), Mall.ID); }
-        }
-
         private void ShowCounts()
         {
             try
