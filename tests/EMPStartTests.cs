@@ -12,7 +12,8 @@ namespace EMP.Tests
     // program info into AppData.User, then ConnectDB (DBInit creates the schema on first start) and
     // mainForm.LoadingAppData (config row, controls, background work). Needs MariaDB on
     // 127.0.0.1 (emp/emp1234), an X display for the DBInit window and the work server EMPServer on 127.0.0.1:9500
-    // (.ci/run starts them).
+    // (.ci/run starts them). The account is a paid copy of the stand-in's data: with the shipped (expired) one the start
+    // stops at EMP's 서비스 만료 안내.
     public class EMPStartTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
@@ -22,12 +23,12 @@ namespace EMP.Tests
         public EMPStartTests()
         {
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "amp-data.json"), Path.Combine(dir, "amp-data.json"));
+            string file = AmpTestData.Copy(dir, paid: true);
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            server = AMPServer.Program.Start(port, Path.Combine(dir, "amp-data.json"), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+            server = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
         }
 
         public void Dispose()

@@ -354,12 +354,12 @@ namespace EMP.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "amp-data.json"), Path.Combine(dir, "amp-data.json"));
+            string file = AmpTestData.Copy(dir, paid: true);
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            using (var amp = AMPServer.Program.Start(port, Path.Combine(dir, "amp-data.json"), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            using (var amp = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
             using (var m = Setup())
             {
                 AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";

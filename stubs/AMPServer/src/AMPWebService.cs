@@ -1,6 +1,6 @@
 // Stand-in for the AMP common web service (urn:ApiCommonService, EMP.kr.co.fenralix.amp.AMPWebService): sign-in,
-// member/program info, malls and the user's mall IDs, notices, SMS/알림톡, product sets (run on the head office
-// MariaDB), logs. Every answer is worked out from the request and amp-data.json / the database.
+// member/program info, malls and the user's mall IDs, notices, SMS/알림톡/FAX, zip codes, DB server PINs,
+// product sets (run on the head office MariaDB), logs. Every answer is worked out from the request and amp-data.json / the database.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,11 +15,13 @@ namespace AMPServer
     {
         readonly AmpData data;
         readonly AmpDb db;
+        readonly FileStore files;
 
-        public AMPWebService(AmpData data, AmpDb db)
+        public AMPWebService(AmpData data, AmpDb db, FileStore files)
         {
             this.data = data;
             this.db = db;
+            this.files = files;
         }
 
         static readonly TimeZoneInfo Kst = FindKst();
@@ -492,6 +494,60 @@ namespace AMPServer
                 }
                 data.Save();
                 return Json(new { code = "200", msg = "", count = list.Count });
+            }
+        }
+
+        /// <summary>
+        /// 팩스 보내기: tolist_json 은 받는 번호 배열, data_url 은 이 서버의 파일서버에 올린 문서. 번호마다 팩스 잔여 건수(sms.fax_balance)에서
+        /// 한 건씩 빼고 발송 기록에 남긴다 (모자라거나 문서가 없으면 code 500).
+        /// </summary>
+        public string SendFax(string key, string tolist_json, string from, string data_url)
+        {
+            Session s = Need(key);
+            var to = JArray.Parse(string.IsNullOrEmpty(tolist_json) ? "[]" : tolist_json).Select(o => (string)(o is JObject ? o["fax"] ?? o["to"] : o)).Where(o => !string.IsNullOrEmpty(o)).ToList();
+            lock (data.Lock)
+            {
+                JObject sms = (JObject)(s.Member["sms"] ?? (s.Member["sms"] = new JObject()));
+                int balance = (int?)sms["fax_balance"] ?? 0;
+                if (to.Count == 0 || files.Read(data_url) == null)
+                {
+                    return Json(new { code = "500", msg = "받는 번호나 보낼 문서가 없습니다.", count = 0 });
+                }
+                if (balance < to.Count)
+                {
+                    return Json(new { code = "500", msg = "FAX 잔여 건수가 부족합니다.", count = 0 });
+                }
+                sms["fax_balance"] = balance - to.Count;
+                data.Append("fax_log", new JObject { { "member_id", s.MemberId }, { "from", from }, { "to", string.Join(",", to) }, { "content_url", data_url }, { "state", "sent" } });
+                return Json(new { code = "200", msg = "", count = to.Count });
+            }
+        }
+
+        #endregion
+
+        #region 우편번호, DB 서버
+
+        /// <summary>우편번호 찾기 [{zip, address}]: 도로명/지번 주소에 검색어(띄어쓰기 무시)가 든 것; "검색어|old" 는 옛 우편번호와 지번 주소로.</summary>
+        public string FindZIP(string key, string str)
+        {
+            Need(key);
+            bool old = (str ?? "").EndsWith("|old");
+            string word = Regex.Replace(old ? str.Substring(0, str.Length - 4) : str ?? "", @"\s", "");
+            lock (data.Lock)
+            {
+                return new JArray(data.Arr("zipcodes").OfType<JObject>()
+                    .Where(o => word != "" && (Regex.Replace((string)o["address"], @"\s", "").Contains(word) || Regex.Replace((string)o["jibun"], @"\s", "").Contains(word)))
+                    .Select(o => new JObject { { "zip", (string)o[old ? "old_zip" : "zip"] }, { "address", (string)o[old ? "jibun" : "address"] } })).ToString(Formatting.None);
+            }
+        }
+
+        /// <summary>PIN 번호의 주문 DB 서버 {host, port} (회원사의 db_pins; 모르는 번호는 {}).</summary>
+        public string GetServerInfoByPinCode(string key, string pincode)
+        {
+            Session s = Need(key);
+            lock (data.Lock)
+            {
+                return Strings((s.Member["db_pins"] as JObject)?[pincode ?? ""] as JObject ?? new JObject()).ToString(Formatting.None);
             }
         }
 

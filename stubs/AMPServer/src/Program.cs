@@ -1,5 +1,6 @@
 // Stand-in for the AMP web services host (not reachable from here; EMP and its tools call it over SOAP):
-// AMPServer.exe [port] [data.json] serves every service on http://127.0.0.1:{port}/amp/{service}.
+// AMPServer.exe [port] [data.json] serves every service on http://127.0.0.1:{port}/amp/{service}, its web pages and
+// plain HTTP APIs beside them.
 using System;
 using System.Configuration;
 using System.IO;
@@ -34,8 +35,8 @@ namespace AMPServer
             var data = new AmpData(path);
             var db = new AmpDb(prodDbConnectionString);
             var files = new FileStore(Path.Combine(Path.GetDirectoryName(path), "amp-files"), port);
-            var server = new SoapServer(port) { Files = files };
-            server.Add("AMPWebService", new AMPWebService(data, db));
+            var server = new SoapServer(port) { Files = files, Web = new WebServices(data, files, Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "print")) };
+            server.Add("AMPWebService", new AMPWebService(data, db, files));
             server.Add("EMP_OMPService", new EMP_OMPService(data, db, files));
             server.Add("AMPUpdateService", new AMPUpdateService(data));
             server.Add("AMPEntService", new AMPEntService(data, files));

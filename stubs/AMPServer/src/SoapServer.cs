@@ -1,6 +1,7 @@
 // Stand-in for the AMP web services host (NuSOAP-style SOAP 1.1 RPC/encoded over HTTP) that EMP's proxies call:
 // one HttpListener on 127.0.0.1, the last path segment picks the service object, the body's operation element its
 // public method (arguments by parameter name), and the answer is <{op}Response xmlns="{request ns}"><result ...>.
+// Paths outside /amp/ go to the web pages and plain HTTP APIs (WebServices).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -43,10 +44,13 @@ namespace AMPServer
         /// <summary>/amp/files/ 아래 요청을 받는 파일서버 (없으면 SOAP 만).</summary>
         public FileStore Files { get; set; }
 
+        /// <summary>/amp/ 밖의 요청 (웹페이지, 메일/팩스, 갤러리 ...)을 받는 곳.</summary>
+        public WebServices Web { get; set; }
+
         public SoapServer(int port)
         {
             Port = port;
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/amp/", port));
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
         }
 
         /// <summary>/amp/{name} 으로 들어온 요청을 service 의 메서드로 보낸다.</summary>
@@ -84,6 +88,12 @@ namespace AMPServer
             {
                 try { Files.Handle(ctx, path.Substring("/amp/files/".Length)); }
                 catch (Exception ex) { Console.WriteLine("{0:HH:mm:ss} files {1}", DateTime.Now, ex.Message); try { ctx.Response.StatusCode = 500; ctx.Response.Close(); } catch { } }
+                return;
+            }
+            if (Web != null && !path.StartsWith("/amp/"))
+            {
+                try { Web.Handle(ctx); }
+                catch (Exception ex) { Console.WriteLine("{0:HH:mm:ss} {1} {2}", DateTime.Now, path, ex.Message); try { ctx.Response.StatusCode = 500; ctx.Response.Close(); } catch { } }
                 return;
             }
             if (path.StartsWith("/amp/time"))

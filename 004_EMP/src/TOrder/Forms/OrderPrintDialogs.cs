@@ -128,7 +128,10 @@ namespace EMP
                 sendBT.Enabled = false;
                 string auth = SendFaxAPI.GetFaxAuthKey();
                 if (string.IsNullOrEmpty(auth)) throw new Exception("FAX 서버 인증에 실패했습니다.");
-                string idx = SendFaxAPI.CheckFax(auth, Path.GetExtension(fileName), new Uri(Path.GetFullPath(fileName)).AbsoluteUri, "", AppData.User.UserID);
+                // the fax server fetches the document from the file server: upload it there first, as mail attachments are
+                string dir = string.Format("/file/{0}_up/fax/{1:yyyyMM}", AppData.User.ProgramCode, DateTime.Now);
+                string url = AppData.User.ProgramData["homeurl_read"] + dir + "/" + WebFile.SaveFile(AppData.User.ProgramData["homeurl"], dir, fileName, Guid.NewGuid().ToString("N"), null);
+                string idx = SendFaxAPI.CheckFax(auth, Path.GetExtension(fileName), url, "", AppData.User.UserID);
                 if (string.IsNullOrEmpty(idx)) throw new Exception("FAX 전송을 준비하지 못했습니다.");
                 if (!SendFaxAPI.SendFax(auth, from, string.Join(",", to), idx, AppData.User.UserID, AppData.User.ProgramCode, to.Length))
                     throw new Exception("FAX 전송에 실패했습니다.");

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace EMP.Tests
+{
+    // The paid AMP services EMP calls through its own classes, against the AMP stand-in: the shipped account is unpaid
+    // (prepaid balances 0), a paid copy (AmpTestData) has balances. Signs in as LoginManager does.
+    [Collection("EMP AppData")]
+    public class AmpTests
+    {
+        // Starts the stand-in on a free port with a paid or unpaid copy of its data and signs in as admin; EMP's
+        // addresses (SOAP, mail, fax, file server) point at it.
+        static AMPServer.SoapServer SignIn(bool paid, out string dataFile)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            dataFile = AmpTestData.Copy(dir, paid);
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var server = AMPServer.Program.Start(port, dataFile, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+            string url = "http://127.0.0.1:" + port;
+            AppData.AmpWeb.Url = url + "/amp/AMPWebService";
+            Program.a.buMail = url + "/api/mail";
+            Program.a.buFAX = url + "/api/fax";
+            AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+            AppData.LoginProgramAppDataUser();
+            AppData.User.ProgramData["homeurl"] = AppData.User.ProgramData["homeurl_read"] = url + "/amp/files";
+            return server;
+        }
+
+        // 이메일 발송 (SendEmailForm → SendMailAPI): refused with the e-mail-shortage message while the balance is 0,
+        // sent (and counted off the balance) on a paid account.
+        [Fact]
+        public void SendMail_RefusedUnpaid_SentWhenPaid()
+        {
+            string file;
+            using (SignIn(false, out file))
+            {
+                var ex = Assert.Throws<Exception>(() => SendMailAPI.SendMail("buyer@example.com", "admin@fenralix.example", "", "제목", "내용", AppData.User.MemberID, AppData.User.ProgramCode, 1));
+                Assert.Contains("이메일 건수가 부족합니다", ex.Message);
+            }
+            using (SignIn(true, out file))
+            {
+                Assert.True(SendMailAPI.SendMail("buyer@example.com", "admin@fenralix.example", "", "제목", "내용", AppData.User.MemberID, AppData.User.ProgramCode, 1));
+            }
+            Assert.Equal("999", (string)JObject.Parse(File.ReadAllText(file))["members"]["fenralix"]["sms"]["email_call"]);
+        }
+
+        // 주문서 FAX 발송 (SendFaxForm's 보내기): the order sheet is uploaded to the file server and faxed to each number
+        // on a paid account; with the shipped account the FAX-shortage message stops it and nothing is sent.
+        [Fact]
+        public void SendFaxForm_SendsUploadedSheetWhenPaid_RefusedUnpaid()
+        {
+            string sheet = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".html");
+            File.WriteAllText(sheet, "<html><body>주문서</body></html>");
+            AppData.signSmsList = new Dictionary<string, string> { { "0212345678", "대표번호" } };
+            AppData.User.UserConn = "Database=mysql;Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;";
+            string file;
+            using (SignIn(true, out file))
+            {
+                Assert.Equal("FAX 발송", PressSend(sheet));
+                JObject sent = JObject.Parse(File.ReadAllText(file));
+                JObject job = (JObject)((JArray)sent["fax_log"]).Last;
+                Assert.Equal("sent", (string)job["state"]);
+                Assert.Equal("0311112222,0313334444", (string)job["to"]);
+                Assert.Equal(998, (int)sent["members"]["fenralix"]["sms"]["fax_balance"]);
+                Assert.Equal(File.ReadAllBytes(sheet), new WebClient().DownloadData((string)job["content_url"]));
+            }
+
+            using (SignIn(false, out file))
+            {
+                Assert.Equal("FAX 발송 오류", PressSend(sheet));
+            }
+            Assert.Null(JObject.Parse(File.ReadAllText(file))["fax_log"]);
+        }
+
+        // Opens the FAX window for two numbers, presses 보내기 and returns the caption of the message box it shows.
+        static string PressSend(string sheet)
+        {
+            string caption = null;
+            using (var f = new SendFaxForm(new[] { "031-111-2222", "031-333-4444" }, sheet, new long[0]))
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        caption = box.Text;
+                        box.Close();
+                    }
+                };
+                f.Show();
+                t.Start();
+                typeof(SendFaxForm).GetMethod("sendBT_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                t.Stop();
+                f.Close();
+            }
+            return caption;
+        }
+    }
+}
