@@ -16,11 +16,7 @@ namespace CommonData
         // 상품
         상품등록,
         상품수정,
-        상품재등록,
         재등록,
-        상품임시등록,
-        상품임시수정,
-        상품판매취소,
         상품영구품절,
         재고품절,
         재고수정,
@@ -43,15 +39,10 @@ namespace CommonData
         주문확인,
         결제완료,
         상품준비중,
-        발송요청,
         발송처리,
         발송지연확인,
-        출고요청,
         확인요청,
-        회수요청,
-        교환정보수집,
         교환정보반영,
-        출고지정보등록교환완료,
         Order신규주문수집,
         Order신규주문수집_리더스,
         Order주문상태동기화,
@@ -69,12 +60,6 @@ namespace CommonData
         OrderResult,
 
         // 고객문의(CS)
-        상품문의수집,
-        배송문의수집,
-        반품문의수집,
-        상품문의전송,
-        배송문의전송,
-        반품문의전송,
         CS문의수집,
         CS문의답변전송,
         CS발송안내수집,
@@ -97,11 +82,6 @@ namespace CommonData
 
         // 상품 작업 진행 단계
         Start,
-        Sending,
-        Syncing,
-        Stoping,
-        Resoteing,
-        Galleryding,
         StartScrap_Product,
         StartFullAutoScrap,
         QSET_SYNC,
@@ -113,6 +93,28 @@ namespace CommonData
         Cancel,
         SellingExtend,
         SellingStop,
-        SellingRestore
+        SellingRestore,
+
+        // EMP 가 작업을 올릴 때 쓰는 이름: 작업서버(ProcessServer.DoAction)와 완료처리(WorkBackGround.DoCompleteWorking)가 읽는 동작과 같은 값
+        상품임시등록 = Prod상품등록,
+        상품임시수정 = Prod상품수정,
+        상품판매취소 = Prod상품취소,
+        상품재등록 = Prod상품재등록,
+        Sending = Prod상품연장,
+        Stoping = Prod일시품절,
+        Resoteing = Prod일시품절복구,
+        Syncing = Prod상품동기화,
+        Galleryding = Prod갤러리수집,
+        발송요청 = Order송장전송,
+        출고요청 = Order재전송WMS,
+        회수요청 = Order재전송ERP,
+        교환정보수집 = Order정산수집,
+        출고지정보등록교환완료 = Order출고지등록,
+        반품문의수집 = CS문의수집,
+        배송문의수집 = CS발송안내수집,
+        상품문의수집 = CS상품평수집,
+        반품문의전송 = CS문의답변전송,
+        배송문의전송 = CS발송안내답변전송,
+        상품문의전송 = CS상품평답변전송
     }
 }

@@ -3207,15 +3207,14 @@ namespace EMP
                 }
                 else
                 {
-                    // The no-data text is chosen by action type, and the texts are assigned to
-                    // these action labels exactly as written.
+                    // The no-data text is chosen by action type.
                     switch (proc.DShopInfo.action[0])
                     {
                         case CommonData.DAction.CS상품평수집:
-                            workResult.msg = string.Format("신규 긴급메세지 없음");
+                            workResult.msg = string.Format("신규 상품평 없음");
                             break;
                         case CommonData.DAction.CS발송안내수집:
-                            workResult.msg = string.Format("신규 상품평 없음");
+                            workResult.msg = string.Format("신규 긴급메세지 없음");
                             break;
                         default:
                             workResult.msg = string.Format("신규 문의 없음");

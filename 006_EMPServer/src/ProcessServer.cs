@@ -458,12 +458,9 @@ namespace EMPServer
             try
             {
                 DShopInfo info = proc.DShopInfo;
-                // EMP 는 작업자료(DataDataSet)를 압축해서 result 에 실어 보낸다 (AppWork.InitDShopInfoForWorking)
-                if (info.DataDataSet == null && info.result is byte[])
-                    info.DataDataSet = DShopInfo.getGzipDataSet((byte[])info.result) as DataSet;
-
-                shop = LoadEngine(proc);
-                DoAction(shop, info);
+                ShopEngine.UnpackData(info);
+                shop = ShopEngine.Load(proc, EnginePath, EngineStorPath);
+                ShopEngine.Run(shop, info);
                 EngineEnd(proc.pk, null);
             }
             catch (ThreadAbortException)
@@ -486,76 +483,6 @@ namespace EMPServer
                 }
                 proc.DShopInfo.DataDataSet = null;
                 RemoveWorker(proc.pk);
-            }
-        }
-
-        /// <summary>
-        /// 엔진 파일을 복사해 올리고(실행중에도 엔진을 바꿀 수 있게) BaseShop 을 상속한 클래스를 작업(DProcess)으로 만든다.
-        /// </summary>
-        private BaseShop LoadEngine(DProcess proc)
-        {
-            DShopInfo info = proc.DShopInfo;
-            string code = string.IsNullOrEmpty(info.dll_code) ? info.site_code : info.dll_code;
-            string dll_path = string.IsNullOrEmpty(info.dev_dll_path) ? Path.Combine(EnginePath, code + ".dll") : info.dev_dll_path;
-            if (!File.Exists(dll_path))
-                throw new Exception(string.Format("엔진로드실패 {0}", dll_path));
-
-            Directory.CreateDirectory(EngineStorPath);
-            string new_path = Path.Combine(EngineStorPath, string.Format("{0}.{1}.dll", code, Path.GetRandomFileName()));
-            File.Copy(dll_path, new_path);
-            proc.RunningDllFileName = info.running_dll_path = new_path;
-            proc.RunningDllFolderName = info.RunningDllFolderName = EngineStorPath;
-
-            foreach (Type type in Assembly.LoadFile(new_path).GetTypes())
-            {
-                if (type.BaseType != null && type.BaseType.ToString().Contains("BaseShop"))
-                    return (BaseShop)Activator.CreateInstance(type, proc);
-            }
-            throw new Exception(string.Format("엔진로드실패(2) {0}", dll_path));
-        }
-
-        /// <summary>
-        /// 작업의 첫 동작을 엔진으로 한다. 상품 작업은 BaseShop 의 상품별 반복을, 그 밖의 작업은 엔진에서 동작과 같은 이름의 메소드(예: Order신규주문수집())를 부른다.
-        /// </summary>
-        private static void DoAction(BaseShop shop, DShopInfo info)
-        {
-            IShop engine = shop as IShop;
-            DAction action = info.action[0];
-            switch (action)
-            {
-                case DAction.로그인:
-                    engine.Login();
-                    break;
-                case DAction.Prod상품등록:
-                    shop.RegistProd(engine);
-                    break;
-                case DAction.Prod상품수정:
-                    shop.EditProd(engine);
-                    break;
-                case DAction.Prod상품취소:
-                    shop.CancelProd(engine);
-                    break;
-                case DAction.Prod상품재등록:
-                    shop.RegistProdRe(engine);
-                    break;
-                case DAction.Prod상품연장:
-                    shop.ExtentProd(engine);
-                    break;
-                case DAction.Prod일시품절:
-                    shop.StopProd(engine);
-                    break;
-                case DAction.Prod일시품절복구:
-                    shop.RestoreProd(engine);
-                    break;
-                case DAction.Prod상품동기화:
-                    shop.SyncProd(engine);
-                    break;
-                default:
-                    MethodInfo m = shop.GetType().GetMethod(action.ToString(), Type.EmptyTypes);
-                    if (m == null)
-                        throw new Exception(string.Format("{0} 엔진은 {1} 작업을 지원하지 않습니다.", info.site_name, action));
-                    m.Invoke(shop, null);
-                    break;
             }
         }
 

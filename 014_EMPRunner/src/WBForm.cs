@@ -16,6 +16,9 @@ namespace EMPRunner
     public class WBForm : Form
     {
         public DProcess proc;
+        /// <summary>엔진이 마지막으로 넘긴 결과 (SetResultData)</summary>
+        public object result;
+        DMallLogined logined;
         Thread worker;
         TextBox log;
 
@@ -37,6 +40,13 @@ namespace EMPRunner
             };
             if (proc.GetStateDelegate == null)
                 proc.GetStateDelegate = pk => this.proc.isCanceled ? ProcessState.취소 : ProcessState.Running;
+            // 작업서버 없이 돌 때는 엔진이 넘긴 결과와 로그인 쿠키를 이 창이 받아 둔다
+            if (proc.SetResultData == null)
+                proc.SetResultData = (pk, data) => { result = data; Log("결과 받음: " + data); };
+            if (proc.SetLogined == null)
+                proc.SetLogined = (pk, cookie) => logined = cookie == null ? null : new DMallLogined { cookie = cookie, login_time = DateTime.Now };
+            if (proc.GetLogined == null)
+                proc.GetLogined = pk => logined;
 
             worker = new Thread(Run) { IsBackground = true };
             worker.SetApartmentState(ApartmentState.STA);
@@ -59,27 +69,9 @@ namespace EMPRunner
             BaseShop shop = null;
             try
             {
-                shop = LoadEngine(proc);
-                IShop engine = shop as IShop;
-                DAction action = proc.DShopInfo.action[0];
-                switch (action)
-                {
-                    case DAction.로그인: engine.Login(); break;
-                    case DAction.Prod상품등록: shop.RegistProd(engine); break;
-                    case DAction.Prod상품수정: shop.EditProd(engine); break;
-                    case DAction.Prod상품취소: shop.CancelProd(engine); break;
-                    case DAction.Prod상품재등록: shop.RegistProdRe(engine); break;
-                    case DAction.Prod상품연장: shop.ExtentProd(engine); break;
-                    case DAction.Prod일시품절: shop.StopProd(engine); break;
-                    case DAction.Prod일시품절복구: shop.RestoreProd(engine); break;
-                    case DAction.Prod상품동기화: shop.SyncProd(engine); break;
-                    default:
-                        MethodInfo m = shop.GetType().GetMethod(action.ToString(), Type.EmptyTypes);
-                        if (m == null)
-                            throw new Exception(string.Format("{0} 엔진은 {1} 작업을 지원하지 않습니다.", proc.DShopInfo.site_name, action));
-                        m.Invoke(shop, null);
-                        break;
-                }
+                ShopEngine.UnpackData(proc.DShopInfo);
+                shop = ShopEngine.Load(proc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "engine"), null);
+                ShopEngine.Run(shop, proc.DShopInfo);
                 if (proc.SetStateDelegate != null) proc.SetStateDelegate(proc.pk, ProcessState.ResultProcess, 100, "작업 종료");
             }
             catch (Exception ex)
@@ -91,21 +83,6 @@ namespace EMPRunner
             {
                 try { if (shop != null) shop.Dispose(); } catch { }
             }
-        }
-
-        static BaseShop LoadEngine(DProcess proc)
-        {
-            DShopInfo info = proc.DShopInfo;
-            string code = string.IsNullOrEmpty(info.dll_code) ? info.site_code : info.dll_code;
-            string dll_path = string.IsNullOrEmpty(info.dev_dll_path) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "engine", code + ".dll") : info.dev_dll_path;
-            if (!File.Exists(dll_path))
-                throw new Exception(string.Format("엔진로드실패 {0}", dll_path));
-            foreach (Type type in Assembly.LoadFile(dll_path).GetTypes())
-            {
-                if (type.BaseType != null && type.BaseType.ToString().Contains("BaseShop"))
-                    return (BaseShop)Activator.CreateInstance(type, proc);
-            }
-            throw new Exception(string.Format("엔진로드실패(2) {0}", dll_path));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
