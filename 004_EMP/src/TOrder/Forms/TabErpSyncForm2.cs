@@ -24,7 +24,7 @@ namespace EMP
             InitializeComponent();
             try
             {
-                var malls = AppData.User.Malls.Where(o => string.IsNullOrEmpty(site_code) || o.Code == site_code).ToList();
+                var malls = AppData.User.erpMalls.Where(o => string.IsNullOrEmpty(site_code) || o.Code == site_code).ToList();
                 foreach (var mall in malls)
                 {
                     mallCombo.Items.Add(new MallItem(mall));
