@@ -351,10 +351,34 @@ namespace CommonData
             return result;
         }
 
-        /// <summary>컬럼=값 조건 목록 ("`컬럼`='값'", 값은 SQL 이스케이프). 호출하는 쪽에서 AND 로 잇는다.</summary>
+        /// <summary>
+        /// 조건 목록 (새창 조회 조건). 호출하는 쪽에서 AND 로 잇는다.
+        /// "__NULL__" 는 주어진 조건 그대로, "__PL__필드" 는 필드 in ('값'), "__DATE__필드" 는 필드 between 값,
+        /// 나머지는 "`컬럼`='값'" (값은 SQL 이스케이프) 이다.
+        /// </summary>
         public static List<string> SetWhere(Dictionary<string, string> where)
         {
-            return where.Select(o => string.Format("`{0}`='{1}'", o.Key.Replace("`", ""), EscapeSqlValue(o.Value))).ToList();
+            var wh = new List<string>();
+            foreach (var o in where)
+            {
+                if (o.Key.StartsWith("__NULL__"))
+                {
+                    if (!string.IsNullOrEmpty(o.Value)) wh.Add(string.Format("({0})", o.Value));
+                }
+                else if (o.Key.StartsWith("__PL__"))
+                {
+                    wh.Add(string.Format("`{0}` in ('{1}')", o.Key.Substring(6).Replace("`", ""), o.Value));
+                }
+                else if (o.Key.StartsWith("__DATE__"))
+                {
+                    wh.Add(string.Format("(`{0}` between {1})", o.Key.Substring(8).Replace("`", ""), o.Value));
+                }
+                else
+                {
+                    wh.Add(string.Format("`{0}`='{1}'", o.Key.Replace("`", ""), EscapeSqlValue(o.Value)));
+                }
+            }
+            return wh;
         }
 
         private static string EscapeSqlValue(string value)

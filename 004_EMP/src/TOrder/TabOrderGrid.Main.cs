@@ -174,38 +174,6 @@ namespace EMP.TOrder
             t.Start();
         }
 
-        /// <summary>
-        /// 새창 조회 조건(isNewWindowWhere)을 WHERE 조각으로 바꾼다.
-        /// "__NULL__" 는 주어진 조건 그대로, "__PL__필드" 는 필드 in ('값'), "__DATE__필드" 는 필드 between 값,
-        /// 나머지는 필드='값' 이다.
-        /// </summary>
-        private List<string> GetNewWindowWhere()
-        {
-            var wh = new List<string>();
-            if (isNewWindowWhere == null) return wh;
-
-            foreach (var o in isNewWindowWhere)
-            {
-                if (o.Key.StartsWith("__NULL__"))
-                {
-                    if (!string.IsNullOrEmpty(o.Value)) wh.Add(string.Format("({0})", o.Value));
-                }
-                else if (o.Key.StartsWith("__PL__"))
-                {
-                    wh.Add(string.Format("`{0}` in ('{1}')", o.Key.Substring(6).Replace("`", ""), o.Value));
-                }
-                else if (o.Key.StartsWith("__DATE__"))
-                {
-                    wh.Add(string.Format("(`{0}` between {1})", o.Key.Substring(8).Replace("`", ""), o.Value));
-                }
-                else
-                {
-                    wh.Add(string.Format("`{0}`='{1}'", o.Key.Replace("`", ""), MySqlHelper.EscapeString(Convert.ToString(o.Value))));
-                }
-            }
-            return wh;
-        }
-
         public string GetOrderSQLQuery(SQLSelectType type, string SelectFlag, string AddOnWhere, string GroupBy)
         {
             try
@@ -218,7 +186,7 @@ namespace EMP.TOrder
                 selQuery = "*"; orderBy = ""; limit = "";
                 group = GroupBy;
 
-                List<string> wh = isNewWindowMode ? GetNewWindowWhere() : new List<string>();
+                List<string> wh = isNewWindowMode ? CommonData.AppUtils.SetWhere(isNewWindowWhere) : new List<string>();
 
                 where = OrderProcess.GetOrderWhereSQL(type, isNewWindowMode, CurSiteIdDataList, AddOnWhere, wh, ParentTabOrder);
 

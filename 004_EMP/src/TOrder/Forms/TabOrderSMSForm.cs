@@ -108,9 +108,9 @@ namespace EMP
             try
             {
                 var info = CommonData.AppUtils.JsonDecode(AppData.AmpWeb.GetSMSInfo(AppData.User.AMPKey));
-                if (info != null && info.ContainsKey("sms"))
+                if (info != null && info.ContainsKey("sms_balance"))
                 {
-                    infoLabel.Text = string.Format("잔여 SMS : {0}건", info["sms"]);
+                    infoLabel.Text = string.Format("잔여 SMS : {0}건", info["sms_balance"]);
                 }
             }
             catch { }
@@ -218,6 +218,12 @@ namespace EMP
                 progressBar1.Value = 30;
                 string result = AppData.AmpWeb.SendSMSMulti(AppData.User.AMPKey, senderNo, CommonData.AppUtils.JsonEncode(sms));
                 progressBar1.Value = 70;
+                var res = CommonData.AppUtils.JsonDecode(result);
+                if (!res.ContainsKey("code") || res["code"] != "200")
+                {
+                    MessageBox.Show("SMS 발송에 실패했습니다.\n" + (res.ContainsKey("msg") ? res["msg"] : result), "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 foreach (var l in logs)
                 {
@@ -225,7 +231,7 @@ namespace EMP
                 }
                 progressBar1.Value = 100;
 
-                MessageBox.Show(string.Format("{0}건의 SMS 발송을 요청했습니다.{1}", sms.Count, string.IsNullOrEmpty(result) ? "" : "\r\n" + result), "발송 완료");
+                MessageBox.Show(string.Format("{0}건의 SMS를 발송했습니다.", res["count"]), "발송 완료");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
