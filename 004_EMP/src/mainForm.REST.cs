@@ -564,7 +564,7 @@ namespace EMP
 
         /// <summary>
         /// 이 기능을 쓸 수 있는 요금제(프로그램 등급 needLevel 이상)이고 사용기간 안인지. 아니면 ShowMessage 일 때 안내
-        /// (사용기간이 끝났으면 결제 안내). 시작할 때는 인자 없이 부른다. 등급이 숫자가 아니면(BigSeller 등) 등급 확인은 통과하지 못한다.
+        /// (사용기간이 끝났으면 결제 안내). 시작할 때는 인자 없이 부른다. BigSeller 는 모든 등급의 기능을 쓰고, 그 밖에 숫자가 아닌 등급은 등급 확인을 통과하지 못한다.
         /// </summary>
         public bool CheckUserPayType(bool ShowMessage = true, double needLevel = 1d)
         {
@@ -572,7 +572,7 @@ namespace EMP
             string pl = AppData.User.ProgramLevel ?? "";
             if (!double.TryParse(pl, NumberStyles.Any, CultureInfo.InvariantCulture, out level))
             {
-                level = 0d;
+                level = pl == "BigSeller" ? needLevel : 0d;
             }
             if (AppData.User.endDateDay < 0)
             {
