@@ -205,7 +205,7 @@ namespace EMP
 
             string field = grouping ? "groupkey" : "number";
 
-            if (msg.Contains("송장 재출력기능으로 운송장 재발행"))
+            if (msg.Contains("송장 재출력기능으로 운송장 재발행") || msg == "송장EXCEL업로드")
             {
                 Query2 = string.Format("UPDATE {0} set sender='{2}',sendno='{3}' where {4}='{1}'", AppData.TB_Order, EscapeSql(groupkey), EscapeSql(sender == "대한통운" ? "CJ대한통운" : sender), EscapeSql(sendno), field);
                 logmsg = string.Format("{0} ({1} {2})", msg, sender, sendno);

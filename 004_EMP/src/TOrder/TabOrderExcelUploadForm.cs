@@ -149,24 +149,13 @@ namespace EMP.TOrder
                     string where = byNumber
                         ? "number=@key"
                         : "ocode=@key";
-                    using (var ds = DBQuery.GetDataSet(m, string.Format("select number,state from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order, "@key", inv[0]))
+                    using (var ds = DBQuery.GetDataSet(m, string.Format("select number from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order, "@key", inv[0]))
                     {
                         if (ds.Tables[0].Rows.Count == 0) { fail++; }
                         foreach (DataRow o in ds.Tables[0].Rows)
                         {
-                            var upd = new Dictionary<string, string>() { { "sendno", inv[2] } };
-                            upd["sender"] = string.IsNullOrEmpty(inv[1]) ? AppData.ConfigRow.OrderDefaultSender : inv[1];
-                            if (DBQuery.Update(m, AppData.TB_Order, upd, "number=@pk", "@pk", Convert.ToString(o["number"])))
-                            {
-                                long pk = Convert.ToInt64(o["number"]);
-                                string state = Convert.ToString(o["state"]);
-                                if (state == OrderState.신규주문.ToString() || state == OrderState.송장출력.ToString())
-                                {
-                                    OrderProcess.ChangeState(m, pk, OrderState.송장입력, "송장EXCEL업로드");
-                                }
-                                OrderProcess.AddOrderLog(m, pk, string.Format("송장EXCEL업로드 ({0} {1})", upd["sender"], inv[2]));
-                                ok++;
-                            }
+                            string courier = string.IsNullOrEmpty(inv[1]) ? AppData.ConfigRow.OrderDefaultSender : inv[1];
+                            if (Excel.OrderUploadProcess.SaveSendInfo(m, Convert.ToInt64(o["number"]), courier, inv[2], true)) ok++;
                             else fail++;
                         }
                     }

@@ -8,8 +8,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace EMP.TOrder.Excel
 {
@@ -125,7 +123,7 @@ namespace EMP.TOrder.Excel
                 return false;
             }
             string where;
-            var param = new List<object> { "@sender", sender, "@sendno", sendno };
+            var param = new List<object>();
             if (Get(r, "number") != "")
             {
                 where = "number=@number";
@@ -142,63 +140,52 @@ namespace EMP.TOrder.Excel
                 return false;
             }
             if (!OverWrite) where += " and sendno=''";
-            string set = "sender=@sender, sendno=@sendno" + (ChangeState ? ", state_old=state, state='송장입력', state_date=now()" : "");
-            int n = DBQuery.Execute(m, string.Format("update {0} set {1} where {2}", AppData.TB_Order, set, where), param.ToArray());
+            int n = 0;
+            using (var ds = DBQuery.GetDataSet(m, string.Format("select number from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order, param.ToArray()))
+            {
+                foreach (DataRow o in ds.Tables[0].Rows)
+                {
+                    if (SaveSendInfo(m, Convert.ToInt64(o["number"]), sender, sendno, ChangeState)) n++;
+                }
+            }
             msg = n > 0 ? string.Format("{0}건 송장입력", n) : (OverWrite ? "해당 주문 없음" : "해당 주문 없음 또는 송장이 이미 있음");
             return n > 0;
         }
 
         /// <summary>
-        /// 주문 한 줄 넣기 (같은 판매처/주문번호/상품/옵션은 uniq 로 막는다)
+        /// 송장 업로드(API, 송장EXCEL업로드) 한 건: 배송사/송장번호를 넣고 (OrderProcess.UpdateSendInfo),
+        /// changeState 면 신규주문/송장출력 주문을 송장입력으로 바꾼다 (OrderProcess.ChangeState).
         /// </summary>
-        public bool SaveOrder(BeatMysql m, DataRow r, out string msg)
+        public static bool SaveSendInfo(BeatMysql m, long pk, string sender, string sendno, bool changeState)
         {
-            string siteCode = type == OrderUpoadType.ADDORDER ? "A999" : Get(r, "site_code");
-            string siteId = type == OrderUpoadType.ADDORDER ? (Get(r, "site_id") == "" ? AppData.User.UserID : Get(r, "site_id")) : Get(r, "site_id");
-            if (siteCode == "" || Get(r, "ocode") == "" || Get(r, "pname") == "")
-            {
-                msg = "필수값(site_code, ocode, pname) 없음";
-                return false;
-            }
-            string[] cols = new string[] { "ocode", "pcode", "pname", "popt", "count", "price", "deliv_price", "oname", "otel", "ohtel", "oemail", "gname", "gtel", "ghtel", "gzip", "gaddress", "msg", "sender", "sendno", "master_code", "customer" };
-            var values = new Dictionary<string, object>
-            {
-                { "wid", AppData.User.UserID ?? "" }, { "site_code", siteCode }, { "site_id", siteId }, { "tid", "" },
-                { "wdate", DateTime.Now }, { "odate", DateTime.Now }, { "state", "신규주문" },
-                { "pname2", "" }, { "src_pname", Get(r, "pname") }, { "src_popt", Get(r, "popt") },
-            };
-            foreach (string c in cols)
-            {
-                string v = Get(r, c);
-                if (c == "count" || c == "price" || c == "deliv_price") values[c] = AppUtils.getInt(v == "" ? "0" : v.Replace(",", ""));
-                else values[c] = v;
-            }
-            if (Convert.ToInt32(values["count"]) <= 0) values["count"] = 1;
-            values["uniq"] = Sha1(string.Join("|", new[] { siteCode, siteId, Get(r, "ocode"), Get(r, "pcode"), Get(r, "pname"), Get(r, "popt") }));
-
-            var param = new List<object>();
-            foreach (var kv in values) { param.Add("@" + kv.Key); param.Add(kv.Value); }
-            try
-            {
-                DBQuery.Execute(m, string.Format("insert into {0} ({1}) values ({2})", AppData.TB_Order,
-                    string.Join(",", values.Keys.Select(k => "`" + k + "`").ToArray()), string.Join(",", values.Keys.Select(k => "@" + k).ToArray())), param.ToArray());
-            }
-            catch (MySql.Data.MySqlClient.MySqlException ex)
-            {
-                msg = ex.Number == 1062 ? "이미 등록된 주문" : ex.Message;
-                return false;
-            }
-            object pk = DBQuery.Scalar(m, "select LAST_INSERT_ID()");
-            msg = string.Format("DB번호:{0}", pk);
+            if (!OrderProcess.UpdateSendInfo(m, pk.ToString(), sender, sendno, "송장EXCEL업로드", false, false)) return false;
+            if (changeState) OrderProcess.ChangeState(m, pk, OrderState.송장입력, "송장EXCEL업로드", new[] { OrderState.신규주문, OrderState.송장출력 });
             return true;
         }
 
-        public static string Sha1(string s)
+        /// <summary>
+        /// 주문 한 줄 넣기: 줄의 컬럼을 주문(DOrderData)으로 옮겨 수집한 주문과 같이 넣는다
+        /// (WorkBackGround.CompleteScrapOrderDetail: 매칭, 블랙/화이트리스트, 도서산간, OrderProcess.AddOrderDataNew).
+        /// </summary>
+        public bool SaveOrder(BeatMysql m, DataRow r, out string msg)
         {
-            using (SHA1 sha = SHA1.Create())
+            var data = new DOrderData();
+            foreach (var p in typeof(DOrderData).GetProperties())
             {
-                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")).ToArray());
+                string v = Get(r, p.Name);
+                if (v == "" || !p.CanWrite) continue;
+                Type t = p.PropertyType;
+                p.SetValue(data, t.IsEnum ? Enum.Parse(t, v) : Convert.ChangeType(t == typeof(string) ? v : v.Replace(",", ""), t), null);
             }
+            if (type == OrderUpoadType.ADDORDER)
+            {
+                data.site_code = "A999";
+                if (string.IsNullOrEmpty(data.site_id)) data.site_id = AppData.User.UserID;
+            }
+            var result = WorkBackGround.CompleteScrapOrderDetail(m, new List<DOrderData> { data }, data.site_code ?? "", data.site_id ?? "", "API").FirstOrDefault();
+            bool ok = result != null && result.ContainsKey("result") && result["result"] == "True";
+            msg = ok ? string.Format("DB번호:{0}", result["__pk"]) : (result != null && result.ContainsKey("result_msg") ? result["result_msg"] : "주문 저장실패");
+            return ok;
         }
     }
 }
