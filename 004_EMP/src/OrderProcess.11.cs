@@ -27,7 +27,7 @@ namespace EMP
             string msg1 = "";
             string multi_msg = "";
             // 주문복사 + 동일주문 + 도매몰 주문수집 반복 (저장된 수만큼)
-            if (AppData.User.shillait && msg.Contains("|||"))
+            if ((AppData.User.shillait || AppData.CheckEAS("m0101")) && msg.Contains("|||"))
             {
                 // The packed message holds four parts separated by "|||": message, group key,
                 // count override and an extra log suffix. Fewer than four parts throws
