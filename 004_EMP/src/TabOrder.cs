@@ -702,21 +702,7 @@ namespace EMP
 
         public void StartSyncFom(OrderWorkType type, SiteIdData data)
         {
-            if (type == OrderWorkType.주문가져오기)
-            {
-                var form = new TabOrderSyncFormAll(data.site_code, data.site_id)
-                {
-                    StartPosition = FormStartPosition.CenterParent,
-                    MinimizeBox = false,
-                    MaximizeBox = false,
-                    SizeGripStyle = SizeGripStyle.Show
-                };
-                form.MinimumSize = form.Size;
-                form.FormBorderStyle = FormBorderStyle.Sizable;
-                form.TopLevel = true;
-                form.Show(this);
-            }
-            else if (type == OrderWorkType.전체보내기)
+            if (type == OrderWorkType.주문가져오기 || type == OrderWorkType.전체보내기)
             {
                 // The minimum size is taken from the form's designed size before the border
                 // becomes sizable, so the window cannot shrink below its layout.

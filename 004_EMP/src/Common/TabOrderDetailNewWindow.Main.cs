@@ -133,11 +133,6 @@ namespace EMP.Common
                         PrintBT.Enabled = false;
                     }
 
-                    // 거래처 사용자는 주문을 지우지 못한다
-                    if (AppData.User.AMPUserLevel == "거래처")
-                    {
-                        DeleteBT.Enabled = false;
-                    }
                     ShowMoveButtons();
                 }
                 catch (Exception) { }

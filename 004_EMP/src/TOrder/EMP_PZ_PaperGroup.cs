@@ -7,15 +7,14 @@ using System.Windows.Forms;
 namespace EMP
 {
     /// <summary>
-    /// 인쇄 양식 한 장에 모을 주문 묶음들 (OrderProcess.LoadPrintData 가 씀).
-    /// 주문들을 groupField 값(묶음키)으로 나눠 두고, 묶음키 하나에 한 장 분량의 주문들을 돌려준다.
+    /// 인쇄 양식 한 장에 모을 주문 묶음들 (OrderProcess.LoadPrintData 가 씀): 묶음키 하나에 한 장 분량의 주문들을 돌려준다.
     /// </summary>
     public class EMP_PZ_PaperGroup
     {
         /// <summary>
         /// 인쇄 양식 정보 (paper_name 등)
         /// </summary>
-        public DataRow FormInfo { get; private set; }
+        public DataRow FormInfo { get; set; }
         /// <summary>
         /// 한 묶음이 여러 장에 걸칠 때 장마다 묶음번호에 _1, _2 를 붙인다
         /// </summary>
@@ -24,21 +23,10 @@ namespace EMP
         /// 한 장에 찍는 주문 수 (0 이면 제한 없음)
         /// </summary>
         public int MaxPerGroup { get; set; }
-
-        private readonly Dictionary<string, List<DataRow>> groups = new Dictionary<string, List<DataRow>>();
-
-        public EMP_PZ_PaperGroup(DataRow formInfo, IEnumerable<DataRow> orders, string groupField)
-        {
-            FormInfo = formInfo;
-            foreach (var r in orders)
-            {
-                string key = r.Table.Columns.Contains(groupField) ? Convert.ToString(r[groupField]) : Convert.ToString(r["number"]);
-                if (!groups.ContainsKey(key)) groups[key] = new List<DataRow>();
-                groups[key].Add(r);
-            }
-        }
-
-        public IEnumerable<string> Keys { get { return groups.Keys; } }
+        /// <summary>
+        /// 묶음키별 주문들
+        /// </summary>
+        public readonly Dictionary<string, List<DataRow>> groups = new Dictionary<string, List<DataRow>>();
 
         /// <summary>
         /// 묶음키 key 의 주문들 (한 장 분량: MaxPerGroup 가 있으면 그 수까지). total 은 함께 찍는 묶음 수.

@@ -110,13 +110,6 @@ namespace EMP.TOrder
                     SelectAllBT.Text = Convert.ToString(s11);
                 };
 
-                // 거래처 사용자는 주문 삭제/일괄변경 메뉴를 쓰지 않는다
-                if (AppData.User.AMPUserLevel == "거래처")
-                {
-                    toolStripButton10.Visible = false;
-                    StateChangeMenu.Visible = false;
-                }
-
                 btSave.Enabled = false;
             }
             catch { }

@@ -72,12 +72,7 @@ namespace EMP
         {
             try
             {
-                var t = Type.GetTypeFromCLSID(new Guid("E76C9051-A8C4-458E-9F60-3C14DB9EECF9"), false);
-                if (t != null)
-                {
-                    var com = Activator.CreateInstance(t) as ITEC_DO;
-                    if (com != null) return com;
-                }
+                return new BRIDELOR();
             }
             catch { }
             return new GdiLabelPrinter(printerName);
