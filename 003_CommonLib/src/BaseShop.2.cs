@@ -269,7 +269,7 @@ namespace CommonLib
                 queryParams.Add("data", log_data);
 
                 // Success only when the server answers exactly "1".
-                return wc.SendUrl("http://amp.fenralix.example/api/apiSync/Insert_log/soap", BeatHttp.Method.POST, queryParams) == "1";
+                return wc.SendUrl(CommonData.Properties.Settings.Default.EngineLogUrl, BeatHttp.Method.POST, queryParams) == "1";
             }
             catch (Exception ex1)
             {

@@ -816,7 +816,7 @@ namespace EMP
             param.Add("sender_price_type", EQUIP_PRICE);
             param.Add("sender_box_type", Convert.ToString(FormInfo["sender_box_type"]));
 
-            if (wc.SendUrl("http://hlc.fenralix.example/get/oci_system_check.php", BeatHttp.Method.POST, param).Equals("N"))
+            if (wc.SendUrl(Properties.Settings.Default.HlcCheckUrl, BeatHttp.Method.POST, param).Equals("N"))
             {
                 using (Dialog.DelivTypePriceCheck form = new Dialog.DelivTypePriceCheck())
                 {

@@ -1625,9 +1625,9 @@ namespace EMP
             }
             nv.Add("sender_price_type", pt);
             nv.Add("sender_box_type", Convert.ToString(FormInfo["sender_box_type"]));
-            var result1 = wc.SendUrl("http://deliv-check.example/oci_system_check.php", BeatHttp.Method.POST, nv); //선불 체크
+            var result1 = wc.SendUrl(Properties.Settings.Default.DelivCheckUrl, BeatHttp.Method.POST, nv); //선불 체크
             nv["sender_price_type"] = "03";
-            var result2 = wc.SendUrl("http://deliv-check.example/oci_system_check.php", BeatHttp.Method.POST, nv); //신용 체크
+            var result2 = wc.SendUrl(Properties.Settings.Default.DelivCheckUrl, BeatHttp.Method.POST, nv); //신용 체크
 
             if (result1.Equals("N") || result2.Equals("N"))
             {//계약되지 않은 타입

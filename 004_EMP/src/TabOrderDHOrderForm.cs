@@ -652,7 +652,7 @@ namespace EMP
 				}
 				nameValueCollection.Add("code", this.ID.Text);
 				nameValueCollection.Add("cid", AppData.User.MemberID);
-				a = beatHttp.SendUrl("http://idcheck.example/oci_id_check.php", BeatHttp.Method.POST, nameValueCollection);
+				a = beatHttp.SendUrl(Properties.Settings.Default.IdCheckUrl + "oci_id_check.php", BeatHttp.Method.POST, nameValueCollection);
 				if (a.Equals("CHECK"))
 				{
 					AppData.DoConfirmOnlyOK(string.Format("가입자의 사업자 번호와 CJ대한통운에 계약된 사업자 번호가 일치하지 않습니다. <br />사업자번호 변경 후 이용하시기 바랍니다. <br /><br /><center>자세한 내용은 아래의 공지사항을 참고하시기 바랍니다.<br /><a href='{0}/help/notice_view.html?no=4602&c=true&q={1}'>☞공지사항 바로가기</a></center>", Program.a.EMPurl, AppData.User.AMPKey), "안내", "cjDeliveryIDcheck", true);
@@ -728,7 +728,7 @@ namespace EMP
 					return;
 				}
 				nameValueCollection.Add("code", this.hanjin_ID.Text.Trim());
-				a = beatHttp.SendUrl("http://idcheck.example/hanjin/idCheck.php", BeatHttp.Method.POST, nameValueCollection);
+				a = beatHttp.SendUrl(Properties.Settings.Default.IdCheckUrl + "hanjin/idCheck.php", BeatHttp.Method.POST, nameValueCollection);
 				if (a.Equals("N"))
 				{
 					MessageBox.Show("입력하신 한진택배 아이디가 올바르지 않습니다. \n한진택배 ID 를 확인해 주십시오.");

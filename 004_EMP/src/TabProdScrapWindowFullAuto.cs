@@ -381,7 +381,7 @@ namespace EMP
                 {
                     try
                     {
-                        var hans = new BeatHttp().SendUrl("http://data.vendor.example/shared/beldaro/BeldaroCode.html", CommonLib.BeatHttp.Method.GET, null);
+                        var hans = new BeatHttp().SendUrl(Properties.Settings.Default.BeldaroCodeUrl, CommonLib.BeatHttp.Method.GET, null);
                         BeldaroMatchJson = JObject.Parse(hans);
                     }
                     catch(Exception err)

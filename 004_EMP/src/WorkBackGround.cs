@@ -4220,7 +4220,7 @@ namespace EMP
                         {
                             param = new CommonData.parameterSet();
 
-                            string siteURL = "http://failapi.example/failapi/fail_log.php";
+                            string siteURL = Properties.Settings.Default.FailLogUrl;
                             param.Add("site_code", proc.DShopInfo.site_code);
                             param.Add("err_msg", string.Join("~|||~", failCodes.ToArray()));
                             param.Add("type", proc.DShopInfo.action[0].ToString());

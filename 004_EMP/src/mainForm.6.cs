@@ -693,7 +693,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
         {
             using (var http = new BeatHttp())
             {
-                http.SendUrl(@"http://cron.example/order_cron_alnovio.php" , BeatHttp.Method.GET);
+                http.SendUrl(Properties.Settings.Default.AlnovioCronUrl , BeatHttp.Method.GET);
                 MessageBox.Show("미전송 상태의 주문건이 Alnovio 시스템으로 전송되었습니다.");
             }
         }

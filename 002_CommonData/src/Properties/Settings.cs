@@ -38,5 +38,17 @@ namespace CommonData.Properties {
                 this["CommonData_update_kr_co_fenralix_amp_AMPUpdateService"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/api/apiSync/Insert_log/soap")]
+        public string EngineLogUrl {
+            get {
+                return ((string)(this["EngineLogUrl"]));
+            }
+            set {
+                this["EngineLogUrl"] = value;
+            }
+        }
     }
 }

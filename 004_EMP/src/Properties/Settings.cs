@@ -3,7 +3,8 @@ namespace EMP.Properties {
     
     /// <summary>
     /// EMP's settings: the AMP web service addresses (Main copies EMPLicense's uuCommon/uuUpdate over the first and the
-    /// update service), the error-report (Bugsnag) endpoint and the time server (AppData.GetKoreaStandardTime); all on this machine.
+    /// update service), the error-report (Bugsnag) endpoint, the time server (AppData.GetKoreaStandardTime), the courier contract/ID
+    /// checks, the Alnovio order send, the job fail log, the Beldaro code list and the CTI server; all on this machine.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
@@ -141,6 +142,90 @@ namespace EMP.Properties {
             }
             set {
                 this["TimeServerUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/deliv-check/oci_system_check.php")]
+        public string DelivCheckUrl {
+            get {
+                return ((string)(this["DelivCheckUrl"]));
+            }
+            set {
+                this["DelivCheckUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/idcheck/")]
+        public string IdCheckUrl {
+            get {
+                return ((string)(this["IdCheckUrl"]));
+            }
+            set {
+                this["IdCheckUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/hlc/get/oci_system_check.php")]
+        public string HlcCheckUrl {
+            get {
+                return ((string)(this["HlcCheckUrl"]));
+            }
+            set {
+                this["HlcCheckUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/cron/order_cron_alnovio.php")]
+        public string AlnovioCronUrl {
+            get {
+                return ((string)(this["AlnovioCronUrl"]));
+            }
+            set {
+                this["AlnovioCronUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/failapi/fail_log.php")]
+        public string FailLogUrl {
+            get {
+                return ((string)(this["FailLogUrl"]));
+            }
+            set {
+                this["FailLogUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/shared/beldaro/BeldaroCode.html")]
+        public string BeldaroCodeUrl {
+            get {
+                return ((string)(this["BeldaroCodeUrl"]));
+            }
+            set {
+                this["BeldaroCodeUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string CtiServerIP {
+            get {
+                return ((string)(this["CtiServerIP"]));
+            }
+            set {
+                this["CtiServerIP"] = value;
             }
         }
     }

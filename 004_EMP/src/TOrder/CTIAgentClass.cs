@@ -216,7 +216,7 @@ namespace EMP.TOrder
             {
                 // Logs out any previous session first so a repeated login starts clean.
                 this.CTIFunc<bool>("AuthLogout");
-                isLogined = this.CTIFunc<bool>("AuthLogin", "CTI_APP_ID", "203.0.113.10", "", userId, password, stationId, isSwitchOver);
+                isLogined = this.CTIFunc<bool>("AuthLogin", "CTI_APP_ID", Properties.Settings.Default.CtiServerIP, "", userId, password, stationId, isSwitchOver);
                 return isLogined;
             }
             catch (Exception ex) //로그인 실패
