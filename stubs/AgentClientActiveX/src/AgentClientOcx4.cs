@@ -3,6 +3,7 @@
 // process itself. Agents signed in through any instance share one switch; a call runs through the states the client reports
 // by OnCallStateChanged (Proceeding / Alerting -> Connected -> InternalDisconnect / ExternalDisconnect), and Ring raises an
 // incoming call on a signed-in station.
+// The agent's status changes are reported by OnAgentStatusChanged.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +12,7 @@ using System.Threading;
 namespace AgentClientActiveX
 {
     public delegate void CallStateChangedHandler(int serverId, string stationId, string interactionId, string status);
+    public delegate void AgentStatusChangedHandler(int serverId, string agentId, string status);
 
     public class AgentClientOcx4
     {
@@ -29,6 +31,7 @@ namespace AgentClientActiveX
         public static int AnswerDelayMs = 1500;
 
         public event CallStateChangedHandler OnCallStateChanged;
+        public event AgentStatusChangedHandler OnAgentStatusChanged;
 
         string userId, stationId, status = "";
 
@@ -75,12 +78,16 @@ namespace AgentClientActiveX
 
         public bool SetAgentStatus(string statusName)
         {
+            string id;
             lock (sw)
             {
                 if (!IsLogined || string.IsNullOrEmpty(statusName)) return false;
                 status = statusName;
-                return true;
+                id = userId;
             }
+            var h = OnAgentStatusChanged;
+            if (h != null) h(1, id, statusName);
+            return true;
         }
 
         /// <summary>The signed-in agents, one "id(status):station" a line.</summary>

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonLib;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace EMP.Tests
+{
+    // Jobs that pass through outside services: the gallery API and the courier checks (answered by the AMP stand-in at the
+    // addresses of EMP.Properties.Settings) and the CTI phone client (stubs/AgentClientActiveX in CtiLib/ beside the program).
+    // Each test makes its own paid copy of the AMP data and turns on what it needs. Needs MariaDB on 127.0.0.1 and the X display.
+    [Collection("EMP AppData")]
+    public class OutsideTests : IDisposable
+    {
+        const string Db = "emp_outside_test";
+        readonly string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+        int port;
+
+        public OutsideTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static string Conn(string db)
+        {
+            return string.Format("Database={0};Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;AllowZeroDatetime=True;allow user variables=True;AllowBatch=True;Pooling=False;Connection Timeout=5;CharSet=utf8;SslMode=None;", db);
+        }
+
+        // The AMP stand-in on a free port with a paid copy of its data (changed by edit), and the account signed in on it.
+        AMPServer.SoapServer SignIn(Action<JObject> edit)
+        {
+            string file = AmpTestData.Copy(dir, paid: true);
+            var d = JObject.Parse(File.ReadAllText(file));
+            edit(d);
+            File.WriteAllText(file, d.ToString());
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var server = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+            var u = AppData.User;
+            AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+            u.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", u.GUID, u.ProgramName);
+            AppData.LoginProgramAppDataUser();
+            return server;
+        }
+
+        // A fresh order DB holding the tables given, made by DBInit's statements, as the user's DB.
+        static BeatMysql OpenDb(params string[] tables)
+        {
+            using (var m = new BeatMysql(Conn("mysql")))
+            {
+                m.Execute("CREATE DATABASE IF NOT EXISTS " + Db + " DEFAULT CHARACTER SET utf8");
+            }
+            var my = new BeatMysql(Conn(Db));
+            using (var init = new DBInit())
+            {
+                foreach (var t in tables)
+                {
+                    my.Execute("DROP TABLE IF EXISTS " + t);
+                    my.Execute(init.CLIENT_DB_INIT_SQL[t], false, 1, 500, true);
+                }
+            }
+            AppData.User.UserConn = Conn(Db);
+            return my;
+        }
+
+        // 전화 수신 (CTI add-on, on for this account): the agent signs in on the CTI client through EMP's CTIAgentClass with
+        // its AMP CTI account; a call ringing there runs EMP's incoming-call lookup, and the alert window lists the buyers
+        // and recipients of the caller's orders only; when the caller hangs up unanswered the alert closes.
+        [Fact]
+        public void IncomingCall_AlertListsTheCallersOrders()
+        {
+            using (SignIn(d =>
+            {
+                d["members"]["fenralix"]["use_cti"] = "1";
+                d["cti_users"] = new JArray(new JObject { { "program_code", "P0001" }, { "user_id", "admin" }, { "id", "agent01" },
+                    { "pw", new DALROZA.DALROZA().EncryptString("cti1234") }, { "company_id", "100" }, { "stationId", "3" } });
+            }))
+            using (var m = OpenDb("order_master", "config"))
+            {
+                Assert.True(AppData.User.UseCti);
+                AppData.GetCtiUserInfo();
+                Assert.Equal("Y", AppData.CtiUserInfo["data"]["regist"]);
+                AppData.GetCTIConfigDataSet(m);
+                foreach (var o in new[] { new[] { "T-1", "김구매", "홍길동", "02-1234-5678" }, new[] { "T-2", "이구매", "박수령", "010-9999-8888" } })
+                    Assert.True(m.Insert("order_master", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "site_code", "A999" },
+                        { "site_id", "root" }, { "ocode", o[0] }, { "state", "신규주문" }, { "oname", o[1] }, { "gname", o[2] }, { "otel", o[3] },
+                        { "uniq", Guid.NewGuid().ToString("N") } }));
+
+                var old = Program.mf;
+                var f = new mainForm();
+                Program.mf = f;
+                AppData.CtiAgent = null;
+                // the program's folder (xunit runs a shadow copy of EMP.exe without CtiLib/)
+                string running = AppData.RunningPath;
+                AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory;
+                var info = AppData.CtiUserInfo["data"];
+                var client = Assembly.LoadFrom(Path.Combine(AppData.RunningPath, "CtiLib", "AgentClientActiveX.dll")).GetType("AgentClientActiveX.AgentClientOcx4");
+                try
+                {
+                    string station = info["company_id"] + "_ST" + info["stationId"];
+                    Assert.True(AppData.CtiAgent.CTILogin(info["id"], new DALROZA.DALROZA().DecryptString(info["pw"]), station, false));
+                    Assert.True(AppData.CtiAgent.SetAgentStatus(AppData.CtiAgent.Status.Consult));
+
+                    string call = (string)client.GetMethod("Ring").Invoke(null, new object[] { station, "0212345678" });
+                    Assert.True(AppData.CtiAgent.IsAlerted());
+                    Application.DoEvents();
+                    var alert = Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm");
+                    var rows = alert.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "/" + i.SubItems[1].Text);
+                    Assert.Equal(new[] { "김구매/홍길동" }, rows.ToArray());
+
+                    // the caller hangs up before it is answered: the alert closes and the agent goes to after-call work
+                    Assert.True((bool)client.GetMethod("HangUp").Invoke(null, new object[] { call }));
+                    Assert.False(AppData.CtiAgent.IsAlerted());
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o.Name == "CTIAlertForm");
+                    Assert.Equal(AppData.CtiAgent.Status.After, AppData.CtiAgent.nowStatus);
+                }
+                finally
+                {
+                    AppData.CtiAgent.CTILogout();
+                    foreach (var o in Application.OpenForms.Cast<Form>().Where(o => o.Name == "CTIAlertForm").ToList()) o.Close();
+                    AppData.CtiAgent = null;
+                    AppData.RunningPath = running;
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
+    }
+}
