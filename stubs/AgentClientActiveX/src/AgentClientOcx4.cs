@@ -3,10 +3,15 @@
 // process itself. Agents signed in through any instance share one switch; a call runs through the states the client reports
 // by OnCallStateChanged (Proceeding / Alerting -> Connected -> InternalDisconnect / ExternalDisconnect), and Ring raises an
 // incoming call on a signed-in station.
-// The agent's status changes are reported by OnAgentStatusChanged.
+// The agent's status changes are reported by OnAgentStatusChanged. From outside the program the switch takes lines on
+// TCP at the CTI server address given to AuthLogin (EMP's CtiServerIP setting, 127.0.0.1), port SwitchPort:
+// "RING <station> <caller number>" answers the call's interaction id, "HANGUP <interaction id>" answers OK or NO.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace AgentClientActiveX
@@ -30,10 +35,16 @@ namespace AgentClientActiveX
         /// <summary>How long the far end rings before it answers a call made through the client.</summary>
         public static int AnswerDelayMs = 1500;
 
+        public static int SwitchPort = 3952;
+        static TcpListener line;
+
         public event CallStateChangedHandler OnCallStateChanged;
         public event AgentStatusChangedHandler OnAgentStatusChanged;
 
         string userId, stationId, status = "";
+        // events from another thread (the switch's line, a far end answering) reach the agent on its own thread, as a control's
+        SynchronizationContext ctx;
+        int owner;
 
         bool IsLogined { get { return stationId != null; } }
 
@@ -53,7 +64,10 @@ namespace AgentClientActiveX
                 this.userId = userId;
                 this.stationId = stationId;
                 this.status = "";
+                this.ctx = SynchronizationContext.Current;
+                this.owner = Thread.CurrentThread.ManagedThreadId;
                 if (!agents.Contains(this)) agents.Add(this);
+                if (line == null) Listen(serverIp);
                 return true;
             }
         }
@@ -85,8 +99,7 @@ namespace AgentClientActiveX
                 status = statusName;
                 id = userId;
             }
-            var h = OnAgentStatusChanged;
-            if (h != null) h(1, id, statusName);
+            Post(() => { var h = OnAgentStatusChanged; if (h != null) h(1, id, statusName); });
             return true;
         }
 
@@ -126,7 +139,6 @@ namespace AgentClientActiveX
                 c = NewCall(stationId, number, true);
             }
             Raise(c, "Proceeding");
-            var ctx = SynchronizationContext.Current;
             Timer t = null;
             t = new Timer(o =>
             {
@@ -136,8 +148,7 @@ namespace AgentClientActiveX
                     if (!calls.ContainsKey(c.Id) || c.Connected) return;
                     c.Connected = true;
                 }
-                if (ctx != null) ctx.Post(p => Raise(c, "Connected"), null);
-                else Raise(c, "Connected");
+                Raise(c, "Connected");
             }, null, AnswerDelayMs, Timeout.Infinite);
             return c.Id;
         }
@@ -251,6 +262,41 @@ namespace AgentClientActiveX
             return true;
         }
 
+        static void Listen(string serverIp)
+        {
+            IPAddress ip;
+            if (!IPAddress.TryParse(serverIp, out ip)) return;
+            try
+            {
+                line = new TcpListener(ip, SwitchPort);
+                line.Start();
+            }
+            catch (SocketException)
+            {
+                line = null;
+                return;
+            }
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    try
+                    {
+                        using (var c = line.AcceptTcpClient())
+                        using (var r = new StreamReader(c.GetStream()))
+                        using (var w = new StreamWriter(c.GetStream()) { AutoFlush = true })
+                        {
+                            var p = (r.ReadLine() ?? "").Split(' ');
+                            if (p[0] == "RING" && p.Length == 3) w.WriteLine(Ring(p[1], p[2]) ?? "NO");
+                            else if (p[0] == "HANGUP" && p.Length == 2) w.WriteLine(HangUp(p[1]) ? "OK" : "NO");
+                            else w.WriteLine("NO");
+                        }
+                    }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
         static Call NewCall(string station, string number, bool outgoing)
         {
             var c = new Call { Id = (nextCall++).ToString(), Station = station, Number = number ?? "", Outgoing = outgoing };
@@ -266,8 +312,13 @@ namespace AgentClientActiveX
 
         void Raise(Call c, string state)
         {
-            var h = OnCallStateChanged;
-            if (h != null) h(1, c.Station, c.Id, state);
+            Post(() => { var h = OnCallStateChanged; if (h != null) h(1, c.Station, c.Id, state); });
+        }
+
+        void Post(Action a)
+        {
+            if (ctx != null && Thread.CurrentThread.ManagedThreadId != owner) ctx.Post(o => a(), null);
+            else a();
         }
     }
 }
