@@ -76,6 +76,77 @@ namespace EMP.Tests
             return my;
         }
 
+        // EMP's GalleryProcess (internal to the program)
+        static T Gallery<T>(string method, params object[] args)
+        {
+            return (T)typeof(mainForm).Assembly.GetType("EMP.GalleryProcess").GetMethod(method).Invoke(null, args);
+        }
+
+        // 갤러리 설정: the settings saved for a mall account through GalleryProcess come back for that account and among all
+        // of the member's, and the preview is built from them.
+        [Fact]
+        public void GallerySettings_SavedAndReadBack()
+        {
+            string gallery = Program.a.buGallery;
+            using (SignIn(d => { }))
+            {
+                Program.a.buGallery = "http://127.0.0.1:" + port + "/gallery";
+                try
+                {
+                    Assert.Empty(Gallery<Dictionary<string, string>>("GetUserData", "B999", "gallery1"));
+                    Gallery<object>("SetUserData", new Dictionary<string, string> { { "number", "" }, { "skin_no", "2" }, { "print_prod_max", "30" },
+                        { "print_order", "최근등록순" }, { "use_mode", "Y" }, { "Code", AppData.User.ProgramCode }, { "SiteCode", "B999" }, { "SiteID", "gallery1" } });
+
+                    var saved = Gallery<Dictionary<string, string>>("GetUserData", "B999", "gallery1");
+                    Assert.Equal("30", saved["print_prod_max"]);
+                    Assert.Equal("최근등록순", saved["print_order"]);
+                    Assert.False(string.IsNullOrEmpty(saved["number"]));
+                    Assert.Equal("Y", Gallery<Dictionary<string, Dictionary<string, Dictionary<string, string>>>>("GetUserDataAll")["B999"]["gallery1"]["use_mode"]);
+                    Assert.Contains("gallery1 상품 30개 (최근등록순)", Gallery<string>("GetPreviewHTML", "B999", "gallery1"));
+                }
+                finally
+                {
+                    Program.a.buGallery = gallery;
+                }
+            }
+        }
+
+        // 송장 출력 (CJ대한통운) 전 계약 확인: the print form's check asks the CJ contract check at DelivCheckUrl for 선불 and 신용;
+        // a customer code with that contract prints on, one without it brings up the contract warning (cancelled here: no print).
+        [Fact]
+        public void CjPrintCheck_AnsweredFromTheContract()
+        {
+            using (SignIn(d => { }))
+            {
+                // EMP's setting (its Properties.Settings is internal to the program) pointed at the stand-in's port
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
+                string url = (string)settings["DelivCheckUrl"];
+                settings["DelivCheckUrl"] = url.Replace(":8080/", ":" + port + "/");
+                var form = new System.Data.DataTable();
+                foreach (var c in new[] { "id", "deliv_word_free", "order_type", "sender_box_type" }) form.Columns.Add(c);
+                var check = typeof(TabOrderDHForm).GetMethod("CheckDHParams", BindingFlags.NonPublic | BindingFlags.Static);
+                bool warned = false;
+                var t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (var w in Application.OpenForms.OfType<Dialog.DelivTypePriceCheck>().ToList()) { warned = true; w.Close(); }
+                };
+                t.Start();
+                try
+                {
+                    Assert.True((bool)check.Invoke(null, new object[] { form.Rows.Add("cj01", "선불", "일반", "01"), new BeatHttp() }));
+                    Assert.False(warned);
+                    Assert.False((bool)check.Invoke(null, new object[] { form.Rows.Add("cj99", "선불", "일반", "01"), new BeatHttp() }));
+                    Assert.True(warned);
+                }
+                finally
+                {
+                    t.Dispose();
+                    settings["DelivCheckUrl"] = url;
+                }
+            }
+        }
+
         // 전화 수신 (CTI add-on, on for this account): the agent signs in on the CTI client through EMP's CTIAgentClass with
         // its AMP CTI account; a call ringing there runs EMP's incoming-call lookup, and the alert window lists the buyers
         // and recipients of the caller's orders only; when the caller hangs up unanswered the alert closes.
