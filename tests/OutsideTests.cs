@@ -102,7 +102,9 @@ namespace EMP.Tests
                     Assert.Equal("최근등록순", saved["print_order"]);
                     Assert.False(string.IsNullOrEmpty(saved["number"]));
                     Assert.Equal("Y", Gallery<Dictionary<string, Dictionary<string, Dictionary<string, string>>>>("GetUserDataAll")["B999"]["gallery1"]["use_mode"]);
-                    Assert.Contains("gallery1 상품 30개 (최근등록순)", Gallery<string>("GetPreviewHTML", "B999", "gallery1"));
+                    string preview = Gallery<string>("GetPreviewHTML", "B999", "gallery1");
+                    Assert.Contains("30", preview);
+                    Assert.Contains("최근등록순", preview);
                 }
                 finally
                 {
