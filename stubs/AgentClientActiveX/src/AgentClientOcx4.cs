@@ -1,10 +1,11 @@
 // Stand-in for the CTI phone client control AgentClientActiveX.AgentClientOcx4 (CtiLib\AgentClientActiveX.dll), which EMP's
-// CTIAgentClass loads by file and drives by member name. The phone switch is a device outside this project: here it is the
-// process itself. Agents signed in through any instance share one switch; a call runs through the states the client reports
+// CTIAgentClass loads by file and drives by member name. The phone switch is a device outside this project: here it lives in
+// the client. Agents signed in through any instance share one switch; a call runs through the states the client reports
 // by OnCallStateChanged (Proceeding / Alerting -> Connected -> InternalDisconnect / ExternalDisconnect), and Ring raises an
 // incoming call on a signed-in station.
 // The agent's status changes are reported by OnAgentStatusChanged. From outside the program the switch takes lines on
-// TCP at the CTI server address given to AuthLogin (EMP's CtiServerIP setting, 127.0.0.1), port SwitchPort:
+// TCP at the CTI server address given to AuthLogin (EMP's CtiServerIP setting, 127.0.0.1), port SwitchPort, while an agent
+// is signed in:
 // "RING <station> <caller number>" answers the call's interaction id, "HANGUP <interaction id>" answers OK or NO.
 using System;
 using System.Collections.Generic;
@@ -36,7 +37,7 @@ namespace AgentClientActiveX
         public static int AnswerDelayMs = 1500;
 
         public static int SwitchPort = 3952;
-        static TcpListener line;
+        static volatile TcpListener line;
 
         public event CallStateChangedHandler OnCallStateChanged;
         public event AgentStatusChangedHandler OnAgentStatusChanged;
@@ -88,6 +89,11 @@ namespace AgentClientActiveX
             agents.Remove(this);
             stationId = userId = null;
             status = "";
+            if (agents.Count == 0 && line != null)
+            {
+                line.Stop();
+                line = null;
+            }
         }
 
         public bool SetAgentStatus(string statusName)
@@ -276,13 +282,14 @@ namespace AgentClientActiveX
                 line = null;
                 return;
             }
+            var l = line;
             new Thread(() =>
             {
-                while (true)
+                while (line == l)
                 {
                     try
                     {
-                        using (var c = line.AcceptTcpClient())
+                        using (var c = l.AcceptTcpClient())
                         using (var r = new StreamReader(c.GetStream()))
                         using (var w = new StreamWriter(c.GetStream()) { AutoFlush = true })
                         {
