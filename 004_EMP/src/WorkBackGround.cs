@@ -3207,15 +3207,14 @@ namespace EMP
                 }
                 else
                 {
-                    // The no-data text is chosen by action type, and the texts are assigned to
-                    // these action labels exactly as written.
+                    // The no-data text is chosen by action type.
                     switch (proc.DShopInfo.action[0])
                     {
                         case CommonData.DAction.CS상품평수집:
-                            workResult.msg = string.Format("신규 긴급메세지 없음");
+                            workResult.msg = string.Format("신규 상품평 없음");
                             break;
                         case CommonData.DAction.CS발송안내수집:
-                            workResult.msg = string.Format("신규 상품평 없음");
+                            workResult.msg = string.Format("신규 긴급메세지 없음");
                             break;
                         default:
                             workResult.msg = string.Format("신규 문의 없음");
@@ -3230,8 +3229,8 @@ namespace EMP
         }
 
         /// <summary>
-        /// Rows sent successfully are moved to auto-answered only if they are still registered or
-        /// answered. Failures are written to the inquiry log.
+        /// Rows sent successfully are moved to 전송완료 only if they are still 신규 or 답변완료.
+        /// Failures are written to the inquiry log.
         /// </summary>
         private static void CompleteSendCS(DProcess proc, DWorkResult workResult)
         {
@@ -3260,8 +3259,8 @@ namespace EMP
                             }
                             catch (Exception) { }
                         }
-                        CommonData.CSState[] cf = new CommonData.CSState[] { CommonData.CSState.Registered, CommonData.CSState.Answered };
-                        CSProcess.ChangeState(m, completed.ToArray(), CommonData.CSState.AutoAnswered, "답변 자동 전송", cf);
+                        CommonData.CSState[] cf = new CommonData.CSState[] { CommonData.CSState.신규, CommonData.CSState.답변완료 };
+                        CSProcess.ChangeState(m, completed.ToArray(), CommonData.CSState.전송완료, "답변 자동 전송", cf);
                         workResult.result = (data.Rows.Count - completed.Count) == 0;
                         workResult.msg = string.Format("{0}건 완료 / {1}건 실패", completed.Count, data.Rows.Count - completed.Count);
                     }
@@ -4220,7 +4219,7 @@ namespace EMP
                         {
                             param = new CommonData.parameterSet();
 
-                            string siteURL = "http://failapi.example/failapi/fail_log.php";
+                            string siteURL = Properties.Settings.Default.FailLogUrl;
                             param.Add("site_code", proc.DShopInfo.site_code);
                             param.Add("err_msg", string.Join("~|||~", failCodes.ToArray()));
                             param.Add("type", proc.DShopInfo.action[0].ToString());
