@@ -31,6 +31,7 @@ namespace EMP.Tests
             AppData.AmpWeb.Url = url + "/amp/AMPWebService";
             Program.a.buMail = url + "/api/mail";
             Program.a.buFAX = url + "/api/fax";
+            Program.a.buWeb = url + "/web/";
             AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
             AppData.LoginProgramAppDataUser();
             AppData.User.ProgramData["homeurl"] = AppData.User.ProgramData["homeurl_read"] = url + "/amp/files";
@@ -81,6 +82,51 @@ namespace EMP.Tests
                 Assert.Equal("FAX 발송 오류", PressSend(sheet));
             }
             Assert.Null(JObject.Parse(File.ReadAllText(file))["fax_log"]);
+        }
+
+        // Home tab after sign-in on the shipped (expired) account: the service-extension page EMP's expiry notice opens
+        // (ChangeHomeWeb "3-1") shows the stand-in's page naming it, with the ended service period.
+        [Fact]
+        public void HomeTab_ShowsExtensionPageOfExpiredAccount()
+        {
+            string file;
+            using (SignIn(false, out file))
+            using (var home = new TabHomeWeb())
+            {
+                home.ChangeHomeWeb("3-1");
+                var text = home.Controls.OfType<TextBox>().Single();
+                for (int i = 0; i < 100 && !text.Text.Contains("요금제"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Contains("서비스 기간 연장", text.Text);
+                Assert.Contains("2024-12-31 23:59:59 까지 (만료", text.Text);
+            }
+        }
+
+        // 우편번호 찾기 (FindZipNew's 검색) lists the stand-in's addresses for a road-name word, and the old 6-digit zip with
+        // the lot address when asked for old numbers; DB 연결 by PIN (DBConnectionManager.ResolvePin) gets the member's DB
+        // server, an unknown PIN is refused.
+        [Fact]
+        public void FindZip_ListsAddresses_ResolvePin_FindsDbServer()
+        {
+            string file;
+            using (SignIn(false, out file))
+            using (var owner = new Form())
+            using (var zip = new FindZipNew(owner))
+            {
+                var list = (ListView)zip.Controls.OfType<ListView>().Single();
+                zip.Controls.OfType<TextBox>().First().Text = "테헤란로 123";
+                Action search = () => typeof(FindZipNew).GetMethod("searchBT_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(zip, new object[] { null, EventArgs.Empty });
+                search();
+                Assert.Equal(new[] { "06236", "서울특별시 강남구 테헤란로 123" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(o => o.Text).ToArray());
+                zip.NewFlag = false;
+                search();
+                Assert.Equal("135-080", list.Items[0].Text);
+
+                string host;
+                int port;
+                DBConnectionManager.ResolvePin("100001", out host, out port);
+                Assert.Equal("127.0.0.1:3306", host + ":" + port);
+                Assert.Throws<Exception>(() => DBConnectionManager.ResolvePin("999999", out host, out port));
+            }
         }
 
         // Opens the FAX window for two numbers, presses 보내기 and returns the caption of the message box it shows.

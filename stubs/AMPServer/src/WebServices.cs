@@ -41,7 +41,7 @@ namespace AMPServer
             lock (data.Lock)
             {
                 if (path.StartsWith("/web/")) { type = "text/html"; body = WebPage(path.Substring(5).Split('/').Select(Uri.UnescapeDataString).ToArray()); }
-                else if (path.StartsWith("/help/")) { type = "text/html"; body = Page("도움말 " + Path.GetFileNameWithoutExtension(path), "요청: " + path + ctx.Request.Url.Query); }
+                else if (path.StartsWith("/help/")) { type = "text/html"; body = Page((path.Contains("notice") ? "공지사항 " : "도움말 ") + q["no"], "요청: " + path + ctx.Request.Url.Query); }
                 else if (path == "/api/mail") body = Mail(q);
                 else if (path == "/api/fax") body = Fax(q);
                 else if (path.StartsWith("/gallery/")) { body = Gallery(path.Substring(9), q); if (path.Contains("preview")) type = "text/html"; }
@@ -78,7 +78,7 @@ namespace AMPServer
 
         static string Page(string title, params string[] lines)
         {
-            return string.Format("<html><head><meta charset=\"utf-8\"><title>{0}</title></head><body><h1>{0}</h1>{1}</body></html>",
+            return string.Format("<html><head><meta charset=\"utf-8\"></head><body><div><h1>{0}</h1></div>{1}</body></html>",
                 SecurityElement.Escape(title), string.Concat(lines.Select(l => "<p>" + SecurityElement.Escape(l) + "</p>")));
         }
 
@@ -179,7 +179,7 @@ namespace AMPServer
                     if (set["number"] == null) return Page("갤러리 미리보기", "저장된 갤러리 설정이 없습니다.");
                     Func<string, string> v = k => SecurityElement.Escape((string)set[k] ?? "");
                     Func<string, bool> on = k => (string)set[k] == "on";
-                    var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>갤러리 미리보기</title></head><body>");
+                    var html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body>");
                     if (on("top_html_c")) html.AppendFormat("<div class=\"top\" style=\"background:{0}\"></div>", v("tophtml"));
                     html.AppendFormat("<div class=\"gallery skin{0}\"{1}>", v("skin_no"), v("galley_height") == "" || v("galley_height") == "0" ? "" : " style=\"height:" + v("galley_height") + "px\"");
                     html.AppendFormat("<h3>{0}{1} 상품 {2}개 ({3}){4}</h3>", on("front_str_c") ? v("front_str") + " " : "", SecurityElement.Escape(q["SiteID"]), v("print_prod_max"), v("print_order"), on("rear_str_c") ? " " + v("rear_str") : "");
