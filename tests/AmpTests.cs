@@ -92,12 +92,14 @@ namespace EMP.Tests
             string file;
             using (SignIn(false, out file))
             using (var home = new TabHomeWeb())
+            using (var f = new Form { Controls = { home } })
             {
+                f.Show();
                 home.ChangeHomeWeb("3-1");
-                var text = home.Controls.OfType<TextBox>().Single();
-                for (int i = 0; i < 100 && !text.Text.Contains("요금제"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                Assert.Contains("서비스 기간 연장", text.Text);
-                Assert.Contains("2024-12-31 23:59:59 까지 (만료", text.Text);
+                var view = home.Controls.OfType<CommonData.WebView>().Single();
+                for (int i = 0; i < 100 && !view.PageText.Contains("요금제"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Contains("서비스 기간 연장", view.PageText);
+                Assert.Contains("2024-12-31 23:59:59 까지 (만료", view.PageText);
             }
         }
 
