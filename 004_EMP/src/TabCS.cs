@@ -319,7 +319,7 @@ namespace EMP
                 f.MinimizeBox = false;
 
                 CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                foreach (DMall mall in AppData.User.Malls)
+                foreach (DMall mall in AppData.User.Malls.Where(o => o.AutoCs == "1" && o.FreeSite == "0"))
                 {
                     list.Items.Add(new MallItem(mall), malls.Contains(mall));
                 }
@@ -350,13 +350,6 @@ namespace EMP
                     AppWork.AddSendCSWorkFunc(true, qna.Checked, msg.Checked, review.Checked, doSites, AppWork.GetGroupCode("답변전송", true), true);
                 }
             }
-        }
-
-        private class MallItem
-        {
-            public readonly DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
         }
 
         #endregion

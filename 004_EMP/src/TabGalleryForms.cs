@@ -69,13 +69,6 @@ namespace EMP
             MessageBox.Show(made > 0 ? string.Format("{0:N0}개 판매처의 갤러리 갱신 작업을 시작했습니다.", made) : "갱신할 판매처를 선택하십시오.");
             if (made > 0) Close();
         }
-
-        class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", Mall.Name, Mall.ID); }
-        }
     }
 
     /// <summary>
@@ -128,19 +121,19 @@ namespace EMP
     {
         public string SiteCode { get; set; }
         public string SiteID { get; set; }
-        WebBrowser browser;
+        CommonData.WebView browser;
 
         public TabGalleryView()
         {
             Text = "갤러리 미리보기";
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterParent;
-            browser = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+            browser = new CommonData.WebView { Dock = DockStyle.Fill };
             Controls.Add(browser);
             Shown += (s, e) =>
             {
                 string html = GalleryProcess.GetPreviewHTML(SiteCode, SiteID);
-                browser.DocumentText = string.IsNullOrEmpty(html) ? "<html><body>갤러리 미리보기를 가져오지 못했습니다.</body></html>" : html;
+                browser.ShowHtml(string.IsNullOrEmpty(html) ? "<html><body>갤러리 미리보기를 가져오지 못했습니다.</body></html>" : html);
             };
         }
     }
