@@ -222,8 +222,8 @@ public class B999 : BaseShop, IShop
             DOrderData d = ToOrder(o);
             switch (Convert.ToString(o["state"]))
             {
-                case "배송중": d.state = OrderState.SendDone; break;
-                case "배송완료": d.state = OrderState.Completed; break;
+                case "배송중": d.state = OrderState.배송중; break;
+                case "배송완료": d.state = OrderState.수취확인; break;
                 default: continue;
             }
             result.Add(d);
