@@ -1,9 +1,9 @@
 // Stand-in for the AMP web site and the plain HTTP APIs EMP calls beside the SOAP services (all on 127.0.0.1:{port}):
-// the inner web pages (/web/{menu}/{key}/{service type}[/{param}]) and help pages (/help/...), the mail and fax APIs
-// (/api/mail, /api/fax: Program.a.buMail / buFAX) against the member's prepaid balances, the gallery settings API (/gallery),
-// the courier contract and ID checks (CJ /deliv-check, /idcheck, 롯데 /hlc), the Alnovio order cron, the engine and fail
-// logs, the Beldaro code list and the print layouts (/print/ from the print folder beside the exe). Answers come from
-// amp-data.json and the file server.
+// the inner web pages (/web/{menu}/{key}/{service type}[/{param}]), member pages (/_mem/{page}.html?q={key}) and help
+// pages, the mail and fax APIs (/api/mail, /api/fax: Program.a.buMail / buFAX) against the member's prepaid balances, the
+// gallery settings API (/gallery), the courier contract and ID checks (CJ /deliv-check, /idcheck, 롯데 /hlc), the Alnovio
+// order cron, the engine and fail logs, the Beldaro code list and the print layouts (/print/ from the print folder beside
+// the exe). Answers come from amp-data.json and the file server.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -54,6 +54,7 @@ namespace AMPServer
                 else if (path == "/failapi/fail_log.php") { data.Append("fail_log", new JObject { { "site_code", q["site_code"] }, { "type", q["type"] }, { "account_code", q["account_code"] }, { "err_msg", q["err_msg"] } }); body = "1"; }
                 else if (path == "/shared/beldaro/BeldaroCode.html") body = data.Obj("beldaro_codes").ToString(Formatting.None);
                 else if (path.StartsWith("/print/") && Regex.IsMatch(path.Substring(7), @"^[\w.\-]+$") && File.Exists(Path.Combine(printDir, path.Substring(7)))) { type = "text/xml"; body = null; raw = File.ReadAllBytes(Path.Combine(printDir, path.Substring(7))); }
+                else if (path.EndsWith(".html")) { type = "text/html"; body = WebPage(new[] { Path.GetFileNameWithoutExtension(path), q["q"] }); }
                 else { ctx.Response.StatusCode = 404; body = "not found: " + path; }
             }
             raw = raw ?? Encoding.UTF8.GetBytes(body);
@@ -92,8 +93,8 @@ namespace AMPServer
         string WebPage(string[] parts)
         {
             string name = data.Obj("web_pages").Properties().Where(p => p.Name.Equals(parts[0], StringComparison.OrdinalIgnoreCase)).Select(p => (string)p.Value).FirstOrDefault() ?? "메뉴 " + parts[0];
-            Session s = data.GetSession(parts.Length > 1 ? parts[1] : null);
-            if (s == null) return Page(name, "로그인 정보가 없습니다. 프로그램에서 다시 열어 주십시오.");
+            Session s = parts.Length > 1 ? data.GetSession(parts[1]) : null;
+            if (s == null) return Page(name, parts.Length > 1 && parts[1] != null ? "로그인 정보가 없습니다. 프로그램에서 다시 열어 주십시오." : "");
             string edate = (string)s.Member["edate"] ?? "";
             bool ended = string.CompareOrdinal(edate, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) < 0;
             return Page(name, string.Format("{0} ({1}) · {2} 님", (string)s.Member["member_name"], s.MemberId, (string)s.User["name"]),
