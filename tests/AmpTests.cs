@@ -13,8 +13,20 @@ namespace EMP.Tests
     // The paid AMP services EMP calls through its own classes, against the AMP stand-in: the shipped account is unpaid
     // (prepaid balances 0), a paid copy (AmpTestData) has balances. Signs in as LoginManager does.
     [Collection("EMP AppData")]
-    public class AmpTests
+    public class AmpTests : IDisposable
     {
+        // the unpaid sign-in's service period and the addresses pointed at the stand-in are put back for the later tests
+        readonly double endDateDay = AppData.User.endDateDay;
+        readonly string[] addresses = { Program.a.buMail, Program.a.buFAX, Program.a.buWeb };
+
+        public void Dispose()
+        {
+            AppData.User.endDateDay = endDateDay;
+            Program.a.buMail = addresses[0];
+            Program.a.buFAX = addresses[1];
+            Program.a.buWeb = addresses[2];
+        }
+
         // Starts the stand-in on a free port with a paid or unpaid copy of its data and signs in as admin; EMP's
         // addresses (SOAP, mail, fax, file server) point at it.
         static AMPServer.SoapServer SignIn(bool paid, out string dataFile)
