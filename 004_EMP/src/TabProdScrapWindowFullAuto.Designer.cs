@@ -172,7 +172,7 @@ namespace EMP
             this.LBNow.Leave += new System.EventHandler(this.LBNow_Leave);
             this.LBNow.SelectedIndexChanged += new System.EventHandler(this.LBNow_Leave);
             this.LBNow.KeyDown += new KeyEventHandler(this.LBNow_KeyDown);
-            this.LBTotal.Text = "/ 1";
+            this.LBTotal.Text = "1";
             this.BTNext.Text = "▶";
             this.BTNext.Click += new System.EventHandler(this.BTNext_Click);
             this.toolStripLabel2.Text = "쪽당";
