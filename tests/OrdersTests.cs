@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using CommonData;
 using CommonLib;
 using EMP;
 using EMP.Common;
+using EMP.TOrder;
+using EMP.TOrder.Excel;
 using Xunit;
 
 namespace EMP.Tests
@@ -313,6 +320,264 @@ namespace EMP.Tests
                 var ds = OrderProcess.GetOrderDataList(m, malls, SearchOrderType.수집일, new[] { OrderState.송장입력 }, today, today, false, 1, 100);
                 Assert.Equal(new[] { "L-1", "L-5" }, ds.Tables[0].AsEnumerable().Select(r => Convert.ToString(r["ocode"])).OrderBy(o => o).ToArray());
                 Assert.Equal(1, OrderProcess.GetOrderDataList(m, malls, SearchOrderType.수집일, new[] { OrderState.송장입력 }, today, today, false, 2, 1).Tables[0].Rows.Count);
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Runs act, pressing Yes (or OK) on each message box it shows; returns their captions.
+        static List<string> Answering(Action act)
+        {
+            var captions = new List<string>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                    {
+                        var b = f.Controls.OfType<Button>().FirstOrDefault(o => o.Text == "Yes") ?? f.Controls.OfType<Button>().FirstOrDefault(o => o.Text == "OK");
+                        if (b == null) continue;
+                        captions.Add(f.Text);
+                        b.PerformClick();
+                    }
+                };
+                t.Start();
+                act();
+            }
+            return captions;
+        }
+
+        // An XML upload file (a row per element, columns named as order_master's).
+        static string UploadFile(params Dictionary<string, string>[] rows)
+        {
+            var t = new DataTable("row");
+            foreach (var c in rows.SelectMany(o => o.Keys).Distinct()) t.Columns.Add(c);
+            foreach (var r in rows) t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => r.ContainsKey(c.ColumnName) ? r[c.ColumnName] : "").ToArray());
+            string file = Path.Combine(Path.GetTempPath(), "upload_" + Guid.NewGuid().ToString("N") + ".xml");
+            new DataSet("orders") { Tables = { t } }.WriteXml(file);
+            return file;
+        }
+
+        // ERP 보내기: the window lists the ERP accounts (User.erpMalls), not the shop accounts.
+        [Fact]
+        public void ErpWindowListsTheErpAccounts()
+        {
+            AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
+            AppData.User.erpMalls = new List<DMall> { new DMall { Code = "E001", ID = "erp1", isErp = true } };
+            using (var f = new TabErpSyncForm2("", ""))
+            {
+                var items = Field<ComboBox>(f, "mallCombo").Items.Cast<object>().Select(o => o.ToString()).ToList();
+                Assert.Single(items);
+                Assert.Contains("erp1", items[0]);
+            }
+            AppData.User.erpMalls = new List<DMall>();
+        }
+
+        // 주문 상세 > 문의검색: the tab lists the questions of the order's buyer (by name or ID), not other customers'.
+        [Fact]
+        public void OrderDetailQuestionSearchListsTheBuyersQuestions()
+        {
+            using (var m = OpenOrderDb("cs"))
+            {
+                long pk = AddOrder(m, "Q-1", "신규주문");
+                m.Execute("update order_master set oname='김구매', oaid='buyer1' where number=" + pk);
+                m.Execute("insert into cs (wdate,site_code,site_id,ocode,qid,qname,qsubject,qcontent,acontent,pname) values " +
+                    "(now(),'B999','seller1','c1','buyer1','','배송 문의','','',''),(now(),'B999','seller1','c2','','김구매','교환 문의','','',''),(now(),'B999','seller1','c3','other','남','다른 문의','','','')");
+                var old = Program.mf;
+                var mf = Program.mf = new mainForm();
+                try
+                {
+                    using (var w = new TabOrderDetailNewWindow(pk.ToString(), null, false))
+                    {
+                        var tabs = Field<C1.Win.C1Command.C1DockingTab>(w, "DetailTabs");
+                        tabs.SelectedTab = tabs.TabPages.Cast<C1.Win.C1Command.C1DockingTabPage>().First(o => o.Name == "csSearch");
+                        typeof(TabOrderDetailNewWindow).GetMethod("DetailTabs_LoadData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { Order(m, pk), tabs });
+                        var grid = Field<BeatGrid>(Field<TabCSGrid>(w, "csSearchGrid"), "grid");
+                        for (int i = 0; i < 100 && !(grid.DataSource is DataSet); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        var rows = ((DataSet)grid.DataSource).Tables["cs"].AsEnumerable().Select(r => Convert.ToString(r["qsubject"])).OrderBy(o => o).ToArray();
+                        Assert.Equal(new[] { "교환 문의", "배송 문의" }, rows);
+                    }
+                }
+                finally
+                {
+                    Program.mf = old;
+                    mf.Dispose();
+                }
+            }
+        }
+
+        // 요금제 확인: BigSeller is a plan that passes every level; other non-numeric or lower levels don't.
+        [Fact]
+        public void PlanCheckPassesBigSellerOnly()
+        {
+            var old = Program.mf;
+            var mf = new mainForm();
+            try
+            {
+                AppData.User.endDateDay = 30;
+                AppData.User.ProgramLevel = "BigSeller";
+                Assert.True(mf.CheckUserPayType(false, 1.1));
+                AppData.User.ProgramLevel = "Free";
+                Assert.False(mf.CheckUserPayType(false));
+                AppData.User.ProgramLevel = "1";
+                Assert.False(mf.CheckUserPayType(false, 1.1));
+            }
+            finally
+            {
+                AppData.User.ProgramLevel = "";
+                Program.mf = old;
+                mf.Dispose();
+            }
+        }
+
+        // SMS 보내기 (one order from its detail window): the unpaid account's send is refused and nothing is noted on
+        // the order; a paid account's send is noted on the order as "[SMS:number] text" and taken off the balance.
+        [Fact]
+        public void SmsSendIsRefusedUnpaidAndNotedWhenPaid()
+        {
+            foreach (bool paid in new[] { false, true })
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                var l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                var old = Program.mf;
+                Program.mf = null;
+                using (var amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, paid), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+                using (var m = OpenOrderDb())
+                {
+                    AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+                    AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                    AppData.signSmsList = new Dictionary<string, string> { { "0212345678", "02-1234-5678" } };
+                    long pk = AddOrder(m, "SMS-1", "신규주문");
+                    m.Execute("update order_master set ohtel='010-1111-2222' where number=" + pk);
+                    try
+                    {
+                        using (var f = new TabOrderSMSForm(null) { DetailSMS = true, CurrentCode = pk.ToString() })
+                        {
+                            f.Show();
+                            Field<TextBox>(f, "msgText").Text = "#{수령자}님 주문 확인";
+                            var captions = Answering(() => Field<Button>(f, "sendBT").PerformClick());
+                            Assert.Equal(paid ? "발송 완료" : "오류", captions.Last());
+                        }
+                        string noted = m.SelectFieldQuery("select msg from order_cmt where pnumber=" + pk);
+                        Assert.Equal(paid ? "[SMS:01011112222] 홍길동님 주문 확인" : "", noted ?? "");
+                        if (paid) Assert.Equal("999", AppUtils.JsonDecode(AppData.AmpWeb.GetSMSInfo(AppData.User.AMPKey))["sms_balance"]);
+                    }
+                    finally
+                    {
+                        Program.mf = old;
+                    }
+                }
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+
+        // 주문 업로드 (API/벨다로): each row is stored as a collected order (master matching, blacklist mark, group key, the
+        // API's first log line); uploading the same orders again is refused as a duplicate.
+        [Fact]
+        public void UploadedOrdersAreStoredAsCollectedOrdersOnce()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            {
+                var mall = new DataTable("mall");
+                mall.Columns.Add("site_code");
+                mall.Columns.Add("amp_match_pcode");
+                mall.Columns.Add("amp_overlap_chk");
+                mall.PrimaryKey = new[] { mall.Columns["site_code"] };
+                mall.Rows.Add("B999", "0", "0");
+                AppData.MallTable = mall;
+                m.Execute("insert into user_data (name,gzip,tel,type,standard,memo) values ('홍길동','06236','010-1111-2222','블랙리스트',1,'')");
+                // the product DB's listing of the uploaded product (master matching)
+                using (var init = new DBInit())
+                {
+                    foreach (var t in new[] { "shop", "shop_slave" })
+                    {
+                        m.Execute("DROP TABLE IF EXISTS " + t);
+                        m.Execute(init.SERVER_PROD_DB_INIT_SQL[t]);
+                    }
+                }
+                m.Execute("insert into shop (code,name) values ('M1','양말')");
+                m.Execute("insert into shop_slave (code,site_code,reg_id,reg_code) values ('M1','B999','seller1','P-1')");
+                Func<string, Dictionary<string, string>> row = o => new Dictionary<string, string> {
+                    { "site_code", "B999" }, { "site_id", "seller1" }, { "ocode", o }, { "pcode", "P-1" }, { "pname", "양말" }, { "count", "2" }, { "price", "1,200" },
+                    { "gname", "홍길동" }, { "gzip", "06236" }, { "ghtel", "010-1111-2222" }, { "gaddress", "서울" } };
+                string file = UploadFile(row("U-1"), row("U-2"));
+                Func<OrderUploadProcess> upload = () => new OrderUploadProcess(file, OrderUploadProcess.ProdUpoadByEXCELorXMLMode.XML, OrderUploadProcess.OrderUpoadType.ADDSHOPORDER, false, false, 0, null, null);
+
+                var first = upload();
+                first.OrderUpoadByEXCELorXML();
+                Assert.Equal(0, first.FailedCount);
+                var o = m.GetDataSet("select * from order_master where ocode='U-1'", "o").Tables["o"].Rows[0];
+                Assert.Equal(1200L, Convert.ToInt64(o["price"]));
+                Assert.Equal("1", Convert.ToString(o["black"]));
+                Assert.Equal("M1", o["master_code"]);
+                Assert.NotEqual("", Convert.ToString(o["groupkey"]));
+                Assert.Equal("주문입력API 기능으로 최초 등록하였습니다.", m.SelectFieldQuery("select msg from order_cmt where pnumber=" + o["number"]));
+
+                var again = upload();
+                again.OrderUpoadByEXCELorXML();
+                Assert.Equal(2, again.FailedCount);
+                Assert.Equal(2, m.SelectCountQuery("select count(*) from order_master"));
+                File.Delete(file);
+            }
+        }
+
+        // 송장 업로드 (API): the invoice is stored with a log line; a new order moves to 송장입력, a shipped one keeps its
+        // state; without OverWrite an order that has an invoice is left alone.
+        [Fact]
+        public void UploadedInvoicesAreStoredAndNewOrdersMoveToInvoiceEntered()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long fresh = AddOrder(m, "I-1", "신규주문");
+                long shipped = AddOrder(m, "I-2", "배송중");
+                long has = AddOrder(m, "I-3", "송장입력");
+                m.Execute("update order_master set sender='한진택배', sendno='555' where number=" + has);
+                Func<long, Dictionary<string, string>> row = pk => new Dictionary<string, string> { { "number", pk.ToString() }, { "sender", "CJ대한통운" }, { "sendno", "1234" + pk } };
+                string file = UploadFile(row(fresh), row(shipped), row(has));
+                var up = new OrderUploadProcess(file, OrderUploadProcess.ProdUpoadByEXCELorXMLMode.XML, OrderUploadProcess.OrderUpoadType.DELEVERY, true, false, 0, null, null);
+                up.OrderUpoadByEXCELorXML();
+
+                Assert.Equal(1, up.FailedCount);
+                var o = Order(m, fresh);
+                Assert.Equal("송장입력", o["state"]);
+                Assert.Equal("1234" + fresh, o["sendno"]);
+                Assert.Equal(2, Logs(m, fresh));
+                o = Order(m, shipped);
+                Assert.Equal("배송중", o["state"]);
+                Assert.Equal("CJ대한통운", o["sender"]);
+                Assert.Equal("555", Order(m, has)["sendno"]);
+                File.Delete(file);
+            }
+        }
+
+        // 커스텀 정리 (동일주문복사) for an m0101 add-on user: each copy keeps the shop, gets the asked quantity and
+        // a numbered order number.
+        [Fact]
+        public void CustomChangerCopiesWithTheAskedQuantityForAddOnUsers()
+        {
+            using (var m = OpenOrderDb())
+            {
+                AppData.User.shillait = false;
+                AppData.User.EASTable["m0101"] = true;
+                try
+                {
+                    long pk = AddOrder(m, "R-1", "신규주문", "B999", "seller1", count: 5);
+                    Assert.Equal(2, TabOrderCustomChanger.RepeatOrder(m, Order(m, pk), 2, 1, true));
+                    var copies = m.GetDataSet("select * from order_master where number!=" + pk + " order by ocode", "c").Tables["c"];
+                    Assert.Equal(new[] { "R-1_복사주문_1", "R-1_복사주문_2" }, copies.AsEnumerable().Select(r => Convert.ToString(r["ocode"])).ToArray());
+                    Assert.All(copies.AsEnumerable(), r => { Assert.Equal(1, Convert.ToInt32(r["count"])); Assert.Equal("B999", r["site_code"]); });
+                }
+                finally
+                {
+                    AppData.User.EASTable.Remove("m0101");
+                }
             }
         }
     }
