@@ -71,7 +71,7 @@ namespace EMP.Tests
         /// <summary>
         /// 상품 DB 를 EMP 가 만드는 대로 새로 만들고 (DBInit 의 표, alter 가 더하는 표와 열) AppData.User 를 그 DB 에 맞춘다
         /// </summary>
-        static BeatMysql Setup(bool alter = true)
+        internal static BeatMysql Setup(bool alter = true)
         {
             using (var m = new BeatMysql(Conn("mysql")))
             {
@@ -99,7 +99,7 @@ namespace EMP.Tests
             return db;
         }
 
-        static void AddProduct(BeatMysql m, string code, string name, int sprice)
+        internal static void AddProduct(BeatMysql m, string code, string name, int sprice)
         {
             m.Insert(AppData.TB_Shop, new Dictionary<string, string> { { "code", code }, { "name", name }, { "sprice", sprice.ToString() }, { "stock", "5" }, { "wdate", "__FUNC__NOW()" } }, false);
             m.Insert(AppData.TB_ShopDetail, new Dictionary<string, string> { { "code", code } }, false);
@@ -354,12 +354,12 @@ namespace EMP.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "amp-data.json"), Path.Combine(dir, "amp-data.json"));
+            string file = AmpTestData.Copy(dir, paid: true);
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            using (var amp = AMPServer.Program.Start(port, Path.Combine(dir, "amp-data.json"), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            using (var amp = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
             using (var m = Setup())
             {
                 AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";

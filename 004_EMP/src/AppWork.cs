@@ -292,6 +292,9 @@ namespace EMP
             // A copy is added, not the committed table itself. A table can belong to only one
             // DataSet.
             info.DataDataSet.Tables.Add(tempTable.Copy());
+            // 엔진(BaseShop.InitConfig)은 작업마다 몰 목록(MallTable)을 읽는다: 싣지 않은 작업(CS 등)에도 싣는다
+            if (AppData.MallTable != null && !info.DataDataSet.Tables.Contains(AppData.MallTable.TableName))
+                info.DataDataSet.Tables.Add(AppData.MallTable.Copy());
 
             for (int i = 0; i < 3; i++)
             {
@@ -660,7 +663,8 @@ namespace EMP
                         {
                             try
                             {
-                                var state = new OrderState[] { OrderState.발송요청 };
+                                // 송장을 보낼 주문: 출고 상태 (order_master.state 에 발송요청은 없다; 고른 주문을 보내는 아래 오버로드와 같다)
+                                var state = new OrderState[] { OrderState.출고 };
                                 var ds = OrderProcess.GetOrderDataSet(bm, state, info.site_code, info.id, "*");
 
                                 // For C003 and C010 orders flagged qxpress "사용함", a blocking

@@ -15,6 +15,7 @@ using System.Windows.Forms.VisualStyles;
 using CommonData;
 using CommonLib;
 using EMPFTPClient;
+using EMPRunner;
 using Newtonsoft.Json.Linq;
 
 namespace EMP
@@ -381,7 +382,7 @@ namespace EMP
                 {
                     try
                     {
-                        var hans = new BeatHttp().SendUrl("http://data.vendor.example/shared/beldaro/BeldaroCode.html", CommonLib.BeatHttp.Method.GET, null);
+                        var hans = new BeatHttp().SendUrl(Properties.Settings.Default.BeldaroCodeUrl, CommonLib.BeatHttp.Method.GET, null);
                         BeldaroMatchJson = JObject.Parse(hans);
                     }
                     catch(Exception err)
