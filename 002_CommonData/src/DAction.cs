@@ -86,15 +86,6 @@ namespace CommonData
         StartFullAutoScrap,
         QSET_SYNC,
 
-        // 엔진 결과 구분
-        Regist,
-        RegistRe,
-        Edit,
-        Cancel,
-        SellingExtend,
-        SellingStop,
-        SellingRestore,
-
         // EMP 가 작업을 올릴 때 쓰는 이름: 작업서버(ProcessServer.DoAction)와 완료처리(WorkBackGround.DoCompleteWorking)가 읽는 동작과 같은 값
         상품임시등록 = Prod상품등록,
         상품임시수정 = Prod상품수정,
@@ -115,6 +106,15 @@ namespace CommonData
         상품문의수집 = CS상품평수집,
         반품문의전송 = CS문의답변전송,
         배송문의전송 = CS발송안내답변전송,
-        상품문의전송 = CS상품평답변전송
+        상품문의전송 = CS상품평답변전송,
+
+        // 엔진이 상품별 결과를 바로 저장할 때 (BaseShop.SetResultToDBPart) 읽는 이름
+        Regist = Prod상품등록,
+        RegistRe = Prod상품재등록,
+        Edit = Prod상품수정,
+        Cancel = Prod상품취소,
+        SellingExtend = Prod상품연장,
+        SellingStop = Prod일시품절,
+        SellingRestore = Prod일시품절복구
     }
 }

@@ -7,8 +7,9 @@ using CommonData;
 namespace EMP
 {
     /// <summary>
-    /// ERP(스마트물류) 보내기 창: ERP 계정 하나를 골라 주문서(출고요청) / 판매(회수요청) 전송 작업을 등록한다
-    /// (AppWork.AddSendErpWorkFunc). 보낸 결과는 WorkBackGround.CompleteErpData 가 주문의 ERP 전송상태로 남긴다.
+    /// ERP(스마트물류) 보내기 창: ERP 계정 하나를 골라 주문서(출고요청 = Order재전송WMS) / 판매(회수요청 = Order재전송ERP) 전송 작업을
+    /// 등록한다 (AppWork.AddSendErpWorkFunc). 보낸 결과는 WorkBackGround.CompleteErpData 가 주문의 ERP 전송상태로 남긴다
+    /// (주문서는 ERP 주문서, 스마트물류면 WMS 주문 / 판매는 ERP 판매).
     /// </summary>
     public class TabErpSyncForm2 : Form
     {
