@@ -15,7 +15,7 @@ namespace EMP
     public class TabOrderPrintView : Form
     {
         private readonly string fileName;
-        private WebBrowser browser;
+        private CommonData.WebView browser;
         private Button printBT, openBT, closeBT;
 
         public TabOrderPrintView(string fileName)
@@ -27,7 +27,7 @@ namespace EMP
             {
                 try
                 {
-                    if (File.Exists(fileName)) browser.Navigate(new Uri(Path.GetFullPath(fileName)));
+                    if (File.Exists(fileName)) browser.Navigate(new Uri(Path.GetFullPath(fileName)).AbsoluteUri);
                 }
                 catch
                 {
@@ -40,7 +40,7 @@ namespace EMP
         {
             try
             {
-                browser.ShowPrintDialog();
+                if (!browser.Print()) return;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -66,7 +66,7 @@ namespace EMP
 
         private void InitializeComponent()
         {
-            this.browser = new WebBrowser() { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+            this.browser = new CommonData.WebView() { Dock = DockStyle.Fill };
             var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40 };
             this.printBT = new Button() { Text = "인쇄", Width = 90, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.openBT = new Button() { Text = "브라우저로 열기", Width = 110, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
@@ -128,7 +128,10 @@ namespace EMP
                 sendBT.Enabled = false;
                 string auth = SendFaxAPI.GetFaxAuthKey();
                 if (string.IsNullOrEmpty(auth)) throw new Exception("FAX 서버 인증에 실패했습니다.");
-                string idx = SendFaxAPI.CheckFax(auth, Path.GetExtension(fileName), new Uri(Path.GetFullPath(fileName)).AbsoluteUri, "", AppData.User.UserID);
+                // the fax server fetches the document from the file server: upload it there first, as mail attachments are
+                string dir = string.Format("/file/{0}_up/fax/{1:yyyyMM}", AppData.User.ProgramCode, DateTime.Now);
+                string url = AppData.User.ProgramData["homeurl_read"] + dir + "/" + WebFile.SaveFile(AppData.User.ProgramData["homeurl"], dir, fileName, Guid.NewGuid().ToString("N"), null);
+                string idx = SendFaxAPI.CheckFax(auth, Path.GetExtension(fileName), url, "", AppData.User.UserID);
                 if (string.IsNullOrEmpty(idx)) throw new Exception("FAX 전송을 준비하지 못했습니다.");
                 if (!SendFaxAPI.SendFax(auth, from, string.Join(",", to), idx, AppData.User.UserID, AppData.User.ProgramCode, to.Length))
                     throw new Exception("FAX 전송에 실패했습니다.");

@@ -25,7 +25,7 @@ namespace EMP
             InitializeComponent();
             try
             {
-                var malls = AppData.User.Malls.Where(o => string.IsNullOrEmpty(site_code) || o.Code == site_code).ToList();
+                var malls = AppData.User.erpMalls.Where(o => string.IsNullOrEmpty(site_code) || o.Code == site_code).ToList();
                 foreach (var mall in malls)
                 {
                     mallCombo.Items.Add(new MallItem(mall));
@@ -44,13 +44,6 @@ namespace EMP
             }
             ckset1.Checked = true;
             this.Shown += (s, e) => ShowCounts();
-        }
-
-        private class MallItem
-        {
-            public DMall Mall;
-            public MallItem(DMall mall) { Mall = mall; }
-            public override string ToString() { return string.Format("{0} ({1})", AppData.GetSiteName(Mall.Code), Mall.ID); }
         }
 
         private void ShowCounts()
