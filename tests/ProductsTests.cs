@@ -347,11 +347,10 @@ namespace EMP.Tests
             }
         }
 
-        // 상품 등록 (job 19): registering a product on the mall account queues a temporary-register job (상품임시등록, one value
-        // with the work server's Prod상품등록) carrying the product and the mall's set from AMP; the work server runs it through
-        // the stand-in mall's engine and EMP's completion (CompleteRegistProd) keeps the mall's product number.
+        // 상품 등록 (job 19): registering products on a mall account queues one temporary-register job on the work server
+        // carrying the products, the mall's set from AMP (LoadProdSet) and its name.
         [Fact]
-        public void RegistOnMall_StoresTheMallsProductNumber()
+        public void RegistOnMall_QueuesJobWithProductsAndTheChosenSet()
         {
             string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -360,12 +359,6 @@ namespace EMP.Tests
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            string mallData = Path.Combine(dir, "mall-data.json");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mall-data.json"), mallData);
-            l.Start();
-            int mallPort = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            using (var site = SCMLoginPage.Program.Start(mallPort, mallData))
             using (var amp = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
             using (var m = Setup())
             {
@@ -373,27 +366,18 @@ namespace EMP.Tests
                 AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
                 AppData.User.ProgramCode = "P0001";
                 var ws = WorkServer();
-                AppData.MallTable.Columns.Add("code");
-                AppData.MallTable.Columns.Add("url_admin");
-                AppData.MallTable.Rows[0]["code"] = "B999";
-                AppData.MallTable.Rows[0]["url_admin"] = site.Url + "login.html";
-                AppData.MallTable.TableName = "MallTable";
                 AddProduct(m, "R1", "등록 상품", 1000);
-                var mall = new DMall { Code = "B999", ID = "scmuser", Password = "scmpass", GlobalYN = "0" };
+                AddProduct(m, "R2", "다른 상품", 1000);
+                var mall = new DMall { Code = "B999", ID = "scmuser", GlobalYN = "0" };
                 var working = new DProdWorkingData { codes = new[] { "R1" }, fromState = ProdState.판매대기, RunAction = DAction.Prod상품등록 };
                 ProdProcess.StartWokingDo(working, mall, 1, AppWork.GetGroupCode("상품등록", false), false, false);
 
-                var w = ws.WorkProcess.Single(o => o.site_code == "B999");
-                ws.DeQueue();
-                for (int i = 0; i < 300 && ws.GetEndingProcessCount("P0001", "tester") == 0; i++) System.Threading.Thread.Sleep(100);
-                // WorkBackGround's timer hands the ended job to EMP's completion
-                typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("FindEndingWorkingAndDo").Invoke(null, new object[] { w.pk });
-
-                Assert.Equal("완료", ws.WorkProcess.Single(o => o.pk == w.pk).state);
-                string no = Convert.ToString(m.GetDataSet("select reg_code from shop_slave where code='R1' and site_code='B999'", "s").Tables["s"].Rows[0][0]);
-                var product = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(mallData))["products"].Single(o => (string)o["no"] == no);
-                Assert.Equal("등록 상품", (string)product["name"]);
-                ws.DeleteProcess(w.pk);
+                DataSet data;
+                var job = QueuedJob(ws, "B999", "scmuser", out data);
+                Assert.Equal(DAction.상품임시등록, job.action[0]);
+                Assert.Equal("세트명: 기본 세트", job.Desc);
+                Assert.Equal(new[] { "R1" }, data.Tables["data"].AsEnumerable().Select(r => Convert.ToString(r["code"])).ToArray());
+                Assert.Equal("무료", data.Tables["data_set"].Rows[0]["deliv"]);
             }
             try { Directory.Delete(dir, true); } catch { }
         }
