@@ -371,7 +371,10 @@ public class B999 : BaseShop, IShop
     {
         Login();
         SetLogined(true, wc.GetCookieString(mallUrl));
-        SetResultObject(((JArray)Mall("/admin/products")).Select(o => Convert.ToString(o["no"])).ToList());
+        List<string> codes = ((JArray)Mall("/admin/products")).Select(o => Convert.ToString(o["no"])).ToList();
+        SetResultObject(codes);
+        // 상품 수집창은 목록 단계 끝 알림의 pk 자리로 상품 수를 받아 (진행률 0) 나눠 수집을 시작한다
+        proc.SetStateDelegate(codes.Count, ProcessState.Complete, 0, string.Format("상품 {0}건 목록 수집완료", codes.Count));
     }
 
     /// <summary>상품 가져오기 2단계: 작업의 상품번호(prod_codes)마다 상품 하나 (결과는 DProdData, 없으면 실패 결과)</summary>
