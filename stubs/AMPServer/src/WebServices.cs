@@ -1,7 +1,8 @@
 // Stand-in for the AMP web site and the plain HTTP APIs EMP calls beside the SOAP services (all on 127.0.0.1:{port}):
 // the inner web pages (/web/{menu}/{key}/{service type}[/{param}]), member pages (/_mem/{page}.html?q={key}) and help
 // pages, the mail and fax APIs (/api/mail, /api/fax: Program.a.buMail / buFAX) against the member's prepaid balances, the
-// gallery settings API (/gallery), the courier contract and ID checks (CJ /deliv-check, /idcheck, 롯데 /hlc), the Alnovio
+// gallery settings API (/gallery), the courier contract and ID checks (CJ /deliv-check, /idcheck, 롯데 /hlc), the CJ/한진
+// and 롯데 invoice numbers (/api/apiSync/PublishDeliv, PublishDeliv_HLC: Program.a.buAPIDH), the Alnovio
 // order cron, the engine and fail logs, the Beldaro code list and the print layouts (/print/ from the print folder beside
 // the exe). Answers come from amp-data.json and the file server.
 using System;
@@ -49,6 +50,8 @@ namespace AMPServer
                 else if (path == "/hlc/get/oci_system_check.php") body = Contract("롯데택배", q);
                 else if (path == "/idcheck/oci_id_check.php") body = CjIdCheck(q);
                 else if (path == "/idcheck/hanjin/idCheck.php") body = Account("한진택배", null, q["code"]) != null ? "Y" : "N";
+                else if (path == "/api/apiSync/PublishDeliv/soap") body = PublishDeliv(null, q);
+                else if (path == "/api/apiSync/PublishDeliv_HLC/soap") body = PublishDeliv("롯데택배", q);
                 else if (path == "/cron/order_cron_alnovio.php") { data.Append("cron_log", new JObject { { "job", "order_cron_alnovio" } }); body = "OK"; }
                 else if (path == "/api/apiSync/Insert_log/soap") { data.Append("insert_log", new JObject { { "member_id", q["program_codes"] }, { "file", q["file_path"] }, { "data", q["data"] } }); body = "1"; }
                 else if (path == "/failapi/fail_log.php") { data.Append("fail_log", new JObject { { "site_code", q["site_code"] }, { "type", q["type"] }, { "account_code", q["account_code"] }, { "err_msg", q["err_msg"] } }); body = "1"; }
@@ -215,6 +218,87 @@ namespace AMPServer
             JObject a = m == null ? null : Account("CJ대한통운", (string)m["program_code"], q["code"]);
             if (a == null) return "N";
             return a["biz_no"] != null && (string)a["biz_no"] != (string)m["biz_no"] ? "CHECK" : "Y";
+        }
+
+        /// <summary>
+        /// 송장번호 발행: 주문 줄(order_datas)마다 결과 {result, groupkey(temp_group_key), org_number, sender, sendno, msg} 와
+        /// 받는 분 주소로 정한 분류 코드/지점 이름. 택배사는 양식(option_data)의 delivey_type (롯데는 courier), 계정은 양식의 id/pw
+        /// (한진은 hanjin_id/hanjin_pw) 로 그 회원사의 계약(deliv_accounts)을 찾고, 없으면 모든 줄이 실패. 번호는 계약의 next_no 에서
+        /// 묶음마다 하나씩 (test_mode 면 다음 번호들을 보여 주기만 하고 넘기지 않는다), rePrintDeliv 면 줄에 있던 번호 그대로.
+        /// </summary>
+        string PublishDeliv(string courier, NameValueCollection q)
+        {
+            Session s = data.GetSession(q["key"]);
+            JArray orders = JArray.Parse(q["order_datas"] ?? "[]");
+            JObject form = JArray.Parse(q["option_data"] ?? "[]").FirstOrDefault() as JObject ?? new JObject();
+            courier = courier ?? (string)form["delivey_type"] ?? "";
+            bool hanjin = courier == "한진택배", test = q["test_mode"] == "true", reprint = q["rePrintDeliv"] == "true";
+            string id = (string)form[hanjin ? "hanjin_id" : "id"], pw = (string)form[hanjin ? "hanjin_pw" : "pw"];
+            JObject a = s == null ? null : data.Arr("deliv_accounts").OfType<JObject>().FirstOrDefault(o => (string)o["courier"] == courier
+                && (string)o["program_code"] == s.ProgramCode && !string.IsNullOrEmpty(id) && (string)o["id"] == id && (string)o["pw"] == pw);
+            long seq = a == null ? 0 : (long?)a["next_no"] ?? 100000000000L;
+            var issued = new System.Collections.Generic.Dictionary<string, string>();
+            var result = new JArray();
+            foreach (JObject o in orders.OfType<JObject>())
+            {
+                string group = (string)o["temp_group_key"] ?? (string)o["number"] ?? "", no, msg = null;
+                var r = new JObject { { "result", false }, { "groupkey", group }, { "org_number", (string)o["org_number"] ?? (string)o["number"] } };
+                if (s == null) msg = "로그인 정보가 없습니다. 다시 로그인하여 주십시오.";
+                else if (a == null) msg = string.Format("{0} 계약이 없습니다 (고객 아이디 {1}). 택배사 계약 후 사용할 수 있습니다.", courier, id);
+                else if (string.IsNullOrEmpty((string)o["gname"]) || string.IsNullOrEmpty((string)o["gaddress"])) msg = string.Format("{0}: 받는 분 이름/주소가 없습니다.", (string)o["ocode"]);
+                else if (reprint && string.IsNullOrEmpty((string)o["sendno"])) msg = "[REPRINT_ERROR]" + (string)o["ocode"];
+                if (msg != null)
+                {
+                    r["msg"] = msg;
+                    result.Add(r);
+                    continue;
+                }
+                if (reprint) no = (string)o["sendno"];
+                else if (!issued.TryGetValue(group, out no)) no = (seq++).ToString("D12");
+                issued[group] = no;
+                r["result"] = true; r["sender"] = courier; r["sendno"] = no; r["msg"] = "";
+                r["site_name"] = (string)o["site_name"] ?? "";
+                foreach (var f in Sorting(courier, (string)o["gzip"], (string)o["gaddress"], (string)form["sender_zip"], (string)form["sender_address"])) r[f.Key] = f.Value;
+                string method = (string)o["sum_deliv_method"] ?? (string)o["deliv_method"] ?? "";
+                if ((bool)r["jeju"] && ((string)form["jeju_type"] == "착불" || (string)form["jeju_type"] == "선불")) method = (string)form["jeju_type"];
+                r["new_deliv_method"] = method;
+                result.Add(r);
+            }
+            if (a != null && !test && !reprint && issued.Count > 0)
+            {
+                a["next_no"] = seq;
+                data.Save();
+            }
+            return result.ToString(Formatting.None);
+        }
+
+        /// <summary>
+        /// 받는 분(과 보내는 분) 주소의 분류 코드와 지점 이름: 우편번호 앞 3자리가 터미널(CJ dcode, 한진 TML_COD), 뒤 2자리가 구역,
+        /// 주소의 시/도·시/군/구·동/길이 터미널·집배점·구역 이름. 제주는 jeju, 제주와 섬 군(울릉·옹진·신안)은 도서지역(dosuYN).
+        /// </summary>
+        static JObject Sorting(string courier, string zip, string address, string senderZip, string senderAddress)
+        {
+            Func<string, string> z = v => new string((v ?? "").Where(char.IsDigit).ToArray()).PadRight(5, '0').Substring(0, 5);
+            Func<string, string[]> w = v => (v ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Concat(new[] { "", "", "" }).ToArray();
+            string g = z(zip), sz = z(senderZip);
+            string[] ga = w(address), sa = w(senderAddress);
+            bool jeju = ga[0].StartsWith("제주");
+            var r = new JObject { { "jeju", jeju }, { "dosuYN", jeju || new[] { "울릉군", "옹진군", "신안군" }.Contains(ga[1]) ? "Y" : "N" } };
+            if (courier == "한진택배")
+            {
+                r["HUB_COD"] = g.Substring(0, 1); r["DOM_MID"] = g.Substring(0, 3); r["DOM_PDZ"] = g.Substring(3);
+                r["TML_COD"] = g.Substring(0, 3); r["TML_NAM"] = ga[0] + " " + ga[1]; r["CEN_COD"] = g; r["CEN_NAM"] = ga[1];
+                r["ZIP_EUP"] = ga[2]; r["ES_NAM"] = ga[2]; r["PDZ_NAM"] = ga[1] + " " + ga[2];
+                r["SEND_TML_COD"] = sz.Substring(0, 3); r["SEND_TML_NAM"] = sa[0] + " " + sa[1];
+            }
+            else
+            {
+                r["dcode"] = g.Substring(0, 3); r["dcode1"] = g.Substring(3); r["dcode2"] = g.Substring(0, 3) + "-" + g.Substring(3); r["dcode3"] = ga[2];
+                r["dname"] = ga[0] + " " + ga[1]; r["dname1"] = ga[2]; r["dagency"] = ga[1] + " 대리점"; r["dperson_code"] = g;
+                r["dperson_name"] = ga[2] + " 담당"; r["sum_addr"] = ga[1] + " " + ga[2];
+                r["send_dcode"] = sz.Substring(0, 3); r["send_dcode1"] = sz.Substring(3); r["send_dcode2"] = sa[0] + " " + sa[1];
+            }
+            return r;
         }
     }
 }
