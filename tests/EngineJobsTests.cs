@@ -54,11 +54,14 @@ namespace EMP.Tests
             return JToken.Parse(new BeatHttp().SendUrl(mall.Url + path, BeatHttp.Method.POST, form));
         }
 
-        string AdminPage(string path)
+        // A seller's page (posted when kv gives a form)
+        string AdminPage(string path, params string[] kv)
         {
             var http = new BeatHttp();
             http.SendUrl(mall.Url + "login", BeatHttp.Method.POST, new NameValueCollection { { "userid", "scmuser" }, { "passwd", "scmpass" } });
-            return http.SendUrl(mall.Url + path, BeatHttp.Method.GET);
+            var form = new NameValueCollection { { "format", "json" } };
+            for (int i = 0; i + 1 < kv.Length; i += 2) form[kv[i]] = kv[i + 1];
+            return kv.Length == 0 ? http.SendUrl(mall.Url + path, BeatHttp.Method.GET) : http.SendUrl(mall.Url + path, BeatHttp.Method.POST, form);
         }
 
         // What sign-in leaves for the jobs: the program's account, the user's mall IDs, settings and the mall table from AMP
@@ -133,6 +136,40 @@ namespace EMP.Tests
                 Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
                 Assert.Equal("출고", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
                 Assert.Contains("6012345678901", AdminPage("admin/orders"));
+            }
+        }
+
+        // The orders' later life on the mall: 주문 확인 (발주확인) confirms EMP's new order at the mall; after the mall ships it
+        // and the buyer confirms receipt of the other, 상태 동기화 moves EMP's orders to 배송중 / 수취확인; 정산 가져오기 then saves the confirmed order's settlement.
+        [Fact]
+        public void ConfirmSyncAndSettle_FollowTheMallsOrders()
+        {
+            using (var m = OrdersTests.OpenOrderDb("order_payback"))
+            {
+                SignedIn();
+                string shipped = Buy(), received = Buy();
+                foreach (var o in new[] { shipped, received })
+                    OrdersTests.AddOrder(m, o, "신규주문", "B999", "scmuser");
+                var sites = new List<DMall> { site };
+
+                AppWork.AddScrapOrderWorkFunc(true, false, true, false, sites, AppWork.GetGroupCode("주문수집"), false);
+                Assert.Equal("완료", RunJob().state);
+                Assert.All((JArray)JToken.Parse(AdminPage("admin/orders?format=json")), o => Assert.Equal("배송준비중", (string)o["state"]));
+
+                foreach (var o in new[] { shipped, received })
+                    AdminPage("admin/orders/invoice", "ocode", o, "sender", "CJ대한통운", "sendno", "60100" + o.Substring(9));
+                MallPost(mall, "shop/confirm", "ocode", received);
+                AppWork.AddScrapOrderWorkFunc(true, false, false, true, sites, AppWork.GetGroupCode("주문수집"), false);
+                Assert.Equal("2건 처리완료", RunJob().state_msg);
+                Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + shipped + "'"));
+                Assert.Equal("수취확인", m.SelectFieldQuery("select state from order_master where ocode='" + received + "'"));
+
+                AppWork.AddScrapPayBackWorkFunc(sites, AppWork.GetGroupCode("정산수집"), false);
+                Assert.Equal("1건 처리완료", RunJob().state_msg);
+                var pay = m.GetDataSet("select * from order_payback", "p").Tables["p"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(received, pay["ocode"]);
+                Assert.Equal(8100L, Convert.ToInt64(pay["wprice"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(m.SelectFieldQuery("select remit_date from order_master where ocode='" + received + "'")).Date);
             }
         }
 
