@@ -27,7 +27,7 @@ namespace EMP.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
         readonly IDisposable amp;
         readonly SCMLoginPage.MallSite mall;
-        readonly DMall site = new DMall { Code = "B999", ID = "scmuser", Password = "scmpass", Name = "스탠드인 몰", GlobalYN = "0" };
+        DMall site;
 
         public EngineJobsTests()
         {
@@ -68,10 +68,11 @@ namespace EMP.Tests
         void SignedIn()
         {
             AppData.User.ProgramCode = "P0001";
-            AppData.User.Malls = new List<DMall> { site };
             AppData.User.ProgramData = new Dictionary<string, string> { { "homedir", "" }, { "homeurl", "" }, { "homeurl_read", "" }, { "tmpdir", "" }, { "tmpurl", "" } };
             AppData.ConfigRow = new AMPDataSet().ConfigData.NewConfigDataRow();
             AppData.ConfigRow.DontUseOpenWorkingWin = true;
+            AppData.GetAllMallsFromAPI();
+            site = AppData.User.Malls.Single(o => o.Code == "B999");
             AppData.GetMallTable();
             AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
         }
@@ -198,24 +199,50 @@ namespace EMP.Tests
             }
         }
 
-        // 상품 등록: registering a product on the mall account lists it on the mall and stores the mall's product number
-        // as the product's code on that mall (shop_slave.reg_code).
+        // The product jobs run through BaseShop's loops on one product, each from the state EMP keeps: 등록 lists it on the
+        // mall and stores the mall's product number as its code there (shop_slave.reg_code); then 수정, 일시품절, 복구,
+        // 연장 (종료대기), 판매취소, 재등록 (listed anew) and 동기화 (the mall's own sold-out) each leave their state in shop_slave.
         [Fact]
-        public void RegistProduct_StoresTheMallsProductCode()
+        public void ProductActions_RunInTurnOnOneProduct()
         {
             using (var m = ProductsTests.Setup())
             {
                 SignedIn();
-                ProductsTests.AddProduct(m, "R1", "등록 상품", 12000);
-                var working = new DProdWorkingData { codes = new[] { "R1" }, fromState = ProdState.판매대기, RunAction = DAction.Prod상품등록 };
-                ProdProcess.StartWokingDo(working, site, 1, AppWork.GetGroupCode("상품등록", false), false, false);
-                var w = RunJob();
+                ProductsTests.AddProduct(m, "R2", "작업 상품", 12000);
+                Func<DAction, ProdState, int, DWorkProcess> run = (action, from, value) =>
+                {
+                    ProdProcess.StartWokingDo(new DProdWorkingData { codes = new[] { "R2" }, fromState = from, RunAction = action }, site, value, AppWork.GetGroupCode("퀵작업"), false, true);
+                    return RunJob();
+                };
+                Func<string, string> slave = f => m.SelectFieldQuery("select " + f + " from shop_slave where code='R2' and site_code='B999' and reg_id='scmuser'");
+                Func<JToken> listed = () => ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Last();   // 재등록 lists it anew
+                Assert.Equal("1건 완료 / 0건 실패 ( 세트명 : 기본 세트 )", run(DAction.Prod상품등록, ProdState.판매대기, 1).state_msg);
+                Assert.Equal("R2", (string)listed()["code"]);
+                Assert.Equal("12000", (string)listed()["price"]);
+                Assert.Equal((string)listed()["no"], slave("reg_code"));
+                Assert.Equal("판매중", slave("state"));
 
-                JToken listed = ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Single();
-                Assert.Equal("R1", (string)listed["code"]);
-                Assert.Equal("12000", (string)listed["price"]);
-                Assert.Equal((string)listed["no"], m.SelectFieldQuery("select reg_code from shop_slave where code='R1' and site_code='B999' and reg_id='scmuser'"));
-                Assert.Equal("1건 완료 / 0건 실패 ( 세트명 : 기본 세트 )", w.state_msg);
+                m.Execute("update shop_detail_mall set site_sprice=13000 where code='R2'");
+                Assert.Equal("1건 완료 / 0건 실패", run(DAction.Prod상품수정, ProdState.판매중, 0).state_msg);
+                Assert.Equal("13000", (string)listed()["price"]);
+                run(DAction.Prod일시품절, ProdState.판매중, 0);
+                Assert.Equal("일시품절", (string)listed()["state"]);
+                Assert.Equal("일시품절", slave("state"));
+                run(DAction.Prod일시품절복구, ProdState.일시품절, 0);
+                Assert.Equal("판매중", slave("state"));
+                string edate = (string)listed()["edate"];
+                m.Execute("update shop_detail_mall set slave_state='종료대기' where code='R2'");   // the sale period nears its end
+                run(DAction.Prod상품연장, ProdState.종료대기, 30);
+                Assert.Equal(DateTime.Parse(edate).AddDays(30), DateTime.Parse((string)listed()["edate"]));
+                Assert.Equal(DateTime.Parse(edate).AddDays(30), Convert.ToDateTime(slave("reg_edate")).Date);
+                run(DAction.Prod상품취소, ProdState.판매중, 0);
+                Assert.Equal("판매종료", (string)listed()["state"]);
+                Assert.Equal("판매취소", slave("state"));
+                run(DAction.Prod상품재등록, ProdState.판매취소, 1);
+                Assert.Equal("판매중", slave("state"));
+                AdminPage("admin/products/soldout", "no", (string)listed()["no"]);
+                run(DAction.Prod상품동기화, ProdState.판매중, 0);
+                Assert.Equal("일시품절", slave("state"));
             }
         }
     }

@@ -666,6 +666,7 @@ namespace AMPServer
             var rows = db.Query(string.Format("select * from {0} where acode=@p0 and number=@p1", SetTable), program_code, setNo);
             foreach (JObject row in rows)
             {
+                row["_set_data"] = row["set_data"];   // 세트 본문: 엔진이 읽고 등록 결과로 상품에 남기는 값 (BaseShop, shop_slave.set_data)
                 foreach (string line in ((string)row["set_data"] ?? "").Replace("\r\n", "\n").Split('\n'))
                 {
                     int pos = line.IndexOf('=');

@@ -101,7 +101,7 @@ public class B999 : BaseShop, IShop
 
     NameValueCollection ProdForm(DataRow row)
     {
-        return Form("code", G(row, "code"), "name", G(row, "name"), "price", G(row, "sprice"), "stock", G(row, "stock"), "content", G(row, "content"), "image", G(row, "img1"));
+        return Form("code", G(row, "code"), "name", G(row, "name"), "price", G(row, "site_sprice"), "stock", G(row, "site_stock"), "content", G(row, "content"), "image", G(row, "img1"));
     }
 
     public DProdWorkingCompleteData RegistProdOne(DataRow row, DataRow setrow)
@@ -110,6 +110,7 @@ public class B999 : BaseShop, IShop
         DProdWorkingCompleteData d = GetSuccessResult(info, G(row, "code"), Convert.ToString(p["no"]), G(setrow, "_set_data"), "");
         d.setName = G(setrow, "name");
         d.slave_edate = Date(p["edate"]);
+        d.toState = Convert.ToString(p["state"]);
         return d;
     }
 
@@ -130,7 +131,7 @@ public class B999 : BaseShop, IShop
 
     public DProdWorkingCompleteData ExtentProdOne(DataRow row)
     {
-        return ChangeProd("extend", row, null);
+        return ChangeProd("extend", row, Form("days", Convert.ToString(info.dummy1)));   // 연장일수: 작업의 dummy1
     }
 
     public DProdWorkingCompleteData StopProdOne(DataRow row)
@@ -151,6 +152,7 @@ public class B999 : BaseShop, IShop
         JToken p = Mall("/admin/products/" + op, form);
         DProdWorkingCompleteData d = GetSuccessResult(info, G(row, "code"), Convert.ToString(p["no"]), "", "");
         d.slave_edate = Date(p["edate"]);
+        d.toState = Convert.ToString(p["state"]);
         return d;
     }
 
