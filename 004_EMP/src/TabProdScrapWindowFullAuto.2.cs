@@ -301,10 +301,10 @@ namespace EMP
                 DataSet ds = ProdProcess.GetProdDataSetForSync(m, info.site_code, info.id, "slave_reg_code");
 
                 string slave_reg_code = "";
-                // Matches paths ending in "<code>\<id>\<name>.scrap"; the captured name is the
-                // slave_reg_code. The backslashes are doubled once for the C# string and once for
-                // the regex.
-                var regex = $"{mall.Code}\\\\{mall.ID}\\\\([^.]*).scrap";
+                // Matches paths ending in "<code>\<id>\<name>.scrap" (either separator); the captured
+                // name is the slave_reg_code. The backslashes are doubled once for the C# string and
+                // once for the regex.
+                var regex = $"{mall.Code}[\\\\/]{mall.ID}[\\\\/]([^.]*).scrap";
                 var table = new DataTable("matchingGrid");
                 // When the scrap folder is missing, the table is added with no columns and no
                 // rows.

@@ -287,11 +287,11 @@ namespace EMP
                 this.ProdSearchDate.Text = string.Format("{0}년", AppData.ConfigRow.ProdSearchDate == "0" ? AppData.ConfigRow.ProdSearchDirectDate.ToString() : AppData.ConfigRow.ProdSearchDate);
                 #endregion
                 // 로그 : \EMP.application\scrap\log 
-                ScrapLogPath = string.Format("{0}\\scrap\\log", Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName);
+                ScrapLogPath = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, "scrap", "log");
                 // 상품정보 : \EMP.application\scrap\,쇼핑몰,ID
-                ScrapPath = string.Format("{0}\\scrap\\{1}\\{2}", Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, mall.Code, mall.ID);
+                ScrapPath = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, "scrap", mall.Code, mall.ID);
                 // 상품정보 오류 : \EMP.application\scrap\,쇼핑몰,ID\result
-                ScrapErrorPath = string.Format("{0}\\result", ScrapPath);
+                ScrapErrorPath = Path.Combine(ScrapPath, "result");
 
                 // This counts the files present before the folders are created. If the folder is
                 // missing, the label keeps its designer text.
@@ -726,7 +726,7 @@ namespace EMP
                         // The group captures the file name between the mall's Code\ID folder and
                         // ".scrap". That name is compared with exclusionCode. A path that does not
                         // match yields "" and is kept unless "" is excluded.
-                        string pattern = String.Format(@"{0}\\{1}\\([^.]*).scrap", mall.Code, mall.ID);
+                        string pattern = String.Format(@"{0}[\\/]{1}[\\/]([^.]*).scrap", mall.Code, mall.ID);
 
                         // The loop walks backwards so that RemoveAt does not shift entries that
                         // have not been visited yet.

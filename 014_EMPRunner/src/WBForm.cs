@@ -42,7 +42,7 @@ namespace EMPRunner
                 proc.GetStateDelegate = pk => this.proc.isCanceled ? ProcessState.취소 : ProcessState.Running;
             // 작업서버 없이 돌 때는 엔진이 넘긴 결과와 로그인 쿠키를 이 창이 받아 둔다
             if (proc.SetResultData == null)
-                proc.SetResultData = (pk, data) => { result = data; Log("결과 받음: " + data); };
+                proc.SetResultData = (pk, data) => { result = data; Log(data is System.Collections.ICollection ? string.Format("결과 받음: {0}건", ((System.Collections.ICollection)data).Count) : "결과 받음"); };
             if (proc.SetLogined == null)
                 proc.SetLogined = (pk, cookie) => logined = cookie == null ? null : new DMallLogined { cookie = cookie, login_time = DateTime.Now };
             if (proc.GetLogined == null)
