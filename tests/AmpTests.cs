@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -17,7 +18,7 @@ namespace EMP.Tests
     {
         // the unpaid sign-in's service period and the addresses pointed at the stand-in are put back for the later tests
         readonly double endDateDay = AppData.User.endDateDay;
-        readonly string[] addresses = { Program.a.buMail, Program.a.buFAX, Program.a.buWeb };
+        readonly string[] addresses = { Program.a.buMail, Program.a.buFAX, Program.a.buWeb, Program.a.buAPIDH };
 
         public void Dispose()
         {
@@ -25,6 +26,7 @@ namespace EMP.Tests
             Program.a.buMail = addresses[0];
             Program.a.buFAX = addresses[1];
             Program.a.buWeb = addresses[2];
+            Program.a.buAPIDH = addresses[3];
         }
 
         // Starts the stand-in on a free port with a paid or unpaid copy of its data and signs in as admin; EMP's
@@ -44,6 +46,7 @@ namespace EMP.Tests
             Program.a.buMail = url + "/api/mail";
             Program.a.buFAX = url + "/api/fax";
             Program.a.buWeb = url + "/web/";
+            Program.a.buAPIDH = url;
             AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
             AppData.LoginProgramAppDataUser();
             AppData.User.ProgramData["homeurl"] = AppData.User.ProgramData["homeurl_read"] = url + "/amp/files";
@@ -141,6 +144,75 @@ namespace EMP.Tests
                 Assert.Equal("127.0.0.1:3306", host + ":" + port);
                 Assert.Throws<Exception>(() => DBConnectionManager.ResolvePin("999999", out host, out port));
             }
+        }
+
+        // CJ대한통운 송장 인쇄 (TabOrderDHForm's 인쇄 with an ARGOX label form): the chosen orders get invoice numbers from the
+        // member's CJ contract (cj01), one per bundle (two receivers here), saved on them with the courier; the order not chosen keeps none.
+        [Fact]
+        public void CjLabelPrint_IssuesNumbersAndSavesThemOnTheChosenOrders()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
+            string[] keys = { "DelivCheckUrl", "EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService" };
+            string[] urls = keys.Select(k => (string)settings[k]).ToArray();
+            string file, deliverName = AppData.UseDeliverName, running = AppData.RunningPath;
+            var shown = new List<string>();
+            using (var amp = SignIn(true, out file))
+            using (var m = OrdersTests.OpenOrderDb("excel_form", "print_deliv_form"))
+            {
+                try
+                {
+                    for (int i = 0; i < keys.Length; i++) settings[keys[i]] = Regex.Replace(urls[i], @"^http://[^/]+", Program.a.buAPIDH);
+                    AppData.UseDeliverName = "CJ대한통운";
+                    AppData.User.DBServerIP = "127.0.0.1";
+                    AppData.User.AMPLogined = true;
+                    // the label layouts beside EMP.exe: the test's own folder
+                    AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+                    Assert.True(m.Insert("print_deliv_form", new Dictionary<string, string> { { "subject", "CJ 라벨" }, { "paper_name", "BasicC1 ARGOX 가로 2단" },
+                        { "delivey_type", "CJ대한통운" }, { "id", "cj01" }, { "pw", "cj1234" }, { "deliv_word_free", "선불" }, { "sender_name", "펜랄릭스" },
+                        { "sender_tel", "02-1234-5678" }, { "sender_zip", "06236" }, { "sender_address", "서울특별시 강남구 테헤란로 123" } }));
+                    int form = (int)m.MysqlInsertID();
+                    var chosen = new[] { "D-1", "D-3" }.ToDictionary(o => o, o => OrdersTests.AddOrder(m, o, "신규주문"));
+                    long other = OrdersTests.AddOrder(m, "D-2", "신규주문");
+                    m.Execute("update order_master set deliv_method='선결제', gzip='48058', gaddress='부산광역시 해운대구 센텀중앙로 79'");
+                    m.Execute("update order_master set gname='김철수' where ocode='D-3'");
+
+                    using (var grid = new ChosenOrders { Sql = "select * from order_master where ocode in ('D-1','D-3') ORDER BY number" })
+                    using (var f = new TabOrderDHForm(grid))
+                    using (var t = new Timer { Interval = 100 })
+                    {
+                        t.Tick += (s, e) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                                box.Close();
+                            }
+                        };
+                        f.Show();
+                        t.Start();
+                        typeof(TabOrderDHForm).GetMethod("RunPrint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { form, false });
+                    }
+                    Assert.Equal("", string.Join("\n", shown));
+                    var saved = chosen.Values.Select(pk => m.GetDataSet("select sender, sendno from order_master where number=" + pk, "o").Tables["o"].Rows[0]).ToArray();
+                    Assert.Equal(new[] { "CJ대한통운", "CJ대한통운" }, saved.Select(r => Convert.ToString(r["sender"])));
+                    Assert.Equal(new[] { "100000000000", "100000000001" }, saved.Select(r => Convert.ToString(r["sendno"])).OrderBy(o => o));
+                    Assert.Equal("", Convert.ToString(m.GetDataSet("select sendno from order_master where number=" + other, "o").Tables["o"].Rows[0]["sendno"]));
+                    Assert.Equal(100000000002L, (long)((JArray)JObject.Parse(File.ReadAllText(file))["deliv_accounts"]).First(o => (string)o["id"] == "cj01")["next_no"]);
+                }
+                finally
+                {
+                    for (int i = 0; i < keys.Length; i++) settings[keys[i]] = urls[i];
+                    AppData.UseDeliverName = deliverName;
+                    AppData.RunningPath = running;
+                }
+            }
+        }
+
+        // the order grid the label form prints from: its chosen orders
+        class ChosenOrders : Control, IPrintable
+        {
+            public string Sql;
+            public string GetSQLByGrid(bool selected) { return Sql; }
         }
 
         // Opens the FAX window for two numbers, presses 보내기 and returns the caption of the message box it shows.
