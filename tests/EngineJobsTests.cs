@@ -245,5 +245,26 @@ namespace EMP.Tests
                 Assert.Equal("일시품절", slave("state"));
             }
         }
+
+        // 갤러리 갱신: the mall's products on sale, as many and in the order asked, become the account's gallery rows.
+        [Fact]
+        public void GalleryRefresh_TakesTheMallsProductsOnSale()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                using (var init = new DBInit()) m.Execute(init.SERVER_PROD_DB_INIT_SQL["gallery"]);
+                SignedIn();
+                foreach (var p in new[] { "9000", "7000", "8000" })
+                    AdminPage("admin/products/regist", "code", "G" + p, "name", "갤러리 " + p, "price", p);
+                AdminPage("admin/products/soldout", "no", (string)((JArray)JToken.Parse(AdminPage("admin/products?format=json")))[1]["no"]);
+
+                Assert.Contains(site, TabGallerySyncForm.GalleryMalls());   // the accounts the refresh window offers
+                ProdProcess.StartGalleryDo(site, "1", "price", false, new List<string>());
+                Assert.Equal("1건 처리완료", RunJob().state_msg);
+                var row = m.GetDataSet("select * from gallery", "g").Tables["g"].Rows.Cast<DataRow>().Single();
+                Assert.Equal("갤러리 8000", row["name"]);
+                Assert.Equal("scmuser", row["site_id"]);
+            }
+        }
     }
 }
