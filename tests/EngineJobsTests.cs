@@ -77,11 +77,11 @@ namespace EMP.Tests
             AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
         }
 
-        // The job just queued runs on the work server; then EMP completes it as its timer does
+        // The first job waiting runs on the work server; then EMP completes it as its timer does
         static DWorkProcess RunJob()
         {
             var ws = AppData.EMPServer;
-            int pk = ws.WorkProcess.Where(o => o.site_code == "B999").Max(o => o.pk);
+            int pk = ws.WorkProcess.Where(o => o.site_code == "B999" && o.state == "대기").Min(o => o.pk);   // the one DeQueue starts
             ws.DeQueue();
             for (int i = 0; i < 300 && ws.GetEndingProcessCount(AppData.User.ProgramCode, AppData.User.UserID) == 0 && ws.WorkProcess.Single(o => o.pk == pk).state != "오류"; i++)
                 Thread.Sleep(100);
@@ -137,6 +137,30 @@ namespace EMP.Tests
                 Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
                 Assert.Equal("출고", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
                 Assert.Contains("6012345678901", AdminPage("admin/orders"));
+            }
+        }
+
+        // 퀵수집 (F10): one key queues the new orders and the new questions of every account at once, as the 퀵수집
+        // settings ask; both land in EMP.
+        [Fact]
+        public void QuickScrap_BringsOrdersAndQuestionsInOneGo()
+        {
+            using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt"))
+            {
+                SignedIn();
+                AppData.User.AMPUserLevelString = AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey))["level_string"];
+                var c = AppData.ConfigRow;
+                c.useQOrder1 = c.useQCS1 = true;
+                c.useQOrder2 = c.useQOrder3 = c.useQCS2 = c.useQCS3 = false;
+                string ocode = Buy();
+                string qid = (string)MallPost(mall, "shop/qna", "type", "상품문의", "subject", "재입고", "content", "언제 들어오나요?")["qid"];
+
+                AppWork.DoQuickScrap();
+                for (int i = 0; i < 100 && AppData.EMPServer.WorkProcess.Count(o => o.site_code == "B999") < 2; i++) Thread.Sleep(100);
+                Assert.All(new[] { RunJob(), RunJob() }, w => Assert.Equal("완료", w.state));
+
+                Assert.Equal("신규주문", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
+                Assert.Equal("언제 들어오나요?", m.SelectFieldQuery("select qcontent from cs where number=" + CSProcess.GetPK(m, "B999", "scmuser", qid)));
             }
         }
 
