@@ -57,7 +57,7 @@ namespace EMP.Tests
                 foreach (string t in tables)
                 {
                     string sql;
-                    if (!init.CLIENT_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_LOG_DB_INIT_SQL.TryGetValue(t, out sql))
+                    if (!init.CLIENT_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_LOG_DB_INIT_SQL.TryGetValue(t, out sql) && !init.SERVER_PROD_DB_INIT_SQL.TryGetValue(t, out sql))
                     {
                         sql = init.getMakeSQLAddTable(t);
                     }
@@ -151,6 +151,41 @@ namespace EMP.Tests
             }
         }
 
+        // 정산 붙여넣기 (TabOrderDetailCopyWindow): each order read from the pasted sheet marks its own sheet row, also where the
+        // conversion skipped a row, and 결과 gets the result file.
+        [Fact]
+        public void PayBackCopyMarksEachOrdersOwnRowAndLeavesTheResultFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            using (var amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, false), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            using (var m = Fresh("order_master", "order_payback"))
+            {
+                WorkServer();
+                AppData.User.ProgramData["homeurl"] = "http://127.0.0.1:" + port + "/amp/files";
+                AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+                AppData.AmpEnt.Url = "http://127.0.0.1:" + port + "/amp/AMPEntService";
+                AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop", Name = "테스트몰" } };
+                var sheet = new DataTable("sheet");
+                foreach (var c in new[] { "주문일", "주문번호", "상품명", "옵션", "수량", "판매가" }) sheet.Columns.Add(c);
+                sheet.Rows.Add("2024-03-01", "PB1", "양말", "", "1", "1000");
+                sheet.Rows.Add("", "", "", "", "", "");
+                sheet.Rows.Add("2024-03-01", "PB2", "모자", "", "1", "2000");
+                new DataSet().Tables.Add(sheet);
+                string text = "", file = "";
+
+                Assert.Equal("총 2건 중 2건 정산등록 성공", PayBackProcess.UploadPayBackCopy(m, "A001", "shop", null, ref text, ref file, sheet, "COPY", ""));
+                Assert.Equal(new[] { "성공", "", "성공" }, sheet.AsEnumerable().Select(r => Convert.ToString(r["RESULT"])).ToArray());
+                Assert.True(File.Exists(file));
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
         [Fact]
         public void BeldaroImportReplacesTheMonthAndLinksTheOrder()
         {
@@ -172,19 +207,81 @@ namespace EMP.Tests
         }
 
         [Fact]
-        public void WorkLogDetailReadsTheJobsRowsFromTheTableOfItsType()
+        public void WorkLogDetailReadsTheJobsRowsFromTheTableOfItsJob()
         {
             using (var m = Fresh("work_log_order", "work_log_prod"))
             {
                 m.Execute("insert into work_log_order (pid, number, ocode, result) values ('W7', 2, 'O2', 'false'), ('W7', 1, 'O1', 'true'), ('W8', 1, 'O9', 'true')");
                 var row = new DataTable();
                 row.Columns.Add("pid"); row.Columns.Add("type"); row.Columns.Add("work_name");
-                row.Rows.Add("W7", "주문", "주문수집");
+                row.Rows.Add("W7", "스케쥴러", "주문수집");
 
                 string title;
                 DataTable detail = WorkProcess.GetLogDetailTable(row.Rows[0], out title);
                 Assert.Equal(new[] { "O2", "O1" }, detail.AsEnumerable().Select(o => Convert.ToString(o["ocode"])).ToArray());
                 Assert.Contains("주문수집", title);
+            }
+        }
+
+        [Fact]
+        public void LogDeletePurgesOldJobsWithTheirWorkLogRows()
+        {
+            using (var m = Fresh("privacy_log", "work", "work_log_order"))
+            {
+                m.Execute("insert into privacy_log (wdate, type) values ('2020-01-01', 'ORDER'), (now(), 'ORDER')");
+                m.Execute("insert into work (pid, wdate) values ('OLD', '2020-01-01'), ('NEW', now())");
+                m.Execute("insert into work_log_order (pid, number, ocode) values ('OLD', 1, 'O1'), ('NEW', 2, 'O2')");
+
+                Assert.Equal(3, DBOptimize.DeleteLogs(m, m, DateTime.Today.AddMonths(-6), false, null));
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from privacy_log"));
+                Assert.Equal("NEW", m.SelectFieldQuery("select pid from work"));
+                Assert.Equal("O2", m.SelectFieldQuery("select group_concat(ocode) from work_log_order"));
+            }
+        }
+
+        // An old EMP database beside the current one: the number of the order here is another order there, with its memo.
+        static void OldDb(BeatMysql m)
+        {
+            m.Execute("DROP DATABASE IF EXISTS emp_rest_old");
+            m.Execute("CREATE DATABASE emp_rest_old DEFAULT CHARACTER SET utf8");
+            m.Execute("create table emp_rest_old.order_master like order_master");
+            m.Execute("create table emp_rest_old.order_cmt like order_cmt");
+            Order(m, "A001", "shop", "NOW1", "P1", 1, "2024-03-05 10:00:00");
+            m.Execute("insert into emp_rest_old.order_master (number, site_code, site_id, ocode, uniq) select number, 'A001', 'shop', 'OLD1', sha1('OLD1') from order_master");
+            m.Execute("insert into emp_rest_old.order_cmt (pnumber, msg) select number, '예전 메모' from order_master");
+        }
+
+        [Fact]
+        public void OldDbImportRenumbersClashingOrdersAndKeepsTheirMemosWithThem()
+        {
+            using (var m = Fresh("order_master", "order_cmt"))
+            {
+                OldDb(m);
+                Assert.Equal(2, DBImportEMP.CopyFrom(m, "emp_rest_old", Db, null));
+                Assert.Equal(2, m.SelectCountQuery("select count(*) from order_master"));
+                Assert.Equal("OLD1", m.SelectFieldQuery("select o.ocode from order_cmt c inner join order_master o on o.number = c.pnumber"));
+                Assert.Equal(0, DBImportEMP.CopyFrom(m, "emp_rest_old", Db, null));
+                m.Execute("DROP DATABASE emp_rest_old");
+            }
+        }
+
+        [Fact]
+        public void DBToolClosedWhileRunningStopsItsWork()
+        {
+            using (var m = Fresh("order_master", "order_cmt"))
+            {
+                OldDb(m);
+                using (var f = new DBImportEMP())
+                {
+                    f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(p => p.Controls.OfType<System.Windows.Forms.TextBox>()).Single().Text = "emp_rest_old";
+                    var done = new System.Threading.ManualResetEvent(false);
+                    f.bg.DoWork += (s, e) => done.Set();
+                    f.Start();
+                    f.bg.CancelAsync();
+                    Assert.True(done.WaitOne(10000));
+                }
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from order_master"));
+                m.Execute("DROP DATABASE emp_rest_old");
             }
         }
 
@@ -251,6 +348,28 @@ namespace EMP.Tests
                 Assert.Equal(new[] { "Q3" }, sent(DAction.배송문의전송));
                 jobs.ForEach(o => ws.DeleteProcess(o.pk));
             }
+        }
+
+        // 문의 가져오기 (TabCS.StartSyncFom): the window lists, and so queues, only the accounts the ribbon's CS menu offers.
+        [Fact]
+        public void CSCollectWindowQueuesOnlyTheAutoCsAccounts()
+        {
+            var ws = WorkServer();
+            AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "auto", Name = "자동", AutoCs = "1", FreeSite = "0" }, new DMall { Code = "A001", ID = "manual", Name = "수동", AutoCs = "0", FreeSite = "0" } };
+            using (var tab = new TabCS())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(o => o.Text == "문의 가져오기");
+                    if (f != null) { timer.Stop(); f.AcceptButton.PerformClick(); }
+                };
+                timer.Start();
+                tab.StartSyncFom(CSWorkType.문의가져오기, null);
+            }
+            var jobs = ws.WorkProcess.Where(o => o.group_code.Contains("문의수집")).ToList();
+            jobs.ForEach(o => ws.DeleteProcess(o.pk));
+            Assert.Equal(new[] { "auto" }, jobs.Select(o => o.site_id).Distinct().ToArray());
         }
 
         [Fact]

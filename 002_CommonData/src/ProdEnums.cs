@@ -84,6 +84,25 @@ namespace CommonData
     }
 
     /// <summary>
+    /// 판매처(온라인 몰)에 올라간 상품의 상태: shop_detail_mall.slave_state 컬럼(enum)의 값.
+    /// </summary>
+    [Serializable]
+    public enum ProdStateOnLine
+    {
+        판매대기,
+        판매중,
+        수정대기,
+        취소대기,
+        판매취소,
+        판매종료,
+        판매제외,
+        종료대기,
+        일시품절,
+        재고품절대기,
+        승인대기
+    }
+
+    /// <summary>
     /// 상품 작업(등록/수정/동기화 ...) 한 건의 결과 상태.
     /// </summary>
     [Serializable]
@@ -95,12 +114,13 @@ namespace CommonData
         실패,
         취소,
 
-        Ready,
-        CancleReady,
-        Running,
-        Success,
-        Fail,
-        PartailFail,
+        // 엔진이 적는 이름(Running/Success/Fail)과 완료처리가 읽는 이름(Ready/CancleReady, 진행중/성공/실패)은 같은 값
+        Ready = 성공,
+        CancleReady = 실패,
+        Running = 진행중,
+        Success = 성공,
+        Fail = 실패,
+        PartailFail = 10,
         Complete,
         COMPLETE,
         NOT_COMPLETE,

@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CommonData;
+using CommonLib;
+using EMP;
+using EMP.Common;
+using EMPServer;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace EMP.Tests
+{
+    /// <summary>
+    /// The mall jobs end to end: EMP queues them with its own classes (AppWork, ProdProcess), the work server runs them
+    /// through the stand-in mall's engine (engine/B999.dll beside the tests) against the stand-in mall (SCMLoginPage on a
+    /// free 127.0.0.1 port), and EMP's completion (WorkBackGround.FindEndingWorkingAndDo) saves what came back. The mall
+    /// table comes from the AMP stand-in signed in as a paid account, its B999 row pointed at this test's mall.
+    /// </summary>
+    [Collection("ProductsDB")]
+    public class EngineJobsTests : IClassFixture<WorkServerFixture>, IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+        readonly IDisposable amp;
+        readonly SCMLoginPage.MallSite mall;
+        DMall site;
+
+        public EngineJobsTests()
+        {
+            Directory.CreateDirectory(dir);
+            int port = EMPServerFixture.FreePort();
+            amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, true), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
+            AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
+            AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+            mall = SCMLoginPage.Program.Start(EMPServerFixture.FreePort(), null);
+        }
+
+        public void Dispose()
+        {
+            mall.Dispose();
+            amp.Dispose();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        // A page of the mall: a buyer's post (/shop/...), or with a seller's login the admin pages (/admin/...)
+        internal static JToken MallPost(SCMLoginPage.MallSite mall, string path, params string[] kv)
+        {
+            var form = new NameValueCollection { { "format", "json" } };
+            for (int i = 0; i + 1 < kv.Length; i += 2) form[kv[i]] = kv[i + 1];
+            return JToken.Parse(new BeatHttp().SendUrl(mall.Url + path, BeatHttp.Method.POST, form));
+        }
+
+        // A seller's page (posted when kv gives a form)
+        string AdminPage(string path, params string[] kv)
+        {
+            var http = new BeatHttp();
+            http.SendUrl(mall.Url + "login", BeatHttp.Method.POST, new NameValueCollection { { "userid", "scmuser" }, { "passwd", "scmpass" } });
+            var form = new NameValueCollection { { "format", "json" } };
+            for (int i = 0; i + 1 < kv.Length; i += 2) form[kv[i]] = kv[i + 1];
+            return kv.Length == 0 ? http.SendUrl(mall.Url + path, BeatHttp.Method.GET) : http.SendUrl(mall.Url + path, BeatHttp.Method.POST, form);
+        }
+
+        // What sign-in leaves for the jobs: the program's account, the user's mall IDs, settings and the mall table from AMP
+        void SignedIn()
+        {
+            AppData.User.ProgramCode = "P0001";
+            AppData.User.ProgramData = new Dictionary<string, string> { { "homedir", "" }, { "homeurl", "" }, { "homeurl_read", "" }, { "tmpdir", "" }, { "tmpurl", "" } };
+            AppData.ConfigRow = new AMPDataSet().ConfigData.NewConfigDataRow();
+            AppData.ConfigRow.DontUseOpenWorkingWin = true;
+            AppData.GetAllMallsFromAPI();
+            site = AppData.User.Malls.Single(o => o.Code == "B999");
+            AppData.GetMallTable();
+            AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
+        }
+
+        // The first job waiting runs on the work server; then EMP completes it as its timer does
+        static DWorkProcess RunJob()
+        {
+            var ws = AppData.EMPServer;
+            int pk = ws.WorkProcess.Where(o => o.site_code == "B999" && o.state == "대기").Min(o => o.pk);   // the one DeQueue starts
+            ws.DeQueue();
+            for (int i = 0; i < 300 && ws.GetEndingProcessCount(AppData.User.ProgramCode, AppData.User.UserID) == 0 && ws.WorkProcess.Single(o => o.pk == pk).state != "오류"; i++)
+                Thread.Sleep(100);
+            typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("FindEndingWorkingAndDo").Invoke(null, new object[] { pk });
+            var w = ws.WorkProcess.Single(o => o.pk == pk);
+            ws.DeleteProcess(pk);
+            return w;
+        }
+
+        string Buy()
+        {
+            return (string)MallPost(mall, "shop/order", "pname", "면 양말", "price", "4500", "count", "2", "gname", "홍길동", "ghtel", "010-1111-2222", "gaddress", "서울 중구 세종대로 110")["ocode"];
+        }
+
+        // 주문 가져오기: the mall's new (paid) order lands in order_master as a 신규주문 of the mall account.
+        [Fact]
+        public void CollectOrders_PutsTheMallsNewOrderIntoOrderMaster()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                string ocode = Buy();
+
+                AppWork.AddScrapOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("주문가져오기"), false);
+                var w = RunJob();
+
+                Assert.Equal("완료", w.state);
+                var row = m.GetDataSet("select * from order_master where site_code='B999' and site_id='scmuser'", "o").Tables["o"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(ocode, row["ocode"]);
+                Assert.Equal("신규주문", row["state"]);
+                Assert.Equal("홍길동", row["gname"]);
+                Assert.Equal(9000m, Convert.ToDecimal(row["price"]));
+            }
+        }
+
+        // 송장 전송: a shipped-out order (출고) goes out with its courier and number; the order moves on to 배송중 and the
+        // mall's order list shows the number. A number the mall refuses (an order it doesn't have) stays back.
+        [Fact]
+        public void SendInvoice_MovesTheOrderOnAndTheMallShowsTheNumber()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                string ocode = Buy();
+                foreach (var o in new[] { ocode, "19990101-99999" })
+                    OrdersTests.AddOrder(m, o, "출고", "B999", "scmuser");
+                m.Execute("update order_master set sender='CJ대한통운', sendno='6012345678901'");
+
+                AppWork.AddSendOrderWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("송장전송"), false);
+                var w = RunJob();
+
+                Assert.Equal("1건 처리완료 / 1건 실패", w.state_msg);
+                Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
+                Assert.Equal("출고", m.SelectFieldQuery("select state from order_master where ocode='19990101-99999'"));
+                Assert.Contains("6012345678901", AdminPage("admin/orders"));
+            }
+        }
+
+        // 퀵수집 (F10): one key queues the new orders and the new questions of every account at once, as the 퀵수집
+        // settings ask; both land in EMP.
+        [Fact]
+        public void QuickScrap_BringsOrdersAndQuestionsInOneGo()
+        {
+            using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt"))
+            {
+                SignedIn();
+                AppData.User.AMPUserLevelString = AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey))["level_string"];
+                var c = AppData.ConfigRow;
+                c.useQOrder1 = c.useQCS1 = true;
+                c.useQOrder2 = c.useQOrder3 = c.useQCS2 = c.useQCS3 = false;
+                string ocode = Buy();
+                string qid = (string)MallPost(mall, "shop/qna", "type", "상품문의", "subject", "재입고", "content", "언제 들어오나요?")["qid"];
+
+                AppWork.DoQuickScrap();
+                for (int i = 0; i < 100 && AppData.EMPServer.WorkProcess.Count(o => o.site_code == "B999") < 2; i++) Thread.Sleep(100);
+                Assert.All(new[] { RunJob(), RunJob() }, w => Assert.Equal("완료", w.state));
+
+                Assert.Equal("신규주문", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
+                Assert.Equal("언제 들어오나요?", m.SelectFieldQuery("select qcontent from cs where number=" + CSProcess.GetPK(m, "B999", "scmuser", qid)));
+            }
+        }
+
+        // The orders' later life on the mall: 주문 확인 (발주확인) confirms EMP's new order at the mall; after the mall ships it
+        // and the buyer confirms receipt of the other, 상태 동기화 moves EMP's orders to 배송중 / 수취확인; 정산 가져오기 then saves the confirmed order's settlement.
+        [Fact]
+        public void ConfirmSyncAndSettle_FollowTheMallsOrders()
+        {
+            using (var m = OrdersTests.OpenOrderDb("order_payback"))
+            {
+                SignedIn();
+                string shipped = Buy(), received = Buy();
+                foreach (var o in new[] { shipped, received })
+                    OrdersTests.AddOrder(m, o, "신규주문", "B999", "scmuser");
+                var sites = new List<DMall> { site };
+
+                AppWork.AddScrapOrderWorkFunc(true, false, true, false, sites, AppWork.GetGroupCode("주문수집"), false);
+                Assert.Equal("완료", RunJob().state);
+                Assert.All((JArray)JToken.Parse(AdminPage("admin/orders?format=json")), o => Assert.Equal("배송준비중", (string)o["state"]));
+
+                foreach (var o in new[] { shipped, received })
+                    AdminPage("admin/orders/invoice", "ocode", o, "sender", "CJ대한통운", "sendno", "60100" + o.Substring(9));
+                MallPost(mall, "shop/confirm", "ocode", received);
+                AppWork.AddScrapOrderWorkFunc(true, false, false, true, sites, AppWork.GetGroupCode("주문수집"), false);
+                Assert.Equal("2건 처리완료", RunJob().state_msg);
+                Assert.Equal("배송중", m.SelectFieldQuery("select state from order_master where ocode='" + shipped + "'"));
+                Assert.Equal("수취확인", m.SelectFieldQuery("select state from order_master where ocode='" + received + "'"));
+
+                AppWork.AddScrapPayBackWorkFunc(sites, AppWork.GetGroupCode("정산수집"), false);
+                Assert.Equal("1건 처리완료", RunJob().state_msg);
+                var pay = m.GetDataSet("select * from order_payback", "p").Tables["p"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(received, pay["ocode"]);
+                Assert.Equal(8100L, Convert.ToInt64(pay["wprice"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(m.SelectFieldQuery("select remit_date from order_master where ocode='" + received + "'")).Date);
+            }
+        }
+
+        // 문의 가져오기 / 답변 전송: the buyer's question comes into EMP's CS list; the answer written there goes back to the
+        // mall's question and the CS row is marked sent (전송완료).
+        [Fact]
+        public void CollectCSAndSendAnswer_WorkBothWays()
+        {
+            using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt"))
+            {
+                SignedIn();
+                string qid = (string)MallPost(mall, "shop/qna", "type", "상품문의", "qname", "최문의", "subject", "사이즈", "content", "280도 맞나요?")["qid"];
+
+                AppWork.AddScrapCSWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("문의가져오기"));
+                Assert.Equal("완료", RunJob().state);
+                int pk = CSProcess.GetPK(m, "B999", "scmuser", qid);
+                Assert.Equal("280도 맞나요?", m.SelectFieldQuery("select qcontent from cs where number=" + pk));
+
+                CSProcess.SaveCS(m, pk, "답변", "네 맞습니다", "");
+                AppWork.AddSendCSWorkFunc(true, true, false, false, new List<DMall> { site }, AppWork.GetGroupCode("답변전송"));
+                var w = RunJob();
+
+                Assert.Equal("1건 완료 / 0건 실패", w.state_msg);
+                Assert.Equal("전송완료", m.SelectFieldQuery("select state from cs where number=" + pk));
+                Assert.Equal("네 맞습니다", (string)((JArray)JToken.Parse(AdminPage("admin/qna?format=json"))).Single()["answer"]);
+            }
+        }
+
+        // The product jobs run through BaseShop's loops on one product, each from the state EMP keeps: 등록 lists it on the
+        // mall and stores the mall's product number as its code there (shop_slave.reg_code); then 수정, 일시품절, 복구,
+        // 연장 (종료대기), 판매취소, 재등록 (listed anew) and 동기화 (the mall's own sold-out) each leave their state in shop_slave.
+        [Fact]
+        public void ProductActions_RunInTurnOnOneProduct()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                SignedIn();
+                ProductsTests.AddProduct(m, "R2", "작업 상품", 12000);
+                Func<DAction, ProdState, int, DWorkProcess> run = (action, from, value) =>
+                {
+                    ProdProcess.StartWokingDo(new DProdWorkingData { codes = new[] { "R2" }, fromState = from, RunAction = action }, site, value, AppWork.GetGroupCode("퀵작업"), false, true);
+                    return RunJob();
+                };
+                Func<string, string> slave = f => m.SelectFieldQuery("select " + f + " from shop_slave where code='R2' and site_code='B999' and reg_id='scmuser'");
+                Func<JToken> listed = () => ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Last();   // 재등록 lists it anew
+                Assert.Equal("1건 완료 / 0건 실패 ( 세트명 : 기본 세트 )", run(DAction.Prod상품등록, ProdState.판매대기, 1).state_msg);
+                Assert.Equal("R2", (string)listed()["code"]);
+                Assert.Equal("12000", (string)listed()["price"]);
+                Assert.Equal((string)listed()["no"], slave("reg_code"));
+                Assert.Equal("판매중", slave("state"));
+
+                m.Execute("update shop_detail_mall set site_sprice=13000 where code='R2'");
+                Assert.Equal("1건 완료 / 0건 실패", run(DAction.Prod상품수정, ProdState.판매중, 0).state_msg);
+                Assert.Equal("13000", (string)listed()["price"]);
+                run(DAction.Prod일시품절, ProdState.판매중, 0);
+                Assert.Equal("일시품절", (string)listed()["state"]);
+                Assert.Equal("일시품절", slave("state"));
+                run(DAction.Prod일시품절복구, ProdState.일시품절, 0);
+                Assert.Equal("판매중", slave("state"));
+                string edate = (string)listed()["edate"];
+                m.Execute("update shop_detail_mall set slave_state='종료대기' where code='R2'");   // the sale period nears its end
+                run(DAction.Prod상품연장, ProdState.종료대기, 30);
+                Assert.Equal(DateTime.Parse(edate).AddDays(30), DateTime.Parse((string)listed()["edate"]));
+                Assert.Equal(DateTime.Parse(edate).AddDays(30), Convert.ToDateTime(slave("reg_edate")).Date);
+                run(DAction.Prod상품취소, ProdState.판매중, 0);
+                Assert.Equal("판매종료", (string)listed()["state"]);
+                Assert.Equal("판매취소", slave("state"));
+                run(DAction.Prod상품재등록, ProdState.판매취소, 1);
+                Assert.Equal("판매중", slave("state"));
+                AdminPage("admin/products/soldout", "no", (string)listed()["no"]);
+                run(DAction.Prod상품동기화, ProdState.판매중, 0);
+                Assert.Equal("일시품절", slave("state"));
+            }
+        }
+
+        // 갤러리 갱신: the mall's products on sale, as many and in the order asked, become the account's gallery rows.
+        [Fact]
+        public void GalleryRefresh_TakesTheMallsProductsOnSale()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                using (var init = new DBInit()) m.Execute(init.SERVER_PROD_DB_INIT_SQL["gallery"]);
+                SignedIn();
+                foreach (var p in new[] { "9000", "7000", "8000" })
+                    AdminPage("admin/products/regist", "code", "G" + p, "name", "갤러리 " + p, "price", p);
+                AdminPage("admin/products/soldout", "no", (string)((JArray)JToken.Parse(AdminPage("admin/products?format=json")))[1]["no"]);
+
+                Assert.Contains(site, TabGallerySyncForm.GalleryMalls());   // the accounts the refresh window offers
+                ProdProcess.StartGalleryDo(site, "1", "price", false, new List<string>());
+                Assert.Equal("1건 처리완료", RunJob().state_msg);
+                var row = m.GetDataSet("select * from gallery", "g").Tables["g"].Rows.Cast<DataRow>().Single();
+                Assert.Equal("갤러리 8000", row["name"]);
+                Assert.Equal("scmuser", row["site_id"]);
+            }
+        }
+    }
+}
