@@ -394,6 +394,37 @@ namespace EMP.Tests
             System.IO.File.Delete(file);
         }
 
+        // Sign-in reads which couriers' invoice printing the member signed up for (CJ대한통운 / 한진 ... buttons check it):
+        // the paid copy's member has CJ, 한진, 로젠 and 롯데 but not 우체국.
+        [Fact]
+        public void SignInReadsTheCouriersSignedUpFor()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
+            string omp = (string)settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"];
+            using (AMPServer.Program.Start(new Uri(url).Port, AmpTestData.Copy(dir, true), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            {
+                try
+                {
+                    settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = url + "/amp/EMP_OMPService";
+                    AppData.AmpWeb.Url = url + "/amp/AMPWebService";
+                    AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                    AppData.LoginProgramAppDataUser();
+                    Assert.Equal(new[] { true, true, true, true, false }, new[] { AppData.UseDaeHanTongWoon, AppData.UseHanjin, AppData.UseLogen, AppData.UseLotte, AppData.UseEpost });
+                }
+                finally
+                {
+                    settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = omp;
+                }
+            }
+            try { System.IO.Directory.Delete(dir, true); } catch { }
+        }
+
         // 송장출력: the invoice number and courier are stored and the order goes to 배송중 with a log line; a re-print
         // (재출력) changes only the number and leaves the state.
         [Fact]

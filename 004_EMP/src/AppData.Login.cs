@@ -120,6 +120,21 @@ namespace EMP
             }
 
             User.ProgramData = AppUtils.JsonDecode(AmpWeb.GetProgramInfo(User.AMPKey, User.ProgramCode));
+
+            // 택배사 송장발행 신청 여부 (택배사 버튼이 확인한다)
+            using (var omp = new emp_omp.kr.co.fenralix.amp.EMP_OMPService { CookieContainer = AmpWeb.CookieContainer })
+            {
+                Func<string, bool> regist = name =>
+                {
+                    try { return Convert.ToString(Newtonsoft.Json.Linq.JObject.Parse(omp.DelivStatusCheck(User.AMPKey, name))["regist"]) == "1"; }
+                    catch { return false; }
+                };
+                UseDaeHanTongWoon = regist("대한통운");
+                UseHanjin = regist("한진택배");
+                UseLogen = regist("로젠택배");
+                UseLotte = regist("롯데택배");
+                UseEpost = regist("우체국택배");
+            }
             GetPayType();
             LoadSupportedMalls();
         }
