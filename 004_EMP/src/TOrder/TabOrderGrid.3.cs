@@ -412,12 +412,12 @@ namespace EMP.TOrder
                 if (CurSiteIdDataList.Any(o => o.site_code != "C003" && o.site_code != "C010") || CurSiteIdDataList.Count <= 0)
                     message.Add(" ·좌측 [전체사이트] 리스트 중 큐텐 계정을 선택 후 사용 하셔야 합니다.");
 
-                // Exactly one search state is allowed, and it must be New01, PreShipping02 or
-                // Scanned03. All failed checks are collected and shown together.
+                // Exactly one search state is allowed, and it must be 신규주문, 송장출력 or
+                // 송장입력 (the states the order tab searches by). All failed checks are collected and shown together.
                 if (ParentTabOrder.SearchNowStateAll || ParentTabOrder.SearchNowState.Count > 1 ||
-                    (!ParentTabOrder.SearchNowState.Contains(OrderState.New01) &&
-                    !ParentTabOrder.SearchNowState.Contains(OrderState.PreShipping02) &&
-                    !ParentTabOrder.SearchNowState.Contains(OrderState.Scanned03)))
+                    (!ParentTabOrder.SearchNowState.Contains(OrderState.신규주문) &&
+                    !ParentTabOrder.SearchNowState.Contains(OrderState.송장출력) &&
+                    !ParentTabOrder.SearchNowState.Contains(OrderState.송장입력)))
                     message.Add(" ·[신규주문],[송장출력],[송장입력] 중 1가지 상태로 조회 하셔야 합니다.");
 
                 if (message.Count() > 0)
