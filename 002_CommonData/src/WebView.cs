@@ -131,15 +131,27 @@ namespace CommonData
                 pd.BeginPrint += (s, e) => next = 0;
                 pd.PrintPage += (s, e) =>
                 {
-                    float y = e.MarginBounds.Top, h = Font.GetHeight(e.Graphics);
-                    StringFormat fmt = new StringFormat();
-                    while (next < lines.Length)
+                    // the page is drawn on a 300 dpi picture: Mono's printer graphics place text at another scale than pictures
+                    Rectangle page = e.PageBounds, m = e.MarginBounds;
+                    using (Bitmap bmp = new Bitmap(page.Width * 3, page.Height * 3))
                     {
-                        SizeF size = e.Graphics.MeasureString(lines[next], Font, e.MarginBounds.Width, fmt);
-                        if (y + size.Height > e.MarginBounds.Bottom && y > e.MarginBounds.Top) break;
-                        e.Graphics.DrawString(lines[next], Font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, Math.Max(h, size.Height)), fmt);
-                        y += Math.Max(h, size.Height);
-                        next++;
+                        using (Graphics g = Graphics.FromImage(bmp))
+                        using (Font font = new Font(Font.FontFamily, Font.SizeInPoints * 300 / 72, Font.Style, GraphicsUnit.Pixel))
+                        using (StringFormat fmt = new StringFormat())
+                        {
+                            fmt.SetTabStops(0, new float[] { 360 }); // a table's cells 1.2 inch apart
+                            g.Clear(Color.White);
+                            float y = m.Top * 3;
+                            while (next < lines.Length)
+                            {
+                                SizeF size = g.MeasureString(lines[next], font, m.Width * 3, fmt);
+                                if (y + size.Height > m.Bottom * 3 && y > m.Top * 3) break;
+                                g.DrawString(lines[next], font, Brushes.Black, new RectangleF(m.Left * 3, y, m.Width * 3, size.Height), fmt);
+                                y += Math.Max(size.Height, font.GetHeight(g));
+                                next++;
+                            }
+                        }
+                        e.Graphics.DrawImage(bmp, page);
                     }
                     e.HasMorePages = next < lines.Length;
                 };
