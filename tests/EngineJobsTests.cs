@@ -77,6 +77,17 @@ namespace EMP.Tests
             AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
         }
 
+        // EMP's background timers' work (WorkBackGround is internal)
+        static void Background(string method, params object[] args)
+        {
+            typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod(method).Invoke(null, args);
+        }
+
+        static Dictionary<string, string> UserInfo()
+        {
+            return AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey));
+        }
+
         // The first job waiting runs on the work server; then EMP completes it as its timer does
         static DWorkProcess RunJob()
         {
@@ -85,7 +96,7 @@ namespace EMP.Tests
             ws.DeQueue();
             for (int i = 0; i < 300 && ws.GetEndingProcessCount(AppData.User.ProgramCode, AppData.User.UserID) == 0 && ws.WorkProcess.Single(o => o.pk == pk).state != "오류"; i++)
                 Thread.Sleep(100);
-            typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("FindEndingWorkingAndDo").Invoke(null, new object[] { pk });
+            Background("FindEndingWorkingAndDo", pk);
             var w = ws.WorkProcess.Single(o => o.pk == pk);
             ws.DeleteProcess(pk);
             return w;
@@ -148,7 +159,7 @@ namespace EMP.Tests
             using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt"))
             {
                 SignedIn();
-                AppData.User.AMPUserLevelString = AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey))["level_string"];
+                AppData.User.AMPUserLevelString = UserInfo()["level_string"];
                 var c = AppData.ConfigRow;
                 c.useQOrder1 = c.useQCS1 = true;
                 c.useQOrder2 = c.useQOrder3 = c.useQCS2 = c.useQCS3 = false;
@@ -161,6 +172,53 @@ namespace EMP.Tests
 
                 Assert.Equal("신규주문", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
                 Assert.Equal("언제 들어오나요?", m.SelectFieldQuery("select qcontent from cs where number=" + CSProcess.GetPK(m, "B999", "scmuser", qid)));
+            }
+        }
+
+        // 스케쥴러: the order, CS and product schedulers set up on their windows and run by this user ("이 사용자로 실행")
+        // each fire their job at the minute set: the new order, the new question and the product waiting to be listed
+        // come in / go out. Schedulers are add-ons (EAS m0011/m0013/m0014) of the paid account.
+        [Fact]
+        public void Schedulers_FireTheirJobsAtTheMinuteSet()
+        {
+            using (var p = ProductsTests.Setup())
+            {
+                string prodConn = AppData.User.UserConnProd;
+                using (var m = OrdersTests.OpenOrderDb("cs", "cs_cmt", "config"))
+                {
+                    AppData.User.UserConnProd = prodConn;
+                    SignedIn();
+                    foreach (var eas in AppUtils.JsonDecodeObject(UserInfo()["eas"])) AppData.AddEAS(eas.Key.ToLower(), Convert.ToBoolean(eas.Value));
+                    ProductsTests.AddProduct(p, "S1", "스케쥴 상품", 15000);
+                    ProdProcess.SaveDataShopDetailMall(p, "B999", "S1");
+                    string ocode = Buy();
+                    string qid = (string)MallPost(mall, "shop/qna", "type", "상품문의", "subject", "배송", "content", "언제 오나요?")["qid"];
+                    DateTime at = DateTime.Now;
+                    foreach (var f in new SchedulerConfigForm[] { new TabOrderAutomationForm(), new TabCSAutomationForm(), new TabProdAutomationForm() })
+                        using (f)
+                        {
+                            DataRow row = AppData.AMPDataSet1.Tables[f is TabOrderAutomationForm ? "OASConfig" : f is TabCSAutomationForm ? "CASConfig" : "PASConfig"].Rows[0];
+                            foreach (var slot in new[] { "Normal", "Friday", "Sat", "Sun" })
+                            {
+                                row["use" + slot] = true;
+                                row["use" + slot + "Hour"] = at.Minute;
+                                row["use" + slot + (f is TabOrderAutomationForm ? "W2" : "W1")] = true;   // 신규주문 수집 / 문의 수집 / 상품등록
+                            }
+                            f.Show();
+                            f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(o => o.Controls.OfType<System.Windows.Forms.Button>()).Single(b => b.Text == "이 사용자로 실행").PerformClick();
+                            f.Close();
+                        }
+
+                    foreach (var check in new[] { "CheckToStartOAS", "CheckToStartCAS", "CheckToStartPAS" })
+                        Background(check, at);
+                    // 신규주문, 문의 + 긴급메세지 (the CS scheduler's 문의 수집 takes both), 상품등록
+                    Assert.Equal(4, AppData.EMPServer.WorkProcess.Count(o => o.site_code == "B999"));
+                    Assert.All(Enumerable.Range(0, 4).Select(i => RunJob()).ToList(), w => Assert.Equal("완료", w.state));
+
+                    Assert.Equal("신규주문", m.SelectFieldQuery("select state from order_master where ocode='" + ocode + "'"));
+                    Assert.Equal("언제 오나요?", m.SelectFieldQuery("select qcontent from cs where number=" + CSProcess.GetPK(m, "B999", "scmuser", qid)));
+                    Assert.Equal("판매중", p.SelectFieldQuery("select state from shop_slave where code='S1' and site_code='B999'"));
+                }
             }
         }
 
