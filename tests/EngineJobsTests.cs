@@ -256,6 +256,45 @@ namespace EMP.Tests
             }
         }
 
+        // 벨다로 (설치배송 sellers): 교환정보 수집 brings the mall's purchase-confirmed settlements from the day asked into
+        // order_beldaro by month; 출고지 보내기 sends the first ship-from of a delivered installation order and marks it on
+        // the order (outshipping1).
+        [Fact]
+        public void Beldaro_CollectsSettlementsAndSendsShipFrom()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                DBAlterFrom.AddMissingTables(m, m, null);
+                AppData.User.beldaroCustom = true;
+                try
+                {
+                    string ocode = Buy();
+                    AdminPage("admin/orders/invoice", "ocode", ocode, "sender", "CJ대한통운", "sendno", "601000001");
+                    MallPost(mall, "shop/confirm", "ocode", ocode);
+                    long pk = OrdersTests.AddOrder(m, ocode, "배송중", "B999", "scmuser");
+                    m.Execute("update order_master set misc1='설치배송', user_custom_str1='침대', outshipping_date=curdate(), ddate=now() where number=" + pk);
+                    var sites = new List<DMall> { site };
+
+                    AppWork.AddScrapBeldaroWorkFunc(sites, AppWork.GetGroupCode("교환정보수집"), false, DateTime.Today.ToString("yyyy-MM-dd"));
+                    Assert.Equal("1건 처리완료", RunJob().state_msg);
+                    var row = m.GetDataSet("select * from order_beldaro", "b").Tables["b"].Rows.Cast<DataRow>().Single();
+                    Assert.Equal(ocode, row["ocode"]);
+                    Assert.Equal("정산", row["type"]);
+                    Assert.Equal(DateTime.Today.ToString("yyyyMM"), Convert.ToString(row["month"]));
+
+                    AppWork.AddSendBeldaroWorkFunc(sites, AppWork.GetGroupCode("출고지등록"), false);
+                    Assert.Equal("1건 처리완료 / 0건 실패", RunJob().state_msg);
+                    Assert.Equal("1", m.SelectFieldQuery("select outshipping1 from order_master where number=" + pk));
+                    Assert.NotEmpty((string)((JArray)JToken.Parse(AdminPage("admin/orders?format=json"))).Single()["outshipping1"]);
+                }
+                finally
+                {
+                    AppData.User.beldaroCustom = false;
+                }
+            }
+        }
+
         // 문의 가져오기 / 답변 전송: the buyer's question comes into EMP's CS list; the answer written there goes back to the
         // mall's question and the CS row is marked sent (전송완료).
         [Fact]

@@ -29,6 +29,8 @@ namespace EMP
             new[] { "sendWMS", "varchar(10) NOT NULL DEFAULT 'none'" },
             new[] { "outshipping1", "char(1) NOT NULL DEFAULT '0'" },
             new[] { "outshipping2", "char(1) NOT NULL DEFAULT '0'" },
+            new[] { "outshipping_date", "date NOT NULL DEFAULT '0000-00-00'" },
+            new[] { "user_custom_str1", "varchar(255) NOT NULL DEFAULT ''" },
             new[] { "inven_match", "char(1) NOT NULL DEFAULT '0'" },
             new[] { "matchtype", "char(1) NOT NULL DEFAULT '0'" },
             new[] { "leaders_status", "varchar(20) NOT NULL DEFAULT ''" },

@@ -266,6 +266,18 @@ public class B999 : BaseShop, IShop
         SendRows("송장 전송중", row => Mall("/admin/orders/invoice", Form("ocode", G(row, "ocode"), "sender", G(row, "sender"), "sendno", G(row, "sendno"))));
     }
 
+    /// <summary>출고지 등록 (벨다로 설치배송): 주문마다 다음 출고지(outshipping1, 그 다음 outshipping2)를 몰에 보내고 그 줄에 표시한다</summary>
+    public void Order출고지등록()
+    {
+        SendRows("출고지 전송중", row =>
+        {
+            string step = G(row, "outshipping1") == "1" ? "2" : "1";
+            JToken o = Mall("/admin/orders/outshipping", Form("ocode", G(row, "ocode"), "step", step));
+            row["outshipping" + step] = "1";
+            return o;
+        });
+    }
+
     /// <summary>발주확인: 신규주문을 몰에서 배송준비중으로</summary>
     public void Order발주확인()
     {
@@ -277,7 +289,8 @@ public class B999 : BaseShop, IShop
     {
         Login();
         List<DOrderData> list = new List<DOrderData>();
-        foreach (JToken s in (JArray)Mall("/admin/settlements"))
+        // 기준일(dummy1, 벨다로 교환정보 수집)이 있으면 그날부터
+        foreach (JToken s in (JArray)Mall("/admin/settlements" + (info.dummy1 is DateTime ? "?from=" + ((DateTime)info.dummy1).ToString("yyyy-MM-dd") : "")))
         {
             DOrderData d = DOrderData.GetNullDOrderData(info);
             d.ocode = Convert.ToString(s["ocode"]);
@@ -289,6 +302,8 @@ public class B999 : BaseShop, IShop
             d.fee = Convert.ToString(s["fee"]);
             d.wprice1 = Num(s["pay"]);
             d.remit_date = Date(s["sdate"]);
+            d.misc11 = "정산";                                  // 벨다로 정산자료(order_beldaro)의 주문타입, 정산기준월
+            d.misc12 = d.remit_date.ToString("yyyyMM");
             list.Add(d);
         }
         SetResultObject(list);

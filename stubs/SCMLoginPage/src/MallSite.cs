@@ -194,6 +194,15 @@ namespace SCMLoginPage
                         o["ddate"] = Now();
                         return o;
                     }
+                case "/admin/orders/outshipping":
+                    {
+                        // 출고지 등록 (설치배송): 배송이 시작된 주문에 1차/2차 출고지 등록일을 남긴다
+                        JObject o = Find(List("orders"), "ocode", form["ocode"]);
+                        if ((string)o["state"] != "배송중" && (string)o["state"] != "배송완료") throw new ArgumentException(string.Format("주문 {0} 은(는) {1} 상태입니다.", o["ocode"], o["state"]));
+                        if (form["step"] != "1" && form["step"] != "2") throw new ArgumentException("출고지 차수(step)는 1 또는 2 입니다.");
+                        o["outshipping" + form["step"]] = Now();
+                        return o;
+                    }
                 case "/admin/qna":
                     return new JArray(List("qna").Cast<JObject>().Where(o => (form["type"] == null || (string)o["type"] == form["type"])
                         && (form["answered"] == null || (form["answered"] == "1") == !string.IsNullOrEmpty((string)o["answer"]))));
