@@ -256,6 +256,28 @@ namespace EMP.Tests
             }
         }
 
+        // ERP 보내기: the new orders go to the ERP as order sheets (출고요청) and are marked sent (erpOrder), the cancelled
+        // and exchange orders as returns (회수요청, erpSale); the stand-in mall's admin keeps the seller's ERP inbox.
+        [Fact]
+        public void ErpSend_OrderSheetsAndReturns()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                DBAlterFrom.AddMissingTables(m, m, null);
+                long sheet = OrdersTests.AddOrder(m, "E-1", "신규주문", "B999", "scmuser");
+                long back = OrdersTests.AddOrder(m, "E-2", "교환요청", "B999", "scmuser");
+
+                AppWork.AddSendErpWorkFunc(true, true, site, AppWork.GetGroupCode("ERP보내기"), false);
+                Assert.All(new[] { RunJob(), RunJob() }, w => Assert.Equal("1건 처리완료 / 0건 실패", w.state_msg));
+
+                Assert.Equal("1", m.SelectFieldQuery("select erpOrder from order_master where number=" + sheet));
+                Assert.Equal("1", m.SelectFieldQuery("select erpSale from order_master where number=" + back));
+                var erp = (JArray)JToken.Parse(AdminPage("admin/erp?format=json"));
+                Assert.Equal(new[] { "order E-1", "sale E-2" }, erp.Select(o => o["kind"] + " " + o["ocode"]).ToArray());
+            }
+        }
+
         // 벨다로 (설치배송 sellers): 교환정보 수집 brings the mall's purchase-confirmed settlements from the day asked into
         // order_beldaro by month; 출고지 보내기 sends the first ship-from of a delivered installation order and marks it on
         // the order (outshipping1).

@@ -826,14 +826,14 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                         DataSet ds = null;
 
                         // SmartWMS users take shipping rows from the WMS query. Everyone else
-                        // takes 배송준비중 orders.
+                        // takes the new orders (배송준비중 at the mall; order_master keeps them as 신규주문).
                         if (AppData.User.SmartWMS)
                         {
                             ds = ErpProcess.GetWMSData(bm);
                         }
                         else
                         {
-                            var orderState = new OrderState[] { OrderState.배송준비중 };
+                            var orderState = new OrderState[] { OrderState.신규주문 };
                             ds = ErpProcess.GetErpData(bm, orderState, "erpOrder", "", CommonLib.SQLSelectType.None페이징);
                         }
                         ds.Tables[0].Columns.Add("result", typeof(Boolean));
@@ -879,7 +879,8 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                 {
                     try
                     {
-                        var orderState = new OrderState[] { OrderState.취소요청전송, OrderState.교환회수전송 };
+                        // 취소/교환회수: order_master 의 취소, 교환요청 주문
+                        var orderState = new OrderState[] { OrderState.취소, OrderState.교환요청 };
                         DataSet ds = ErpProcess.GetErpData(bm, orderState, "erpSale", "", CommonLib.SQLSelectType.None페이징);
                         ds.Tables[0].Columns.Add("result", typeof(Boolean));
                         ds.Tables[0].Columns.Add("result_error", typeof(String));

@@ -266,6 +266,18 @@ public class B999 : BaseShop, IShop
         SendRows("송장 전송중", row => Mall("/admin/orders/invoice", Form("ocode", G(row, "ocode"), "sender", G(row, "sender"), "sendno", G(row, "sendno"))));
     }
 
+    /// <summary>ERP 주문서 보내기 (출고요청): 주문마다 출고할 주문서를 몰의 ERP 에 올린다</summary>
+    public void 출고요청()
+    {
+        SendRows("ERP 주문서 전송중", row => Mall("/admin/erp/order", Form("ocode", G(row, "ocode"), "pname", G(row, "pname"), "popt", G(row, "popt"), "count", G(row, "count"), "gname", G(row, "gname"))));
+    }
+
+    /// <summary>ERP 판매 보내기 (회수요청): 취소/교환된 주문을 ERP 에 회수로 올린다</summary>
+    public void 회수요청()
+    {
+        SendRows("ERP 판매 전송중", row => Mall("/admin/erp/sale", Form("ocode", G(row, "ocode"), "state", G(row, "state"), "count", G(row, "count"))));
+    }
+
     /// <summary>출고지 등록 (벨다로 설치배송): 주문마다 다음 출고지(outshipping1, 그 다음 outshipping2)를 몰에 보내고 그 줄에 표시한다</summary>
     public void Order출고지등록()
     {

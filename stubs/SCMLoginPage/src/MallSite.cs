@@ -1,6 +1,7 @@
 // Stand-in for the admin site of a mall (the stand-in mall B999 of the mall table, its seller ID scmuser): the login page
 // and, behind the login, the seller's orders, invoice/state updates, customer questions and answers, settlements, the
-// product register/edit/cancel/re-register/extend/sold-out/restore/sync pages and the gallery; a buyer side (/shop/...)
+// product register/edit/cancel/re-register/extend/sold-out/restore/sync pages, the gallery and the seller's ERP inbox
+// (order sheets and cancel/exchange returns); a buyer side (/shop/...)
 // places orders, asks questions and confirms receipt. Pages answer HTML, or JSON with format=json (what the mall's
 // engine, stubs/B999, reads). The data lives in a json file (read at start, written on every change) or in memory.
 using System;
@@ -35,7 +36,7 @@ namespace SCMLoginPage
             Url = string.Format("http://127.0.0.1:{0}/", port);
             loginPage = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "login.html"), Encoding.UTF8);
             data = dataFile != null && File.Exists(dataFile) ? JObject.Parse(File.ReadAllText(dataFile, Encoding.UTF8)) : new JObject();
-            foreach (string list in new[] { "accounts", "orders", "qna", "settlements", "products" })
+            foreach (string list in new[] { "accounts", "orders", "qna", "settlements", "products", "erp" })
                 if (data[list] == null) data[list] = new JArray();
             if (!((JArray)data["accounts"]).Any())
                 ((JArray)data["accounts"]).Add(new JObject { { "userid", "scmuser" }, { "passwd", "scmpass" } });
@@ -202,6 +203,20 @@ namespace SCMLoginPage
                         if (form["step"] != "1" && form["step"] != "2") throw new ArgumentException("출고지 차수(step)는 1 또는 2 입니다.");
                         o["outshipping" + form["step"]] = Now();
                         return o;
+                    }
+                case "/admin/erp":
+                    return new JArray(List("erp").Cast<JObject>().Where(o => form["kind"] == null || (string)o["kind"] == form["kind"]));
+                case "/admin/erp/order":
+                case "/admin/erp/sale":
+                    {
+                        // 판매자의 ERP: 출고할 주문서(order), 취소/교환 회수(sale). 한 주문은 종류마다 한 번만 받는다.
+                        string kind = path.Substring("/admin/erp/".Length);
+                        if (string.IsNullOrEmpty(form["ocode"])) throw new ArgumentException("주문번호가 없습니다.");
+                        if (List("erp").Any(o => (string)o["kind"] == kind && (string)o["ocode"] == form["ocode"])) throw new ArgumentException(string.Format("주문 {0} 은(는) 이미 받았습니다.", form["ocode"]));
+                        JObject e = new JObject { { "kind", kind }, { "wdate", Now() } };
+                        Put(e, form, "ocode", "pname", "popt", "count", "gname", "state");
+                        List("erp").Add(e);
+                        return e;
                     }
                 case "/admin/qna":
                     return new JArray(List("qna").Cast<JObject>().Where(o => (form["type"] == null || (string)o["type"] == form["type"])

@@ -53,9 +53,9 @@ namespace EMP
                 {
                     int orders = AppData.User.SmartWMS
                         ? ErpProcess.GetWMSData(m).Tables[0].Rows.Count
-                        : ErpProcess.GetErpData(m, new OrderState[] { OrderState.배송준비중 }, "erpOrder", "", CommonLib.SQLSelectType.None페이징).Tables[0].Rows.Count;
+                        : ErpProcess.GetErpData(m, new OrderState[] { OrderState.신규주문 }, "erpOrder", "", CommonLib.SQLSelectType.None페이징).Tables[0].Rows.Count;
                     int sales = AppData.User.SmartWMS ? 0
-                        : ErpProcess.GetErpData(m, new OrderState[] { OrderState.취소요청전송, OrderState.교환회수전송 }, "erpSale", "", CommonLib.SQLSelectType.None페이징).Tables[0].Rows.Count;
+                        : ErpProcess.GetErpData(m, new OrderState[] { OrderState.취소, OrderState.교환요청 }, "erpSale", "", CommonLib.SQLSelectType.None페이징).Tables[0].Rows.Count;
                     countLabel.Text = AppData.User.SmartWMS
                         ? string.Format("보낼 주문 {0:N0}건", orders)
                         : string.Format("보낼 주문서 {0:N0}건 / 판매(회수) {1:N0}건", orders, sales);
