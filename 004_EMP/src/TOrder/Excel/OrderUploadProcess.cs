@@ -173,8 +173,8 @@ namespace EMP.TOrder.Excel
             foreach (var p in typeof(DOrderData).GetProperties())
             {
                 string v = Get(r, p.Name);
-                if (v == "" || !p.CanWrite) continue;
                 Type t = p.PropertyType;
+                if (!p.CanWrite || (v == "" && t != typeof(string))) continue;
                 p.SetValue(data, t.IsEnum ? Enum.Parse(t, v) : Convert.ChangeType(t == typeof(string) ? v : v.Replace(",", ""), t), null);
             }
             if (type == OrderUpoadType.ADDORDER)
