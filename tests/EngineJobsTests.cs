@@ -83,6 +83,7 @@ namespace EMP.Tests
             typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod(method).Invoke(null, args);
         }
 
+        // The signed-in user's AMP record, as sign-in reads it (rights level_string, add-ons eas)
         static Dictionary<string, string> UserInfo()
         {
             return AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey));
