@@ -12,8 +12,9 @@ using System.Runtime.InteropServices;
 using System.Web;
 using Yogesh.ExcelXml;
 using System.Xml.Linq;
-using Yogesh.Extensions;
 
+using Yogesh.Extensions;
+using Yogesh;
 using EMPFTPClient;
 
 namespace EMP.Common
