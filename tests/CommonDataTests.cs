@@ -184,10 +184,7 @@ namespace EMP.Tests
         {
             var settings = CommonData.Properties.Settings.Default;
             string old = settings.CommonData_update_kr_co_fenralix_amp_AMPUpdateService;
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = EMPServerFixture.FreePort();
 
             using (var http = new HttpListener())
             {

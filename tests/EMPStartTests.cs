@@ -24,10 +24,7 @@ namespace EMP.Tests
         {
             Directory.CreateDirectory(dir);
             string file = AmpTestData.Copy(dir, paid: true);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            port = EMPServerFixture.FreePort();
             server = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
         }
 

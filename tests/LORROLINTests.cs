@@ -64,10 +64,7 @@ namespace EMP.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root(), "stubs", "SCMLoginPage", "registry"));
             string page = File.ReadAllText(Path.Combine(Root(), "stubs", "SCMLoginPage", "login.html"));
 
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = EMPServerFixture.FreePort();
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();

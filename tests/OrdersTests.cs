@@ -560,17 +560,12 @@ namespace EMP.Tests
             {
                 string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
-                var l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
+                int port;
                 var old = Program.mf;
                 Program.mf = null;
-                using (var amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, paid), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+                using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, paid), out port))
                 using (var m = OpenOrderDb())
                 {
-                    AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
-                    AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
                     AppData.signSmsList = new Dictionary<string, string> { { "0212345678", "02-1234-5678" } };
                     long pk = AddOrder(m, "SMS-1", "신규주문");
                     m.Execute("update order_master set ohtel='010-1111-2222' where number=" + pk);

@@ -44,14 +44,7 @@ namespace EMP.Tests
             var d = JObject.Parse(File.ReadAllText(file));
             edit(d);
             File.WriteAllText(file, d.ToString());
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            var server = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;");
-            var u = AppData.User;
-            AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
-            u.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", u.GUID, u.ProgramName);
+            var server = AmpTestData.SignIn(file, out port);
             AppData.LoginProgramAppDataUser();
             return server;
         }

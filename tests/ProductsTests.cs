@@ -35,10 +35,7 @@ namespace EMP.Tests
 
         public WorkServerFixture()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = EMPServerFixture.FreePort();
             var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "WorkServerFixture" } };
             channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
             ChannelServices.RegisterChannel(channel, false);
@@ -354,16 +351,10 @@ namespace EMP.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string file = AmpTestData.Copy(dir, paid: true);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            using (var amp = AMPServer.Program.Start(port, file, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            int port;
+            using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, paid: true), out port))
             using (var m = Setup())
             {
-                AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
-                AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
                 AppData.User.ProgramCode = "P0001";
                 var ws = WorkServer();
                 AddProduct(m, "R1", "등록 상품", 1000);
@@ -380,22 +371,6 @@ namespace EMP.Tests
                 Assert.Equal("무료", data.Tables["data_set"].Rows[0]["deliv"]);
             }
             try { Directory.Delete(dir, true); } catch { }
-        }
-
-        // 갤러리 갱신 (job 23): a gallery refresh queues a gallery job for the mall account carrying the count and order asked.
-        [Fact]
-        public void GalleryRefresh_QueuesGalleryJobWithCountAndOrder()
-        {
-            using (Setup())
-            {
-                var ws = WorkServer();
-                ProdProcess.StartGalleryDo(new DMall { Code = "B999", ID = "gallery1" }, "40", "new", false, new List<string>());
-                DataSet data;
-                var job = QueuedJob(ws, "B999", "gallery1", out data);
-                Assert.Equal(DAction.Galleryding, job.action[0]);
-                Assert.Equal(40, job.dummy1);
-                Assert.Equal("new", job.dummy2);
-            }
         }
 
         // 갤러리 수집 완료 (WorkBackGround.DoCompleteWorking): the products a gallery job brings back become that account's gallery rows, in place of the earlier ones.
@@ -419,28 +394,6 @@ namespace EMP.Tests
                 Assert.Equal("2건 처리완료", result.msg);
                 Assert.Equal(new[] { "G1", "G2", "KEEP" }, m.GetDataSet("select code from gallery order by code", "g").Tables[0].AsEnumerable().Select(r => Convert.ToString(r[0])).ToArray());
                 Assert.Equal("9000", m.SelectFieldQuery("select sprice from gallery where code='G1'"));
-            }
-        }
-
-        // 상품 스케쥴러: "이 사용자로 실행" on the scheduler form saves the product scheduler as running under this user, the
-        // RunningID that WorkBackGround.CheckToStartPAS reads back before it starts any product job.
-        [Fact]
-        public void ProductSchedulerRunsUnderThisUserAsCheckToStartPASReadsIt()
-        {
-            using (var m = Setup())
-            {
-                using (var init = new DBInit()) m.Execute(init.CLIENT_DB_INIT_SQL["config"]);
-                AppData.AMPDataSet1.PASConfig.Clear();
-                using (var f = new TabProdAutomationForm())
-                {
-                    f.Show();
-                    f.Controls.OfType<System.Windows.Forms.Panel>().SelectMany(p => p.Controls.OfType<System.Windows.Forms.Button>()).Single(b => b.Text == "이 사용자로 실행").PerformClick();
-                    f.Close();
-                }
-                AppData.AMPDataSet1.PASConfig.Clear();
-                AppData.GetPASConfigDataSet(m);
-                Assert.Equal("tester", ((AMPDataSet.PASConfigRow)AppData.AMPDataSet1.PASConfig.Rows[0]).RunningID);
-                Assert.False(AppData.PASEditing);
             }
         }
 

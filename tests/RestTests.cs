@@ -158,18 +158,13 @@ namespace EMP.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            using (var amp = AMPServer.Program.Start(port, AmpTestData.Copy(dir, false), "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+            int port;
+            using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, false), out port))
             using (var m = Fresh("order_master", "order_payback"))
             {
                 WorkServer();
                 AppData.User.ProgramData["homeurl"] = "http://127.0.0.1:" + port + "/amp/files";
-                AppData.AmpWeb.Url = "http://127.0.0.1:" + port + "/amp/AMPWebService";
                 AppData.AmpEnt.Url = "http://127.0.0.1:" + port + "/amp/AMPEntService";
-                AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
                 AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop", Name = "테스트몰" } };
                 var sheet = new DataTable("sheet");
                 foreach (var c in new[] { "주문일", "주문번호", "상품명", "옵션", "수량", "판매가" }) sheet.Columns.Add(c);

@@ -28,10 +28,7 @@ namespace EMP.Tests
 
         public RunnerTests()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = EMPServerFixture.FreePort();
             string data = Path.Combine(Path.GetTempPath(), "mall-" + Guid.NewGuid().ToString("N") + ".json");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mall-data.json"), data);
             site = SCMLoginPage.Program.Start(port, data);
