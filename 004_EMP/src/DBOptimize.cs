@@ -19,7 +19,7 @@ namespace EMP
         /// </summary>
         public static readonly string[][] LogTables = new string[][]
         {
-            new[] { "privacy_log", "wdate", " and type != 'POWER'" },
+            new[] { AppData.TB_PrivacyLog, "wdate", " and type != 'POWER'" },
             new[] { "delete_log", "wdate", "" },
             new[] { "function_call_log", "wdate", "" },
         };
