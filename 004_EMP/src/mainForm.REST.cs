@@ -539,17 +539,13 @@ namespace EMP
         }
 
         /// <summary>
-        /// 서비스 만료일 확인: 만료면 연장 안내 (작업은 막힌다), 7일 안이면 미리 알림
+        /// 서비스 만료일 확인: 7일 안이면 미리 알림 (만료면 이어서 불리는 CheckUserPayType 이 연장 안내를 한 번 띄운다)
         /// </summary>
         public void CheckUserServiceEdate()
         {
             try
             {
-                if (AppData.User.endDateDay < 0)
-                {
-                    this.InvokeAsync(c => AppData.CheckEDateAndPay());
-                }
-                else if (AppData.User.endDateDay < 7 && !Program.serverMode)
+                if (AppData.User.endDateDay >= 0 && AppData.User.endDateDay < 7 && !Program.serverMode)
                 {
                     string key = string.Format("EdateAlert{0}{1}", AppData.User.ProgramCode, DateTime.Today.ToString("yyyyMMdd"));
                     if (Convert.ToString(EMPLicense.INI.ReadIni(key, "")) != "1")
