@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPLicense.dll (not in the tree): EMPLicense.GetLicense(), the product configuration read from EMPLicense.xml.
 using System;
 using System.IO;
 using System.Net;

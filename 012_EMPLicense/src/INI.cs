@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPLicense.dll (not in the tree): INI, the program's local settings store.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPFTPClient.dll (not in the tree): the controls of FTPClientForm.
 namespace EMPFTPClient
 {
     partial class FTPClientForm

@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPFTPClient.dll (not in the tree): FTPClientForm, the image-hosting FTP manager.
 using System;
 using System.Collections.Generic;
 using System.Data;

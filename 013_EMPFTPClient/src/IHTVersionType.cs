@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPFTPClient.dll (not in the tree): the image-hosting plan type EMP passes to FTPClientForm.
 namespace EMPFTPClient
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPRunner.dll (not in the tree): WBForm, the window that runs one job on this PC through the mall engine.
 using CommonData;
 using CommonLib;
 using System;

@@ -1,3 +1,4 @@
+// Stand-in for the maker's EMPRunner.dll (not in the tree): its web reference to the AMP update service.
 namespace EMPRunner.update.kr.co.fenralix.amp
 {
     /// <summary>
