@@ -83,6 +83,7 @@ namespace EMP.Tests
             typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod(method).Invoke(null, args);
         }
 
+        // The signed-in user's AMP record, as sign-in reads it (rights level_string, add-ons eas)
         static Dictionary<string, string> UserInfo()
         {
             return AppUtils.JsonDecode(AppData.AmpWeb.GetUserInfo(AppData.User.AMPKey));
@@ -253,6 +254,67 @@ namespace EMP.Tests
                 Assert.Equal(received, pay["ocode"]);
                 Assert.Equal(8100L, Convert.ToInt64(pay["wprice"]));
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(m.SelectFieldQuery("select remit_date from order_master where ocode='" + received + "'")).Date);
+            }
+        }
+
+        // ERP 보내기: the new orders go to the ERP as order sheets (출고요청) and are marked sent (erpOrder), the cancelled
+        // and exchange orders as returns (회수요청, erpSale); the stand-in mall's admin keeps the seller's ERP inbox.
+        [Fact]
+        public void ErpSend_OrderSheetsAndReturns()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                DBAlterFrom.AddMissingTables(m, m, null);
+                long sheet = OrdersTests.AddOrder(m, "E-1", "신규주문", "B999", "scmuser");
+                long back = OrdersTests.AddOrder(m, "E-2", "교환요청", "B999", "scmuser");
+
+                AppWork.AddSendErpWorkFunc(true, true, site, AppWork.GetGroupCode("ERP보내기"), false);
+                Assert.All(new[] { RunJob(), RunJob() }, w => Assert.Equal("1건 처리완료 / 0건 실패", w.state_msg));
+
+                Assert.Equal("1", m.SelectFieldQuery("select erpOrder from order_master where number=" + sheet));
+                Assert.Equal("1", m.SelectFieldQuery("select erpSale from order_master where number=" + back));
+                var erp = (JArray)JToken.Parse(AdminPage("admin/erp?format=json"));
+                Assert.Equal(new[] { "order E-1", "sale E-2" }, erp.Select(o => o["kind"] + " " + o["ocode"]).ToArray());
+            }
+        }
+
+        // 벨다로 (설치배송 sellers): 교환정보 수집 brings the mall's purchase-confirmed settlements from the day asked into
+        // order_beldaro by month; 출고지 보내기 sends the first ship-from of a delivered installation order and marks it on
+        // the order (outshipping1).
+        [Fact]
+        public void Beldaro_CollectsSettlementsAndSendsShipFrom()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                DBAlterFrom.AddMissingTables(m, m, null);
+                AppData.User.beldaroCustom = true;
+                try
+                {
+                    string ocode = Buy();
+                    AdminPage("admin/orders/invoice", "ocode", ocode, "sender", "CJ대한통운", "sendno", "601000001");
+                    MallPost(mall, "shop/confirm", "ocode", ocode);
+                    long pk = OrdersTests.AddOrder(m, ocode, "배송중", "B999", "scmuser");
+                    m.Execute("update order_master set misc1='설치배송', user_custom_str1='침대', outshipping_date=curdate(), ddate=now() where number=" + pk);
+                    var sites = new List<DMall> { site };
+
+                    AppWork.AddScrapBeldaroWorkFunc(sites, AppWork.GetGroupCode("교환정보수집"), false, DateTime.Today.ToString("yyyy-MM-dd"));
+                    Assert.Equal("1건 처리완료", RunJob().state_msg);
+                    var row = m.GetDataSet("select * from order_beldaro", "b").Tables["b"].Rows.Cast<DataRow>().Single();
+                    Assert.Equal(ocode, row["ocode"]);
+                    Assert.Equal("정산", row["type"]);
+                    Assert.Equal(DateTime.Today.ToString("yyyyMM"), Convert.ToString(row["month"]));
+
+                    AppWork.AddSendBeldaroWorkFunc(sites, AppWork.GetGroupCode("출고지등록"), false);
+                    Assert.Equal("1건 처리완료 / 0건 실패", RunJob().state_msg);
+                    Assert.Equal("1", m.SelectFieldQuery("select outshipping1 from order_master where number=" + pk));
+                    Assert.NotEmpty((string)((JArray)JToken.Parse(AdminPage("admin/orders?format=json"))).Single()["outshipping1"]);
+                }
+                finally
+                {
+                    AppData.User.beldaroCustom = false;
+                }
             }
         }
 
