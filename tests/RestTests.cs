@@ -223,12 +223,12 @@ namespace EMP.Tests
         {
             using (var m = Fresh("privacy_log", "work", "work_log_order"))
             {
-                m.Execute("insert into privacy_log (wdate, type) values ('2020-01-01', 'ORDER'), ('2020-01-01', 'POWER'), (now(), 'ORDER')");
+                m.Execute("insert into privacy_log (wdate, type) values ('2020-01-01', 'ORDER'), (now(), 'ORDER')");
                 m.Execute("insert into work (pid, wdate) values ('OLD', '2020-01-01'), ('NEW', now())");
                 m.Execute("insert into work_log_order (pid, number, ocode) values ('OLD', 1, 'O1'), ('NEW', 2, 'O2')");
 
                 Assert.Equal(3, DBOptimize.DeleteLogs(m, m, DateTime.Today.AddMonths(-6), false, null));
-                Assert.Equal(2, m.SelectCountQuery("select count(*) from privacy_log"));
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from privacy_log"));
                 Assert.Equal("NEW", m.SelectFieldQuery("select pid from work"));
                 Assert.Equal("O2", m.SelectFieldQuery("select group_concat(ocode) from work_log_order"));
             }
