@@ -94,20 +94,45 @@ namespace EMP.Tests
             Assert.Null(JObject.Parse(File.ReadAllText(file))["fax_log"]);
         }
 
-        // Home tab after sign-in on the shipped (expired) account: the service-extension page EMP's expiry notice opens
-        // (ChangeHomeWeb "3-1") shows the stand-in's page naming it, with the ended service period.
+        // Sign-in on the shipped (expired) account: the start checks (mainForm.InitOnForegroundAsync: CheckUserServiceEdate,
+        // then CheckUserPayType) give EMP's 서비스 만료 안내 once, and it opens the service-extension page (ChangeHomeWeb "3-1")
+        // on the home tab: the stand-in's page naming it, with the ended service period.
         [Fact]
-        public void HomeTab_ShowsExtensionPageOfExpiredAccount()
+        public void ExpiredAccount_NoticeOnce_HomeTabShowsExtensionPage()
         {
             string file;
+            var old = Program.mf;
+            var shown = new List<string>();
             using (SignIn(false, out file))
+            using (var main = new mainForm())
             using (var home = new TabHomeWeb())
             using (var f = new Form { Controls = { home } })
+            using (var t = new Timer { Interval = 100 })
             {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add(box.Text);
+                        box.Close();
+                    }
+                };
                 f.Show();
-                home.ChangeHomeWeb("3-1");
+                t.Start();
+                Program.mf = main;
+                main.tabHome2 = home;
+                try
+                {
+                    main.CheckUserServiceEdate();
+                    main.CheckUserPayType();
+                }
+                finally
+                {
+                    Program.mf = old;
+                }
                 var view = home.Controls.OfType<CommonData.WebView>().Single();
                 for (int i = 0; i < 100 && !view.PageText.Contains("요금제"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal(new[] { "서비스 만료 안내" }, shown);
                 Assert.Contains("서비스 기간 연장", view.PageText);
                 Assert.Contains("2024-12-31 23:59:59 까지 (만료", view.PageText);
             }
