@@ -564,6 +564,7 @@ namespace EMP.Tests
         {
             var old = Program.mf;
             var mf = new mainForm();
+            double days = AppData.User.endDateDay;
             try
             {
                 AppData.User.endDateDay = 30;
@@ -577,6 +578,7 @@ namespace EMP.Tests
             finally
             {
                 AppData.User.ProgramLevel = "";
+                AppData.User.endDateDay = days;
                 Program.mf = old;
                 mf.Dispose();
             }
