@@ -287,7 +287,7 @@ namespace EMP.Tests
             {
                 int made = DBAlterFrom.AddMissingTables(m, m, null);
                 Assert.True(m.TableExists("order_beldaro") && m.TableExists("contacts") && m.TableExists("order_wprice"));
-                Assert.Equal(DBAlterFrom.AddOrderColumns.Length + 2, DBAlterFrom.AddMissingOrderColumns(m));
+                Assert.Equal(DBAlterFrom.AddOrderColumns.Length + DBAlterFrom.AddPrintDelivFormColumns.Length, DBAlterFrom.AddMissingOrderColumns(m));
                 Assert.Equal("0", m.SelectFieldQuery("select count(*) from print_deliv_form where delivey_type='로젠택배' order by rid"));
                 Assert.Equal("none", m.SelectFieldQuery("select column_default from information_schema.columns where table_schema=database() and table_name='order_master' and column_name='sendWMS'").Trim('\''));
 

@@ -49,12 +49,21 @@ namespace EMP
         };
 
         /// <summary>
-        /// 송장 양식 화면들이 읽는 print_deliv_form 열 (택배사, 목록 순서): DBInit 의 테이블에는 없다
+        /// 송장 양식 화면들이 읽고 쓰는 print_deliv_form 열 (택배사, 목록 순서, 한진·우체국 계정과 옵션): DBInit 의 테이블에는 없다
         /// </summary>
         public static readonly string[][] AddPrintDelivFormColumns = new[]
         {
             new[] { "delivey_type", "varchar(20) NOT NULL DEFAULT 'CJ대한통운'" },
             new[] { "rid", "int(11) NOT NULL DEFAULT 0" },
+            new[] { "hanjin_id", "varchar(50) NOT NULL DEFAULT ''" },
+            new[] { "hanjin_pw", "varchar(50) NOT NULL DEFAULT ''" },
+            new[] { "hanjin_delivType", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "hanjin_boxType", "varchar(10) NOT NULL DEFAULT ''" },
+            new[] { "hanjin_boxText", "varchar(10) NOT NULL DEFAULT ''" },
+            new[] { "epost_weight", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "epost_volume", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "epost_print_option", "varchar(20) NOT NULL DEFAULT ''" },
+            new[] { "epost_print_hostnation", "varchar(50) NOT NULL DEFAULT ''" },
         };
 
         /// <summary>
