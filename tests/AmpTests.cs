@@ -171,26 +171,79 @@ namespace EMP.Tests
         [Fact]
         public void CjLabelPrint_IssuesNumbersAndSavesThemOnTheChosenOrders()
         {
+            LabelPrint("CJ대한통운", "cj01", m =>
+            {
+                Assert.True(m.Insert("print_deliv_form", new Dictionary<string, string> { { "subject", "CJ 라벨" }, { "paper_name", "BasicC1 ARGOX 가로 2단" },
+                    { "delivey_type", "CJ대한통운" }, { "id", "cj01" }, { "pw", "cj1234" }, { "deliv_word_free", "선불" }, { "sender_name", "펜랄릭스" },
+                    { "sender_tel", "02-1234-5678" }, { "sender_zip", "06236" }, { "sender_address", "서울특별시 강남구 테헤란로 123" } }));
+                return (int)m.MysqlInsertID();
+            }, f => { });
+        }
+
+        // 한진택배: the label form saved by its own 송장 양식 편집 (TabOrderDHOrderForm's 저장, which checks the 한진 ID with the
+        // stand-in) keeps its 한진 account and box; the print takes numbers from hanjin01 and renders the 한진 BIXOLON layout
+        // with the receiver's terminal code and the form's box.
+        [Fact]
+        public void HanjinLabelPrint_SavedFormIssuesNumbersAndRendersTheHanjinLayout()
+        {
+            LabelPrint("한진택배", "hanjin01", m =>
+            {
+                using (var edit = new TabOrderDHOrderForm(0))
+                {
+                    Func<string, object> c = n => typeof(TabOrderDHOrderForm).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(edit);
+                    foreach (var v in new Dictionary<string, string> { { "FormTitle", "한진 라벨" }, { "hanjin_ID", "hanjin01" }, { "hanjin_PW", "hanjin1234" },
+                        { "SenderName", "펜랄릭스" }, { "SenderTel", "02-1234-5678" }, { "SenderZip", "06236" }, { "SenderAddress", "서울특별시 강남구 테헤란로 123" } })
+                        ((Control)c(v.Key)).Text = v.Value;
+                    ((BeatComboBox)c("PaperName")).SetDataValue("HJ BasicC1 BIXOLON 가로표준 2016");
+                    ((BeatComboBox)c("hanjin_boxType")).SetDataValue("B");
+                    ((NumericUpDown)c("hanjin_boxText")).Value = 2;
+                    typeof(TabOrderDHOrderForm).GetMethod("button5_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+                var form = m.GetDataSet("select number, hanjin_id, hanjin_boxType, hanjin_boxText from print_deliv_form where subject='한진 라벨'", "f").Tables["f"].Rows[0];
+                Assert.Equal("hanjin01 B 2", string.Join(" ", form["hanjin_id"], form["hanjin_boxType"], form["hanjin_boxText"]));
+                return Convert.ToInt32(form["number"]);
+            }, f =>
+            {
+                var report = (C1.C1Report.C1Report)typeof(TabOrderDHForm).GetField("c1Report1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Assert.Equal("HJBasicReportBIXOLON", report.ReportName);
+                Assert.True(report.GetPageImages().Count > 0);
+                Assert.All(((System.Data.DataTable)report.DataSource.Recordset).Rows.Cast<System.Data.DataRow>(), r =>
+                    Assert.Equal("480 58 해운대구 B 2", string.Join(" ", r["TML_COD"], r["DOM_PDZ"], r["CEN_NAM"], r["hanjin_boxType"], r["hanjin_boxText"])));
+            });
+        }
+
+        // 송장 인쇄 (TabOrderDHForm.RunPrint) of the courier's label form that makeForm saves, for orders D-1 and D-3 (two
+        // receivers) of the paid member; numbers from the contract account, one per bundle, saved on them; D-2 not chosen keeps none.
+        static void LabelPrint(string courier, string account, Func<CommonLib.BeatMysql, int> makeForm, Action<TabOrderDHForm> check)
+        {
             var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
-            string[] keys = { "DelivCheckUrl", "EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService" };
+            string[] keys = { "DelivCheckUrl", "IdCheckUrl", "EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService" };
             string[] urls = keys.Select(k => (string)settings[k]).ToArray();
             string file, deliverName = AppData.UseDeliverName, running = AppData.RunningPath;
             var shown = new List<string>();
             using (var amp = SignIn(true, out file))
             using (var m = OrdersTests.OpenOrderDb("excel_form", "print_deliv_form"))
+            using (var t = new Timer { Interval = 100 })
             {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                        box.Close();
+                    }
+                };
+                t.Start();
                 try
                 {
                     for (int i = 0; i < keys.Length; i++) settings[keys[i]] = Regex.Replace(urls[i], @"^http://[^/]+", Program.a.buAPIDH);
-                    AppData.UseDeliverName = "CJ대한통운";
+                    AppData.UseDeliverName = courier;
                     AppData.User.DBServerIP = "127.0.0.1";
                     AppData.User.AMPLogined = true;
                     // the label layouts beside EMP.exe: the test's own folder
                     AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-                    Assert.True(m.Insert("print_deliv_form", new Dictionary<string, string> { { "subject", "CJ 라벨" }, { "paper_name", "BasicC1 ARGOX 가로 2단" },
-                        { "delivey_type", "CJ대한통운" }, { "id", "cj01" }, { "pw", "cj1234" }, { "deliv_word_free", "선불" }, { "sender_name", "펜랄릭스" },
-                        { "sender_tel", "02-1234-5678" }, { "sender_zip", "06236" }, { "sender_address", "서울특별시 강남구 테헤란로 123" } }));
-                    int form = (int)m.MysqlInsertID();
+                    int form = makeForm(m);
                     var chosen = new[] { "D-1", "D-3" }.ToDictionary(o => o, o => OrdersTests.AddOrder(m, o, "신규주문"));
                     long other = OrdersTests.AddOrder(m, "D-2", "신규주문");
                     m.Execute("update order_master set deliv_method='선결제', gzip='48058', gaddress='부산광역시 해운대구 센텀중앙로 79'");
@@ -198,26 +251,17 @@ namespace EMP.Tests
 
                     using (var grid = new ChosenOrders { Sql = "select * from order_master where ocode in ('D-1','D-3') ORDER BY number" })
                     using (var f = new TabOrderDHForm(grid))
-                    using (var t = new Timer { Interval = 100 })
                     {
-                        t.Tick += (s, e) =>
-                        {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
-                            {
-                                shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                                box.Close();
-                            }
-                        };
                         f.Show();
-                        t.Start();
                         typeof(TabOrderDHForm).GetMethod("RunPrint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { form, false });
+                        Assert.Equal("", string.Join("\n", shown));
+                        check(f);
                     }
-                    Assert.Equal("", string.Join("\n", shown));
                     var saved = chosen.Values.Select(pk => m.GetDataSet("select sender, sendno from order_master where number=" + pk, "o").Tables["o"].Rows[0]).ToArray();
-                    Assert.Equal(new[] { "CJ대한통운", "CJ대한통운" }, saved.Select(r => Convert.ToString(r["sender"])));
+                    Assert.Equal(new[] { courier, courier }, saved.Select(r => Convert.ToString(r["sender"])));
                     Assert.Equal(new[] { "100000000000", "100000000001" }, saved.Select(r => Convert.ToString(r["sendno"])).OrderBy(o => o));
                     Assert.Equal("", Convert.ToString(m.GetDataSet("select sendno from order_master where number=" + other, "o").Tables["o"].Rows[0]["sendno"]));
-                    Assert.Equal(100000000002L, (long)((JArray)JObject.Parse(File.ReadAllText(file))["deliv_accounts"]).First(o => (string)o["id"] == "cj01")["next_no"]);
+                    Assert.Equal(100000000002L, (long)((JArray)JObject.Parse(File.ReadAllText(file))["deliv_accounts"]).First(o => (string)o["id"] == account)["next_no"]);
                 }
                 finally
                 {
