@@ -478,7 +478,7 @@ namespace EMP.Tests
         }
 
         // Runs act, pressing Yes (or OK) on each message box it shows; returns their captions.
-        static List<string> Answering(Action act)
+        internal static List<string> Answering(Action act)
         {
             var captions = new List<string>();
             using (var t = new System.Windows.Forms.Timer { Interval = 100 })
@@ -497,6 +497,90 @@ namespace EMP.Tests
                 act();
             }
             return captions;
+        }
+
+        // Presses the shown window's button named text, after checking that each of its buttons lies inside the window.
+        internal static void PressInside(Form f, string text)
+        {
+            Application.DoEvents();
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(all(o)));
+            var buttons = all(f).OfType<Button>().Where(o => o.Visible).ToList();
+            Assert.Empty(buttons.Where(b => !f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle)))).Select(b => b.Text));
+            buttons.Single(o => o.Text == text).PerformClick();
+        }
+
+        // 송장 양식 추가 (로젠, 롯데) and 주문 엑셀 양식 추가 (OrderFormRowEditor): the editor lists each item by its name with
+        // its value, and its 저장 stores the new form for its courier (the Excel form with the base form's columns).
+        [Fact]
+        public void FormEditorsSaveTheNewFormFromTheirSaveButton()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_deliv_form"))
+            {
+                foreach (var f in new OrderFormRowEditor[] { new LogenOrderForm(0), new HLCOrderForm(0), new TabOrderExcelOrderForm(0) })
+                    using (f)
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        var grid = f.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<DataGridView>().Single();
+                        Assert.Equal(new[] { "항목", "값" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                        var subject = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["title"].Value) == "subject");
+                        subject.Cells["value"].Value = "내 양식";
+                        PressInside(f, "저장");
+                        Assert.Equal(DialogResult.OK, f.DialogResult);
+                    }
+                Assert.Equal("로젠택배 롯데택배", m.SelectFieldQuery("select group_concat(delivey_type order by number separator ' ') from print_deliv_form where subject='내 양식'"));
+                Func<string, string> columns = subject =>
+                {
+                    var x = new DataSet();
+                    x.ReadXml(new StringReader(m.SelectFieldQuery("select xml from excel_form where subject='" + subject + "'")));
+                    return string.Join(",", x.Tables[0].Rows.Cast<DataRow>().Select(r => r["field"] + "=" + r["value"]));
+                };
+                Assert.Equal(columns("base"), columns("내 양식"));
+            }
+        }
+
+        // 블랙리스트 관리 (TabOrderUserDataList): 추가 stores the entry typed into its form as a 블랙리스트 row and lists it.
+        [Fact]
+        public void BlackListAddStoresTheTypedEntry()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            using (var f = new TabOrderUserDataList("블랙리스트"))
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    var edit = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Text == "블랙리스트 추가");
+                    if (edit == null) return;
+                    t.Stop();
+                    edit.Controls.OfType<TextBox>().First().Text = "홍길동";
+                    PressInside(edit, "저장");
+                };
+                f.Show();
+                t.Start();
+                PressInside(f, "추가");
+                Assert.Equal("홍길동 블랙리스트", m.SelectFieldQuery("select concat(name,' ',type) from user_data"));
+                Assert.Equal(1, Field<DataGridView>(f, "grid").Rows.Count);
+            }
+        }
+
+        // 알림톡 발송 결과 (TabOrderTalkForm2): counts the talks just sent and failed, and closes from 닫기.
+        [Fact]
+        public void TalkResultCountsTheSentAndFailedTalks()
+        {
+            using (var m = OpenOrderDb())
+            {
+                OrderProcess.AddOrderCS(m, AddOrder(m, "T-1", "신규주문"), "[알림톡 전송 성공] 010-1111-2222 주문 확인");
+                OrderProcess.AddOrderLog(m, AddOrder(m, "T-2", "신규주문"), "[알림톡 전송 실패] 주문 정보에 전화번호가 없습니다.");
+                using (var f = new TabOrderTalkForm2())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("성공 1건 / 실패 1건", Field<Label>(f, "summary").Text);
+                    PressInside(f, "닫기");
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+            }
         }
 
         // An XML upload file (a row per element, columns named as order_master's).

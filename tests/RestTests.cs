@@ -345,6 +345,26 @@ namespace EMP.Tests
             }
         }
 
+        // 일괄 답변 (TabCSSaveAllForm's 답변저장 on 검색된 전체자료): the searched questions without an answer get it and go to
+        // 답변완료; the one answered before keeps its answer (덮어쓰기 off).
+        [Fact]
+        public void AnswerAllSavesTheAnswerOnTheUnansweredQuestions()
+        {
+            using (var m = Fresh("cs", "cs_cmt", "skin"))
+            using (var grid = new TabCSGrid())
+            using (var f = new TabCSSaveAllForm(grid))
+            {
+                CSProcess.AddCSData(m, new List<DCSData> { Question("A001", "shop", "Q1", DateTime.Now), Question("A001", "shop", "Q2", DateTime.Now) });
+                CSProcess.SaveCS(m, CSProcess.GetPK(m, "A001", "shop", "Q2"), "답변", "이미 보냈습니다", "");
+                f.Show();
+                f.RDSel2.Checked = true;
+                f.Controls.OfType<System.Windows.Forms.TextBox>().Single(o => o.Multiline).Text = "내일 보내 드립니다";
+                var shown = OrdersTests.Answering(() => OrdersTests.PressInside(f, "답변저장"));
+                Assert.Equal(new[] { "일괄 답변" }, shown);
+                Assert.Equal("Q1 답변완료 내일 보내 드립니다,Q2 답변완료 이미 보냈습니다", m.SelectFieldQuery("select group_concat(concat(ocode,' ',state,' ',acontent) order by ocode) from cs"));
+            }
+        }
+
         // 문의 가져오기 (TabCS.StartSyncFom): the window lists, and so queues, only the accounts the ribbon's CS menu offers.
         [Fact]
         public void CSCollectWindowQueuesOnlyTheAutoCsAccounts()

@@ -198,6 +198,7 @@ namespace EMP.TOrder
 
             bottom.Dock = DockStyle.Bottom;
             bottom.Height = 36;
+            bottom.Width = 640;
             this.infoLabel.Left = 8; this.infoLabel.Top = 11; this.infoLabel.Width = 200;
             this.addBT.Text = "추가"; this.addBT.Top = 6; this.addBT.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.editBT.Text = "수정"; this.editBT.Top = 6; this.editBT.Anchor = AnchorStyles.Top | AnchorStyles.Right;

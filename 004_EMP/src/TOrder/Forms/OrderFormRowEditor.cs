@@ -90,13 +90,10 @@ namespace EMP
                 foreach (DataColumn c in t.Columns)
                 {
                     if (Hidden.Contains(c.ColumnName)) continue;
-                    fields.Rows.Add(c.ColumnName, EMP.Ext.TableDefine.GetOrderName(c.ColumnName), Convert.ToString(formRow[c]));
+                    string title = EMP.Ext.TableDefine.GetOrderName(c.ColumnName);
+                    fields.Rows.Add(c.ColumnName, title == EMP.Ext.TableDefine.NoNameDefault ? c.ColumnName : title, Convert.ToString(formRow[c]));
                 }
                 fieldGrid.DataSource = fields;
-                fieldGrid.Columns["name"].Visible = false;
-                fieldGrid.Columns["title"].HeaderText = "항목";
-                fieldGrid.Columns["title"].ReadOnly = true;
-                fieldGrid.Columns["value"].HeaderText = "값";
 
                 layout = null;
                 if (t.Columns.Contains("xml") && !string.IsNullOrEmpty(Convert.ToString(formRow["xml"])))
@@ -178,9 +175,17 @@ namespace EMP
             var split = new SplitContainer() { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 380 };
             this.fieldGrid = new DataGridView() { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             this.layoutGrid = new DataGridView() { Dock = DockStyle.Fill, AllowUserToAddRows = true, AllowUserToDeleteRows = true, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            // 열은 묶일 때마다 (창이 뜰 때도) 새로 만들어지므로 그때마다 꾸민다
+            this.fieldGrid.DataBindingComplete += (s, e) =>
+            {
+                fieldGrid.Columns["name"].Visible = false;
+                fieldGrid.Columns["title"].HeaderText = "항목";
+                fieldGrid.Columns["title"].ReadOnly = true;
+                fieldGrid.Columns["value"].HeaderText = "값";
+            };
             split.Panel1.Controls.Add(fieldGrid);
             split.Panel2.Controls.Add(layoutGrid);
-            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40 };
+            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 40, Width = 760 };
             this.saveBT = new Button() { Text = "저장", Width = 80, Top = 7, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.cancelBT = new Button() { Text = "취소", Width = 80, Top = 7, DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             this.saveBT.Click += saveBT_Click;

@@ -50,7 +50,7 @@ namespace EMP
         {
             this.summary = new Label() { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft };
             this.grid = new DataGridView() { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 38 };
+            var bottom = new Panel() { Dock = DockStyle.Bottom, Height = 38, Width = 610 };
             this.closeBT = new Button() { Text = "닫기", Width = 80, Top = 6, Left = 520, DialogResult = DialogResult.OK, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             bottom.Controls.Add(closeBT);
             this.ClientSize = new Size(610, 380);
