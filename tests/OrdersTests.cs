@@ -425,20 +425,24 @@ namespace EMP.Tests
             try { System.IO.Directory.Delete(dir, true); } catch { }
         }
 
-        // 송장출력: the invoice number and courier are stored and the order goes to 배송중 with a log line; a re-print
-        // (재출력) changes only the number and leaves the state.
+        // 송장출력: the invoice number and courier are stored with a log line and the order goes to the state the label
+        // forms' confirm names: [출고] when "송장 발행 후, 주문 상태를 [출고] 상태로 변경" is ticked (so 송장 전송 takes it),
+        // [송장입력] when not; a re-print (재출력) changes only the number and leaves the state.
         [Fact]
-        public void InvoicePrintStoresTheNumberAndShipsAndRePrintKeepsTheState()
+        public void InvoicePrintStoresTheNumberAndTheNamedStateAndRePrintKeepsTheState()
         {
             using (var m = OpenOrderDb())
             {
                 long pk = AddOrder(m, "V-1", "신규주문");
                 Assert.True(OrderProcess.UpdateSendInfo(m, pk.ToString(), "대한통운", "111122223333", "CJ대한통운 송장출력", false, true));
                 var o = Order(m, pk);
-                Assert.Equal("배송중", o["state"]);
+                Assert.Equal("출고", o["state"]);
                 Assert.Equal("CJ대한통운", o["sender"]);
                 Assert.Equal("111122223333", o["sendno"]);
                 Assert.Equal(1, Logs(m, pk));
+                long unticked = AddOrder(m, "V-2", "신규주문");
+                Assert.True(OrderProcess.UpdateSendInfo(m, unticked.ToString(), "한진택배", "444455556666", "한진택배 송장출력", false, false));
+                Assert.Equal("송장입력", Order(m, unticked)["state"]);
 
                 m.Execute("update order_master set state='수취확인' where number=" + pk);
                 Assert.True(OrderProcess.UpdateSendInfo(m, pk.ToString(), "CJ대한통운", "999988887777", "송장 재출력기능으로 운송장 재발행", false, true));
@@ -487,7 +491,8 @@ namespace EMP.Tests
                 {
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
                     {
-                        var b = f.Controls.OfType<Button>().FirstOrDefault(o => o.Text == "Yes") ?? f.Controls.OfType<Button>().FirstOrDefault(o => o.Text == "OK");
+                        var all = Buttons(f).ToList();
+                        var b = all.FirstOrDefault(o => o.Text == "Yes" || o.Text == "예(&Y)") ?? all.FirstOrDefault(o => o.Text == "OK");
                         if (b == null) continue;
                         captions.Add(f.Text);
                         b.PerformClick();
@@ -497,6 +502,26 @@ namespace EMP.Tests
                 act();
             }
             return captions;
+        }
+
+        static IEnumerable<Button> Buttons(Control c)
+        {
+            return c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));
+        }
+
+        // An order grid on a shown form holding the given orders (the first one chosen, as after a search).
+        static TabOrderGrid OrderGrid(BeatMysql m, Form f, string where)
+        {
+            var g = new TabOrderGrid();
+            f.Controls.Add(g);
+            f.Show();
+            Field<BeatGrid>(g, "grid").DataSource = m.GetDataSet("select * from order_master where " + where, "o").Tables["o"];
+            return g;
+        }
+
+        static void Press(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         // An XML upload file (a row per element, columns named as order_master's).
@@ -723,6 +748,136 @@ namespace EMP.Tests
                 finally
                 {
                     AppData.User.EASTable.Remove("m0101");
+                }
+            }
+        }
+        // 배송사/송장번호 일괄입력 › 전체 배송사 목록 (order list menu): the couriers are listed by name, the name the
+        // orders' sender column holds ({code: name} as sign-in reads them).
+        [Fact]
+        public void BulkCourierMenuListsTheCourierNames()
+        {
+            var old = AppData.User.SenderData;
+            AppData.User.SenderData = new Dictionary<string, string> { { "T03", "한진택배" }, { "T01", "CJ대한통운" } };
+            try
+            {
+                using (var g = new TabOrderGrid())
+                {
+                    typeof(TabOrderGrid).GetMethod("gridContextMenu_Opening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                    var all = Field<ToolStripMenuItem>(g, "SenderMultiAll").DropDownItems.Cast<ToolStripItem>().Select(o => o.Text).ToArray();
+                    Assert.Equal(new[] { "CJ대한통운", "한진택배" }, all);
+                }
+            }
+            finally
+            {
+                AppData.User.SenderData = old;
+            }
+        }
+
+        // 거래처 변경 (order list menu): the customers are listed by name and the chosen one is stored as its code;
+        // a name not in the list is refused and nothing is stored.
+        [Fact]
+        public void CustomerChangeListsNamesAndStoresTheCode()
+        {
+            using (var m = OpenOrderDb())
+            using (var f = new Form())
+            {
+                AppData.User.CustomerData = new Dictionary<string, string> { { "C01", "가나상사" } };
+                long pk = AddOrder(m, "K-1", "신규주문");
+                var g = OrderGrid(m, f, "number=" + pk);
+                foreach (var typed in new[] { "없는상사", "가나상사" })
+                {
+                    object[] listed = null;
+                    var captions = new List<string>();
+                    using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        t.Tick += (s, e) =>
+                        {
+                            foreach (var d in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                            {
+                                var cb = d.Controls.OfType<ComboBox>().FirstOrDefault();
+                                if (cb != null) { listed = cb.Items.Cast<object>().ToArray(); cb.Text = typed; }
+                                else captions.Add(d.Text);
+                                Buttons(d).First(o => o.Text == "변경" || o.Text == "OK").PerformClick();
+                            }
+                        };
+                        t.Start();
+                        Press(g, "OrderCustomerCh_Click");
+                    }
+                    Assert.Equal(new object[] { "가나상사" }, listed);
+                    Assert.Equal(typed == "없는상사" ? "" : "C01", Convert.ToString(Order(m, pk)["customer"]));
+                    Assert.Equal(typed == "없는상사" ? new[] { "거래처 변경" } : new string[0], captions);
+                }
+            }
+        }
+
+        // 송장 EXCEL 업로드 with the first shipped form "AMP 기본양식": its key 주문고유번호 is the order's DB number (the
+        // number column of the EXCEL download), so each row's courier and number go onto that order.
+        [Fact]
+        public void InvoiceExcelUploadWithTheAmpBaseFormFindsOrdersByTheirNumber()
+        {
+            using (var m = OpenOrderDb("excel_upload_form"))
+            {
+                long pk = AddOrder(m, "E-1", "신규주문");
+                string file = Path.Combine(Path.GetTempPath(), "invoice_" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(file, "주문고유번호,배송사명,송장번호\n" + pk + ",한진택배,512345678901\n", System.Text.Encoding.UTF8);
+                using (var f = new TabOrderExcelUploadForm(null))
+                {
+                    f.Show();
+                    Assert.Equal("AMP 기본양식", Convert.ToString(((DataRowView)Field<ComboBox>(f, "formCombo").SelectedItem)["subject"]));
+                    Field<TextBox>(f, "fileText").Text = file;
+                    Answering(() => Press(f, "startBT_Click"));
+                }
+                var o = Order(m, pk);
+                Assert.Equal("한진택배", o["sender"]);
+                Assert.Equal("512345678901", o["sendno"]);
+                Assert.Equal("송장입력", o["state"]);
+                File.Delete(file);
+            }
+        }
+
+        // 교환주문 생성 / 맞교환주문 생성 (order list menu) by the first commit's rule (OrderProcess.ChangeState): the order is
+        // closed (교환마감) – 교환 takes its price and count to 0, 맞교환 keeps them and marks the order number _맞교환 – and the
+        // mall's copy rule makes the copy (수기주문 A999: a 신규주문 copy keeping the price; the stand-in mall B999 sets none).
+        [Fact]
+        public void ExchangeMenusCloseTheOrderAndCopyItByTheMallsRule()
+        {
+            using (var m = OpenOrderDb())
+            {
+                var old = Program.mf;
+                var mf = Program.mf = new mainForm();
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
+                try
+                {
+                    foreach (var menu in new[] { "exchangeOrderBT_Click", "toExchangeOrderBT_Click" })
+                    {
+                        foreach (var mall in new[] { "A999", "B999" })
+                        {
+                            long pk = AddOrder(m, "X-" + menu.Length + mall, "배송중", mall, mall == "A999" ? "root" : "seller1", price: 12000, count: 3);
+                            using (var f = new Form())
+                            {
+                                var g = OrderGrid(m, f, "number=" + pk);
+                                Answering(() => Press(g, menu));
+                            }
+                            var o = Order(m, pk);
+                            bool pair = menu == "toExchangeOrderBT_Click";
+                            Assert.Equal("교환마감", o["state"]);
+                            Assert.Equal(pair ? 12000L : 0L, Convert.ToInt64(o["price"]));
+                            Assert.Equal(pair ? 3 : 0, Convert.ToInt32(o["count"]));
+                            Assert.Equal("X-" + menu.Length + mall + (pair ? "_맞교환" : ""), o["ocode"]);
+                            var copies = m.GetDataSet("select * from order_master where srcno=" + pk, "c").Tables["c"];
+                            Assert.Equal(pair || mall == "A999" ? 1 : 0, copies.Rows.Count);
+                            if (copies.Rows.Count == 0) continue;
+                            Assert.Equal("신규주문", copies.Rows[0]["state"]);
+                            Assert.Equal(12000L, Convert.ToInt64(copies.Rows[0]["price"]));
+                            Assert.StartsWith("[사본-" + (pair ? "맞교환" : "교환마감") + "#" + pk + "]", Convert.ToString(copies.Rows[0]["pname"]));
+                        }
+                    }
+                }
+                finally
+                {
+                    Program.mf = old;
+                    mf.Dispose();
+                    AppData.User.Malls = new List<DMall>();
                 }
             }
         }

@@ -263,14 +263,14 @@ namespace EMP
 			// the new state.
 			var smsg = msg.Equals("교환주문 생성") || msg.Equals("맞교환주문 생성") || msg.Equals("상태변경 엑셀 업로드") ? string.Format("{0}@{1}", msg, Convert.ToString(newState)) : "사용자 직접 명령@" + Convert.ToString(newState);
 			// The copy is made before the state UPDATE runs, so it exists even if that UPDATE then
-			// affects no row. Exchange rule "1" copies to 미분류, "2" to 교환마감, "3" to 반품 and "4" to
+			// affects no row. Exchange rule "1" copies to 신규주문, "2" to 교환마감, "3" to 반품요청 and "4" to
 			// 취소.
 			if (smsg.Contains("맞교환주문 생성")
 				|| (state_Copy.CopyStateCancel == "1" && Convert.ToString(newState) == "취소마감")
 				|| (state_Copy.CopyStateExchange == "1" && Convert.ToString(newState) == "교환마감")
 				|| (state_Copy.CopyStateRefund == "1" && Convert.ToString(newState) == "반품마감"))
 			{
-				CopyOrder(m, pk, smsg, CommonData.OrderState.미분류, orow);
+				CopyOrder(m, pk, smsg, CommonData.OrderState.신규주문, orow);
 			}
 			else if(state_Copy.CopyStateExchange == "2" && Convert.ToString(newState) == "교환마감")
             {
@@ -278,7 +278,7 @@ namespace EMP
 			}
 			else if (state_Copy.CopyStateExchange == "3" && Convert.ToString(newState) == "교환마감")
 			{
-				CopyOrder(m, pk, smsg, CommonData.OrderState.반품, orow);
+				CopyOrder(m, pk, smsg, CommonData.OrderState.반품요청, orow);
 			}
 			else if (state_Copy.CopyStateExchange == "4" && Convert.ToString(newState) == "교환마감")
 			{
@@ -553,7 +553,7 @@ namespace EMP
 							// With copy rule "1", a copy is made only when none exists yet, so
 							// repeated syncs do not duplicate it.
 							if (m.SelectCountQuery(string.Format("select count(*) from {0} where srcno='{1}'", AppData.TB_Order, orow["number"])) < 1)
-								CopyOrder(m, pk, "주문동기화@" + Convert.ToString(newState), CommonData.OrderState.미분류, orow);
+								CopyOrder(m, pk, "주문동기화@" + Convert.ToString(newState), CommonData.OrderState.신규주문, orow);
 						}
 						else if (ecode == "2" && newState == CommonData.OrderState.교환마감)
 						{
@@ -561,7 +561,7 @@ namespace EMP
 						}
 						else if (ecode == "3" && newState == CommonData.OrderState.교환마감)
 						{
-							CopyOrder(m, pk, "주문동기화@" + Convert.ToString(newState), CommonData.OrderState.반품, orow);
+							CopyOrder(m, pk, "주문동기화@" + Convert.ToString(newState), CommonData.OrderState.반품요청, orow);
 						}
 						else if (ecode == "4" && newState == CommonData.OrderState.교환마감)
 						{

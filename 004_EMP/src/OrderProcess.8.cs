@@ -35,7 +35,7 @@ namespace EMP
                 {
                     if (orow[kvOW.Key] != null && !string.IsNullOrEmpty(kvOW.Value) && (kvOW.Value != Convert.ToString(orow[kvOW.Key])))
                     {
-                        newState = OrderState.반품;
+                        newState = OrderState.반품요청;
                         break;
                     }
                 }
@@ -116,7 +116,7 @@ namespace EMP
                     {
                         if (m.SelectCountQuery(String.Format("select count(*) from {0} where srcno='{1}'", AppData.TB_Order, orow["number"])) < 1)
                         {
-                            CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.결제완료, orow, 0);
+                            CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.신규주문, orow, 0);
                         }
                     }
                     else if (ShopInfo.CopyStateExchange == "2" && newState == OrderState.교환마감) //상태별 옵션에 따른 복사
@@ -125,11 +125,11 @@ namespace EMP
                     }
                     else if (ShopInfo.CopyStateExchange == "3" && newState == OrderState.교환마감) //상태별 옵션에 따른 복사
                     {
-                        CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.취소요청, orow, 0);
+                        CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.취소, orow, 0);
                     }
                     else if (ShopInfo.CopyStateExchange == "4" && newState == OrderState.교환마감) //상태별 옵션에 따른 복사
                     {
-                        CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.반품, orow, 0);
+                        CopyOrder(m, orderState, "주문동기화@" + Convert.ToString(newState), OrderState.반품요청, orow, 0);
                     }
 
                     if (addUpdateData != null && addUpdateData.Count > 0)
@@ -201,7 +201,7 @@ namespace EMP
         {
             string logmsg;
             string Query2 = "";
-            OrderState newState = ChangeStateSended ? OrderState.배송중 : OrderState.배송전;
+            OrderState newState = ChangeStateSended ? OrderState.출고 : OrderState.송장입력;
 
             string field = grouping ? "groupkey" : "number";
 

@@ -4157,7 +4157,7 @@ namespace EMP
                             sql = string.Format("select * from {0} where state in ('배송중', '수취확인') and\r\n((deli_date > '1900-01-01 00:00:00' and deli_date <= '{1}') or \r\n(deli_date < '1900-01-01 00:00:00' and state_date > '1900-01-01 00:00:00' and state_date <= '{1}'))", AppData.TB_Order, DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd H:m:s"));
                             // Orders are changed one at a time on the same connection. A single
                             // failure stops the rest, and the error is swallowed.
-                            m.GetDataSet(sql, AppData.TB_Order).Tables[AppData.TB_Order].AsEnumerable().ToList().ForEach(o => OrderProcess.ChangeState(m, Convert.ToInt64(o["number"]), CommonData.OrderState.Completed, "상태 강제변경 로직 작업으로"));
+                            m.GetDataSet(sql, AppData.TB_Order).Tables[AppData.TB_Order].AsEnumerable().ToList().ForEach(o => OrderProcess.ChangeState(m, Convert.ToInt64(o["number"]), CommonData.OrderState.정산완료, "상태 강제변경 로직 작업으로"));
                         }
                     }
                     return;

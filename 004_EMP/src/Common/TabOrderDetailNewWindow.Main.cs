@@ -223,7 +223,7 @@ namespace EMP.Common
                     if (sender.Items.Count == 0 && AppData.User.SenderData != null)
                     {
                         sender.Items.Add(new InputOption(""));
-                        foreach (var s in AppData.User.SenderData.Keys.OrderBy(o => o))
+                        foreach (var s in AppData.User.SenderData.Values.Distinct().OrderBy(o => o))
                         {
                             sender.Items.Add(new InputOption(s));
                         }

@@ -140,7 +140,8 @@ namespace EMP.TOrder
                 }
 
                 var list = ReadInvoices(sheet, form.Row);
-                bool byNumber = Convert.ToString(form["cell_text1"]).Contains("DB번호");
+                // 주문고유번호(엑셀 다운로드의 number 칸)와 DB번호는 주문의 DB 번호
+                bool byNumber = Convert.ToString(form["cell_text1"]).Contains("DB번호") || Convert.ToString(form["cell_text1"]).Contains("주문고유번호");
                 progressBar1.Maximum = Math.Max(1, list.Count);
                 progressBar1.Value = 0;
                 int ok = 0, fail = 0;

@@ -805,7 +805,7 @@ namespace EMP.TOrder
                     SenderMultiAll.DropDownItems.Clear();
                     if (AppData.User.SenderData != null)
                     {
-                        foreach (var s in AppData.User.SenderData.Keys.OrderBy(o => o))
+                        foreach (var s in AppData.User.SenderData.Values.Distinct().OrderBy(o => o))
                         {
                             SenderMultiAll.DropDownItems.Add(new ToolStripMenuItem(s) { Tag = s });
                         }
@@ -1075,16 +1075,23 @@ namespace EMP.TOrder
                     f.MinimizeBox = f.MaximizeBox = false;
                     f.ClientSize = new System.Drawing.Size(260, 80);
                     var cb = new ComboBox() { Left = 10, Top = 10, Width = 240, DropDownStyle = ComboBoxStyle.DropDown };
-                    if (AppData.User.CustomerData != null) cb.Items.AddRange(AppData.User.CustomerData.Keys.Cast<object>().ToArray());
+                    if (AppData.User.CustomerData != null) cb.Items.AddRange(AppData.User.CustomerData.Values.Cast<object>().ToArray());
                     var ok = new Button() { Text = "변경", Left = 94, Top = 45, DialogResult = DialogResult.OK };
                     var cancel = new Button() { Text = "취소", Left = 175, Top = 45, DialogResult = DialogResult.Cancel };
                     f.Controls.AddRange(new Control[] { cb, ok, cancel });
                     f.AcceptButton = ok; f.CancelButton = cancel;
                     if (f.ShowDialog(this) != DialogResult.OK) return;
 
+                    // 목록은 거래처 이름, 주문에는 거래처 코드를 넣는다 (빈 칸은 자체)
+                    string code = cb.Text.Trim() == "" ? "" : AppData.User.CustomerData.Where(o => o.Value == cb.Text.Trim() || o.Key == cb.Text.Trim()).Select(o => o.Key).FirstOrDefault();
+                    if (code == null)
+                    {
+                        MessageBox.Show("거래처를 목록에서 선택하십시오.", "거래처 변경");
+                        return;
+                    }
                     foreach (var r in rows)
                     {
-                        OrderProcess.ChangeCustomer(m, Convert.ToString(r["customer"]), cb.Text, Convert.ToString(r["number"]));
+                        OrderProcess.ChangeCustomer(m, Convert.ToString(r["customer"]), code, Convert.ToString(r["number"]));
                     }
                 }
                 RefreshGrid("");
@@ -1096,22 +1103,22 @@ namespace EMP.TOrder
         }
 
         /// <summary>
-        /// 교환주문 생성: 선택한 주문을 다시 보낼 신규주문(사본, 원주문 번호 연결)으로 복사
+        /// 교환주문 생성: 선택한 주문을 교환마감으로 닫고 (금액/수량 0) 쇼핑몰의 교환마감 복제 규칙대로 사본을 만든다
         /// </summary>
         private void exchangeOrderBT_Click(object sender, EventArgs e)
         {
-            MakeExchangeOrders("교환주문", "교환주문 생성@교환마감");
+            MakeExchangeOrders("교환주문", "교환주문 생성");
         }
 
         /// <summary>
-        /// 맞교환주문 생성: 회수 전에 선택한 주문을 신규주문으로 복사해 바로 다시 보낸다
+        /// 맞교환주문 생성: 선택한 주문을 교환마감으로 닫고 (주문번호에 _맞교환) 회수 전에 다시 보낼 사본을 만든다
         /// </summary>
         private void toExchangeOrderBT_Click(object sender, EventArgs e)
         {
-            MakeExchangeOrders("맞교환주문", "맞교환주문 생성@");
+            MakeExchangeOrders("맞교환주문", "맞교환주문 생성");
         }
 
-        private void MakeExchangeOrders(string title, string copyMsg)
+        private void MakeExchangeOrders(string title, string msg)
         {
             try
             {
@@ -1127,9 +1134,7 @@ namespace EMP.TOrder
                 int cnt = 0;
                 foreach (var r in rows)
                 {
-                    long pk = Convert.ToInt64(r["number"]);
-                    long newPk = OrderProcess.CopyOrder(m, pk, copyMsg, OrderState.신규주문, null, 0);
-                    if (newPk > 0) cnt++;
+                    if (OrderProcess.ChangeState(m, Convert.ToInt64(r["number"]), OrderState.교환마감, msg)) cnt++;
                 }
                 MessageBox.Show(string.Format("{0}건의 {1}이 생성되었습니다.", cnt, title));
                 RefreshGrid("");
