@@ -881,5 +881,40 @@ namespace EMP.Tests
                 }
             }
         }
+        // 맞교환주문 취소 (order list menu, on the 맞교환 copy): the original order goes back to its state before the
+        // exchange with its order number and price, and the copy is deleted (OrderProcess.ChangeState "맞교환주문 취소").
+        [Fact]
+        public void ExchangePairCancelReopensTheOrderAndDropsTheCopy()
+        {
+            using (var m = OpenOrderDb())
+            {
+                var old = Program.mf;
+                var mf = Program.mf = new mainForm();
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
+                try
+                {
+                    long pk = AddOrder(m, "P-1", "송장입력", "B999", "seller1", price: 12000, count: 3);
+                    using (var f = new Form())
+                    {
+                        Answering(() => Press(OrderGrid(m, f, "number=" + pk), "toExchangeOrderBT_Click"));
+                    }
+                    using (var f = new Form())
+                    {
+                        Answering(() => Press(OrderGrid(m, f, "srcno=" + pk), "toolStripMenuItem2_Click_1"));
+                    }
+                    var o = Order(m, pk);
+                    Assert.Equal("송장입력", o["state"]);
+                    Assert.Equal("P-1", o["ocode"]);
+                    Assert.Equal(12000L, Convert.ToInt64(o["price"]));
+                    Assert.Equal(0, m.SelectCountQuery("select count(*) from order_master where srcno=" + pk));
+                }
+                finally
+                {
+                    Program.mf = old;
+                    mf.Dispose();
+                    AppData.User.Malls = new List<DMall>();
+                }
+            }
+        }
     }
 }

@@ -1146,7 +1146,8 @@ namespace EMP.TOrder
         }
 
         /// <summary>
-        /// 맞교환주문 취소: 맞교환으로 만들어진(원주문 번호가 있는) 선택 주문을 지운다
+        /// 맞교환주문 취소: 맞교환으로 만들어진(원주문 번호가 있는) 선택 주문의 원주문을 교환마감 전 상태로 되돌린다
+        /// (OrderProcess.ChangeState: 주문번호의 _맞교환을 떼고 사본을 지운다)
         /// </summary>
         private void toolStripMenuItem2_Click_1(object sender, EventArgs e)
         {
@@ -1161,12 +1162,13 @@ namespace EMP.TOrder
                 isCheckEditRefesh();
                 if (!AppData.DoConfirm(string.Format("맞교환으로 생성된 {0}건의 주문을 취소(삭제)하시겠습니까?", rows.Count))) return;
 
-                using (var LogTable = new DataTable())
+                foreach (var r in rows)
                 {
-                    foreach (var r in rows)
-                    {
-                        OrderProcess.DeleteOrder(m, Program.mf.m2, Convert.ToString(r["number"]), LogTable, "EXCHANGE");
-                    }
+                    long src = Convert.ToInt64(r["srcno"]);
+                    DataRow o = OrderProcess.GetOrder(m, src);
+                    OrderState back;
+                    if (o == null || !Enum.TryParse(Convert.ToString(o["state_old"]), out back) || back == OrderState.변경없음) back = OrderState.신규주문;
+                    OrderProcess.ChangeState(m, src, back, "맞교환주문 취소");
                 }
                 RefreshGrid("");
             }
