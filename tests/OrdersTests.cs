@@ -916,5 +916,60 @@ namespace EMP.Tests
                 }
             }
         }
+        // 상태 동기화 (OrderProcess.ChangeStateEX, as CompleteOrderSync calls it): an order the mall reports 교환마감 is
+        // closed (price and count 0) and, with the account's exchange copy rule 1, a 신규주문 copy keeping the price is made.
+        [Fact]
+        public void SyncedExchangeCloseCopiesByTheAccountsRule()
+        {
+            using (var m = OpenOrderDb())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1", CopyStateExchange = "1" } };
+                try
+                {
+                    long pk = AddOrder(m, "Y-1", "배송중", "B999", "seller1", price: 12000, count: 3);
+                    OrderProcess.ChangeStateEX(m, "B999", "seller1", "Y-1", OrderState.교환마감, "주문 동기화", null, "'배송중'", null);
+                    var o = Order(m, pk);
+                    Assert.Equal("교환마감", o["state"]);
+                    Assert.Equal(0L, Convert.ToInt64(o["price"]));
+                    var copy = m.GetDataSet("select * from order_master where srcno=" + pk, "c").Tables["c"];
+                    Assert.Equal(1, copy.Rows.Count);
+                    Assert.Equal("신규주문", copy.Rows[0]["state"]);
+                    Assert.Equal(12000L, Convert.ToInt64(copy.Rows[0]["price"]));
+                }
+                finally
+                {
+                    AppData.User.Malls = new List<DMall>();
+                }
+            }
+        }
+
+        // 정산 마감 at sign-in (WorkBackGround.CheckUpdateCalculationOrderAsync): orders shipped or received 30 days ago
+        // move to 정산완료; newer ones stay.
+        [Fact]
+        public void OrdersShippedAMonthAgoAreSettledAtSignIn()
+        {
+            using (var m = OpenOrderDb())
+            {
+                var old = Program.mf;
+                var mf = Program.mf = new mainForm();
+                try
+                {
+                    long shipped = AddOrder(m, "Z-1", "배송중");
+                    long received = AddOrder(m, "Z-2", "수취확인");
+                    long recent = AddOrder(m, "Z-3", "배송중");
+                    m.Execute("update order_master set deli_date=now() - interval 40 day where number in (" + shipped + "," + received + ")");
+                    m.Execute("update order_master set deli_date=now() - interval 3 day where number=" + recent);
+                    typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("CheckUpdateCalculationOrderAsync").Invoke(null, null);
+                    for (int i = 0; i < 100 && Convert.ToString(Order(m, received)["state"]) == "수취확인"; i++) System.Threading.Thread.Sleep(100);
+                    System.Threading.Thread.Sleep(500);
+                    Assert.Equal(new[] { "정산완료", "정산완료", "배송중" }, new[] { shipped, received, recent }.Select(pk => Convert.ToString(Order(m, pk)["state"])).ToArray());
+                }
+                finally
+                {
+                    Program.mf = old;
+                    mf.Dispose();
+                }
+            }
+        }
     }
 }

@@ -205,12 +205,12 @@ namespace EMP.Common
                 // 배송정보가 있을 경우
                 if (sender.Text != "" && sendno.Text != "" && ((int)State) < 2)
                 {
-                    OrderProcess.ChangeState(m, new int[] { Convert.ToInt32(CurrentCode) }, OrderState.송장입력, "사용자 직접 입력 (주문상세)", null, OrderProcess.ChangeStateTypeList.normal);
+                    OrderProcess.ChangeState(m, new int[] { Convert.ToInt32(CurrentCode) }, OrderState.WayBillWait, "사용자 직접 입력 (주문상세)", null, OrderProcess.ChangeStateTypeList.normal);
                 }
                 // 배송정보가 없을 경우 
-                else if (sender.Text == "" && sendno.Text == "" && State == OrderState.송장입력)
+                else if (sender.Text == "" && sendno.Text == "" && State == OrderState.WayBillWait)
                 {
-                    OrderProcess.ChangeState(m, new int[] { Convert.ToInt32(CurrentCode) }, OrderState.신규주문, "사용자 직접 삭제 (주문상세)", null, OrderProcess.ChangeStateTypeList.normal);
+                    OrderProcess.ChangeState(m, new int[] { Convert.ToInt32(CurrentCode) }, OrderState.NewOrder, "사용자 직접 삭제 (주문상세)", null, OrderProcess.ChangeStateTypeList.normal);
                 }
 
                 MessageBox.Show("성공적으로 저장되었습니다.", "저장 완료", MessageBoxButtons.OK, MessageBoxIcon.Information);
