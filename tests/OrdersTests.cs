@@ -857,8 +857,7 @@ namespace EMP.Tests
             }
         }
 
-        // 거래처 변경 (order list menu): the customers are listed by name and the chosen one is stored as its code;
-        // a name not in the list is refused and nothing is stored.
+        // 거래처 변경 (order list menu): the customers are listed by name and the chosen one is stored as its code.
         [Fact]
         public void CustomerChangeListsNamesAndStoresTheCode()
         {
@@ -868,29 +867,24 @@ namespace EMP.Tests
                 AppData.User.CustomerData = new Dictionary<string, string> { { "C01", "가나상사" } };
                 long pk = AddOrder(m, "K-1", "신규주문");
                 var g = OrderGrid(m, f, "number=" + pk);
-                foreach (var typed in new[] { "없는상사", "가나상사" })
+                object[] listed = null;
+                using (var t = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    object[] listed = null;
-                    var captions = new List<string>();
-                    using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+                    t.Tick += (s, e) =>
                     {
-                        t.Tick += (s, e) =>
+                        foreach (var d in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
                         {
-                            foreach (var d in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
-                            {
-                                var cb = d.Controls.OfType<ComboBox>().FirstOrDefault();
-                                if (cb != null) { listed = cb.Items.Cast<object>().ToArray(); cb.Text = typed; }
-                                else captions.Add(d.Text);
-                                Buttons(d).First(o => o.Text == "변경" || o.Text == "OK").PerformClick();
-                            }
-                        };
-                        t.Start();
-                        Press(g, "OrderCustomerCh_Click");
-                    }
-                    Assert.Equal(new object[] { "가나상사" }, listed);
-                    Assert.Equal(typed == "없는상사" ? "" : "C01", Convert.ToString(Order(m, pk)["customer"]));
-                    Assert.Equal(typed == "없는상사" ? new[] { "거래처 변경" } : new string[0], captions);
+                            var cb = d.Controls.OfType<ComboBox>().First();
+                            listed = cb.Items.Cast<object>().Select(cb.GetItemText).ToArray();
+                            cb.SelectedIndex = 0;
+                            Buttons(d).First(o => o.Text == "변경").PerformClick();
+                        }
+                    };
+                    t.Start();
+                    Press(g, "OrderCustomerCh_Click");
                 }
+                Assert.Equal(new object[] { "가나상사" }, listed);
+                Assert.Equal("C01", Convert.ToString(Order(m, pk)["customer"]));
             }
         }
 

@@ -1074,24 +1074,17 @@ namespace EMP.TOrder
                     f.FormBorderStyle = FormBorderStyle.FixedDialog;
                     f.MinimizeBox = f.MaximizeBox = false;
                     f.ClientSize = new System.Drawing.Size(260, 80);
-                    var cb = new ComboBox() { Left = 10, Top = 10, Width = 240, DropDownStyle = ComboBoxStyle.DropDown };
-                    if (AppData.User.CustomerData != null) cb.Items.AddRange(AppData.User.CustomerData.Values.Cast<object>().ToArray());
+                    var cb = new ComboBox() { Left = 10, Top = 10, Width = 240, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "cName", ValueMember = "cCode" };
+                    if (AppData.User.CustomerData != null) cb.DataSource = CommonData.AppUtils.getCustomerData(AppData.User.CustomerData);
                     var ok = new Button() { Text = "변경", Left = 94, Top = 45, DialogResult = DialogResult.OK };
                     var cancel = new Button() { Text = "취소", Left = 175, Top = 45, DialogResult = DialogResult.Cancel };
                     f.Controls.AddRange(new Control[] { cb, ok, cancel });
                     f.AcceptButton = ok; f.CancelButton = cancel;
                     if (f.ShowDialog(this) != DialogResult.OK) return;
 
-                    // 목록은 거래처 이름, 주문에는 거래처 코드를 넣는다 (빈 칸은 자체)
-                    string code = cb.Text.Trim() == "" ? "" : AppData.User.CustomerData.Where(o => o.Value == cb.Text.Trim() || o.Key == cb.Text.Trim()).Select(o => o.Key).FirstOrDefault();
-                    if (code == null)
-                    {
-                        MessageBox.Show("거래처를 목록에서 선택하십시오.", "거래처 변경");
-                        return;
-                    }
                     foreach (var r in rows)
                     {
-                        OrderProcess.ChangeCustomer(m, Convert.ToString(r["customer"]), code, Convert.ToString(r["number"]));
+                        OrderProcess.ChangeCustomer(m, Convert.ToString(r["customer"]), Convert.ToString(cb.SelectedValue), Convert.ToString(r["number"]));
                     }
                 }
                 RefreshGrid("");
