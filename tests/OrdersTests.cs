@@ -511,7 +511,7 @@ namespace EMP.Tests
         }
 
         // 송장 양식 추가 (로젠, 롯데) and 주문 엑셀 양식 추가 (OrderFormRowEditor): the editor lists each item by its name with
-        // its value, and its 저장 stores the new form for its courier (the Excel form with the base form's columns).
+        // its value (and the Excel form's columns), and its 저장 stores the new form for its courier (the Excel form with the base form's columns).
         [Fact]
         public void FormEditorsSaveTheNewFormFromTheirSaveButton()
         {
@@ -524,6 +524,8 @@ namespace EMP.Tests
                         Application.DoEvents();
                         var grid = f.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<DataGridView>().Single();
                         Assert.Equal(new[] { "항목", "값" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                        // the Excel form's column list beside the items; a label form has none
+                        Assert.Equal(f is TabOrderExcelOrderForm ? 380 : 760, grid.Width);
                         var subject = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["title"].Value) == "subject");
                         subject.Cells["value"].Value = "내 양식";
                         PressInside(f, "저장");

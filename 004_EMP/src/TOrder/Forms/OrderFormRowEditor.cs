@@ -37,6 +37,7 @@ namespace EMP
 
         private DataGridView fieldGrid;
         private DataGridView layoutGrid;
+        private SplitContainer split;
         private Button saveBT;
         private Button cancelBT;
 
@@ -102,7 +103,7 @@ namespace EMP
                     using (var reader = new StringReader(Convert.ToString(formRow["xml"]))) x.ReadXml(reader);
                     if (x.Tables.Count > 0) layout = x.Tables[0].Copy();
                 }
-                layoutGrid.Visible = layout != null;
+                split.Panel2Collapsed = layout == null;
                 if (layout != null) layoutGrid.DataSource = layout;
             }
             catch (Exception ex)
@@ -172,7 +173,7 @@ namespace EMP
 
         private void InitializeComponent()
         {
-            var split = new SplitContainer() { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 380 };
+            this.split = new SplitContainer() { Width = 760, Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 380 };
             this.fieldGrid = new DataGridView() { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             this.layoutGrid = new DataGridView() { Dock = DockStyle.Fill, AllowUserToAddRows = true, AllowUserToDeleteRows = true, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             // 열은 묶일 때마다 (창이 뜰 때도) 새로 만들어지므로 그때마다 꾸민다
