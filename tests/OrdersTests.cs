@@ -542,7 +542,8 @@ namespace EMP.Tests
             }
         }
 
-        // 블랙리스트 관리 (TabOrderUserDataList): 추가 stores the entry typed into its form as a 블랙리스트 row and lists it.
+        // 블랙리스트 관리 (TabOrderUserDataList): 추가 stores the entry typed into its form as a 블랙리스트 row and lists it
+        // under the list's own columns (the kind column hidden).
         [Fact]
         public void BlackListAddStoresTheTypedEntry()
         {
@@ -559,6 +560,10 @@ namespace EMP.Tests
                     PressInside(edit, "저장");
                 };
                 f.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(f, "grid");
+                Assert.Equal("기준(0:구매자,1:수취인)", grid.Columns["standard"].HeaderText);
+                Assert.False(grid.Columns["type"].Visible);
                 t.Start();
                 PressInside(f, "추가");
                 Assert.Equal("홍길동 블랙리스트", m.SelectFieldQuery("select concat(name,' ',type) from user_data"));

@@ -50,22 +50,36 @@ namespace EMP.TOrder
                     : string.Format("select * from {0} where type=@type order by number desc", AppData.TB_UserData);
                 var ds = DBQuery.GetDataSet(m, sql, "list", "@type", type);
                 grid.DataSource = ds.Tables[0];
-                foreach (DataGridViewColumn c in grid.Columns)
-                {
-                    c.HeaderText = Ext.TableDefine.GetOrderName(c.Name);
-                }
-                if (!isBrand)
-                {
-                    foreach (var hide in new[] { "type", "state_date" })
-                        if (grid.Columns.Contains(hide)) grid.Columns[hide].Visible = false;
-                    if (grid.Columns.Contains("standard")) grid.Columns["standard"].HeaderText = type == "도서산간" ? "기준(0:우편번호,1:주소)" : "기준(0:구매자,1:수취인)";
-                }
                 infoLabel.Text = string.Format("총 {0:N0}건", ds.Tables[0].Rows.Count);
             }
             catch (Exception ex)
             {
                 infoLabel.Text = ex.Message;
             }
+        }
+
+        /// <summary>
+        /// 열 이름 (열은 묶일 때마다, 창이 뜰 때도 새로 만들어지므로 그때마다 붙인다)
+        /// </summary>
+        private void NameColumns()
+        {
+            foreach (DataGridViewColumn c in grid.Columns)
+            {
+                c.HeaderText = Title(c.Name);
+            }
+            if (!isBrand)
+            {
+                foreach (var hide in new[] { "type", "state_date" })
+                    if (grid.Columns.Contains(hide)) grid.Columns[hide].Visible = false;
+                if (grid.Columns.Contains("standard")) grid.Columns["standard"].HeaderText = type == "도서산간" ? "기준(0:우편번호,1:주소)" : "기준(0:구매자,1:수취인)";
+            }
+        }
+
+        private string Title(string field)
+        {
+            string title = isBrand ? Ext.TableDefine.NoNameDefault : type == "도서산간" ? Ext.TableDefine.GetOutSkirtsName(field) : Ext.TableDefine.GetBlackListName(field);
+            if (title == Ext.TableDefine.NoNameDefault) title = Ext.TableDefine.GetOrderName(field);
+            return title == Ext.TableDefine.NoNameDefault ? field : title;
         }
 
         private string CurrentNumber()
@@ -117,7 +131,7 @@ namespace EMP.TOrder
                 int y = 10;
                 foreach (var fd in fields)
                 {
-                    f.Controls.Add(new Label() { Text = Ext.TableDefine.GetOrderName(fd), Left = 10, Top = y + 3, Width = 90 });
+                    f.Controls.Add(new Label() { Text = Title(fd), Left = 10, Top = y + 3, Width = 90 });
                     var tb = new TextBox() { Left = 105, Top = y, Width = 220, Text = row == null ? (fd == "standard" ? "0" : "") : Convert.ToString(row[fd]) };
                     f.Controls.Add(tb);
                     boxes[fd] = tb;
@@ -195,6 +209,7 @@ namespace EMP.TOrder
             this.grid.BackgroundColor = Color.White;
             this.grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) editBT_Click(s, e); };
+            this.grid.DataBindingComplete += (s, e) => NameColumns();
 
             bottom.Dock = DockStyle.Bottom;
             bottom.Height = 36;
