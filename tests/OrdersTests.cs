@@ -516,7 +516,7 @@ namespace EMP.Tests
         }
 
         // 송장 양식 추가 (로젠, 롯데) and 주문 엑셀 양식 추가 (OrderFormRowEditor): the editor lists each item by its name with
-        // its value, and its 저장 stores the new form for its courier (the Excel form with the base form's columns).
+        // its value (and the Excel form's columns), and its 저장 stores the new form for its courier (the Excel form with the base form's columns).
         [Fact]
         public void FormEditorsSaveTheNewFormFromTheirSaveButton()
         {
@@ -529,6 +529,8 @@ namespace EMP.Tests
                         Application.DoEvents();
                         var grid = f.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<DataGridView>().Single();
                         Assert.Equal(new[] { "항목", "값" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                        // the Excel form's column list beside the items; a label form has none
+                        Assert.Equal(f is TabOrderExcelOrderForm ? 380 : 760, grid.Width);
                         var subject = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["title"].Value) == "subject");
                         subject.Cells["value"].Value = "내 양식";
                         PressInside(f, "저장");
@@ -545,7 +547,8 @@ namespace EMP.Tests
             }
         }
 
-        // 블랙리스트 관리 (TabOrderUserDataList): 추가 stores the entry typed into its form as a 블랙리스트 row and lists it.
+        // 블랙리스트 관리 (TabOrderUserDataList): 추가 stores the entry typed into its form as a 블랙리스트 row and lists it
+        // under the list's own columns (the kind column hidden).
         [Fact]
         public void BlackListAddStoresTheTypedEntry()
         {
@@ -562,6 +565,10 @@ namespace EMP.Tests
                     PressInside(edit, "저장");
                 };
                 f.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(f, "grid");
+                Assert.Equal("기준(0:구매자,1:수취인)", grid.Columns["standard"].HeaderText);
+                Assert.False(grid.Columns["type"].Visible);
                 t.Start();
                 PressInside(f, "추가");
                 Assert.Equal("홍길동 블랙리스트", m.SelectFieldQuery("select concat(name,' ',type) from user_data"));
