@@ -93,12 +93,21 @@ namespace EMP
         };
 
         /// <summary>
-        /// 상품DB user_siteid, shop_detail_mall 과 shop 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// 상품 저장(DProdData.ToShopDetailDictionary, 엑셀 업로드)이 shop_detail 에 쓰고 상품창이 읽는 인증번호 열: DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddShopDetailColumns = new[]
+        {
+            new[] { "sic", "varchar(100) NOT NULL DEFAULT ''" },
+            new[] { "sic_type", "varchar(20) NOT NULL DEFAULT ''" },
+        };
+
+        /// <summary>
+        /// 상품DB user_siteid, shop_detail_mall, shop 과 shop_detail 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
         /// </summary>
         public static int AddMissingProdColumns(BeatMysql prodDb)
         {
             return AddMissingColumns(prodDb, AppData.TB_SiteID, AddSiteIdColumns) + AddMissingColumns(prodDb, AppData.TB_ShopDetailMall, AddShopDetailMallColumns)
-                + AddMissingColumns(prodDb, AppData.TB_Shop, AddShopColumns);
+                + AddMissingColumns(prodDb, AppData.TB_Shop, AddShopColumns) + AddMissingColumns(prodDb, AppData.TB_ShopDetail, AddShopDetailColumns);
         }
 
         /// <summary>

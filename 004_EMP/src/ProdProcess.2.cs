@@ -40,7 +40,7 @@ namespace EMP
         {
             // Runs before any query, so the rows read below already reflect this update for the
             // given codes.
-            UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.RegisterDone, codes, false);
+            UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.판매대기, codes, false);
             // An empty DLLCode falls back to the mall code; this value picks the extra tables and
             // the certification rows.
             string dllcode = string.IsNullOrEmpty(mall.DLLCode) ? mall.Code : mall.DLLCode;

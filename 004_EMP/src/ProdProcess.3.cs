@@ -461,7 +461,7 @@ where a.code in('{1}') and a.code = b.code and a.type !='NONE' order by a.code,a
                 // below; a failure is ignored and products lacking those rows then drop out of the
                 // result.
                 UpdateDefaultProdDetail(m, codes);
-                UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.None, codes, false);
+                UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.판매대기, codes, false);
             }
             catch (Exception)
             {

@@ -600,9 +600,9 @@ namespace EMP
             {
                 if (insertDatailMall)
                 {
-                    // Ensures a detail-mall row exists, created in ready state, before the update
+                    // Ensures a detail-mall row exists, created as 판매대기, before the update
                     // below tries to change it.
-                    ProdProcess.UpdateDefaultShopDetailMall(m, site_code, site_id, ProdState.ready, new string[]
+                    ProdProcess.UpdateDefaultShopDetailMall(m, site_code, site_id, ProdState.판매대기, new string[]
                     {
                         code
                     }, false);

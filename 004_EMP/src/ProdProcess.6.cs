@@ -622,7 +622,7 @@ namespace EMP
                         {
                             // Mall detail rows are reset to their defaults before the price is
                             // compared and written per auto-registration mall.
-                            UpdateDefaultShopDetailMallAll(m, ProdState.미등록, new string[] { dp.code }, false);
+                            UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { dp.code }, false);
 
                             bool spUpdate = false;
                             bool temp = false;

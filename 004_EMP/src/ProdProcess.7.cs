@@ -56,7 +56,7 @@ namespace EMP
             // The date gets the end-of-day time so the re-register date covers that whole day,
             // e.g. "<date> 23:59:59".
             dicValues["reg_edate"] = Convert.ToString(row["slave_reg_edate"]) + " 23:59:59";	//품절시 재등록날짜
-            dicValues["state"] = ProdState.수동등록.ToString();
+            dicValues["state"] = ProdState.판매중.ToString();
             dicValues["state_date"] = "__FUNC__NOW()";
             dicValues["wid"] = AppData.User.UserID;
             dicValues["msg"] = tempLog;
@@ -70,7 +70,7 @@ namespace EMP
             // keys the two maps share in step when adding a column.
             Dictionary<string, string> dicWhere = new Dictionary<string, string>();
             dicWhere["reg_edate"] = Convert.ToString(row["slave_reg_edate"]) + " 23:59:59";	//품절시 재등록날짜
-            dicWhere["state"] = ProdState.수동등록.ToString();
+            dicWhere["state"] = ProdState.판매중.ToString();
             dicWhere["state_date"] = "__FUNC__NOW()";
             dicWhere["reg_code"] = Convert.ToString(row["slave_reg_code"]).Trim();
             dicWhere["reg_code_sub"] = regCodeUpdate ? "" : Convert.ToString(row["slave_reg_code_sub"]);
@@ -139,7 +139,7 @@ namespace EMP
             // The date is formatted as yyyy-MM-dd before the end-of-day time is added, so the
             // stored text does not depend on the machine's culture settings.
             dicValues["reg_edate"] = prod.slave_reg_edate.ToString("yyyy-MM-dd") + " 23:59:59";	//품절시 재등록날짜
-            dicValues["state"] = ProdState.수동등록.ToString();
+            dicValues["state"] = ProdState.판매중.ToString();
             dicValues["state_date"] = "__FUNC__NOW()";
             dicValues["wid"] = AppData.User.UserID;
             dicValues["msg"] = tempLog;
@@ -148,7 +148,7 @@ namespace EMP
 
             Dictionary<string, string> dicWhere = new Dictionary<string, string>();
             dicWhere["reg_edate"] = prod.slave_reg_edate.ToString("yyyy-MM-dd") + " 23:59:59";	//품절시 재등록날짜
-            dicWhere["state"] = ProdState.수동등록.ToString();
+            dicWhere["state"] = ProdState.판매중.ToString();
             dicWhere["state_date"] = "__FUNC__NOW()";
             dicWhere["reg_code"] = prod.slave_reg_code;
             dicWhere["reg_code_sub"] = prod.slave_reg_code_sub;

@@ -255,7 +255,7 @@ namespace EMP
             CopyRows(m, AppData.TB_ShopDetail, "code", code, newCode, new[] { "number" }, null);
             CopyRows(m, AppData.TB_ShopOpt, "code", code, newCode, new[] { "number" }, null);
             // 새 상품의 판매처 행을 만든 뒤 판매처마다 가격/재고/상품명/배송을 옮긴다
-            UpdateDefaultShopDetailMallAll(m, ProdState.대기, new[] { newCode }, true);
+            UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new[] { newCode }, true);
             using (DataSet sites = DBQuery.GetDataSet(m, string.Format("select distinct site_code from {0} where code=@code", AppData.TB_ShopDetailMall), "sites", "@code", code))
                 if (sites != null)
                     foreach (DataRow r in sites.Tables[0].Rows)
@@ -596,7 +596,7 @@ namespace EMP
         public static void SaveDataShopDetailMall(BeatMysql m, string site_code, string code)
         {
             foreach (var mall in AppData.User.MasterMalls.Where(o => o.Code == site_code))
-                UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.대기, new[] { code }, true);
+                UpdateDefaultShopDetailMall(m, mall.Code, mall.ID, ProdState.판매대기, new[] { code }, true);
         }
 
         /// <summary>

@@ -832,7 +832,7 @@ namespace EMP
                         // Every detail row for this code is reset to default before the rows are
                         // saved; update[0] is cleared so it shows only whether this group's rows
                         // changed something.
-                        ProdProcess.UpdateDefaultShopDetailMallAll(m, CommonData.ProdState.Edit, new string[] { rows.Key }, false);
+                        ProdProcess.UpdateDefaultShopDetailMallAll(m, CommonData.ProdState.판매대기, new string[] { rows.Key }, false);
                         update[0] = false;
 
                         List<Column> rowCols = grid.Cols.Cast<Column>().ToList();

@@ -66,7 +66,7 @@ namespace EMP
                 {
                     try
                     {
-                        ProdProcess.UpdateDefaultShopDetailMall(m, o.Code, o.ID, CommonData.ProdState.판매완료, new string[] { pcode }, false);
+                        ProdProcess.UpdateDefaultShopDetailMall(m, o.Code, o.ID, CommonData.ProdState.판매대기, new string[] { pcode }, false);
                     }
                     catch (Exception)
                     {

@@ -338,7 +338,7 @@ namespace EMP
                             }
 
                             // 2017-06-30 마스터 상품정보와 쇼핑몰 수집정보를 매핑
-                            ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.수집완료, new string[] { prod.code }, doit);
+                            ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { prod.code }, doit);
 
                             // B702 fills the C003 and C010 rows with the Singapore and Japan
                             // prices and names. For other sites, each of C003, C005 and C010 gets

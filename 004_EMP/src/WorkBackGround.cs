@@ -3903,7 +3903,7 @@ namespace EMP
                                     // and does not add to the count.
                                     if (result_pk.Equals(0)) continue;
 
-                                    ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.BeforeRegist, new string[] { d.code }, true);
+                                    ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { d.code }, true);
                                     if (d.opt_type != "NONE")
                                     {
                                         ProdProcess.SaveProdOptOne(m, d.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), d.code, true, false, "HIDDEN_MALL");

@@ -821,7 +821,7 @@ namespace BRISANIX
 
                 using (BeatMysql m = new BeatMysql(AppData.User.UserConnProd))
                 {
-                    ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.NONE, MasterCodes, false);
+                    ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, MasterCodes, false);
                     
                     string query = string.Format("select site_code,site_id,code from {0} where code in ('{1}') order by site_code,site_id", AppData.TB_ShopDetailMall, String.Join("','", MasterCodes.Select(EscapeSql)));
                     DataRowCollection rows = m.GetDataSet(query, AppData.TB_ShopDetailMall).Tables[0].Rows;
@@ -879,7 +879,7 @@ namespace BRISANIX
                         object state = m.SelectFieldObject(query);
                         if (state == null)
                         {
-                            ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.NONE, new string[1] { tp.MasterCode }, true);
+                            ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[1] { tp.MasterCode }, true);
                             state = m.SelectFieldObject(query);
                             if (state == null)
                             {                                

@@ -614,7 +614,7 @@ namespace EMP.Common
 
                 // This runs after the master row is saved and before the category, slave and
                 // option tabs save, so those steps see the updated master data.
-                ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.Invalid, new string[] { CurrentCode }, isInsertMode);
+                ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { CurrentCode }, isInsertMode);
 
                 SetLoadingMsg("카테고리 정보 저장중...", 30);
                 tabProdCate1.SaveData(CurrentCode, "master");

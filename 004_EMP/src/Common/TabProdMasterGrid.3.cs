@@ -130,7 +130,7 @@ namespace EMP.Common
                             if (AppData.User.AMPUserLevel == "거래처")
                             {
                                 //디폴트 수정
-                                ProdProcess.UpdateDefaultShopDetailMallAll(m_prod, ProdState.Ready, new[] { code }, false);
+                                ProdProcess.UpdateDefaultShopDetailMallAll(m_prod, ProdState.판매대기, new[] { code }, false);
 
                                 // Listing rows follow their master node, up to the next node row.
                                 // For example, a node at index 10 with listings at 11 and 12 stops
@@ -202,7 +202,7 @@ namespace EMP.Common
 
                     // Listing defaults are refreshed for all changed codes before the per-row
                     // updates below.
-                    ProdProcess.UpdateDefaultShopDetailMallAll(m_prod, ProdState.Ready, chage_code.ToArray(), false);
+                    ProdProcess.UpdateDefaultShopDetailMallAll(m_prod, ProdState.판매대기, chage_code.ToArray(), false);
 
 
                     Dictionary<string, string> qr_sku = new Dictionary<string, string>();

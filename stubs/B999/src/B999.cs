@@ -374,10 +374,13 @@ public class B999 : BaseShop, IShop
 
     #region 상품 가져오기, 갤러리
 
-    static DProdData ToProd(JToken p)
+    // 몰 상품 하나 (가져온 상품은 EMP 가 판매처(site_code/site_id)와 몰 상품번호, 판매종료일로 잇는다)
+    DProdData ToProd(JToken p)
     {
         return new DProdData
         {
+            site_code = info.site_code,
+            site_id = info.id,
             code = string.IsNullOrEmpty(Convert.ToString(p["code"])) ? Convert.ToString(p["no"]) : Convert.ToString(p["code"]),
             name = Convert.ToString(p["name"]),
             sprice = (decimal)Num(p["price"]),
@@ -385,6 +388,7 @@ public class B999 : BaseShop, IShop
             content = Convert.ToString(p["content"]) ?? "",
             img1 = Convert.ToString(p["image"]) ?? "",
             slave_reg_code = Convert.ToString(p["no"]),
+            slave_reg_edate = Date(p["edate"]),
         };
     }
 

@@ -213,7 +213,7 @@ namespace EMP.VelnoVel.Excel
                             //Shop정보 설정
                             logStr = setEnsogoShopInfo(m, row, dr, drSM, isNew, number, pIdx);
                         }
-                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.대기, new string[] { code }, isNew);
+                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { code }, isNew);
                         if (!UseNoEditSlave)
                         {
                             foreach (string globalMallCode in AppData.User.globalList)
@@ -470,7 +470,7 @@ namespace EMP.VelnoVel.Excel
                         /*Shop Desc정보 설정*/
                         GetToShopDetailDicFromGridRow(m, row, UseForceImgCateError, number, dr, isNew, dicSM, pIdx);
                         m.InsertUpdate(AppData.TB_ShopDetail, dicSM);
-                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.대기, new string[] { code }, isNew);
+                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new string[] { code }, isNew);
                         /*Shop Common정보 설정*/
                         if (!UseNoEditSlave)
                         {

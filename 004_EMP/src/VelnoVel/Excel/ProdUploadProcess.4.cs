@@ -72,7 +72,7 @@ namespace EMP.VelnoVel.Excel
                                     // retried.
                                     if ((int)m.SelectCountQuery(String.Format("select count(*) from {0} where code='{1}'", AppData.TB_ShopDetailMall, EscapeSql(code))) == 0)
                                     {
-                                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.NONE, new String[] { code }, isInsertMode);
+                                        ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new String[] { code }, isInsertMode);
                                         // The calling thread blocks for five seconds before the
                                         // retry, for every key that reaches this point.
                                         Thread.Sleep(5000);
