@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using CommonData;
 using CommonLib;
 using EMP;
@@ -387,6 +390,99 @@ namespace EMP.Tests
                 AdminPage("admin/products/soldout", "no", (string)listed()["no"]);
                 run(DAction.Prod상품동기화, ProdState.판매중, 0);
                 Assert.Equal("일시품절", slave("state"));
+            }
+        }
+
+        // 퀵 작업실행 on the product's row of this mall account as the product list hands it over (code, site_code, site_id,
+        // slave_state): what the window lists; the chosen job is made (its notice closed) and left for RunJob.
+        string Quick(BeatMysql m, string code, string action)
+        {
+            var t = DBQuery.Select(m, "select code, site_code, site_id, slave_state from shop_detail_mall where code=@code and site_code='B999'", "@code", code);
+            using (var g = new C1.Win.C1FlexGrid.C1FlexGrid { DataSource = t })
+            using (var f = new TabProdQuickWorkForm(g.Rows.Cast<C1.Win.C1FlexGrid.Row>().Skip(g.Rows.Fixed).ToList()))
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList().ForEach(o => o.Close());
+                f.Show();
+                string listed = string.Join(",", f.Controls.OfType<ListBox>().Single().Items.Cast<string>());
+                f.Controls.OfType<ComboBox>().Single().SelectedItem = action;
+                closer.Start();
+                f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(o => o.Text == "작업실행").PerformClick();
+                closer.Stop();
+                return listed;
+            }
+        }
+
+        // The mall's product by its number
+        JToken MallProduct(string no)
+        {
+            return ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Single(o => (string)o["no"] == no);
+        }
+
+        // 상품 가져오기 › 신규상품으로 추가 (수집한 쇼핑몰 상품코드를 마스터코드로 지정하여 신규등록) › 적용하기: the mall's product becomes
+        // a product linked to its listing (판매중, the mall's number), 퀵 작업실행 lists it so, and its 일시품절, then its job by
+        // state (일시품절복구), reach the mall.
+        [Fact]
+        public void ImportedProduct_IsOnSale_AndQuickSoldOutReachesTheMall()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                SignedIn();
+                string no = (string)JToken.Parse(AdminPage("admin/products/regist", "name", "가져온 상품", "price", "7000"))["no"];
+                string scrap = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scrap", "B999", "scmuser");
+                if (Directory.Exists(scrap)) Directory.Delete(scrap, true);
+                using (var w = new TabProdScrapWindowFullAuto(site))
+                {
+                    w.Show();
+                    new Thread(() =>
+                    {
+                        ScrapConfirm c;
+                        while ((c = Application.OpenForms.OfType<ScrapConfirm>().FirstOrDefault()) == null || !c.IsHandleCreated) Thread.Sleep(100);
+                        c.BeginInvoke(new Action(() => c.DialogResult = DialogResult.Yes));
+                    }) { IsBackground = true }.Start();
+                    w.ScrapProd(null);
+                    var ingTb = (DataTable)typeof(TabProdScrapWindowFullAuto).GetField("ingTb", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+                    for (int i = 0; i < 600 && ingTb.Rows.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                    Func<string, object[], object> call = (name, args) => typeof(TabProdScrapWindowFullAuto).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, args);
+                    call("마스터2ToolStripMenuItem_Click", new object[] { null, EventArgs.Empty });
+                    call("bg1_DoWork", new object[] { null, new DoWorkEventArgs(null) });   // 적용하기's work
+                }
+                Assert.Equal("판매중", DBQuery.Field(m, "select state from shop_slave where code=@code and site_code='B999' and reg_id='scmuser'", "@code", no));
+                Assert.Equal(no, DBQuery.Field(m, "select slave_reg_code from shop_detail_mall where code=@code and site_code='B999' and site_id='scmuser'", "@code", no));
+                Assert.Equal(site.Name + "(scmuser) [판매중] 1건", Quick(m, no, "일시품절"));
+                Assert.Equal("1건 완료 / 0건 실패", RunJob().state_msg);
+                Assert.Equal("일시품절", (string)MallProduct(no)["state"]);
+                Assert.Equal(site.Name + "(scmuser) [일시품절] 1건", Quick(m, no, "상태별 기본 작업"));   // 복구
+                RunJob();
+                Assert.Equal("판매중", (string)MallProduct(no)["state"]);
+            }
+        }
+
+        // 상품 엑셀 업로드: a new product uploaded by Excel waits for sale on the account (판매대기); 퀵 작업실행 lists it so and its
+        // job by state (상품등록) lists it on the mall; listed (판매중), its job by state is 수정, which the mall takes.
+        [Fact]
+        public void UploadedProduct_QuickJobsByStateRegisterThenEditItOnTheMall()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                SignedIn();
+                string file = Path.Combine(dir, "upload.xls");
+                using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+                {
+                    g.Rows.Fixed = 0; g.Cols.Fixed = 0;
+                    g.Rows.Count = 2; g.Cols.Count = 3;
+                    g[0, 0] = "업체상품코드"; g[0, 1] = "상품명"; g[0, 2] = "판매가";
+                    g[1, 0] = "UP002"; g[1, 1] = "올린 상품"; g[1, 2] = "8000";
+                    g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
+                }
+                using (var pig = new EMP.VelnoVel.Excel.ProdUploadProcess(file, EMP.VelnoVel.Excel.ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, EMP.VelnoVel.Excel.ProdUploadProcess.ProdUpoadType.MASTER, false, true, false, false, false, null, null))
+                    pig.ProdUpoadByEXCELorXML(1);
+                Assert.Equal(site.Name + "(scmuser) [판매대기] 1건", Quick(m, "UP002", "상태별 기본 작업"));
+                RunJob();
+                var listed = ((JArray)JToken.Parse(AdminPage("admin/products?format=json"))).Last();
+                Assert.Equal("UP002", (string)listed["code"]);
+                Assert.Equal(site.Name + "(scmuser) [판매중] 1건", Quick(m, "UP002", "상태별 기본 작업"));   // 수정
+                Assert.Equal("1건 완료 / 0건 실패", RunJob().state_msg);
             }
         }
 
