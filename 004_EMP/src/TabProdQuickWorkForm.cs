@@ -85,7 +85,8 @@ namespace EMP
                 int value = 0;
                 if (working.RunAction == DAction.Prod상품연장) value = ProdProcess.GetDefExtendDays(g.Key.Item1);
                 else if (working.RunAction == DAction.Prod상품등록 || working.RunAction == DAction.Prod상품재등록) value = Convert.ToInt32(ProdProcess.GetDefSetPK(g.Key.Item1));
-                ProdProcess.StartWokingDo(working, g.Key.Item1, value, AppWork.GetGroupCode("퀵작업", true), false, true, DialogResult.None, 0);
+                // 수정: 세트가 없는 상품(가져오기/수동매칭)은 판매처 아이디의 기본 세트로 (StartEditDo 의 baseSetPK)
+                ProdProcess.StartWokingDo(working, g.Key.Item1, value, AppWork.GetGroupCode("퀵작업", true), false, true, DialogResult.None, Convert.ToInt32(ProdProcess.GetDefSetPK(g.Key.Item1)));
                 made++;
             }
             MessageBox.Show(made > 0 ? string.Format("{0:N0}개의 작업을 만들었습니다.", made) : "만들 작업이 없습니다.");
