@@ -421,7 +421,7 @@ namespace EMP.Tests
 
         // 상품 가져오기 › 신규상품으로 추가 (수집한 쇼핑몰 상품코드를 마스터코드로 지정하여 신규등록) › 적용하기: the mall's product becomes
         // a product linked to its listing (판매중, the mall's number), 퀵 작업실행 lists it so, and its 일시품절, then its job by
-        // state (일시품절복구), reach the mall.
+        // state (일시품절복구), then 상품수정 (with the account's base set, as it has none of its own) reach the mall.
         [Fact]
         public void ImportedProduct_IsOnSale_AndQuickSoldOutReachesTheMall()
         {
@@ -455,6 +455,8 @@ namespace EMP.Tests
                 Assert.Equal(site.Name + "(scmuser) [일시품절] 1건", Quick(m, no, "상태별 기본 작업"));   // 복구
                 RunJob();
                 Assert.Equal("판매중", (string)MallProduct(no)["state"]);
+                Quick(m, no, "상품수정");   // an imported product has no set of its own: the account's base set
+                Assert.Equal("1건 완료 / 0건 실패", RunJob().state_msg);
             }
         }
 
