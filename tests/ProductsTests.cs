@@ -323,6 +323,72 @@ namespace EMP.Tests
             }
         }
 
+        // The new product window as 상품추가 › 직접 등록 opens it (TabProdAddMode.OpenInsert), shown and loaded (Load makes it
+        // as tall as the screen)
+        static TabProdDetailWindow OpenNewProdWindow()
+        {
+            var w = new TabProdDetailWindow(null, new List<string>(), true);
+            w.Show();
+            for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return w;
+        }
+
+        static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control c)
+        {
+            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(AllControls(k)));
+        }
+
+        // Runs check on the new product window (상품 DB of the tests, one B999 account)
+        static void WithNewProdWindow(Action<TabProdDetailWindow> check)
+        {
+            using (var m = Setup())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                var old = Program.mf;
+                var f = new mainForm();
+                Program.mf = f;
+                var w = OpenNewProdWindow();
+                try
+                {
+                    check(w);
+                }
+                finally
+                {
+                    w.Close();
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
+
+        // 새 상품 추가: the window's tabs fill it down to its status line at the bottom, once Load has made it taller.
+        [Fact]
+        public void NewProdWindow_TabsFillTheWindowDownToTheStatusLine()
+        {
+            WithNewProdWindow(w =>
+            {
+                var status = w.Controls["c1StatusBar1"];
+                Assert.True(w.ClientSize.Height > 685);
+                Assert.Equal(w.ClientSize.Height, status.Bottom);
+                Assert.Equal(status.Top, w.Controls["DetailTabs"].Bottom);
+            });
+        }
+
+        // 새 상품 추가: the mouse moving over the window's panes (the 국내마켓 pane's help label has no text) is handled; an
+        // error there ends EMP's message loop.
+        [Fact]
+        public void NewProdWindow_MouseMovesOverItsLabelsAreHandled()
+        {
+            WithNewProdWindow(w =>
+            {
+                var move = typeof(System.Windows.Forms.Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+                var links = AllControls(w).OfType<System.Windows.Forms.LinkLabel>().ToList();
+                Assert.NotEmpty(links);
+                foreach (var link in links)
+                    move.Invoke(link, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, 2, 2, 0) });
+            });
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]

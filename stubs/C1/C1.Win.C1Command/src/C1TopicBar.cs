@@ -42,7 +42,7 @@ namespace C1.Win.C1Command
                 y += title.Height + pagePadding.Top;
                 foreach (var link in page.Links)
                 {
-                    var l = new LinkLabel { Text = link.Text, AutoSize = false, Width = w - pagePadding.Horizontal, Height = 18, Location = new Point(Padding.Left + pagePadding.Left, y), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+                    var l = new LinkLabel { Text = string.IsNullOrEmpty(link.Text) ? " " : link.Text, AutoSize = false, Width = w - pagePadding.Horizontal, Height = 18, Location = new Point(Padding.Left + pagePadding.Left, y), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
                     new ToolTip().SetToolTip(l, link.ToolTipText ?? "");
                     Controls.Add(l);
                     y += l.Height;

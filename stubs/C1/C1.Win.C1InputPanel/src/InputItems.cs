@@ -477,6 +477,7 @@ namespace C1.Win.C1InputPanel
         public InputHtmlLabel() : base(new LinkLabel { AutoSize = false, BackColor = Color.Transparent })
         {
             ((LinkLabel)View).LinkClicked += (s, e) => LinkClicked?.Invoke(this, new LinkClickedEventArgs(Convert.ToString(e.Link.LinkData)));
+            Text = "";
         }
 
         public override string Text
@@ -502,6 +503,8 @@ namespace C1.Win.C1InputPanel
                 }
                 sb.Append(Plain(rest.Substring(pos)));
                 label.Text = sb.ToString().Trim('\n', ' ');
+                // (never empty: Mono's LinkLabel throws on a mouse move over a label without text)
+                if (label.Text.Length == 0) label.Text = " ";
                 label.Links.Clear();
                 foreach (var l in links) if (l.Start + l.Length <= label.Text.Length) label.Links.Add(l);
                 Relayout();

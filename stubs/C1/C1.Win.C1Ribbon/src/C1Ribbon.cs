@@ -335,6 +335,14 @@ namespace C1.Win.C1Ribbon
     {
         public VisualStyle VisualStyleHolder { get; set; }
 
+        // Mono's Form.OnLayout leaves the docked controls of an AutoSize form where they were once the form is as large as
+        // its contents (e.g. made taller after it was built), so they are laid out here as on Windows.
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (AutoSize) LayoutEngine.Layout(this, levent);
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             foreach (Control c in Controls)
