@@ -361,9 +361,10 @@ namespace EMP.Tests
             }
         }
 
-        // 새 상품 추가: the window's tabs fill it down to its status line at the bottom, once Load has made it taller.
+        // 새 상품 추가: the window's tabs fill it down to its status line at the bottom, once Load has made it taller, and
+        // the 기본정보 pane above the 국내마켓 pane shows all its fields (관리상품코드 ... 표준 산업코드) without scrolling.
         [Fact]
-        public void NewProdWindow_TabsFillTheWindowDownToTheStatusLine()
+        public void NewProdWindow_TabsFillTheWindowAndTheBasicPaneShowsItsFields()
         {
             WithNewProdWindow(w =>
             {
@@ -371,6 +372,10 @@ namespace EMP.Tests
                 Assert.True(w.ClientSize.Height > 685);
                 Assert.Equal(w.ClientSize.Height, status.Bottom);
                 Assert.Equal(status.Top, w.Controls["DetailTabs"].Bottom);
+                var pane = AllControls(w).OfType<C1.Win.C1InputPanel.C1InputPanel>().First(o => o.Name == "c1InputPanel2" && o.Parent.Name == "defaultProdTab");
+                var fields = pane.Controls.Cast<System.Windows.Forms.Control>().Where(o => o.Visible).ToList();
+                Assert.True(fields.Count > 10);
+                Assert.All(fields, o => Assert.True(o.Bottom <= pane.ClientSize.Height, o.Text + " " + o.Bounds));
             });
         }
 

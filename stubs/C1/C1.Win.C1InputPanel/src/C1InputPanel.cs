@@ -80,7 +80,8 @@ namespace C1.Win.C1InputPanel
         {
             base.OnLayout(levent);
             if (updating > 0) return;
-            Point scroll = AutoScrollPosition;
+            // (not AutoScrollPosition: Mono counts the padding in it)
+            Point scroll = new Point(-HorizontalScroll.Value, -VerticalScroll.Value);
             int left = Padding.Left + scroll.X;
             int right = Math.Max(left + 50, ClientSize.Width - Padding.Right + scroll.X);
             int x = left, y = Padding.Top + scroll.Y, lineHeight = 0;

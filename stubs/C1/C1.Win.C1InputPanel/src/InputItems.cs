@@ -13,7 +13,8 @@ namespace C1.Win.C1InputPanel
     {
         private bool wordWrap;
 
-        public InputLabel() : base(new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, UseMnemonic = false, BackColor = Color.Transparent }) { }
+        // a label stays on the line of the item after it (Break None), where the other items end their line
+        public InputLabel() : base(new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, UseMnemonic = false, BackColor = Color.Transparent }) { Break = BreakType.None; }
 
         private Label Lbl { get { return (Label)View; } }
 
@@ -305,7 +306,7 @@ namespace C1.Win.C1InputPanel
             get
             {
                 Size s = TextRenderer.MeasureText(Text.Length == 0 ? " " : Text, View.Font);
-                return new Size(s.Width, s.Height + 8);
+                return new Size(s.Width, s.Height + 4);
             }
         }
     }
@@ -478,6 +479,7 @@ namespace C1.Win.C1InputPanel
         {
             ((LinkLabel)View).LinkClicked += (s, e) => LinkClicked?.Invoke(this, new LinkClickedEventArgs(Convert.ToString(e.Link.LinkData)));
             Text = "";
+            Break = BreakType.None;
         }
 
         public override string Text
