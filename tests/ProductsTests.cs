@@ -469,7 +469,7 @@ namespace EMP.Tests
         }
 
         // 상품 엑셀 다운로드 (job 21): the product Excel form's [상품기본] export of the product list writes the listed
-        // products into the chosen file.
+        // products into the chosen file, zero dates (as products get them, e.g. made_date) as the grid shows them.
         [Fact]
         public void ProductExcelDownload_WritesTheListedProducts()
         {
@@ -477,8 +477,7 @@ namespace EMP.Tests
             {
                 AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
                 AddProduct(m, "X1", "엑셀 상품", 1500);
-                // (the C1 stand-in's SaveExcel can't write MySQL zero dates, so the product's dates are set)
-                m.Execute("update shop set edate=now(), made_date=curdate(), expr_date=curdate()");
+                Assert.Equal("0000-00-00", m.SelectFieldQuery("select cast(made_date as char) from shop where code='X1'"));
                 var old = Program.mf;
                 var f = new mainForm();
                 string file = Path.Combine(Path.GetTempPath(), "prd_down_" + Guid.NewGuid().ToString("N") + ".xls");
@@ -497,6 +496,7 @@ namespace EMP.Tests
                         var cells = Enumerable.Range(0, g.Rows.Count).SelectMany(r => Enumerable.Range(0, g.Cols.Count).Select(c => Convert.ToString(g[r, c]))).ToList();
                         Assert.Contains("X1", cells);
                         Assert.Contains("엑셀 상품", cells);
+                        Assert.Contains("00/00/0000", cells);
                     }
                 }
                 finally

@@ -58,7 +58,8 @@ namespace C1.Win.C1FlexGrid
                         cell.SetCellValue(Convert.ToDouble(v, CultureInfo.InvariantCulture));
                     else
                     {
-                        string s = Convert.ToString(v, CultureInfo.CurrentCulture);
+                        // as the grid shows it (Convert.ToString throws on a MySQL zero date, which shows as 00/00/0000)
+                        string s = v.ToString();
                         double d;
                         if ((flags & FileFlags.SaveTextAsNumber) != 0 && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) cell.SetCellValue(d);
                         else cell.SetCellValue(s);
