@@ -362,7 +362,8 @@ namespace EMP.Tests
         }
 
         // 새 상품 추가: the window's tabs fill it down to its status line at the bottom, once Load has made it taller, and
-        // the 기본정보 pane above the 국내마켓 pane shows all its fields (관리상품코드 ... 표준 산업코드) without scrolling.
+        // the 기본정보 pane above the 국내마켓 pane shows all its fields (관리상품코드 ... 표준 산업코드) without scrolling, its
+        // buttons' text in full.
         [Fact]
         public void NewProdWindow_TabsFillTheWindowAndTheBasicPaneShowsItsFields()
         {
@@ -376,6 +377,7 @@ namespace EMP.Tests
                 var fields = pane.Controls.Cast<System.Windows.Forms.Control>().Where(o => o.Visible).ToList();
                 Assert.True(fields.Count > 10);
                 Assert.All(fields, o => Assert.True(o.Bottom <= pane.ClientSize.Height, o.Text + " " + o.Bounds));
+                Assert.All(fields.OfType<System.Windows.Forms.Button>(), o => Assert.True(System.Windows.Forms.TextRenderer.MeasureText(o.Text, o.Font).Width < o.Width, o.Text));
             });
         }
 

@@ -95,8 +95,10 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                Size s = View.GetPreferredSize(Size.Empty);
-                return new Size(Math.Max(s.Width, 40), Math.Max(s.Height, 23));
+                // as wide as its text and image (Mono's Button gives its own size as the preferred one)
+                Size s = TextRenderer.MeasureText(View.Text.Length == 0 ? " " : View.Text, View.Font);
+                if (Image != null) s = new Size(s.Width + Image.Width + 4, Math.Max(s.Height, Image.Height));
+                return new Size(Math.Max(s.Width + 16, 40), Math.Max(s.Height + 8, 23));
             }
         }
     }
