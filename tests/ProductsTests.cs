@@ -323,6 +323,79 @@ namespace EMP.Tests
             }
         }
 
+        // The new product window as 상품추가 › 직접 등록 opens it (TabProdAddMode.OpenInsert), shown and loaded (Load makes it
+        // as tall as the screen)
+        static TabProdDetailWindow OpenNewProdWindow()
+        {
+            var w = new TabProdDetailWindow(null, new List<string>(), true);
+            w.Show();
+            for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return w;
+        }
+
+        static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control c)
+        {
+            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(AllControls(k)));
+        }
+
+        // Runs check on the new product window (상품 DB of the tests, one B999 account)
+        static void WithNewProdWindow(Action<TabProdDetailWindow> check)
+        {
+            using (var m = Setup())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                var old = Program.mf;
+                var f = new mainForm();
+                Program.mf = f;
+                var w = OpenNewProdWindow();
+                try
+                {
+                    check(w);
+                }
+                finally
+                {
+                    w.Close();
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
+
+        // 새 상품 추가: the window's tabs fill it down to its status line at the bottom, once Load has made it taller, and
+        // the 기본정보 pane above the 국내마켓 pane shows all its fields (관리상품코드 ... 표준 산업코드) without scrolling, its
+        // buttons' text in full.
+        [Fact]
+        public void NewProdWindow_TabsFillTheWindowAndTheBasicPaneShowsItsFields()
+        {
+            WithNewProdWindow(w =>
+            {
+                var status = w.Controls["c1StatusBar1"];
+                Assert.True(w.ClientSize.Height > 685);
+                Assert.Equal(w.ClientSize.Height, status.Bottom);
+                Assert.Equal(status.Top, w.Controls["DetailTabs"].Bottom);
+                var pane = AllControls(w).OfType<C1.Win.C1InputPanel.C1InputPanel>().First(o => o.Name == "c1InputPanel2" && o.Parent.Name == "defaultProdTab");
+                var fields = pane.Controls.Cast<System.Windows.Forms.Control>().Where(o => o.Visible).ToList();
+                Assert.True(fields.Count > 10);
+                Assert.All(fields, o => Assert.True(o.Bottom <= pane.ClientSize.Height, o.Text + " " + o.Bounds));
+                Assert.All(fields.OfType<System.Windows.Forms.Button>(), o => Assert.True(System.Windows.Forms.TextRenderer.MeasureText(o.Text, o.Font).Width < o.Width, o.Text));
+            });
+        }
+
+        // 새 상품 추가: the mouse moving over the window's panes (the 국내마켓 pane's help label has no text) is handled; an
+        // error there ends EMP's message loop.
+        [Fact]
+        public void NewProdWindow_MouseMovesOverItsLabelsAreHandled()
+        {
+            WithNewProdWindow(w =>
+            {
+                var move = typeof(System.Windows.Forms.Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+                var links = AllControls(w).OfType<System.Windows.Forms.LinkLabel>().ToList();
+                Assert.NotEmpty(links);
+                foreach (var link in links)
+                    move.Invoke(link, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, 2, 2, 0) });
+            });
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]
@@ -398,7 +471,7 @@ namespace EMP.Tests
         }
 
         // 상품 엑셀 다운로드 (job 21): the product Excel form's [상품기본] export of the product list writes the listed
-        // products into the chosen file.
+        // products into the chosen file, zero dates (as products get them, e.g. made_date) as the grid shows them.
         [Fact]
         public void ProductExcelDownload_WritesTheListedProducts()
         {
@@ -406,8 +479,7 @@ namespace EMP.Tests
             {
                 AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
                 AddProduct(m, "X1", "엑셀 상품", 1500);
-                // (the C1 stand-in's SaveExcel can't write MySQL zero dates, so the product's dates are set)
-                m.Execute("update shop set edate=now(), made_date=curdate(), expr_date=curdate()");
+                Assert.Equal("0000-00-00", m.SelectFieldQuery("select cast(made_date as char) from shop where code='X1'"));
                 var old = Program.mf;
                 var f = new mainForm();
                 string file = Path.Combine(Path.GetTempPath(), "prd_down_" + Guid.NewGuid().ToString("N") + ".xls");
@@ -426,6 +498,7 @@ namespace EMP.Tests
                         var cells = Enumerable.Range(0, g.Rows.Count).SelectMany(r => Enumerable.Range(0, g.Cols.Count).Select(c => Convert.ToString(g[r, c]))).ToList();
                         Assert.Contains("X1", cells);
                         Assert.Contains("엑셀 상품", cells);
+                        Assert.Contains("00/00/0000", cells);
                     }
                 }
                 finally

@@ -13,7 +13,8 @@ namespace C1.Win.C1InputPanel
     {
         private bool wordWrap;
 
-        public InputLabel() : base(new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, UseMnemonic = false, BackColor = Color.Transparent }) { }
+        // a label stays on the line of the item after it (Break None), where the other items end their line
+        public InputLabel() : base(new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, UseMnemonic = false, BackColor = Color.Transparent }) { Break = BreakType.None; }
 
         private Label Lbl { get { return (Label)View; } }
 
@@ -94,8 +95,10 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                Size s = View.GetPreferredSize(Size.Empty);
-                return new Size(Math.Max(s.Width, 40), Math.Max(s.Height, 23));
+                // as wide as its text and image (Mono's Button gives its own size as the preferred one)
+                Size s = TextRenderer.MeasureText(View.Text.Length == 0 ? " " : View.Text, View.Font);
+                if (Image != null) s = new Size(s.Width + Image.Width + 4, Math.Max(s.Height, Image.Height));
+                return new Size(Math.Max(s.Width + 16, 40), Math.Max(s.Height + 8, 23));
             }
         }
     }
@@ -305,7 +308,7 @@ namespace C1.Win.C1InputPanel
             get
             {
                 Size s = TextRenderer.MeasureText(Text.Length == 0 ? " " : Text, View.Font);
-                return new Size(s.Width, s.Height + 8);
+                return new Size(s.Width, s.Height + 4);
             }
         }
     }
@@ -477,6 +480,8 @@ namespace C1.Win.C1InputPanel
         public InputHtmlLabel() : base(new LinkLabel { AutoSize = false, BackColor = Color.Transparent })
         {
             ((LinkLabel)View).LinkClicked += (s, e) => LinkClicked?.Invoke(this, new LinkClickedEventArgs(Convert.ToString(e.Link.LinkData)));
+            Text = "";
+            Break = BreakType.None;
         }
 
         public override string Text
@@ -502,6 +507,8 @@ namespace C1.Win.C1InputPanel
                 }
                 sb.Append(Plain(rest.Substring(pos)));
                 label.Text = sb.ToString().Trim('\n', ' ');
+                // (never empty: Mono's LinkLabel throws on a mouse move over a label without text)
+                if (label.Text.Length == 0) label.Text = " ";
                 label.Links.Clear();
                 foreach (var l in links) if (l.Start + l.Length <= label.Text.Length) label.Links.Add(l);
                 Relayout();
