@@ -279,6 +279,23 @@ namespace EMP.Tests
             }
         }
 
+        // EXCEL 다운로드 with the local form 기본양식 (number 2; print_form has only 1): TabOrderExcelForm.MakeExcelLocal's
+        // data is the chosen orders under the Excel form's columns, with the form's 착불 wording.
+        [Fact]
+        public void ExcelDownloadReadsTheExcelForm()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_form"))
+            {
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                m.Execute("update order_master set deliv_method='택배착불' where number=" + AddOrder(m, "E-1", "신규주문"));
+                var output = OrderProcess.GetOutputDataSet(m, "select * from order_master ORDER BY number desc", true, 2, OutputType.EXCEL다운로드);
+                var row = output.Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("E-1", row["ocode"]);
+                Assert.Equal("착불", row["sum_deliv_method"]);
+            }
+        }
+
         // The print data as RunPrint builds it for the chosen orders (TabOrderPrintForm.RunPrint: output rows with the sheet's
         // added columns, then OrderProcess.GetAdjustPrintOptDataTable), and the shipped report definition loaded from
         // RunningPath, filled and rendered.

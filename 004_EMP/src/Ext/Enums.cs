@@ -25,8 +25,9 @@ namespace EMP
         송장인쇄,
         인쇄,
         피킹리스트,
-        EXCEL,
         EXCEL다운로드,
+        /// <summary>EXCEL다운로드 와 같은 값 (양식 코드가 부르는 다른 이름)</summary>
+        EXCEL = EXCEL다운로드,
         EXCEL다운로드후포장리스트인쇄,
     }
 
