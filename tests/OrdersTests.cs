@@ -296,6 +296,17 @@ namespace EMP.Tests
             }
         }
 
+        // 주문CS with no order chosen: the box shows its Korean notice (an RTF body), not '?' marks.
+        [Fact]
+        public void OrderCSViewShowsKoreanText()
+        {
+            using (var cs = new TabOrderCS())
+            {
+                cs.LoadDataAsync(0, "0");
+                Assert.Equal("주문을 선택하십시오.", Field<BeatRichTextBox>(cs, "csMsgView").Text.Trim());
+            }
+        }
+
         // The print data as RunPrint builds it for the chosen orders (TabOrderPrintForm.RunPrint: output rows with the sheet's
         // added columns, then OrderProcess.GetAdjustPrintOptDataTable), and the shipped report definition loaded from
         // RunningPath, filled and rendered.

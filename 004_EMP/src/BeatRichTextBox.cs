@@ -15,7 +15,10 @@ namespace EMP
         {
             try
             {
-                Rtf = Head + (rtfBody ?? "") + "}";
+                // RTF 는 ASCII 글: 그 밖의 글자(한글 등)는 \uN? 로 적는다
+                var body = new System.Text.StringBuilder();
+                foreach (char c in rtfBody ?? "") body.Append(c > 127 ? "\\u" + (short)c + "?" : c.ToString());
+                Rtf = Head + body + "}";
             }
             catch (ArgumentException)
             {
