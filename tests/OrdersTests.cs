@@ -307,6 +307,21 @@ namespace EMP.Tests
             }
         }
 
+        // A notice (LimitedAlert, as DoConfirmOnlyOK and the EMP tip open it) shows its HTML as text: <br> and line ends
+        // break lines, other tags go, and <a href> becomes a link to its address.
+        [Fact]
+        public void NoticeShowsHtmlAsTextWithLinks()
+        {
+            using (var f = new LimitedAlert("T", "안내", "첫 줄<br>\r\n - <a href=http://127.0.0.1/help?solution=EMP&no=94>도움말</a><br>\r\n<b>끝</b>"))
+            {
+                var label = Field<Label>(f, "ContentLabel");
+                Assert.Equal("첫 줄\r\n - 도움말\r\n끝", label.Text);
+                var link = ((LinkLabel)label).Links.Cast<LinkLabel.Link>().Single();
+                Assert.Equal("http://127.0.0.1/help?solution=EMP&no=94", link.LinkData);
+                Assert.Equal("도움말", label.Text.Substring(link.Start, link.Length));
+            }
+        }
+
         // The print data as RunPrint builds it for the chosen orders (TabOrderPrintForm.RunPrint: output rows with the sheet's
         // added columns, then OrderProcess.GetAdjustPrintOptDataTable), and the shipped report definition loaded from
         // RunningPath, filled and rendered.

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace EMP
@@ -12,7 +16,7 @@ namespace EMP
     public class LimitedAlert : Form
     {
         protected readonly string MsgCode;
-        protected Label ContentLabel;
+        protected LinkLabel ContentLabel;
         protected CheckBox NotAgainCheck;
         protected Button OkButton;
         protected FlowLayoutPanel ButtonPanel;
@@ -35,21 +39,50 @@ namespace EMP
             this.MsgCode = MsgCode;
             InitializeComponent();
             Text = Title;
-            ContentLabel.Text = Content;
+            SetContent(Content);
+        }
+
+        /// <summary>
+        /// 알림 글(HTML 조각)을 보인다: &lt;br&gt; 와 줄바꿈은 줄바꿈, &lt;a href&gt; 는 그 주소로 가는 링크, 다른 태그는 뺀다
+        /// </summary>
+        void SetContent(string html)
+        {
+            // 줄 끝 공백은 뺀다 (Mono 의 LinkLabel 은 그 뒤 줄들을 흐트러뜨린다)
+            Func<string, string> plain = o => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(o, "<[^>]*>", "")), @"[ \t]+\n", "\n").Replace("\n", "\r\n");
+            string s = Regex.Replace(html ?? "", @"<br\s*/?>(\r?\n)?", "\n", RegexOptions.IgnoreCase).Replace("\r\n", "\n");
+            var text = new StringBuilder();
+            var links = new List<LinkLabel.Link>();
+            int at = 0;
+            foreach (Match a in Regex.Matches(s, @"<a\s[^>]*?href\s*=\s*['""]?([^'""\s>]+)['""]?[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                text.Append(plain(s.Substring(at, a.Index - at)));
+                string t = plain(a.Groups[2].Value);
+                links.Add(new LinkLabel.Link(text.Length, t.Length, WebUtility.HtmlDecode(a.Groups[1].Value)));
+                text.Append(t);
+                at = a.Index + a.Length;
+            }
+            text.Append(plain(s.Substring(at)));
+            ContentLabel.Text = text.ToString();
+            ContentLabel.Links.Clear();
+            links.ForEach(o => ContentLabel.Links.Add(o));
+            // 글이 다 보이게 창을 늘린다
+            int need = TextRenderer.MeasureText(ContentLabel.Text, ContentLabel.Font, new Size(ClientSize.Width - Padding.Horizontal, 0), TextFormatFlags.WordBreak).Height + Padding.Vertical + ButtonPanel.Height + 8;
+            if (need > ClientSize.Height) ClientSize = new Size(ClientSize.Width, need);
         }
 
         void InitializeComponent()
         {
-            ContentLabel = new Label();
+            ContentLabel = new LinkLabel();
             NotAgainCheck = new CheckBox();
             OkButton = new Button();
             ButtonPanel = new FlowLayoutPanel();
             SuspendLayout();
 
             ContentLabel.Dock = DockStyle.Fill;
-            ContentLabel.Padding = new Padding(16, 16, 16, 8);
             ContentLabel.Font = new Font("돋움", 9F);
             ContentLabel.Name = "ContentLabel";
+            ContentLabel.UseMnemonic = false;
+            ContentLabel.LinkClicked += (s, e) => AppData.OpenWeb(Convert.ToString(e.Link.LinkData));
 
             NotAgainCheck.Text = "다시 보지 않음";
             NotAgainCheck.AutoSize = true;
@@ -69,6 +102,8 @@ namespace EMP
 
             AcceptButton = OkButton;
             ClientSize = new Size(380, 160);
+            // 글 둘레의 여백은 창에 둔다 (Mono 의 LinkLabel 은 제 Padding 이 있으면 글을 흐트러뜨린다)
+            Padding = new Padding(16, 16, 16, 0);
             Controls.Add(ContentLabel);
             Controls.Add(ButtonPanel);
             FormBorderStyle = FormBorderStyle.FixedDialog;
