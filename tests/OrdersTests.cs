@@ -322,6 +322,26 @@ namespace EMP.Tests
             }
         }
 
+        // 상품명 정리 매니저: a rule saved with its 추가 form is listed, for every mall (site_code ALL) and last in order (rid).
+        [Fact]
+        public void SmartChangerListsARuleSavedWithItsForm()
+        {
+            using (var m = OpenOrderDb("order_replace"))
+            using (var manager = new TabOrderSmartChanger(null))
+            using (var add = new TabOrderSmartChangerForm(manager))
+            {
+                add.Show();
+                Field<TextBox>(add, "srcWord").Text = "양말";
+                Field<TextBox>(add, "decWord").Text = "양말(검정)";
+                Field<Button>(add, "saveBT").PerformClick();
+                var grid = Field<BeatGrid>(manager, "grid");
+                var row = grid.Rows[grid.Rows.Fixed];
+                Assert.Equal("양말(검정)", row["dec_word"]);
+                Assert.Equal("ALL", row["site_code"]);
+                Assert.Equal(Convert.ToString(row["number"]), Convert.ToString(row["rid"]));
+            }
+        }
+
         // The print data as RunPrint builds it for the chosen orders (TabOrderPrintForm.RunPrint: output rows with the sheet's
         // added columns, then OrderProcess.GetAdjustPrintOptDataTable), and the shipped report definition loaded from
         // RunningPath, filled and rendered.

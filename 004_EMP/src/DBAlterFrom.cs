@@ -67,6 +67,16 @@ namespace EMP
         };
 
         /// <summary>
+        /// 상품명 정리 매니저(TabOrderSmartChanger)가 order_replace 에서 읽는 열 (규칙의 쇼핑몰 계정: ALL 은 모든 주문, 적용 순서 rid): DBInit 의 테이블에는 없다
+        /// </summary>
+        public static readonly string[][] AddOrderReplaceColumns = new[]
+        {
+            new[] { "site_code", "varchar(60) NOT NULL DEFAULT 'ALL'" },
+            new[] { "site_id", "varchar(40) NOT NULL DEFAULT ''" },
+            new[] { "rid", "int(11) NOT NULL DEFAULT 0" },
+        };
+
+        /// <summary>
         /// 상품 목록 쿼리(TabProdMasterGrid)가 user_siteid(b)에서 읽는 열: DBInit 의 테이블에는 없다
         /// </summary>
         public static readonly string[][] AddSiteIdColumns = new[]
@@ -102,11 +112,12 @@ namespace EMP
         }
 
         /// <summary>
-        /// order_master 와 print_deliv_form 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
+        /// order_master, print_deliv_form 과 order_replace 에 없는 열을 더한다 (더한 열 수). 테이블이 없으면 0.
         /// </summary>
         public static int AddMissingOrderColumns(BeatMysql orderDb)
         {
-            return AddMissingColumns(orderDb, AppData.TB_Order, AddOrderColumns) + AddMissingColumns(orderDb, AppData.TB_PrintDelivForm, AddPrintDelivFormColumns);
+            return AddMissingColumns(orderDb, AppData.TB_Order, AddOrderColumns) + AddMissingColumns(orderDb, AppData.TB_PrintDelivForm, AddPrintDelivFormColumns)
+                + AddMissingColumns(orderDb, AppData.TB_OrderReplace, AddOrderReplaceColumns);
         }
 
         static int AddMissingColumns(BeatMysql orderDb, string table, string[][] columns)
