@@ -30,7 +30,7 @@ namespace EMP.Tests
             return string.Format("Database={0};Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;AllowZeroDatetime=True;allow user variables=True;AllowBatch=True;Pooling=False;Connection Timeout=5;CharSet=utf8;SslMode=None;", db);
         }
 
-        // A fresh order DB (order_master, order_cmt from DBInit) and the AppData state the order code reads.
+        // A fresh order DB (order_master, order_cmt and the tables asked from DBInit) and the AppData state the order code reads.
         internal static BeatMysql OpenOrderDb(params string[] more)
         {
             using (var m = new BeatMysql(Conn("mysql")))
@@ -39,12 +39,14 @@ namespace EMP.Tests
             }
             var my = new BeatMysql(Conn(Db));
             Assert.True(my.CheckConnected());
+            AppData.User.ProgramCode = "P0001";
             using (var init = new DBInit())
             {
                 foreach (var t in new[] { "order_master", "order_cmt" }.Concat(more))
                 {
                     my.Execute("DROP TABLE IF EXISTS " + t);
-                    my.Execute(init.CLIENT_DB_INIT_SQL[t], false, 1, 500, true);
+                    // (a later table as the sign-in step makes it: DBInit.getMakeSQLAddTable)
+                    my.Execute(init.CLIENT_DB_INIT_SQL.ContainsKey(t) ? init.CLIENT_DB_INIT_SQL[t] : init.getMakeSQLAddTable(t), false, 1, 500, true);
                     // the default rows DBInit puts into a new table (base Excel form, default print form)
                     if (init.CLIENT_DB_INIT_SQL.ContainsKey(t + "_INSERT")) my.Execute(init.CLIENT_DB_INIT_SQL[t + "_INSERT"], false, 1, 500, true);
                 }
@@ -339,6 +341,127 @@ namespace EMP.Tests
                 Assert.Equal("양말(검정)", row["dec_word"]);
                 Assert.Equal("ALL", row["site_code"]);
                 Assert.Equal(Convert.ToString(row["number"]), Convert.ToString(row["rid"]));
+            }
+        }
+
+        // Runs act: presses Save on the save-file dialog it opens (as file) and OK on its message boxes; returns their captions.
+        static List<string> Saving(string file, Action act)
+        {
+            var captions = new List<string>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                    {
+                        var owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (owner != null)
+                        {
+                            Func<string, object> control = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner.GetValue(f));
+                            ((ComboBox)control("fileNameComboBox")).Text = file;
+                            ((Button)control("openSaveButton")).PerformClick();
+                        }
+                        else if (f.Controls.OfType<Button>().Any(o => o.Text == "OK"))
+                        {
+                            captions.Add(f.Text);
+                            f.Controls.OfType<Button>().First(o => o.Text == "OK").PerformClick();
+                        }
+                    }
+                };
+                t.Start();
+                act();
+            }
+            return captions;
+        }
+
+        class Listing : Control, IPrintable
+        {
+            public string Sql;
+            public string GetSQLByGrid(bool Selected) { return Sql; }
+        }
+
+        // 주소록 EXCEL 내려받기: the rows come from the product DB, where the address book (ContactsList) keeps them.
+        [Fact]
+        public void AddressBookDownloadReadsTheProductDb()
+        {
+            using (var m = OpenOrderDb())
+            {
+                m.Execute("DROP TABLE IF EXISTS contacts");
+                m.Execute("CREATE DATABASE IF NOT EXISTS emp_order_test_prod DEFAULT CHARACTER SET utf8");
+                AppData.User.UserConnProd = Conn("emp_order_test_prod");
+                using (var prod = new BeatMysql(AppData.User.UserConnProd))
+                using (var init = new DBInit())
+                {
+                    prod.Execute("DROP TABLE IF EXISTS contacts");
+                    prod.Execute(init.SERVER_PROD_DB_INIT_SQL["contacts"]);
+                    prod.Execute("insert into contacts (wid,name,tel,fax,email,memo,secret) values ('tester','김주소','010-1111-2222','','','','')");
+                }
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+                using (var f = new MakeServerExcelForm(new Listing { Sql = "select name,tel from contacts" }) { sheetNm = "주소록", tablaNm = AppData.TB_Contacts })
+                {
+                    f.Show();
+                    Assert.Equal(new[] { "내려받기 완료" }, Saving(file, () => Field<Button>(f, "downBT").PerformClick()));
+                }
+                var sheet = EMP.Common.TabOrderDetailFileWindow.ReadTable(file);
+                Assert.Equal("김주소", sheet.Rows[0]["이름"]);
+                File.Delete(file);
+            }
+        }
+
+        // Runs an Excel rule upload window's 올리기 on file; returns the message boxes' captions.
+        static List<string> Uploading(OrderExcelUploadBase f, string file)
+        {
+            f.Show();
+            Func<string, object> field = n => typeof(OrderExcelUploadBase).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            ((TextBox)field("fileText")).Text = file;
+            return Answering(() => ((Button)field("uploadBT")).PerformClick());
+        }
+
+        // 원가 정리 규칙 EXCEL 올리기: each row's product code and cost go into the account's cost list (order_wprice1, what its
+        // screen lists); a listed code gets the new cost.
+        [Fact]
+        public void CostRuleUploadFillsTheAccountsCostList()
+        {
+            using (var m = OpenOrderDb("order_wprice", "order_wprice1"))
+            {
+                m.Execute("insert into order_wprice1 (wid,site_code,site_id,pcode,wprice1) values ('tester','B999','seller1','P-1',100)");
+                var rows = new DataTable();
+                rows.Columns.Add("pcode");
+                rows.Columns.Add("wprice1");
+                rows.Rows.Add("P-1", "1,200");
+                rows.Rows.Add("P-2", "800");
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+                MakeServerExcelForm.WriteTable(rows, AppData.TB_OrderWprice1, "원가", file);
+                using (var f = new TabOrderWprice1UploadForm { site_code = "B999", site_id = "seller1" })
+                {
+                    Assert.Equal("올리기 완료", Uploading(f, file).Single());
+                }
+                var costs = m.GetDataSet("select pcode,wprice1 from order_wprice1 where site_code='B999' and site_id='seller1' order by pcode", "w").Tables["w"];
+                Assert.Equal(new[] { "P-1:1200", "P-2:800" }, costs.AsEnumerable().Select(r => r["pcode"] + ":" + r["wprice1"]).ToArray());
+                File.Delete(file);
+            }
+        }
+
+        // 커스텀 정리 규칙 EXCEL 올리기 of a file the screen's EXCEL 내려받기 made (TableDefine's names): a row with its DB번호
+        // changes that rule, a row without one is a new rule.
+        [Fact]
+        public void CustomRuleUploadReadsTheScreensDownload()
+        {
+            using (var m = OpenOrderDb("user_replace"))
+            {
+                m.Execute("insert into user_replace (wdate,wid,src_word,dec_word,price,weight,memo) values (now(),'tester','양말','양말(검정)',1000,0.5,'')");
+                var rows = m.GetDataSet("select number,src_word,dec_word,price,weight,memo from user_replace", "r").Tables["r"];
+                rows.Rows[0]["dec_word"] = "양말(흰색)";
+                rows.Rows.Add(null, "모자", "모자(L)", 2000, 0, "");
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+                MakeServerExcelForm.WriteTable(rows, AppData.TB_UserReplace, "커스텀규칙", file);
+                using (var f = new TabOrderCustomMatchUpload())
+                {
+                    Assert.Equal("올리기 완료", Uploading(f, file).Single());
+                }
+                var rules = m.GetDataSet("select src_word,dec_word,price from user_replace order by number", "u").Tables["u"];
+                Assert.Equal(new[] { "양말:양말(흰색):1000", "모자:모자(L):2000" }, rules.AsEnumerable().Select(r => r["src_word"] + ":" + r["dec_word"] + ":" + r["price"]).ToArray());
+                File.Delete(file);
             }
         }
 

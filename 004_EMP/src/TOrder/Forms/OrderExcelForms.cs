@@ -79,7 +79,8 @@ namespace EMP
                 using (var dlg = new SaveFileDialog() { Filter = "EXCEL 파일|*.xlsx", FileName = string.Format("{0}_{1}.xlsx", sheetNm, DateTime.Now.ToString("yyyyMMddHHmm")) })
                 {
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
-                    using (var m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
+                    // 주소록(contacts)은 상품DB에 있다
+                    using (var m = new BeatMysql(tablaNm == AppData.TB_Contacts ? AppData.User.UserConnProd : AppData.User.UserConn, AppData.ShowServerError))
                     using (var ds = m.GetDataSet(sql, string.IsNullOrEmpty(tablaNm) ? "data" : tablaNm))
                     {
                         WriteTable(ds.Tables[0], tablaNm, sheetNm, dlg.FileName);
@@ -201,8 +202,9 @@ namespace EMP
     }
 
     /// <summary>
-    /// 원가 정리 규칙 EXCEL 올리기 (order_wprice): 열은 수수료, 상품코드(쉼표로 여럿), 계산방식(TAX/EXPRESSION), 수식, 적용시점.
-    /// 규칙은 부른 창이 정한 쇼핑몰 계정(site_code, site_id) 에 들어간다.
+    /// 원가 정리 규칙 EXCEL 올리기 (order_wprice1, 그 화면 TabOrderWprice1MatchForm 의 목록): 열은 사이트상품코드, 원가
+    /// (TableDefine 의 이름, 또는 필드 이름 pcode/wprice1). 원가는 부른 창이 정한 쇼핑몰 계정(site_code, site_id) 에 들어가고,
+    /// 이미 있는 상품코드는 원가를 고친다.
     /// </summary>
     public class TabOrderWprice1UploadForm : OrderExcelUploadBase
     {
@@ -210,7 +212,7 @@ namespace EMP
         public string site_id = "";
 
         public TabOrderWprice1UploadForm()
-            : base("원가 정리 규칙 EXCEL 올리기", "첫 줄 머리글: 수수료, 상품코드, 계산방식(TAX/EXPRESSION), 수식, 적용시점(수집시 자동적용/수동적용)")
+            : base("원가 정리 규칙 EXCEL 올리기", "첫 줄 머리글: 사이트상품코드, 원가")
         {
         }
 
@@ -221,41 +223,28 @@ namespace EMP
             progressBar1.Value = 0;
             foreach (DataRow r in table.Rows)
             {
-                string tax = Cell(r, "수수료", "tax").Replace("%", "").Replace(",", "");
-                string adtype = Cell(r, "계산방식", "adtype").ToUpper() == "EXPRESSION" ? "EXPRESSION" : "TAX";
-                string expression = Cell(r, "수식", "expression");
-                if (adtype == "TAX" && string.IsNullOrEmpty(tax)) { fail++; continue; }
-                if (adtype == "EXPRESSION" && string.IsNullOrEmpty(expression)) { fail++; continue; }
-                var codes = Cell(r, "상품코드", "pcode").Split(new[] { ',', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(o => o.Trim()).Where(o => o != "").ToArray();
-                string adtiming = Cell(r, "적용시점", "adtiming") == "수집시 자동적용" ? "수집시 자동적용" : "수동적용";
-                var dic = new Dictionary<string, string>()
-                {
-                    { "wdate", "__FUNC__NOW()" },
-                    { "wid", AppData.User.UserID },
-                    { "site_code", site_code },
-                    { "site_id", site_id },
-                    { "tax", string.IsNullOrEmpty(tax) ? "0" : tax },
-                    { "pcode", string.Join(",", codes) },
-                    { "pcode_cnt", codes.Length.ToString() },
-                    { "regist", "1" },
-                    { "adtype", adtype },
-                    { "expression", expression },
-                    { "adtiming", adtiming },
-                };
-                if (m.Insert(AppData.TB_OrderWprice, dic, false)) ok++; else fail++;
+                string pcode = Cell(r, EMP.Ext.TableDefine.Instance.GetName(AppData.TB_OrderWprice1, "pcode"), "pcode");
+                long wprice1;
+                if (string.IsNullOrEmpty(pcode) || !long.TryParse(Cell(r, EMP.Ext.TableDefine.Instance.GetName(AppData.TB_OrderWprice1, "wprice1"), "wprice1").Replace(",", ""), out wprice1)) { fail++; continue; }
+                if (DBQuery.Run(m, string.Format("insert into {0} (wid,site_code,site_id,pcode,wprice1) values (@wid,@site_code,@site_id,@pcode,@wprice1) on duplicate key update wid=@wid, wprice1=@wprice1", AppData.TB_OrderWprice1),
+                    "@wid", AppData.User.UserID, "@site_code", site_code, "@site_id", site_id, "@pcode", pcode, "@wprice1", wprice1) > 0) ok++; else fail++;
                 progressBar1.Value = Math.Min(progressBar1.Maximum, progressBar1.Value + 1);
             }
+            // 규칙의 상품코드 수 (그 화면이 지울 때와 같이)
+            DBQuery.Run(m, string.Format("update {0} set pcode_cnt=(select count(*) from {1} where site_code=@site_code and site_id=@site_id) where site_code=@site_code and site_id=@site_id and type='wprice1'", AppData.TB_OrderWprice, AppData.TB_OrderWprice1),
+                "@site_code", site_code, "@site_id", site_id);
             return string.Format("결과 : {0}건중 {1}건 등록 / {2}건 실패", table.Rows.Count, ok, fail);
         }
     }
 
     /// <summary>
-    /// 커스텀 정리 규칙 EXCEL 올리기 (user_replace): 열은 바꿀단어/바뀔단어/가격/무게/메모.
+    /// 커스텀 정리 규칙 EXCEL 올리기 (user_replace): 열은 그 화면의 내려받기와 같은 TableDefine 의 이름
+    /// (상품명/변경상품명/판매단가/무게/메모, DB번호) 또는 필드 이름.
     /// </summary>
     public class TabOrderCustomMatchUpload : OrderExcelUploadBase
     {
         public TabOrderCustomMatchUpload()
-            : base("커스텀 정리 규칙 EXCEL 올리기", "첫 줄 머리글: 바꿀단어, 바뀔단어, 가격, 무게, 메모 (고유번호가 있으면 그 규칙을 고칩니다)")
+            : base("커스텀 정리 규칙 EXCEL 올리기", "첫 줄 머리글: 상품명, 변경상품명, 판매단가, 무게, 메모 (DB번호가 있으면 그 규칙을 고칩니다)")
         {
         }
 
@@ -266,17 +255,17 @@ namespace EMP
             progressBar1.Value = 0;
             foreach (DataRow r in table.Rows)
             {
-                string src = Cell(r, "바꿀단어", "src_word");
+                string src = Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("src_word"), "src_word");
                 if (string.IsNullOrEmpty(src)) { fail++; continue; }
                 var dic = new Dictionary<string, string>()
                 {
                     { "src_word", src },
-                    { "dec_word", Cell(r, "바뀔단어", "dec_word") },
-                    { "price", Cell(r, "가격", "price").Replace(",", "") },
-                    { "weight", Cell(r, "무게", "weight") },
-                    { "memo", Cell(r, "메모", "memo") },
+                    { "dec_word", Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("dec_word"), "dec_word") },
+                    { "price", Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("price"), "price").Replace(",", "") },
+                    { "weight", Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("weight"), "weight") },
+                    { "memo", Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("memo"), "memo") },
                 };
-                string number = Cell(r, "고유번호", "number");
+                string number = Cell(r, EMP.Ext.TableDefine.GetUserReplaceName("number"), "number");
                 if (!string.IsNullOrEmpty(number) && DBQuery.Count(m, string.Format("select count(*) from {0} where number=@pk", AppData.TB_UserReplace), "@pk", number) > 0)
                 {
                     if (DBQuery.Update(m, AppData.TB_UserReplace, dic, "number=@pk", "@pk", number)) upd++; else fail++;
