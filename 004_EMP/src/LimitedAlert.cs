@@ -82,7 +82,12 @@ namespace EMP
             ContentLabel.Font = new Font("돋움", 9F);
             ContentLabel.Name = "ContentLabel";
             ContentLabel.UseMnemonic = false;
-            ContentLabel.LinkClicked += (s, e) => AppData.OpenWeb(Convert.ToString(e.Link.LinkData));
+            ContentLabel.LinkClicked += (s, e) =>
+            {
+                // 웹브라우저를 띄울 수 없는 PC 에서는 주소를 알려 준다
+                try { AppData.OpenWeb(Convert.ToString(e.Link.LinkData)); }
+                catch (Exception ex) { MessageBox.Show(this, e.Link.LinkData + "\r\n\r\n" + ex.Message, "링크 열기"); }
+            };
 
             NotAgainCheck.Text = "다시 보지 않음";
             NotAgainCheck.AutoSize = true;
