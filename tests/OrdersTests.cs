@@ -282,7 +282,7 @@ namespace EMP.Tests
         }
 
         // EXCEL 다운로드 with the local form 기본양식 (number 2; print_form has only 1): TabOrderExcelForm.MakeExcelLocal's
-        // data is the chosen orders under the Excel form's columns, with the form's 착불 wording.
+        // data is the chosen orders under the Excel form's columns, with the form's 착불 wording and header names.
         [Fact]
         public void ExcelDownloadReadsTheExcelForm()
         {
@@ -295,6 +295,10 @@ namespace EMP.Tests
                 var row = output.Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("E-1", row["ocode"]);
                 Assert.Equal("착불", row["sum_deliv_method"]);
+                // the sheet's header row gets the form's names
+                var ws = Yogesh.ExcelXml.ExcelXmlWorkbook.DataSetToWorkbook(output)[0];
+                OrderProcess.SetExcelHeader(m, ws, 2);
+                Assert.Equal("판매사이트 주문번호", ws[output.Tables[0].Columns["ocode"].Ordinal, 0].Value);
             }
         }
 

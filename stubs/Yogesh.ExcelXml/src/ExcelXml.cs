@@ -153,7 +153,16 @@ namespace Yogesh.ExcelXml
             this.rowIndex = rowIndex;
         }
 
-        public int CellCount { get { return cells.Count; } }
+        /// <summary>값이 있는 마지막 칸까지의 칸 수 (물어서 생긴 빈 칸은 세지 않는다)</summary>
+        public int CellCount
+        {
+            get
+            {
+                int n = cells.Count;
+                while (n > 0 && "".Equals(cells[n - 1].Value ?? "")) n--;
+                return n;
+            }
+        }
 
         public ExcelCell this[int columnIndex]
         {
