@@ -384,7 +384,8 @@ namespace EMP.Tests
             public string GetSQLByGrid(bool Selected) { return Sql; }
         }
 
-        // 주소록 EXCEL 내려받기: the rows come from the product DB, where the address book (ContactsList) keeps them.
+        // 주소록 EXCEL 내려받기: the rows come from the product DB, where the address book (ContactsList) keeps them; a column
+        // TableDefine doesn't name keeps its field name.
         [Fact]
         public void AddressBookDownloadReadsTheProductDb()
         {
@@ -401,13 +402,14 @@ namespace EMP.Tests
                     prod.Execute("insert into contacts (wid,name,tel,fax,email,memo,secret) values ('tester','김주소','010-1111-2222','','','','')");
                 }
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
-                using (var f = new MakeServerExcelForm(new Listing { Sql = "select name,tel from contacts" }) { sheetNm = "주소록", tablaNm = AppData.TB_Contacts })
+                using (var f = new MakeServerExcelForm(new Listing { Sql = "select number,name,tel from contacts" }) { sheetNm = "주소록", tablaNm = AppData.TB_Contacts })
                 {
                     f.Show();
                     Assert.Equal(new[] { "내려받기 완료" }, Saving(file, () => Field<Button>(f, "downBT").PerformClick()));
                 }
                 var sheet = EMP.Common.TabOrderDetailFileWindow.ReadTable(file);
                 Assert.Equal("김주소", sheet.Rows[0]["이름"]);
+                Assert.Equal("number", sheet.Columns[0].ColumnName);
                 File.Delete(file);
             }
         }

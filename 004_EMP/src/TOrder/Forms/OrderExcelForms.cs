@@ -15,7 +15,7 @@ namespace EMP
 {
     /// <summary>
     /// 목록(IPrintable 부모)의 선택한/전체 자료를 EXCEL(xlsx) 로 내려받는 창.
-    /// 머리글은 테이블(tablaNm) 의 필드 이름(TableDefine), 시트 이름은 sheetNm.
+    /// 머리글은 테이블(tablaNm) 의 필드 이름(TableDefine; 없으면 필드 그대로), 시트 이름은 sheetNm.
     /// </summary>
     public class MakeServerExcelForm : Form
     {
@@ -47,7 +47,7 @@ namespace EMP
                 string name = table.Columns[c].ColumnName;
                 string title = "";
                 try { title = EMP.Ext.TableDefine.Instance.GetName(tableName, name); } catch { }
-                header.CreateCell(c).SetCellValue(string.IsNullOrEmpty(title) ? name : title);
+                header.CreateCell(c).SetCellValue(string.IsNullOrEmpty(title) || title == EMP.Ext.TableDefine.NoNameDefault ? name : title);
             }
             int r = 1;
             foreach (DataRow row in table.Rows)
