@@ -1063,6 +1063,7 @@ namespace EMP.Tests
             using (var m = OpenOrderDb())
             using (var f = new Form())
             {
+                var customers = AppData.User.CustomerData;
                 AppData.User.CustomerData = new Dictionary<string, string> { { "C01", "가나상사" } };
                 long pk = AddOrder(m, "K-1", "신규주문");
                 var g = OrderGrid(m, f, "number=" + pk);
@@ -1082,6 +1083,7 @@ namespace EMP.Tests
                     t.Start();
                     Press(g, "OrderCustomerCh_Click");
                 }
+                AppData.User.CustomerData = customers;
                 Assert.Equal(new object[] { "가나상사" }, listed);
                 Assert.Equal("C01", Convert.ToString(Order(m, pk)["customer"]));
             }

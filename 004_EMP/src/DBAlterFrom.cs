@@ -7,7 +7,7 @@ namespace EMP
 {
     /// <summary>
     /// DB 변경 적용 (로그인 때 AppData.__AlterDB 가 부른다): 나중 버전에서 생긴 테이블(DBInit.getMakeSQLAddTable)이 없으면 만든다.
-    /// 주문 테이블(order_*, matching_custom, user_replace)은 주문DB에, 나머지는 상품DB에.
+    /// 주문 테이블(order_*, matching_custom)은 주문DB에, 나머지(커스텀 정리 규칙 user_replace 도: 그 화면은 상품DB 를 읽는다)는 상품DB에.
     /// </summary>
     public class DBAlterFrom : DBWorkForm
     {
@@ -153,7 +153,7 @@ namespace EMP
 
         public static bool IsOrderTable(string t)
         {
-            return t.StartsWith("order_") || t == "matching_custom" || t == "user_replace";
+            return t.StartsWith("order_") || t == "matching_custom";
         }
 
         /// <summary>

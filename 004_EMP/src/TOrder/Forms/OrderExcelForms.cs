@@ -142,6 +142,11 @@ namespace EMP
         /// </summary>
         protected abstract string Upload(BeatMysql m, DataTable table);
 
+        /// <summary>
+        /// 올릴 DB (주문DB; 커스텀 정리 규칙은 그 화면처럼 상품DB)
+        /// </summary>
+        protected virtual string Conn { get { return AppData.User.UserConn; } }
+
         private void findBT_Click(object sender, EventArgs e)
         {
             using (var dlg = new OpenFileDialog() { Filter = "EXCEL/CSV 파일|*.xls;*.xlsx;*.csv" })
@@ -157,7 +162,7 @@ namespace EMP
             {
                 uploadBT.Enabled = false;
                 var table = EMP.Common.TabOrderDetailFileWindow.ReadTable(fileText.Text);
-                using (var m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
+                using (var m = new BeatMysql(Conn, AppData.ShowServerError))
                 {
                     string result = Upload(m, table);
                     resultLabel.Text = result;
@@ -247,6 +252,8 @@ namespace EMP
             : base("커스텀 정리 규칙 EXCEL 올리기", "첫 줄 머리글: 상품명, 변경상품명, 판매단가, 무게, 메모 (DB번호가 있으면 그 규칙을 고칩니다)")
         {
         }
+
+        protected override string Conn { get { return AppData.User.UserConnProd; } }
 
         protected override string Upload(BeatMysql m, DataTable table)
         {
