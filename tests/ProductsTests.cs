@@ -396,6 +396,41 @@ namespace EMP.Tests
             });
         }
 
+        // 새 상품 추가 (상품관리 › 상품추가 › 직접 등록): the user fills 상품명, 대표이미지 (as its file dialog sets it) and 판매가,
+        // types the 상세설명 into the editor and clicks 저장: the product is stored with the description typed.
+        [Fact]
+        public void NewProdWindow_SaveStoresTheProductWithTheTypedDescription()
+        {
+            AppData.ConfigRow = new AMPDataSet().ConfigData.NewConfigDataRow();
+            var shown = new List<string>();
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList().ForEach(o => { shown.Add(o.Text + " " + o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o)); o.Close(); });
+                closer.Start();
+                WithNewProdWindow(w =>
+                {
+                    Func<string, object> field = n => typeof(TabProdDetailWindow).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+                    ((BeatTextBoxHost)field("name")).Text = "직접 등록 양말";
+                    var img = ((EMP.VelnoVel.Qoo10.TabProdImages)field("imgTab")).img1;
+                    img.ImageFileName = Path.Combine(Path.GetTempPath(), "prd_img.png");
+                    img.isEdited = true;
+                    ((C1.Win.C1InputPanel.InputNumericBox)field("sprice")).Value = 9900;
+                    var editor = (FCKEditor.FCKEditorControl)field("fckEditorControl1");
+                    editor.tab_content1.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "면 100% 양말입니다.";
+                    typeof(TabProdDetailWindow).GetMethod("ribbonButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { null, EventArgs.Empty });
+
+                    using (var m = new BeatMysql(Conn(Db)))
+                    {
+                        var row = m.GetDataSet("select a.name, a.sprice, b.content from shop a join shop_detail b on a.code=b.code", "s").Tables["s"];
+                        Assert.True(row.Rows.Count == 1, string.Join(" | ", shown));
+                        Assert.Equal("직접 등록 양말", row.Rows[0]["name"]);
+                        Assert.Equal(9900m, Convert.ToDecimal(row.Rows[0]["sprice"]));
+                        Assert.Equal("면 100% 양말입니다.", row.Rows[0]["content"]);
+                    }
+                });
+            }
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]

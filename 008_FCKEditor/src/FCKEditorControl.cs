@@ -76,7 +76,7 @@ namespace FCKEditor
                 this.tab_content2.Text = "추가상세설명";
                 this.tab_content3.Text = "광고/홍보";
                 this.tab_eng_content.Text = "영어상세설명";
-                this.tab_content1.TabVisible = this.tab_content2.TabVisible = this.tab_content3.TabVisible = this.tab_eng_content.TabVisible = this.tab_china_content.TabVisible = this.tab_japan_content.TabVisible = this.webBrowser1.Visible = this.c1InputPanel1.Visible = true;
+                this.tab_content1.TabVisible = this.tab_content2.TabVisible = this.tab_content3.TabVisible = this.tab_eng_content.TabVisible = this.tab_china_content.TabVisible = this.tab_japan_content.TabVisible = this.editArea.Visible = this.c1InputPanel1.Visible = true;
 
                 if (_mallData != null)
                 {
@@ -98,7 +98,7 @@ namespace FCKEditor
                                 break;
                             case "B851":
                                 if (B851)
-                                    this.tab_japan_content.TabVisible = this.tab_china_content.TabVisible = this.tab_eng_content.TabVisible = this.webBrowser1.Visible = this.c1InputPanel1.Visible = false;
+                                    this.tab_japan_content.TabVisible = this.tab_china_content.TabVisible = this.tab_eng_content.TabVisible = this.editArea.Visible = this.c1InputPanel1.Visible = false;
                                 break;
                         }
 
@@ -157,6 +157,8 @@ namespace FCKEditor
             {
                 try
                 {
+                    if (textArea != null)
+                        return textArea.Text.Equals("<br />") ? "" : textArea.Text;
                     // Returns "" before the page has loaded and on any script or DOM failure, so
                     // callers cannot tell "empty" from "unreadable".
                     if (webBrowser1.Document == null)
@@ -175,6 +177,11 @@ namespace FCKEditor
             }
             set
             {
+                if (textArea != null)
+                {
+                    textArea.Text = value;
+                    return;
+                }
                 // Posts the text to the editor page instead of setting it in place, so each
                 // assignment reloads the page. viewType 1 opens the HTML editor and 2 the plain
                 // view. The content is URL-encoded and sent as a UTF-8 form body.
@@ -183,9 +190,27 @@ namespace FCKEditor
             }
         }
 
+        /// <summary>
+        /// 웹브라우저를 띄울 수 없는 환경(Mono)에서 편집기 페이지의 글 입력칸 대신 쓰는 글상자 (웹브라우저가 있으면 null)
+        /// </summary>
+        private TextBox textArea;
+
+        /// <summary>
+        /// 편집칸: 웹브라우저, 웹브라우저를 띄울 수 없으면 글상자
+        /// </summary>
+        private Control editArea { get { return (Control)textArea ?? webBrowser1; } }
+
         public FCKEditorControl()
         {
             InitializeComponent();
+            // Mono 에는 웹브라우저 엔진이 없으므로 웹브라우저 자리에 글상자를 둔다
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                textArea = new TextBox { Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, BackColor = System.Drawing.Color.White };
+                webBrowser1.Parent.Controls.Add(textArea);
+                textArea.BringToFront();
+                webBrowser1.Parent = null;
+            }
         }
 
         [EnvironmentPermission(SecurityAction.LinkDemand, Unrestricted = true)]
@@ -292,9 +317,9 @@ namespace FCKEditor
         {
             try
             {
-                // One browser and one button bar are shared by all tabs. They are moved onto the
+                // One browser (or text box) and one button bar are shared by all tabs. They are moved onto the
                 // newly selected tab before its text is loaded.
-                this.webBrowser1.Parent = tabContent.SelectedTab;
+                this.editArea.Parent = tabContent.SelectedTab;
                 this.c1InputPanel1.Parent = tabContent.SelectedTab;
                 setContent(tabContent.SelectedIndex);
             }
