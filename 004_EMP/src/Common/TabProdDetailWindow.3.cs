@@ -685,15 +685,15 @@ namespace EMP.Common
                     {
                         bool yn = false;
                         // The waiting-for-update prompt appears only when at least one slave
-                        // listing is in Selling or SoldOutReady state, in the main slave tab or,
+                        // listing is in 판매중 or 재고품절대기 state, in the main slave tab or,
                         // for the C003/C010 markets, in the Qoo10 detail.
-                        if (tabProdSlave1.HasProdState(ProdState.Selling, ProdState.SoldOutReady)) //상태가 판매중인 슬레이브가 하나라도 있는지
+                        if (tabProdSlave1.HasProdState(ProdState.판매중, ProdState.재고품절대기)) //상태가 판매중인 슬레이브가 하나라도 있는지
                         {
                             yn = true; //있으면 true
                         }
                         if (AppData.User.globalList.Contains("C003") || AppData.User.globalList.Contains("C010"))
                         {
-                            if (Qoo10shopDetail.tabProdSlave().HasProdState(ProdState.Selling, ProdState.SoldOutReady)) //상태가 판매중인 슬레이브가 하나라도 있는지
+                            if (Qoo10shopDetail.tabProdSlave().HasProdState(ProdState.판매중, ProdState.재고품절대기)) //상태가 판매중인 슬레이브가 하나라도 있는지
                             {
                                 yn = true; //있으면 true
                             }
@@ -701,9 +701,9 @@ namespace EMP.Common
                         if (yn && AppData.DoConfirm(string.Format("모든 판매중인 슬레이브 상품을 [수정대기] 상태로 변경하시겠습니까?\r\n\r\n[예] : 정보 수정과 함께 [수정대기] 로 상태 자동 변경함\r\n" +
                                                                                 "[아니오] : 정보만 수정하고 상태는 변경하지 않음")))
                         {
-                            // Only listings currently in Selling or SoldOutReady are moved to
-                            // Waiting. Listings in any other state keep their state.
-                            ProdProcess.ChangeState(m, CurrentCode, ProdState.Waiting, "상품 상세정보창에서 내용변경", new ProdState[] { ProdState.Selling, ProdState.SoldOutReady });
+                            // Only listings currently in 판매중 or 재고품절대기 are moved to
+                            // 수정대기. Listings in any other state keep their state.
+                            ProdProcess.ChangeState(m, CurrentCode, ProdState.수정대기, "상품 상세정보창에서 내용변경", new ProdState[] { ProdState.판매중, ProdState.재고품절대기 });
                         }
 
                         Thread t = new Thread(new ThreadStart(() =>
