@@ -700,9 +700,7 @@ namespace EMP.Tests
         internal static void PressInside(Form f, string text)
         {
             Application.DoEvents();
-            Func<Control, IEnumerable<Control>> all = null;
-            all = c => c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(all(o)));
-            var buttons = all(f).OfType<Button>().Where(o => o.Visible).ToList();
+            var buttons = Buttons(f).Where(o => o.Visible).ToList();
             Assert.Empty(buttons.Where(b => !f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle)))).Select(b => b.Text));
             buttons.Single(o => o.Text == text).PerformClick();
         }
@@ -789,7 +787,7 @@ namespace EMP.Tests
 
         static IEnumerable<Button> Buttons(Control c)
         {
-            return c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));
+            return ProductsTests.AllControls(c).OfType<Button>();
         }
 
         // An order grid on a shown form holding the given orders (the first one chosen, as after a search).

@@ -333,7 +333,7 @@ namespace EMP.Tests
             return w;
         }
 
-        static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control c)
+        internal static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control c)
         {
             return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(AllControls(k)));
         }
