@@ -1088,15 +1088,18 @@ namespace EMP.Tests
         }
 
         // 송장 EXCEL 업로드 with the first shipped form "AMP 기본양식": its key 주문고유번호 is the order's DB number (the
-        // number column of the EXCEL download), so each row's courier and number go onto that order.
+        // number column of the EXCEL download; a 묶음 배송 download writes the group's groupkey there), so each row's courier
+        // and number go onto that order, or onto every order of that group.
         [Fact]
         public void InvoiceExcelUploadWithTheAmpBaseFormFindsOrdersByTheirNumber()
         {
             using (var m = OpenOrderDb("excel_upload_form"))
             {
                 long pk = AddOrder(m, "E-1", "신규주문");
+                long[] grouped = { AddOrder(m, "E-2", "신규주문"), AddOrder(m, "E-3", "신규주문") };
+                m.Execute("update order_master set groupkey=3608336378 where number in (" + string.Join(",", grouped) + ")");
                 string file = Path.Combine(Path.GetTempPath(), "invoice_" + Guid.NewGuid().ToString("N") + ".csv");
-                File.WriteAllText(file, "주문고유번호,배송사명,송장번호\n" + pk + ",한진택배,512345678901\n", System.Text.Encoding.UTF8);
+                File.WriteAllText(file, "주문고유번호,배송사명,송장번호\n" + pk + ",한진택배,512345678901\n3608336378,한진택배,512345678902\n", System.Text.Encoding.UTF8);
                 using (var f = new TabOrderExcelUploadForm(null))
                 {
                     f.Show();
@@ -1108,6 +1111,7 @@ namespace EMP.Tests
                 Assert.Equal("한진택배", o["sender"]);
                 Assert.Equal("512345678901", o["sendno"]);
                 Assert.Equal("송장입력", o["state"]);
+                Assert.All(grouped, g => Assert.Equal("512345678902", Order(m, g)["sendno"]));
                 File.Delete(file);
             }
         }

@@ -140,7 +140,7 @@ namespace EMP.TOrder
                 }
 
                 var list = ReadInvoices(sheet, form.Row);
-                // 주문고유번호(엑셀 다운로드의 number 칸)와 DB번호는 주문의 DB 번호
+                // 주문고유번호(엑셀 다운로드의 number 칸)와 DB번호는 주문의 DB 번호, 묶음 배송 다운로드에서는 묶음의 groupkey
                 bool byNumber = Convert.ToString(form["cell_text1"]).Contains("DB번호") || Convert.ToString(form["cell_text1"]).Contains("주문고유번호");
                 progressBar1.Maximum = Math.Max(1, list.Count);
                 progressBar1.Value = 0;
@@ -148,7 +148,7 @@ namespace EMP.TOrder
                 foreach (var inv in list)
                 {
                     string where = byNumber
-                        ? "number=@key"
+                        ? "(number=@key or groupkey=@key)"
                         : "ocode=@key";
                     using (var ds = DBQuery.GetDataSet(m, string.Format("select number from {0} where {1}", AppData.TB_Order, where), AppData.TB_Order, "@key", inv[0]))
                     {
