@@ -114,6 +114,30 @@ namespace EMP.Tests
             }
         }
 
+        // 환경설정 › API연동 › 시작: StartWCF hosts the local API at http://host:port/emp; a SOAP call from outside answers from the DB,
+        // including what the starting thread wrote after the start.
+        [Fact]
+        public void LocalApiStartedByStartWCFAnswersSoapCallFromOutside()
+        {
+            AppData.User.ProgramCode = "P0001";
+            AppData.StartWCF("http://127.0.0.1:18733/emp/mex?wsdl");
+            try
+            {
+                using (var m = Fresh("cs"))
+                {
+                    AppData.User.Malls = new List<DMall> { new DMall { Code = "A001", ID = "shop" } };
+                    CSProcess.AddCSData(m, new List<DCSData> { Question("A001", "shop", "Q1", DateTime.Now), Question("A001", "shop", "Q2", DateTime.Now) });
+                    var web = new System.Net.WebClient();
+                    web.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                    web.Headers["SOAPAction"] = "\"http://tempuri.org/IEMPLocalService/GetCSDataListPage\"";
+                    string answer = web.UploadString("http://127.0.0.1:18733/emp", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetCSDataListPage xmlns=\"http://tempuri.org/\">"
+                        + "<StartDate>" + DateTime.Today.AddDays(-7).ToString("yyyy-MM-dd") + "</StartDate><EndDate>" + DateTime.Today.ToString("yyyy-MM-dd") + "</EndDate></GetCSDataListPage></s:Body></s:Envelope>");
+                    Assert.Contains("<GetCSDataListPageResult>2</GetCSDataListPageResult>", answer);
+                }
+            }
+            finally { AppData.StopLAPI(); }
+        }
+
         [Fact]
         public void StatsLabelQueryPicksBestSellingMallAndProductOfThePeriod()
         {

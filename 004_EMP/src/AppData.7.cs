@@ -803,9 +803,14 @@ namespace EMP
                     smb = new ServiceMetadataBehavior();
                 smb.HttpGetEnabled = true;
                 smb.HttpGetUrl = new Uri(string.Format("http://{0}:{1}/emp/mex", WCF_IP, WCF_PORT));
-                smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                // Mono's MetadataExporter has no PolicyVersion: the call sits in a lambda, which Mono never compiles
+                if (Type.GetType("Mono.Runtime") == null)
+                    new Action(() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)();
                 _WCFHost.Description.Behaviors.Add(smb);
                 _WCFHost.Open();
+                // Mono's host leaves its listeners' TransactionScope as this thread's ambient transaction: MySQL connections
+                // this thread opens would enlist in it (never committed) and fail once Close completes it
+                System.Transactions.Transaction.Current = null;
             }
             catch
             {

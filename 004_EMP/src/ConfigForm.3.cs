@@ -542,6 +542,8 @@ namespace EMP
                         WCFStart.Text = "중지";
                         WCFStatusLabel.Text = String.Format("서비스가 시작되었습니다. 하단의 전용 WSDL({0})과 인증키({1})를 이용하여 귀사의 프로그래밍 언어에서 SOAP API로 통신하십시오.", AppData.ConfigRow.WCF_WSDL, AppData.ConfigRow.WCF_AUTHKEY);
                         WCFStatusLabel.ForeColor = Color.Blue;
+                        WCFWSDL.Text = AppData.ConfigRow.WCF_WSDL;
+                        WCFAuthkey.Text = AppData.ConfigRow.WCF_AUTHKEY;
                     }
                 }
                 catch { }
