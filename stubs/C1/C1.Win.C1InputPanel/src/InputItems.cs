@@ -248,6 +248,8 @@ namespace C1.Win.C1InputPanel
         public InputNumericBox() : base(new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, TextAlign = HorizontalAlignment.Right })
         {
             Numeric.ValueChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
+            // the edit part first, so Mono docks the spin buttons before filling the rest with it (else it runs under them)
+            Numeric.Controls[1].BringToFront();
         }
 
         private NumericUpDown Numeric { get { return (NumericUpDown)View; } }
