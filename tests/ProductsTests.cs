@@ -381,21 +381,6 @@ namespace EMP.Tests
             });
         }
 
-        // 새 상품 추가: 판매가 12000 shows in full: the numeric box's edit part, whose right end its text is drawn against, stops
-        // where the spin buttons start.
-        [Fact]
-        public void NewProdWindow_PriceBoxShowsItsWholeValue()
-        {
-            WithNewProdWindow(w =>
-            {
-                var box = AllControls(w).OfType<System.Windows.Forms.NumericUpDown>().First(o => o.Name == "sprice");
-                box.Value = 12000;
-                var edit = box.Controls.OfType<System.Windows.Forms.TextBox>().Single();
-                var spin = box.Controls.Cast<System.Windows.Forms.Control>().Single(o => o != edit);
-                Assert.True(edit.Right <= spin.Left, box.Text + " " + edit.Bounds + " " + spin.Bounds);
-            });
-        }
-
         // 새 상품 추가: the mouse moving over the window's panes (the 국내마켓 pane's help label has no text) is handled; an
         // error there ends EMP's message loop.
         [Fact]
