@@ -545,6 +545,49 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 엑셀 다운로드 then 업로드 (수정만), issue 28: EMP's own [상품기본] download with a changed 판매가 goes back
+        // through the upload; the price changes, the zero 제조일자 stays zero and the 유효일자 keeps its date.
+        [Fact]
+        public void ProductExcelDownload_UploadedBackEditOnly_ChangesThePrice()
+        {
+            using (var m = Setup())
+            {
+                AppData.User.ProgramData = new Dictionary<string, string> { { "homeurl", "" } };
+                AddProduct(m, "X2", "왕복 상품", 1500);
+                m.Execute("update shop set expr_date='2024-03-15' where code='X2'");
+                var old = Program.mf;
+                var f = new mainForm();
+                string file = Path.Combine(Path.GetTempPath(), "prd_round_" + Guid.NewGuid().ToString("N") + ".xls");
+                try
+                {
+                    using (var form = new TabProdExcelForm(OpenProdTab(f).MasterGrid))
+                    {
+                        form.SaveFileName = file;
+                        typeof(TabProdExcelForm).GetMethod("bg1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { "상품기본", false, false, false }) });
+                    }
+                    NPOI.SS.UserModel.IWorkbook wb;
+                    using (var fs = File.OpenRead(file)) wb = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+                    var sheet = wb.GetSheetAt(0);
+                    sheet.GetRow(1).GetCell(sheet.GetRow(0).Cells.First(c => c.StringCellValue == "판매가").ColumnIndex).SetCellValue(16500);
+                    using (var fs = File.Create(file)) wb.Write(fs);
+                    using (var pig = new ProdUploadProcess(file, ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, ProdUploadProcess.ProdUpoadType.MASTER, true, true, false, false, false, null, null))
+                    {
+                        pig.ProdUpoadByEXCELorXML(1);
+                        Assert.Equal(0, pig.FailedCount);
+                    }
+                    Assert.Equal("16500", m.SelectFieldQuery("select sprice from shop where code='X2'"));
+                    Assert.Equal("0000-00-00 2024-03-15", m.SelectFieldQuery("select concat(made_date, ' ', expr_date) from shop where code='X2'"));
+                }
+                finally
+                {
+                    Program.mf = old;
+                    f.Dispose();
+                    File.Delete(file);
+                }
+            }
+        }
+
         // 수동 매칭 (job 22): matching a product to a mall's listing code records the link (shop_slave) and puts the
         // trimmed code, the price without separators and the stock on the product's mall row.
         [Fact]

@@ -239,12 +239,14 @@ namespace CommonData
             "yyyyMMddHHmmss", "yyyyMMddHHmm", "yyyyMMdd", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-dd HH:mm:ss.fff"
         };
 
-        /// <summary>여러 날짜 표기(2020-01-31, 2020.01.31, 20200131, 2020/1/31 13:00 ...)를 읽는다. 읽을 수 없으면 FormatException.</summary>
+        /// <summary>여러 날짜 표기(2020-01-31, 2020.01.31, 20200131, 2020/1/31 13:00, 현재 문화권의 표기 ...)를 읽는다. 0 날짜(0000-00-00, 00/00/0000)는 DateTime.MinValue. 읽을 수 없으면 FormatException.</summary>
         public static DateTime StrToTime(string str)
         {
             string s = (str ?? "").Trim();
             DateTime d;
+            if (s.Any(char.IsDigit) && s.All(c => c == '0' || !char.IsDigit(c))) return DateTime.MinValue;
             if (DateTime.TryParseExact(s, TimeFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
+            if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
             if (DateTime.TryParse(s, CultureInfo.GetCultureInfo("ko-KR"), DateTimeStyles.AllowWhiteSpaces, out d)) return d;
             throw new FormatException(string.Format("날짜 형식이 아닙니다: {0}", str));
         }

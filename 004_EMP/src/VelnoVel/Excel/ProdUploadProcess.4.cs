@@ -381,7 +381,7 @@ namespace EMP.VelnoVel.Excel
                 if (IsDic(row, "made_date"))
                 {
                     string expr_date = CommonData.AppUtils.Date("", CommonData.AppUtils.StrToTime(Convert.ToString(row["made_date"])));
-                    prod.Add("made_date", expr_date);
+                    prod.Add("made_date", expr_date == "0001-01-01 00:00:00" ? "0000-00-00" : expr_date);
                 }
 
                 if (IsDic(row, "expr_date2"))
@@ -398,6 +398,7 @@ namespace EMP.VelnoVel.Excel
                     {
                         prod.Add("expr_month", "0");
                         prod.Add("expr_date", CommonData.AppUtils.Date("", CommonData.AppUtils.StrToTime(Convert.ToString(row["expr_date2"]))));
+                        if (prod["expr_date"] == "0001-01-01 00:00:00") prod["expr_date"] = "0000-00-00";
                     }
                 }
 
