@@ -593,5 +593,33 @@ namespace EMP.Tests
             }
             File.Delete(file);
         }
+
+        // 세트관리 (세트 그룹 관리, 전체 판매처): the list shows the account's sets from AMP (GetProdSetList) in its data rows,
+        // their names in a column it draws.
+        [Fact]
+        public void SetManager_ListsTheAccountsSets()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            int port;
+            using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, paid: true), out port))
+            {
+                AppData.User.ProgramCode = "P0001";
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                using (var f = new TabProdSetManager())
+                {
+                    f.Show();
+                    var list = AllControls(f).OfType<TabProdSetList>().Single();
+                    var g = AllControls(f).OfType<BeatGrid>().Single();
+                    for (int i = 0; i < 250 && (i < 25 || list.Loading || g.Rows.Count < 3); i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    System.Windows.Forms.Application.DoEvents();
+                    int col = g.Cols["name"].Index;
+                    var names = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).Where(r => g.GetCellRect(r, col, false).Width > 0).Select(r => Convert.ToString(g[r, col])).ToList();
+                    Assert.Contains("기본 세트", names);
+                    Assert.Contains("착불 세트", names);
+                }
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
     }
 }

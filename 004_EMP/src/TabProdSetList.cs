@@ -72,6 +72,7 @@ namespace EMP
 
             this.grid.DropMode = C1.Win.C1FlexGrid.DropModeEnum.None;
             this.grid.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.None;
+            this.grid.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
 
             // 그리드 스크롤바 표시 
             this.grid.ScrollBars = ScrollBars.Both;

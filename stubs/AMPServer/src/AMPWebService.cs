@@ -3,7 +3,9 @@
 // product sets (run on the head office MariaDB), logs. Every answer is worked out from the request and amp-data.json / the database.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
@@ -674,6 +676,42 @@ namespace AMPServer
                 }
             }
             return rows.ToString(Formatting.None);
+        }
+
+        /// <summary>
+        /// 세트 편집 페이지 (TabProdSetForm 의 WebBrowser 가 여는 {buENT}/shop_group_set_{make|edit}_amp_api_tab.html): 세트 이름과
+        /// 본문(set_data)의 줄을 담은 폼. 다 읽히면 window.external.HideLoadingImg(), 확인이 부르는 RealNext() 는 폼을 같은 주소로
+        /// 보내고, 받은 폼은 로그인한 회원사의 그 몰/아이디 세트로 저장해 (make 는 새 행, edit 는 number 의 행)
+        /// window.external.SubmitComplete('Y', 번호) 를 부른다.
+        /// </summary>
+        internal string SetFormPage(bool edit, bool post, NameValueCollection q)
+        {
+            Session s = data.GetSession(q["key"]);
+            string name = q["name"] ?? "", setData = (q["set_data"] ?? "").Replace("\r\n", "\n"), done = "";
+            int number;
+            int.TryParse(q["number"], out number);
+            if (s == null || q["program_code"] != s.ProgramCode)
+                done = "window.external.SubmitComplete('N', '로그인 정보가 없습니다. 프로그램에서 다시 열어 주십시오.');";
+            else if (post)
+            {
+                if (!edit)
+                    number = (int)db.Insert(string.Format("insert into {0} (wdate, acode, ocode, id, name, cate_code, tid, set_data) values (now(), @p0, @p1, @p2, @p3, @p4, @p5, @p6)", SetTable),
+                        s.ProgramCode, q["ocode"] ?? "", q["site_id"] ?? "", name, q["cate_code"] ?? "", q["tid"] ?? "", setData);
+                else if (db.Execute(string.Format("update {0} set name=@p2, set_data=@p3 where acode=@p0 and number=@p1", SetTable), s.ProgramCode, number, name, setData) == 0)
+                    number = 0;
+                done = number > 0 ? string.Format("window.external.SubmitComplete('Y', '{0}');", number) : "window.external.SubmitComplete('N', '세트를 찾을 수 없습니다.');";
+            }
+            else if (edit)
+            {
+                var rows = db.Query(string.Format("select name, set_data from {0} where acode=@p0 and number=@p1", SetTable), s.ProgramCode, number);
+                if (rows.Count == 0) done = "window.external.SubmitComplete('N', '세트를 찾을 수 없습니다.');";
+                else { name = (string)rows[0]["name"]; setData = (string)rows[0]["set_data"] ?? ""; }
+            }
+            return string.Format("<html><head><meta charset=\"utf-8\"><script>function RealNext() {{ document.getElementById('setForm').submit(); }}\n" +
+                "window.onload = function () {{ window.external.HideLoadingImg(); {0} }};</script></head><body><div class=\"h1_bg\">세트 {1} ({2} {3})</div>" +
+                "<form id=\"setForm\" method=\"post\" accept-charset=\"utf-8\"><p>세트명 <input type=\"text\" name=\"name\" size=\"60\" value=\"{4}\"></p>" +
+                "<p>세트 내용 (한 줄에 키=값)<br><textarea name=\"set_data\" rows=\"20\" cols=\"80\">{5}</textarea></p></form></body></html>",
+                done, edit ? "편집" : "추가", SecurityElement.Escape(q["ocode"] ?? ""), SecurityElement.Escape(q["site_id"] ?? ""), SecurityElement.Escape(name), SecurityElement.Escape(setData));
         }
 
         #endregion

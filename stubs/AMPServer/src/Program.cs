@@ -35,8 +35,9 @@ namespace AMPServer
             var data = new AmpData(path);
             var db = new AmpDb(prodDbConnectionString);
             var files = new FileStore(Path.Combine(Path.GetDirectoryName(path), "amp-files"), port);
-            var server = new SoapServer(port) { Files = files, Web = new WebServices(data, files, Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "print")) };
-            server.Add("AMPWebService", new AMPWebService(data, db, files));
+            var amp = new AMPWebService(data, db, files);
+            var server = new SoapServer(port) { Files = files, Web = new WebServices(data, files, Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "print")) { Sets = amp } };
+            server.Add("AMPWebService", amp);
             server.Add("EMP_OMPService", new EMP_OMPService(data, db, files));
             server.Add("AMPUpdateService", new AMPUpdateService(data));
             server.Add("AMPEntService", new AMPEntService(data, files));

@@ -4,7 +4,8 @@
 // gallery settings API (/gallery), the courier contract and ID checks (CJ /deliv-check, /idcheck, 롯데 /hlc), the CJ/한진
 // and 롯데 invoice numbers (/api/apiSync/PublishDeliv, PublishDeliv_HLC: Program.a.buAPIDH), the Alnovio
 // order cron, the engine and fail logs, the Beldaro code list and the print layouts (/print/ from the print folder beside
-// the exe). Answers come from amp-data.json and the file server.
+// the exe), and the product set editor pages (/ent/shop_group_set_{make|edit}_amp_api_tab.html, on the set table through
+// AMPWebService). Answers come from amp-data.json and the file server.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -24,6 +25,9 @@ namespace AMPServer
         readonly AmpData data;
         readonly FileStore files;
         readonly string printDir;
+
+        /// <summary>세트 편집 페이지를 만드는 곳 (세트 표를 다루는 AMPWebService).</summary>
+        public AMPWebService Sets { get; set; }
 
         public WebServices(AmpData data, FileStore files, string printDir)
         {
@@ -57,6 +61,7 @@ namespace AMPServer
                 else if (path == "/failapi/fail_log.php") { data.Append("fail_log", new JObject { { "site_code", q["site_code"] }, { "type", q["type"] }, { "account_code", q["account_code"] }, { "err_msg", q["err_msg"] } }); body = "1"; }
                 else if (path == "/shared/beldaro/BeldaroCode.html") body = data.Obj("beldaro_codes").ToString(Formatting.None);
                 else if (path.StartsWith("/print/") && Regex.IsMatch(path.Substring(7), @"^[\w.\-]+$") && File.Exists(Path.Combine(printDir, path.Substring(7)))) { type = "text/xml"; body = null; raw = File.ReadAllBytes(Path.Combine(printDir, path.Substring(7))); }
+                else if (Regex.IsMatch(path, @"/shop_group_set_(make|edit)_amp_api_tab\.html$")) { type = "text/html"; body = Sets.SetFormPage(path.Contains("_edit_"), ctx.Request.HttpMethod == "POST", q); }
                 else if (path.EndsWith(".html")) { type = "text/html"; body = WebPage(new[] { Path.GetFileNameWithoutExtension(path), q["q"] }); }
                 else { ctx.Response.StatusCode = 404; body = "not found: " + path; }
             }

@@ -292,7 +292,7 @@ namespace C1.Win.C1FlexGrid
                 layers.Add(_styles[CellStyleEnum.SelectedColumnHeader]);
             if (isFixed && col < _cols.Fixed && row >= _rows.Fixed && IsCellSelected(row, _cols.Fixed < _cols.Count ? _cols.Fixed : col))
                 layers.Add(_styles[CellStyleEnum.SelectedRowHeader]);
-            layers.Add(c._style);
+            if (row >= _rows.Fixed) layers.Add(c._style);   // Column.Style is for the scrollable cells; headers keep the fixed style
             layers.Add(r._style);
             layers.Add(CellStyleOf(row, col));
             if (!isFixed && HighLight != HighLightEnum.Never && (HighLight == HighLightEnum.Always || Focused) && IsCellSelected(row, col))

@@ -316,7 +316,8 @@ namespace C1.Win.C1FlexGrid
 
         internal override Row Make() { return new Row(); }
 
-        /// <summary>Fixed rows. The column captions are row 0's content, so a row 0 that stops being fixed keeps them as its cells.</summary>
+        /// <summary>Fixed rows. The column captions are row 0's content, so a row 0 that stops being fixed keeps them as its cells.
+        /// A bound grid adds the new fixed rows above its data rows (each list item keeps its data row).</summary>
         public new int Fixed
         {
             get { return _fixed; }
@@ -324,6 +325,7 @@ namespace C1.Win.C1FlexGrid
             {
                 if (_fixed > 0 && value == 0 && _list.Count > 0)
                     foreach (Column c in _grid.Cols) if (c._caption != null) _list[0].SetCell(c, c._caption);
+                while (_grid.IsBound && _fixed < value) InsertItem(_fixed++, Make());
                 base.Fixed = value;
             }
         }
