@@ -433,14 +433,7 @@ namespace EMP.Tests
                 if (Directory.Exists(scrap)) Directory.Delete(scrap, true);
                 using (var w = new TabProdScrapWindowFullAuto(site))
                 {
-                    w.Show();
-                    new Thread(() =>
-                    {
-                        ScrapConfirm c;
-                        while ((c = Application.OpenForms.OfType<ScrapConfirm>().FirstOrDefault()) == null || !c.IsHandleCreated) Thread.Sleep(100);
-                        c.BeginInvoke(new Action(() => c.DialogResult = DialogResult.Yes));
-                    }) { IsBackground = true }.Start();
-                    w.ScrapProd(null);
+                    RunnerTests.StartImport(w);
                     var ingTb = (DataTable)typeof(TabProdScrapWindowFullAuto).GetField("ingTb", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
                     for (int i = 0; i < 600 && ingTb.Rows.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(100); }
                     Func<string, object[], object> call = (name, args) => typeof(TabProdScrapWindowFullAuto).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, args);
@@ -469,14 +462,7 @@ namespace EMP.Tests
             {
                 SignedIn();
                 string file = Path.Combine(dir, "upload.xls");
-                using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
-                {
-                    g.Rows.Fixed = 0; g.Cols.Fixed = 0;
-                    g.Rows.Count = 2; g.Cols.Count = 3;
-                    g[0, 0] = "업체상품코드"; g[0, 1] = "상품명"; g[0, 2] = "판매가";
-                    g[1, 0] = "UP002"; g[1, 1] = "올린 상품"; g[1, 2] = "8000";
-                    g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
-                }
+                ProductsTests.WriteUploadFile(file, new[] { "업체상품코드", "상품명", "판매가" }, new[] { "UP002", "올린 상품", "8000" });
                 using (var pig = new EMP.VelnoVel.Excel.ProdUploadProcess(file, EMP.VelnoVel.Excel.ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, EMP.VelnoVel.Excel.ProdUploadProcess.ProdUpoadType.MASTER, false, true, false, false, false, null, null))
                     pig.ProdUpoadByEXCELorXML(1);
                 Assert.Equal(site.Name + "(scmuser) [판매대기] 1건", Quick(m, "UP002", "상태별 기본 작업"));

@@ -73,6 +73,24 @@ namespace EMP.Tests
             return m.MysqlInsertID();
         }
 
+        // Runs a test with a new main window as Program.mf (and the accounts given, which the order menus read), put back after
+        static void WithMainForm(Action run, params DMall[] malls)
+        {
+            var old = Program.mf;
+            var mf = Program.mf = new mainForm();
+            if (malls.Length > 0) AppData.User.Malls = malls.ToList();
+            try
+            {
+                run();
+            }
+            finally
+            {
+                Program.mf = old;
+                mf.Dispose();
+                if (malls.Length > 0) AppData.User.Malls = new List<DMall>();
+            }
+        }
+
         static DataRow Order(BeatMysql m, long pk)
         {
             return m.GetDataSet("select * from order_master where number=" + pk, "o").Tables["o"].Rows[0];
@@ -841,9 +859,7 @@ namespace EMP.Tests
                 m.Execute("update order_master set oname='김구매', oaid='buyer1' where number=" + pk);
                 m.Execute("insert into cs (wdate,site_code,site_id,ocode,qid,qname,qsubject,qcontent,acontent,pname) values " +
                     "(now(),'B999','seller1','c1','buyer1','','배송 문의','','',''),(now(),'B999','seller1','c2','','김구매','교환 문의','','',''),(now(),'B999','seller1','c3','other','남','다른 문의','','','')");
-                var old = Program.mf;
-                var mf = Program.mf = new mainForm();
-                try
+                WithMainForm(() =>
                 {
                     using (var w = new TabOrderDetailNewWindow(pk.ToString(), null, false))
                     {
@@ -855,12 +871,7 @@ namespace EMP.Tests
                         var rows = ((DataSet)grid.DataSource).Tables["cs"].AsEnumerable().Select(r => Convert.ToString(r["qsubject"])).OrderBy(o => o).ToArray();
                         Assert.Equal(new[] { "교환 문의", "배송 문의" }, rows);
                     }
-                }
-                finally
-                {
-                    Program.mf = old;
-                    mf.Dispose();
-                }
+                });
             }
         }
 
@@ -1124,10 +1135,7 @@ namespace EMP.Tests
         {
             using (var m = OpenOrderDb())
             {
-                var old = Program.mf;
-                var mf = Program.mf = new mainForm();
-                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
-                try
+                WithMainForm(() =>
                 {
                     foreach (var menu in new[] { "exchangeOrderBT_Click", "toExchangeOrderBT_Click" })
                     {
@@ -1153,13 +1161,7 @@ namespace EMP.Tests
                             Assert.StartsWith("[사본-" + (pair ? "맞교환" : "교환마감") + "#" + pk + "]", Convert.ToString(copies.Rows[0]["pname"]));
                         }
                     }
-                }
-                finally
-                {
-                    Program.mf = old;
-                    mf.Dispose();
-                    AppData.User.Malls = new List<DMall>();
-                }
+                }, new DMall { Code = "B999", ID = "seller1" });
             }
         }
         // 맞교환주문 취소 (order list menu, on the 맞교환 copy): the original order goes back to its state before the
@@ -1169,10 +1171,7 @@ namespace EMP.Tests
         {
             using (var m = OpenOrderDb())
             {
-                var old = Program.mf;
-                var mf = Program.mf = new mainForm();
-                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
-                try
+                WithMainForm(() =>
                 {
                     long pk = AddOrder(m, "P-1", "송장입력", "B999", "seller1", price: 12000, count: 3);
                     using (var f = new Form())
@@ -1188,13 +1187,7 @@ namespace EMP.Tests
                     Assert.Equal("P-1", o["ocode"]);
                     Assert.Equal(12000L, Convert.ToInt64(o["price"]));
                     Assert.Equal(0, m.SelectCountQuery("select count(*) from order_master where srcno=" + pk));
-                }
-                finally
-                {
-                    Program.mf = old;
-                    mf.Dispose();
-                    AppData.User.Malls = new List<DMall>();
-                }
+                }, new DMall { Code = "B999", ID = "seller1" });
             }
         }
         // 상태 동기화 (OrderProcess.ChangeStateEX, as CompleteOrderSync calls it): an order the mall reports 교환마감 is
@@ -1231,9 +1224,7 @@ namespace EMP.Tests
         {
             using (var m = OpenOrderDb())
             {
-                var old = Program.mf;
-                var mf = Program.mf = new mainForm();
-                try
+                WithMainForm(() =>
                 {
                     long shipped = AddOrder(m, "Z-1", "배송중");
                     long received = AddOrder(m, "Z-2", "수취확인");
@@ -1244,12 +1235,7 @@ namespace EMP.Tests
                     for (int i = 0; i < 100 && Convert.ToString(Order(m, received)["state"]) == "수취확인"; i++) System.Threading.Thread.Sleep(100);
                     System.Threading.Thread.Sleep(500);
                     Assert.Equal(new[] { "정산완료", "정산완료", "배송중" }, new[] { shipped, received, recent }.Select(pk => Convert.ToString(Order(m, pk)["state"])).ToArray());
-                }
-                finally
-                {
-                    Program.mf = old;
-                    mf.Dispose();
-                }
+                });
             }
         }
     }

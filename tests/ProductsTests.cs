@@ -102,20 +102,26 @@ namespace EMP.Tests
             m.Insert(AppData.TB_ShopDetail, new Dictionary<string, string> { { "code", code } }, false);
         }
 
+        // An upload file as a seller makes it: the rows given (the first holds the headers) on the first sheet
+        internal static void WriteUploadFile(string file, params string[][] rows)
+        {
+            using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+            {
+                g.Rows.Fixed = 0; g.Cols.Fixed = 0;
+                g.Rows.Count = rows.Length; g.Cols.Count = rows[0].Length;
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) g[r, c] = rows[r][c];
+                g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
+            }
+        }
+
         [Fact]
         public void ExcelUpload_NewMasterProduct_IsSavedAndReported()
         {
             using (var m = Setup())
             {
                 string file = Path.Combine(Path.GetTempPath(), "prd_upload_" + Guid.NewGuid().ToString("N") + ".xls");
-                using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
-                {
-                    g.Rows.Fixed = 0; g.Cols.Fixed = 0;
-                    g.Rows.Count = 2; g.Cols.Count = 3;
-                    g[0, 0] = "업체상품코드"; g[0, 1] = "상품명"; g[0, 2] = "판매가";
-                    g[1, 0] = "UP001"; g[1, 1] = "업로드 상품"; g[1, 2] = "12000";
-                    g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
-                }
+                WriteUploadFile(file, new[] { "업체상품코드", "상품명", "판매가" }, new[] { "UP001", "업로드 상품", "12000" });
                 using (var pig = new ProdUploadProcess(file, ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, ProdUploadProcess.ProdUpoadType.MASTER, false, true, false, false, false, null, null))
                 {
                     pig.ProdUpoadByEXCELorXML(1);
@@ -133,14 +139,7 @@ namespace EMP.Tests
             using (var m = Setup())
             {
                 string file = Path.Combine(Path.GetTempPath(), "prd_upload_" + Guid.NewGuid().ToString("N") + ".xls");
-                using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
-                {
-                    g.Rows.Fixed = 0; g.Cols.Fixed = 0;
-                    g.Rows.Count = 2; g.Cols.Count = 2;
-                    g[0, 0] = "업체상품코드"; g[0, 1] = "상품명";
-                    g[1, 0] = "UP002"; g[1, 1] = "새 상품";
-                    g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
-                }
+                WriteUploadFile(file, new[] { "업체상품코드", "상품명" }, new[] { "UP002", "새 상품" });
                 using (var pig = new ProdUploadProcess(file, ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, ProdUploadProcess.ProdUpoadType.MASTER, true, true, false, false, false, null, null))
                 {
                     pig.ProdUpoadByEXCELorXML(1);
@@ -505,6 +504,17 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 EXCEL 다운로드 of the main window's product list into file, as its form's [상품기본] work writes it
+        static void DownloadProducts(mainForm f, string file)
+        {
+            using (var form = new TabProdExcelForm(OpenProdTab(f).MasterGrid))
+            {
+                form.SaveFileName = file;
+                typeof(TabProdExcelForm).GetMethod("bg1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { "상품기본", false, false, false }) });
+            }
+        }
+
         // 상품 엑셀 다운로드 (job 21): the product Excel form's [상품기본] export of the product list writes the listed
         // products into the chosen file, zero dates (as products get them, e.g. made_date) as the grid shows them.
         [Fact]
@@ -520,13 +530,7 @@ namespace EMP.Tests
                 string file = Path.Combine(Path.GetTempPath(), "prd_down_" + Guid.NewGuid().ToString("N") + ".xls");
                 try
                 {
-                    var tab = OpenProdTab(f);
-                    using (var form = new TabProdExcelForm(tab.MasterGrid))
-                    {
-                        form.SaveFileName = file;
-                        typeof(TabProdExcelForm).GetMethod("bg1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { "상품기본", false, false, false }) });
-                    }
+                    DownloadProducts(f, file);
                     using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
                     {
                         g.LoadExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
@@ -560,12 +564,7 @@ namespace EMP.Tests
                 string file = Path.Combine(Path.GetTempPath(), "prd_round_" + Guid.NewGuid().ToString("N") + ".xls");
                 try
                 {
-                    using (var form = new TabProdExcelForm(OpenProdTab(f).MasterGrid))
-                    {
-                        form.SaveFileName = file;
-                        typeof(TabProdExcelForm).GetMethod("bg1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { "상품기본", false, false, false }) });
-                    }
+                    DownloadProducts(f, file);
                     NPOI.SS.UserModel.IWorkbook wb;
                     using (var fs = File.OpenRead(file)) wb = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
                     var sheet = wb.GetSheetAt(0);

@@ -90,6 +90,19 @@ namespace EMP.Tests
             Assert.Contains(Path.Combine("engine", "B998.dll"), log.Text);
         }
 
+        // Shows the import window and starts its 가져오기 (ScrapProd), its start dialog (ScrapConfirm) answered [시작]
+        internal static void StartImport(TabProdScrapWindowFullAuto w)
+        {
+            w.Show();
+            new Thread(() =>
+            {
+                ScrapConfirm c;
+                while ((c = Application.OpenForms.OfType<ScrapConfirm>().FirstOrDefault()) == null || !c.IsHandleCreated) Thread.Sleep(100);
+                c.BeginInvoke(new Action(() => c.DialogResult = DialogResult.Yes));
+            }) { IsBackground = true }.Start();
+            w.ScrapProd(null);
+        }
+
         // 상품 가져오기: the import window lists the mall's products (StartFullAutoScrap in WBForm), EMPScrapper.exe scrapes
         // them (StartScrap_Product from its .pew file) into product files, and the window's list shows them.
         [Fact]
@@ -99,15 +112,7 @@ namespace EMP.Tests
             if (Directory.Exists(scrap)) Directory.Delete(scrap, true);
             using (var w = new TabProdScrapWindowFullAuto(mall))
             {
-                w.Show();
-                // the start dialog (ScrapConfirm) is answered [시작]
-                new Thread(() =>
-                {
-                    ScrapConfirm c;
-                    while ((c = Application.OpenForms.OfType<ScrapConfirm>().FirstOrDefault()) == null || !c.IsHandleCreated) Thread.Sleep(100);
-                    c.BeginInvoke(new Action(() => c.DialogResult = DialogResult.Yes));
-                }) { IsBackground = true }.Start();
-                w.ScrapProd(null);
+                StartImport(w);
                 // the window's list of scraped products (rebuilt from the product files when the scrapper ends)
                 var ingTb = typeof(TabProdScrapWindowFullAuto).GetField("ingTb", BindingFlags.NonPublic | BindingFlags.Instance);
                 DataTable list = null;
