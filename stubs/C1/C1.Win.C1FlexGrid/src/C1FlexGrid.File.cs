@@ -142,7 +142,7 @@ namespace C1.Win.C1FlexGrid
 
         // ---- layout strings ----
 
-        /// <summary>The columns as text: "count,fixed,defaultWidth,Columns:" then, per column, "i{Name:..;Caption:..;...}" separated by tabs.</summary>
+        /// <summary>The columns as text: "count,fixed,defaultWidth (0 keeps the grid's),Columns:" then, per column, "i{Name:..;Caption:..;...}" separated by tabs.</summary>
         public string ColumnInfo
         {
             get
@@ -178,7 +178,7 @@ namespace C1.Win.C1FlexGrid
                 {
                     if (head.Length > 0 && int.TryParse(head[0], out n) && (_list == null || n == _cols.Count)) _cols.Count = n;
                     if (head.Length > 1 && int.TryParse(head[1], out n)) _cols._fixed = n;
-                    if (head.Length > 2 && int.TryParse(head[2], out n)) _cols._defaultSize = n;
+                    if (head.Length > 2 && int.TryParse(head[2], out n) && n > 0) _cols._defaultSize = n;   // 0: the grid's own default width
                     if (colon < 0) return;
                     foreach (var part in value.Substring(colon + 8).Split('\t'))
                     {
