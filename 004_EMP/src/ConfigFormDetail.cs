@@ -36,6 +36,15 @@ namespace EMP {
 		/// </summary>
 		public string default_shop_code = "";
 		public string default_shop_name = "";
+		/// <summary>
+		/// The heights set below are design pixels (AutoScaleDimensions 7, 12). InitializeComponent
+		/// has already scaled the controls to the running font (e.g. 8, 15 under Mono), so the
+		/// height is scaled the same way, or the bottom-anchored buttons land on the rows above.
+		/// </summary>
+		private new int Height {
+			get { return base.Height; }
+			set { base.Height = (int)(value * CurrentAutoScaleDimensions.Height / 12F); }
+		}
 
 		public ConfigFormDetail(int _pk, Control parent) {
 			InitializeComponent();
