@@ -1382,6 +1382,7 @@ namespace EMP.Common.Detail {
             this.AI_weight.Font = new Font("돋움", 9F);
             this.AI_weight.Name = "AI_weight";
             this.AI_weight.Size = new Size(40, 25);
+            this.AI_weight.TextBox.MinimumSize = new Size(40, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_weight.TextBoxTextAlign = HorizontalAlignment.Right;
             // 
             // toolStripLabel8
@@ -1404,6 +1405,7 @@ namespace EMP.Common.Detail {
             this.AI_price.Font = new Font("돋움", 9F);
             this.AI_price.Name = "AI_price";
             this.AI_price.Size = new Size(50, 25);
+            this.AI_price.TextBox.MinimumSize = new Size(50, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_price.TextBoxTextAlign = HorizontalAlignment.Right;
             // 
             // toolStripLabel2
@@ -1426,6 +1428,7 @@ namespace EMP.Common.Detail {
             this.AI_stock.Font = new Font("돋움", 9F);
             this.AI_stock.Name = "AI_stock";
             this.AI_stock.Size = new Size(40, 25);
+            this.AI_stock.TextBox.MinimumSize = new Size(40, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_stock.TextBoxTextAlign = HorizontalAlignment.Right;
             this.AI_stock.KeyDown += new KeyEventHandler(this.AI_stock_KeyDown);
             // 

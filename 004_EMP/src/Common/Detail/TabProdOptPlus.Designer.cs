@@ -191,6 +191,7 @@ namespace EMP.Common.Detail
             this.AI_weight.Font = new System.Drawing.Font("돋움", 9F);
             this.AI_weight.Name = "AI_weight";
             this.AI_weight.Size = new System.Drawing.Size(40, 25);
+            this.AI_weight.TextBox.MinimumSize = new System.Drawing.Size(40, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_weight.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // toolStripLabel8
@@ -213,6 +214,7 @@ namespace EMP.Common.Detail
             this.AI_price.Font = new System.Drawing.Font("돋움", 9F);
             this.AI_price.Name = "AI_price";
             this.AI_price.Size = new System.Drawing.Size(50, 25);
+            this.AI_price.TextBox.MinimumSize = new System.Drawing.Size(50, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_price.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.AI_price.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AI_price_KeyDown);
             // 
@@ -237,6 +239,7 @@ namespace EMP.Common.Detail
             this.AI_stock.Font = new System.Drawing.Font("돋움", 9F);
             this.AI_stock.Name = "AI_stock";
             this.AI_stock.Size = new System.Drawing.Size(40, 25);
+            this.AI_stock.TextBox.MinimumSize = new System.Drawing.Size(40, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.AI_stock.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.AI_stock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AI_price_KeyDown);
             // 

@@ -1015,6 +1015,7 @@ namespace EMP.Common.Detail
             this.putAllGridColText.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.putAllGridColText.Name = "putAllGridColText";
             this.putAllGridColText.Size = new System.Drawing.Size(100, 25);
+            this.putAllGridColText.TextBox.MinimumSize = new System.Drawing.Size(100, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.putAllGridColText.KeyUp += new System.Windows.Forms.KeyEventHandler(this.putAllGridColText_KeyUp);
             // 
             // putAllGridColType

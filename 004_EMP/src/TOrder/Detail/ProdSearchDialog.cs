@@ -393,6 +393,7 @@ namespace EMP.TOrder.Detail
             this.KeyWord.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.KeyWord.Name = "KeyWord";
             this.KeyWord.Size = new System.Drawing.Size(300, 25);
+            this.KeyWord.TextBox.MinimumSize = new System.Drawing.Size(300, 0); // Mono lays a ToolStripTextBox out as wide as its text: the box keeps its width
             this.KeyWord.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyWord_KeyDown);
             // 
             // panel2
