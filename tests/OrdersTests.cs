@@ -366,6 +366,23 @@ namespace EMP.Tests
             }
         }
 
+        // 마스터 상품 검색 (the order preview's 상품 매칭): its search button finds a product, whose code shows in a column drawn with a width.
+        [Fact]
+        public void MasterProductSearchShowsTheFoundCodeInAColumnWithAWidth()
+        {
+            using (var m = ProductsTests.Setup())
+            using (var d = new EMP.TOrder.Detail.ProdSearchDialog())
+            {
+                ProductsTests.AddProduct(m, "AMG100200300", "검색 모자", 15000);
+                Field<ToolStripTextBox>(d, "KeyWord").Text = "AMG";
+                Field<ToolStripButton>(d, "SearchBT").PerformClick();
+                var grid = Field<BeatGrid>(d, "grid");
+                int row = grid.Rows.Fixed, col = grid.Cols["code"].Index;
+                Assert.Equal("AMG100200300", grid[row, col]);
+                Assert.True(grid.GetCellRect(row, col, false).Width > 0);
+            }
+        }
+
         // Runs act: presses Save on the save-file dialog it opens (as file) and OK on its message boxes; returns their captions.
         static List<string> Saving(string file, Action act)
         {
