@@ -366,6 +366,34 @@ namespace EMP.Tests
             }
         }
 
+        // 유선 상담 관리: an order's call memo is listed under the order's row (which merges its columns 11 to 15, one past
+        // the last), and the list draws.
+        [Fact]
+        public void TelCSListDrawsAnOrdersCallMemo()
+        {
+            using (var m = OpenOrderDb("order_telcmt"))
+            {
+                long pk = AddOrder(m, "T-1", "신규주문");
+                Assert.True(m.Insert("order_telcmt", new Dictionary<string, string> {
+                    { "wdate", "__FUNC__NOW()" }, { "wdate_ymd", DateTime.Now.ToString("yyyyMMdd") }, { "starttime", "__FUNC__NOW()" },
+                    { "endtime", "__FUNC__NOW()" }, { "wid", "tester" }, { "type", "USER" }, { "tel", "" }, { "pnumber", pk.ToString() },
+                    { "time", "0" }, { "msg", "전화 메모" } }));
+                using (var f = new TabOrderTelCSList())
+                {
+                    f.Show();
+                    var grid = Field<BeatGrid>(Field<TabOrderTelCSListGrid>(f, "grid"), "grid");
+                    Assert.Equal("전화 메모", grid[grid.Rows.Count - 1, "cs_msg"]);
+                    var rc = grid.GetCellRect(0, grid.Cols["cs_msg"].Index, false);
+                    using (var b = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                        // the headers are drawn (a drawing that stops on the way leaves the grid's empty colour)
+                        Assert.NotEqual(grid.Styles.EmptyArea.BackColor.ToArgb(), b.GetPixel(rc.X + 2, rc.Y + 2).ToArgb());
+                    }
+                }
+            }
+        }
+
         // Runs act: presses Save on the save-file dialog it opens (as file) and OK on its message boxes; returns their captions.
         static List<string> Saving(string file, Action act)
         {

@@ -312,7 +312,7 @@ namespace C1.Win.C1FlexGrid
             if (_rows[row]._isNew && !string.IsNullOrEmpty(NewRowWatermark) && col >= _cols.Fixed && NewRowEmpty(row))
                 return new CellRange(this, row, _cols.Fixed, row, _cols.Count - 1);
             var custom = _merged.Find(row, col);
-            if (custom.HasValue) return custom.Value;
+            if (custom.HasValue) return new CellRange(this, custom.Value.TopRow, custom.Value.LeftCol, Math.Min(custom.Value.BottomRow, _rows.Count - 1), Math.Min(custom.Value.RightCol, _cols.Count - 1));   // a merge past the last row/column ends there
             bool isFixed = row < _rows.Fixed || col < _cols.Fixed;
             if (_allowMerging == AllowMergingEnum.Custom) return single;
             if (_allowMerging == AllowMergingEnum.FixedOnly && !isFixed) return single;
