@@ -879,6 +879,22 @@ namespace EMP.Tests
             return file;
         }
 
+        // 주문 가져오기: the accounts are listed under a node row of their shop (the grid's OnAfterRefresh groups them).
+        [Fact]
+        public void OrderImportListGroupsTheAccountsUnderTheirShop()
+        {
+            AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", Name = "스탠드인 몰", ID = "seller1", AutoOrder = "1" },
+                new DMall { Code = "B999", Name = "스탠드인 몰", ID = "seller2", AutoOrder = "1" } };
+            using (var f = new TabOrderSyncFormGrid("", ""))
+            {
+                f.LoadData();
+                var grid = Field<BeatGrid>(f, "grid");
+                Assert.True(grid.Rows[grid.Rows.Fixed].IsNode);
+                Assert.Equal(new[] { "스탠드인 몰", "seller1", "seller2" },
+                    Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(r => Convert.ToString(grid[r, "site_id"])));
+            }
+        }
+
         // ERP 보내기: the window lists the ERP accounts (User.erpMalls), not the shop accounts.
         [Fact]
         public void ErpWindowListsTheErpAccounts()

@@ -283,7 +283,7 @@ namespace EMP
                     foreach (var b in ImageButtons) b.AddButton(tb, PrimaryKeyFieldName);
                     tb.AcceptChanges();
                 }
-                SetDataBinding(ds, tb != null ? tb.TableName : "", true);
+                base.SetDataBinding(ds, tb != null ? tb.TableName : "", true);
                 isEdited = false;
                 ApplyColumns();
                 SetRowNumbers();
@@ -304,6 +304,14 @@ namespace EMP
                 refreshing = false;
             }
             OnRefreshGridComplete(this, EventArgs.Empty);
+        }
+
+        /// <summary>폼이 직접 묶는 그리드도 Bind 처럼 열을 적용하고 OnAfterRefresh 를 알린다 (그룹/병합/페이지 표시).</summary>
+        public new void SetDataBinding(object dataSource, string dataMember, bool holdSelection)
+        {
+            base.SetDataBinding(dataSource, dataMember, holdSelection);
+            ApplyColumns();
+            OnAfterRefresh(this, EventArgs.Empty);
         }
 
         int FindRowByKey(string key)

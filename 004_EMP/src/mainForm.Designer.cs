@@ -100,6 +100,7 @@ namespace EMP {
             this.Icons.Images.SetKeyName(13, "node_select");
             this.Icons.Images.SetKeyName(14, "secret21");
             this.Icons.Images.SetKeyName(15, "secret20");
+            global::EMP.Properties.Resources.DrawStateMarks(this.Icons);
             // 
             // c1SuperTooltip1
             // 

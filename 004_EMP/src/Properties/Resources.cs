@@ -22,6 +22,28 @@ namespace EMP.Properties
             return images;
         }
 
+        /// <summary>
+        /// the 0/1 state icons of an ImageList whose ImageStream the first commit does not hold (the grids' toggles):
+        /// a key ending in 1 gets a plain filled dot, one ending in 0 a ring, so a toggle's state shows
+        /// </summary>
+        internal static void DrawStateMarks(System.Windows.Forms.ImageList list)
+        {
+            for (int i = 0; i < list.Images.Count; i++)
+            {
+                string key = list.Images.Keys[i];
+                if (!key.EndsWith("0") && !key.EndsWith("1")) continue;
+                Bitmap b = Blank(16);
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                    if (key.EndsWith("1")) g.FillEllipse(Brushes.DimGray, 3, 3, 10, 10);
+                    else g.DrawEllipse(Pens.Silver, 3, 3, 10, 10);
+                }
+                list.Images[i] = b;
+                list.Images.SetKeyName(i, key);
+            }
+        }
+
         internal static Bitmap A001 { get { return Blank(16); } }
         internal static Bitmap A006 { get { return Blank(16); } }
         internal static Bitmap A027 { get { return Blank(16); } }
