@@ -47,7 +47,13 @@ namespace EMP.Tests
             Assert.Equal("fenralix", u.MemberID);
             Assert.Equal("P0001", u.ProgramCode);
 
-            AppData.ConnectDB(u.DBServerIP, u.DBServerPort);
+            // The program signs in on its one UI thread. Mono's WindowsFormsSynchronizationContext posts to the first thread that
+            // made one, which under the test runner may be another test's thread: so the worker of DB 변경 적용 posts its end to a
+            // control of this thread, which the sign-in's wait (DoEvents) pumps.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+            try { AppData.ConnectDB(u.DBServerIP, u.DBServerPort); }
+            finally { System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true; }
             using (var m = new BeatMysql(u.UserConn))
             {
                 Assert.True(m.CheckConnected());
@@ -74,6 +80,15 @@ namespace EMP.Tests
             foreach (var t in typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Select(o => o.GetValue(null)).OfType<System.Timers.Timer>())
                 t.Stop();
             Assert.Equal("작업서버 " + u.WorkServerLabel, shown);
+        }
+
+        sealed class ThisThreadContext : System.Threading.SynchronizationContext
+        {
+            readonly System.Windows.Forms.Control control = new System.Windows.Forms.Control();
+
+            public ThisThreadContext() { control.CreateControl(); }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
         }
     }
 }
