@@ -390,11 +390,7 @@ namespace EMP.Tests
         {
             using (var m = OpenOrderDb("order_telcmt"))
             {
-                long pk = AddOrder(m, "T-1", "신규주문");
-                Assert.True(m.Insert("order_telcmt", new Dictionary<string, string> {
-                    { "wdate", "__FUNC__NOW()" }, { "wdate_ymd", DateTime.Now.ToString("yyyyMMdd") }, { "starttime", "__FUNC__NOW()" },
-                    { "endtime", "__FUNC__NOW()" }, { "wid", "tester" }, { "type", "USER" }, { "tel", "" }, { "pnumber", pk.ToString() },
-                    { "time", "0" }, { "msg", "전화 메모" } }));
+                AddCallMemo(m, AddOrder(m, "T-1", "신규주문"));
                 using (var f = new TabOrderTelCSList())
                 {
                     f.Show();
@@ -408,6 +404,43 @@ namespace EMP.Tests
                         Assert.NotEqual(grid.Styles.EmptyArea.BackColor.ToArgb(), b.GetPixel(rc.X + 2, rc.Y + 2).ToArgb());
                     }
                 }
+            }
+        }
+
+        static void AddCallMemo(BeatMysql m, long pk)
+        {
+            Assert.True(m.Insert("order_telcmt", new Dictionary<string, string> {
+                { "wdate", "__FUNC__NOW()" }, { "wdate_ymd", DateTime.Now.ToString("yyyyMMdd") }, { "starttime", "__FUNC__NOW()" },
+                { "endtime", "__FUNC__NOW()" }, { "wid", "tester" }, { "type", "USER" }, { "tel", "" }, { "pnumber", pk.ToString() },
+                { "time", "0" }, { "msg", "전화 메모" } }));
+        }
+
+        // 유선 상담 관리 › 삭제: the selected call memo is deleted from order_telcmt; the order's 주문CS memo stays.
+        [Fact]
+        public void TelCSListDeletesTheSelectedCallMemo()
+        {
+            using (var m = OpenOrderDb("order_telcmt"))
+            {
+                long pk = AddOrder(m, "T-2", "신규주문");
+                AddCallMemo(m, pk);
+                Assert.True(m.Insert("order_cmt", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "type", "USER" }, { "pnumber", pk.ToString() }, { "wid", "tester" }, { "msg", "주문 메모" } }));
+                long cmt = m.MysqlInsertID();
+                var user = AppData.User.AMPUserInfo;
+                AppData.User.AMPUserInfo = new Dictionary<string, string> { { "id", "tester" } };
+                try
+                {
+                    using (var f = new TabOrderTelCSList())
+                    {
+                        f.Show();
+                        var list = Field<TabOrderTelCSListGrid>(f, "grid");
+                        var grid = Field<BeatGrid>(list, "grid");
+                        grid.Select(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+                        Answering(() => Press(list, "toolStripButton10_Click"));
+                    }
+                }
+                finally { AppData.User.AMPUserInfo = user; }
+                Assert.Equal(0, m.SelectCountQuery("select count(*) from order_telcmt"));
+                Assert.Equal(1, m.SelectCountQuery("select count(*) from order_cmt where number=" + cmt));
             }
         }
 

@@ -511,10 +511,10 @@ namespace EMP
             }
         }
 
-        public static bool DeleteOrderCS(CommonLib.BeatMysql m, string[] CurrentCode, string[] OrderNumber)
+        public static bool DeleteOrderCS(CommonLib.BeatMysql m, string[] CurrentCode, string[] OrderNumber, string Table = null)
         {
             string temp = "'" + string.Join("','", CurrentCode) + "'";
-            string strSQL = string.Format("delete from {0} where number in ({1})", AppData.TB_OrderCS, temp);
+            string strSQL = string.Format("delete from {0} where number in ({1})", Table ?? AppData.TB_OrderCS, temp);
             if (m.Execute(strSQL) > 0)
             {
                 if (OrderNumber.Length > 0)

@@ -796,7 +796,7 @@ namespace EMP
                     // as pks.
                     string[] numbers = GetSelected("number");
                     
-                    OrderProcess.DeleteOrderCS(m, pks, numbers);                    
+                    OrderProcess.DeleteOrderCS(m, pks, numbers, AppData.TB_OrderTelCmt);                    
                     // Each affected order is updated once after its memos are deleted.
                     numbers.Distinct().ToList()
                         .ForEach(o=>
