@@ -1058,10 +1058,9 @@ namespace CommonData
             // this reader.
             using (OleExcelReader reader = new OleExcelReader()) {
                 reader.Filename = filename;
-                // With HasHeaders set, the sheet's first row becomes column names rather than
-                // data. Titles must then be found in the rows after it, and those rows are scanned
-                // just as in FromCSV.
-                reader.HasHeaders = true;
+                // With HasHeaders off, the sheet's first row is read as data, so titles in it are
+                // scanned just as in FromCSV.
+                reader.HasHeaders = false;
                 reader.KeepConnectionOpen = false;
                 string[] sheets = reader.GetExcelSheetNames();
                 // The message asks the user to keep a single sheet, because only sheets[0] is
@@ -1194,11 +1193,11 @@ namespace CommonData
             foreach (var item in rows)
             {
 
-                // With no else branch, rows used for title matching are also turned into records,
-                // so title rows appear in the result as records holding title text in their string
-                // fields.
+                // A row that adds at least one title match is used only for title matching and is
+                // not turned into a record.
                 if (hindex.Count < cntSkip)
                 {
+                    int cntBefore = hindex.Count;
                     //칼럼해석법에 등록된 칼럼 이름을 찾으면 그 칼럼의 번호를 기억해둔다.
                     for (int i = 0; i < item.Count; i++)
                     {
@@ -1207,6 +1206,7 @@ namespace CommonData
                         if (header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
                             hindex.Add(i, header[item[i].ToString()]);
                     }
+                    if (hindex.Count > cntBefore) continue;
 
                 }
 
@@ -1266,16 +1266,18 @@ namespace CommonData
             //한업체가 칼럼이름을 마음대로 바꾸어서(이전에는 개똥, 후에는 전라도 똥) 칼럼위치를 기준으로 리스트에서 필드명을 찾아본다.
             foreach (var item in rows)
             {
-                // Until five columns are matched, each row is scanned for titles and then also
-                // converted into a record.
+                // A row that adds at least one title match is used only for title matching and is
+                // not turned into a record.
                 if (hindex.Count < cntSkip)
                 {
+                    int cntBefore = hindex.Count;
                     //칼럼해석법에 등록된 칼럼 이름을 찾으면 그 칼럼의 번호를 기억해둔다.
                     for (int i = 0; i < item.Count; i++)
                     {
                         if (header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
                             hindex.Add(i, header[item[i].ToString()]);
                     }
+                    if (hindex.Count > cntBefore) continue;
                 }
                 try
                 {
