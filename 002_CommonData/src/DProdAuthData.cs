@@ -98,6 +98,7 @@ namespace CommonData
             catch (Exception)
             {
                 data = new DProdAuthData(); 
+                throw;
             }
 
             return data;
