@@ -135,13 +135,13 @@ namespace CommonData
             {
                 item = (Dictionary<string, object>)list[i];
 
-                if (item["tag"].ToString() == "tr")
+                if (item.ContainsKey("tag") && item["tag"].ToString() == "tr")
                 {
                     for (i++; i <= list.Count - 1; i++)
                     {
                         item = (Dictionary<string, object>)list[i];
 
-                        if (item["tag"].ToString() == "/tr")
+                        if (item.ContainsKey("tag") && item["tag"].ToString() == "/tr")
                         {
                             TR.Add(lstTd);
                             lstTd = new List<String>();
@@ -173,7 +173,7 @@ namespace CommonData
             {
                 item = (Dictionary<string, object>)list[idx];
 
-                if (item["tag"].ToString() == "tr")
+                if (item.ContainsKey("tag") && item["tag"].ToString() == "tr")
                 {
                     idx++;
                     if (tmp == 0 && titleYN == "N")
@@ -186,7 +186,7 @@ namespace CommonData
                         {
                             item = (Dictionary<string, object>)list[idx];
 
-                            if (item["tag"].ToString() == "/tr")
+                            if (item.ContainsKey("tag") && item["tag"].ToString() == "/tr")
                             {
                                 TR.Add(lstTd);
                                 lstTd = new List<String>();
