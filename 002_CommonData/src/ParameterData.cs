@@ -443,11 +443,10 @@ namespace CommonData
         //컬럼 전체 수정
         public void EditAll(string key,string value)
         {
-            // Reading the indexer throws KeyNotFoundException when the key is missing, so the
-            // base.Add branch below is never reached.
+            // A missing key is added below with the value as its only item.
             List<string> temp = new List<string>();
 
-            temp = parameterData[key];
+            if (parameterData.ContainsKey(key)) temp = parameterData[key];
 
             for(int i=0; i < temp.Count ; i++)
             {
@@ -460,7 +459,7 @@ namespace CommonData
             }
             else
             {
-                base.Add(key, temp);
+                Add(key, value);
             }
            
         }
