@@ -309,9 +309,9 @@ namespace CommonData
                 }
             }
 
-            // The counts are only a shortcut; range keys are never in the dictionary themselves,
-            // so the regex below keeps them from being added as plain keys.
-            if(dependencies.Count()!=dependency.Count())
+            // Range keys are never in the dictionary themselves, so the regex below keeps them
+            // from being added as plain keys.
+            if(dependencies.Any(key => !dependency.ContainsKey(key)))
             {
                 var exceptKeyValuePairs=dependencies.Except(dependency.Keys);
 
