@@ -1237,15 +1237,15 @@ namespace CommonData
                 t.Add("해당없음", new string[] { "해당없음" });  //안적어도 됨..   문서 따로 없음..
                 t.Add("국가통합인증(KC마크)", new string[] { "" });
                 t.Add("해외안전인증서류", new string[] { "해당인증기관" });  //안적어도 됨..   문서 따로 없음..
-                t.Add("공산품어린이보호포장(KPS)", new string[] { "기술표준원" });
-                t.Add("공산품안전인증(KPS)", new string[] { "기술표준원" });
+                t.Add("공산품 어린이 보호포장(KPS)", new string[] { "기술표준원" });
+                t.Add("공산품 안전인증(KPS)", new string[] { "기술표준원" });
                 // This certification has three issuing bodies. Callers must not assume a single
                 // element per certification.
-                t.Add("공산품자율안전확인(KPS)", new string[] { "기술표준원", "한국화학융합시험연구원", "한국의류시험연구원" });
+                t.Add("공산품 자율안전확인(KPS)", new string[] { "기술표준원", "한국화학융합시험연구원", "한국의류시험연구원" });
                 t.Add("전기용품자율안전확인(KCC)", new string[] { "한국산업기술시험원" });
                 t.Add("전기용품안전인증(KCC)", new string[] { "한국산업기술시험원" });
-                t.Add("의료기기광고사전심의", new string[] { "의료기기광고 사전심의위원회" });
-                t.Add("방송통신기기인증(MIC)", new string[] { "전파연구소" });
+                t.Add("의료기기 광고사전심의", new string[] { "의료기기광고 사전심의위원회" });
+                t.Add("방송통신기기 인증(MIC)", new string[] { "전파연구소" });
                 t.Add("수입신고필증", new string[] { "관세청" });
                 t.Add("원산지증명", new string[] { "해당인증기관" });
                 t.Add("우수농산물(GAP인증))", new string[] { "국립농산물품질관리원" });
@@ -1254,7 +1254,7 @@ namespace CommonData
                 t.Add("친환경인증-무농약농산물", new string[] { "국립농산물품질관리원" });
                 t.Add("친환경인증-무항생제축산물인증", new string[] { "국립농산물품질관리원" });
                 t.Add("친환경인증-유기축산물인증", new string[] { "국립농산물품질관리원" });
-                t.Add("전통식품품질인증", new string[] { "국립농산물품질관리원" });
+                t.Add("전통식품품질 인증", new string[] { "국립농산물품질관리원" });
                 t.Add("유기가공식품인증", new string[] { "한국농립수산정보센터" });
                 t.Add("농산물이력추적", new string[] { "한국농립수산정보센터" });
                 t.Add("HACCP(위해요소중점관리우수축산물)", new string[] { "축산물HACCP기준원" });
