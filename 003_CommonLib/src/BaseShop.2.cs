@@ -31,9 +31,11 @@ namespace CommonLib
         public static bool ExcelSaveAs(string SaveFileName, string tempFile)
         {
             bool falg = false;
+            Microsoft.Office.Interop.Excel.Application Excel = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
-                Microsoft.Office.Interop.Excel.Application Excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
+                Excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
                     new Guid("00024500-0000-0000-C000-000000000046")));
 
                 Excel.Visible = false;
@@ -42,7 +44,7 @@ namespace CommonLib
                 object missing = Type.Missing;
                 object ReadOnly = Type.Missing;
 
-                Microsoft.Office.Interop.Excel.Workbook workbook = Excel.Workbooks.Open(tempFile, missing, missing, missing, missing, missing, missing, missing, missing,
+                workbook = Excel.Workbooks.Open(tempFile, missing, missing, missing, missing, missing, missing, missing, missing,
                     missing, ReadOnly, missing, missing, missing, missing);
 
                 // An existing target is removed first so SaveAs does not stop on an overwrite; a
@@ -64,6 +66,7 @@ namespace CommonLib
 
                 workbook.Close(false, SaveFileName, null);
                 Marshal.ReleaseComObject(workbook);
+                workbook = null;
                 Excel.Quit();
                 Excel = null;
 
@@ -87,6 +90,8 @@ namespace CommonLib
             }
             finally
             {
+                try { if (workbook != null) { workbook.Close(false, Type.Missing, Type.Missing); Marshal.ReleaseComObject(workbook); } } catch { }
+                try { if (Excel != null) { Excel.Quit(); Marshal.ReleaseComObject(Excel); } } catch { }
                 try
                 {
                     if (File.Exists(tempFile))
@@ -107,9 +112,11 @@ namespace CommonLib
         public static bool ExcelSaveAs(string SaveFileName, string tempFile, bool delFlag)
         {
             bool falg = false;
+            Microsoft.Office.Interop.Excel.Application Excel = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
-                Microsoft.Office.Interop.Excel.Application Excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
+                Excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
                     new Guid("00024500-0000-0000-C000-000000000046")));
 
                 Excel.Visible = false;
@@ -118,7 +125,7 @@ namespace CommonLib
                 object missing = Type.Missing;
                 object ReadOnly = Type.Missing;
 
-                Microsoft.Office.Interop.Excel.Workbook workbook = Excel.Workbooks.Open(tempFile, missing, missing, missing, missing, missing, missing, missing, missing,
+                workbook = Excel.Workbooks.Open(tempFile, missing, missing, missing, missing, missing, missing, missing, missing,
                     missing, ReadOnly, missing, missing, missing, missing);
 
                 try
@@ -134,6 +141,7 @@ namespace CommonLib
 
                 workbook.Close(false, SaveFileName, null);
                 Marshal.ReleaseComObject(workbook);
+                workbook = null;
                 Excel.Quit();
                 Excel = null;
 
@@ -156,6 +164,8 @@ namespace CommonLib
             }
             finally
             {
+                try { if (workbook != null) { workbook.Close(false, Type.Missing, Type.Missing); Marshal.ReleaseComObject(workbook); } } catch { }
+                try { if (Excel != null) { Excel.Quit(); Marshal.ReleaseComObject(Excel); } } catch { }
                 try
                 {
                     if (File.Exists(tempFile) && delFlag)
