@@ -321,8 +321,8 @@ namespace CommonLib
                             {
                                 // With optType2, each row uses the images for its own manage_code.
                                 // Otherwise, every row with the same opt1 reuses the images of the
-                                // first row seen with that opt1. A manage_code that is missing
-                                // from data_opt_img throws KeyNotFoundException.
+                                // first row seen with that opt1. With optType2, a manage_code that
+                                // is missing from data_opt_img throws KeyNotFoundException.
                                 if (optTypeCode == "optType2" && loadData.Count > 0)
                                 {
                                     o["img1"] = loadData[Convert.ToString(o["manage_code"])][0];
@@ -351,7 +351,7 @@ namespace CommonLib
                                     o["img10"] = loadData[optNmCode[Convert.ToString(o["opt1"])]][9];
                                     o["optTypeCode"] = optTypeCode;
                                 }
-                                else
+                                else if (loadData.ContainsKey(Convert.ToString(o["manage_code"])))
                                 {
                                     o["img1"] = loadData[Convert.ToString(o["manage_code"])][0];
                                     o["img2"] = loadData[Convert.ToString(o["manage_code"])][1];
@@ -374,6 +374,14 @@ namespace CommonLib
                                 // retDT and data_opt both hold the same links.
                                 retDT.Rows.Add(o.ItemArray);
                             });
+                        }
+                        else
+                        {
+                            DataTable ssDT = GetOptRow(code, opt_type, opt_type_select);
+                            if (ssDT != null)
+                            {
+                                ssDT.Rows.Cast<DataRow>().ToList().ForEach(p => retDT.Rows.Add(p.ItemArray));
+                            }
                         }
                         if (retDT.Rows.Count == 0)
                             throw new Exception("선택형 옵션 상품의 옵션값이 비어있습니다. 옵션이 실제로 없는 경우는 옵션타입을 \"옵션없음\" 으로 설정 후 재시도 하십시오.");
