@@ -172,6 +172,7 @@ namespace CommonLib
                                 o.Key.Split(new String[] { "," }, StringSplitOptions.None).ToList().ForEach(o_val =>
                                 {
                                     var enter_join_chk = false;
+                                    enter_join.Clear();
 
                                     if (authInfo.ContainsKey(o_val))
                                         vArr = authInfo[o_val].GetType().ToString().Contains("String") ? new ArrayList() { authInfo[o_val].ToString() } : (ArrayList)authInfo[o_val];
@@ -202,10 +203,8 @@ namespace CommonLib
 
                                             if (sub_title.Equals("원재료명") || sub_title.Equals("함량") || sub_title.Equals("원산지"))
                                             {
-                                                // Dictionary.Add throws on a duplicate key. If two
-                                                // items in one comma key both carry the same
-                                                // ingredient sub-title, the outer catch turns it
-                                                // into a matching failure.
+                                                // The ingredient lists are cleared for each item in
+                                                // a comma key, so each item is joined on its own.
                                                 enter_join.Add(sub_title, new List<string>());
 
                                                 vArr[subArrCount].ToString().Split(new String[] { "\r\n" }, StringSplitOptions.None).ToList().ForEach(dt_val => {
