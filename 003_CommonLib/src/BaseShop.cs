@@ -242,6 +242,8 @@ namespace CommonLib
 		{
 			proc = p;
 			info = proc.DShopInfo;
+			this.wb = wb;
+			this.wc = wc;
 			ie = wb.wb;
 			wie = wb.GetWatinIE();
 
