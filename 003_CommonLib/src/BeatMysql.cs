@@ -57,9 +57,6 @@ namespace CommonLib
             try {
                 _connStr = MysqlConnectionString;
 
-                conn = new MySqlConnection(_connStr);
-                conn.Open();
-
                 ErrorAlert = alert;
 
                 dataset = new DataSet();
@@ -69,7 +66,10 @@ namespace CommonLib
                 DuplicationErrList = new List<string>();
                 ProceErrorCatchList = new Dictionary<string, string>();
 
-            } catch(Exception ex) { };
+                conn = new MySqlConnection(_connStr);
+                conn.Open();
+
+            } catch(Exception ex) { ProcError(null, ex.Message); };
         }
 
         public bool CheckConnectDuplicationError(string query)
@@ -1484,7 +1484,7 @@ namespace CommonLib
             string[] FieldArr = new string[0];
             DataSet ds = GetDataSet(string.Format("DESC `{0}`", TableName), TableName);
 
-            if (ds == null)
+            if (ds == null || ds.Tables.Count == 0)
             {
                 Thread.Sleep(3000);
                 ds =  GetDataSet(string.Format("DESC `{0}`", TableName), TableName);
@@ -1578,7 +1578,7 @@ namespace CommonLib
                 {
                     try
                     {
-                        if(data.Value.Split(' ')[0] == "select")
+                        if(string.Equals(data.Value.Split(' ')[0], "select", StringComparison.OrdinalIgnoreCase))
                         {
                             ret.Add(data.Key, new Dictionary<string, object>() { { "code", 1 }, { "reData", this.GetDataSet(data.Value, "reTable").Tables[0] }, { "errogMsg", null } });
                         }
@@ -1626,8 +1626,9 @@ namespace CommonLib
         {
             string tmpQ = string.Join(",", upData.Select(o => string.Format("{0}={1}", o.Key, o.Value.Contains("__FUNC__") ? o.Value.Replace("__FUNC__", "") : "'" + MySqlHelper.EscapeString(o.Value) + "'")).ToArray());
             string tmpW = "";
-            if (whereOr != null && whereOr.Count() > 0) { whereAnd.Add(string.Format("({0})", string.Join(" or ", whereOr.ToArray()))); }
-            if (whereAnd != null && whereAnd.Count() > 0) { tmpW = string.Format("where {0}", string.Join(" and ", whereAnd.ToArray())); }
+            List<string> ands = whereAnd != null ? new List<string>(whereAnd) : new List<string>();
+            if (whereOr != null && whereOr.Count() > 0) { ands.Add(string.Format("({0})", string.Join(" or ", whereOr.ToArray()))); }
+            if (ands.Count() > 0) { tmpW = string.Format("where {0}", string.Join(" and ", ands.ToArray())); }
             return string.Format("update {0} set {1} {2}", tableNM, tmpQ, tmpW);
 
         }
@@ -1635,9 +1636,10 @@ namespace CommonLib
         {
             string tmpQ = string.Join(", ", seData.ToArray());
             string tmpW="";
-            if (whereOr != null && whereOr.Count() > 0) { whereAnd.Add(string.Format("({0})", string.Join(" or ", whereOr.ToArray()))); }
-            if (whereAnd != null && whereAnd.Count() > 0) { tmpW = string.Format("where {0}", string.Join(" and ", whereAnd.ToArray())); }
-            return string.Format("select {0} from {1} {2} {3} {4}", tmpQ, tableNM, tmpW, orderby, groupby);
+            List<string> ands = whereAnd != null ? new List<string>(whereAnd) : new List<string>();
+            if (whereOr != null && whereOr.Count() > 0) { ands.Add(string.Format("({0})", string.Join(" or ", whereOr.ToArray()))); }
+            if (ands.Count() > 0) { tmpW = string.Format("where {0}", string.Join(" and ", ands.ToArray())); }
+            return string.Format("select {0} from {1} {2} {4} {3}", tmpQ, tableNM, tmpW, orderby, groupby);
         }
 
         public DataTable GetDataSetColumnName(string table)
