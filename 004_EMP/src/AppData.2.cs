@@ -343,7 +343,7 @@ namespace EMP
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.InnerException.Message);
+                throw new Exception(ex.InnerException != null ? ex.InnerException.Message : ex.Message, ex);
             }
         }
 
@@ -393,7 +393,7 @@ namespace EMP
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.InnerException.Message);
+                throw new Exception(ex.InnerException != null ? ex.InnerException.Message : ex.Message, ex);
             }
             finally
             {
