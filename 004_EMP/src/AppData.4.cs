@@ -27,12 +27,12 @@ namespace EMP
                 // only runs when the strings differ.
                 if (! t_verSql.Equals(AppData.Version))
                 {
-                    // Versions are compared as integers after the dots are removed, so "1.2.3"
-                    // becomes 123 and "1.3.0" becomes 130. A version with a non-digit part makes
+                    // Versions are compared segment by segment as integers, so "1.2.3" is lower
+                    // than "1.3.0". A version with a non-digit part makes
                     // Convert.ToInt32 throw, and the outer catch then returns the error message.
-                    // If the local number is equal to or higher than the server's, the client
+                    // If the local version is equal to or higher than the server's, the client
                     // counts as up to date and no update runs.
-                    if (Convert.ToInt32(AppData.Version.Replace(".","")) >= Convert.ToInt32(t_verSql.Replace(".", "")))
+                    if (CompareVersionSegments(AppData.Version, t_verSql) >= 0)
                     {
                         return string.Format("최신버전 사용중입니다. ({0})", AppData.Version);
                     }
@@ -321,6 +321,18 @@ where
                 {
                     MakeDefaultConfig();
                     MakeDefaultCompanyConfig();
+
+                    GetOASConfigDataSet(m);
+                    GetCASConfigDataSet(m);
+                    GetPASConfigDataSet(m);
+                    if (User.elnovexCustom)
+                    {
+                        GetSenPASConfigDataSet(m);
+                    }
+                    if (User.beldaroCustom)
+                    {
+                        GetHASConfigDataSet(m);
+                    }
 
                     if (User.UseCti)
                     {
@@ -1264,6 +1276,23 @@ where
                 return value ?? "";
             }
             return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
+        }
+
+        private static int CompareVersionSegments(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            int n = Math.Max(pa.Length, pb.Length);
+            for (int i = 0; i < n; i++)
+            {
+                int va = i < pa.Length ? Convert.ToInt32(pa[i]) : 0;
+                int vb = i < pb.Length ? Convert.ToInt32(pb[i]) : 0;
+                if (va != vb)
+                {
+                    return va.CompareTo(vb);
+                }
+            }
+            return 0;
         }
     }
 }
