@@ -768,16 +768,17 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                         {
                             try
                             {
-                                // Only orders in state 출고 whose number is in pks are sent. The pks
+                                // Only this mall's orders in state 출고 whose number is in pks are sent. The pks
                                 // values are quoted and escaped by ToSqlInList.
                                 var sqlSelectString = String.Format(@"
                                     SELECT * from {0} where 
                                         state in ('출고') and 
+                                        site_code = @site_code and site_id = @site_id and
                                         number in ({1})",
                                     AppData.TB_Order,
                                     ToSqlInList(pks)
                                 );
-                                var ds = bm.GetDataSet(sqlSelectString, AppData.TB_Order);
+                                var ds = DBQuery.GetDataSet(bm, sqlSelectString, AppData.TB_Order, "@site_code", info.site_code, "@site_id", info.id);
 
                                 ds.Tables[0].Columns.Add("result", typeof(Boolean));
                                 ds.Tables[0].Columns.Add("result_error", typeof(String));
@@ -1140,11 +1141,12 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                                     SELECT number,type,ocode,pcode,qid,qname,asubject,acontent,qdate,adate,misc1,misc2,misc3,misc4,misc5 from {0} where 
                                         state in ('답변완료') and 
                                         type!='긴급공지' and type!='긴급메세지' and type!='상품평' and
+                                        site_code = @site_code and site_id = @site_id and
                                         number in ({1})",
                                 AppData.TB_CS,
                                 ToSqlInList(pks)
                             );
-                            var ds = bm.GetDataSet(sqlSelectString, AppData.TB_CS);
+                            var ds = DBQuery.GetDataSet(bm, sqlSelectString, AppData.TB_CS, "@site_code", info.site_code, "@site_id", info.id);
 
                             ds.Tables[0].Columns.Add("result", typeof(Boolean));
                             ds.Tables[0].Columns.Add("result_error", typeof(String));
@@ -1166,11 +1168,12 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                                     SELECT number,type,ocode,pcode,qid,qname,asubject,acontent,qdate,adate,misc1,misc2,misc3,misc4,misc5 from {0} where 
                                         state in ('답변완료') and 
                                         type in ('긴급공지','긴급메세지') and
+                                        site_code = @site_code and site_id = @site_id and
                                         number in ({1})",
                                 AppData.TB_CS,
                                 ToSqlInList(pks)
                             );
-                            var ds = bm.GetDataSet(sqlSelectString, AppData.TB_CS);
+                            var ds = DBQuery.GetDataSet(bm, sqlSelectString, AppData.TB_CS, "@site_code", info.site_code, "@site_id", info.id);
 
                             ds.Tables[0].Columns.Add("result", typeof(Boolean));
                             ds.Tables[0].Columns.Add("result_error", typeof(String));
@@ -1192,11 +1195,12 @@ QSM(어드민)에 직접 접속하여 바코드라벨출력 후 발송처리를 
                                     SELECT * from {0} where 
                                         state in ('답변완료') and 
                                         type='상품평' and
+                                        site_code = @site_code and site_id = @site_id and
                                         number in ({1})",
                                 AppData.TB_CS,
                                 ToSqlInList(pks)
                             );
-                            var ds = bm.GetDataSet(sqlSelectString, AppData.TB_CS);
+                            var ds = DBQuery.GetDataSet(bm, sqlSelectString, AppData.TB_CS, "@site_code", info.site_code, "@site_id", info.id);
 
                             ds.Tables[0].Columns.Add("result", typeof(Boolean));
                             ds.Tables[0].Columns.Add("result_error", typeof(String));
