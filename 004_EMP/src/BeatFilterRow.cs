@@ -259,6 +259,13 @@ namespace EMP
 
                 if (dataView == null)
                 {
+                    BindingSource bindingSource = _flex.DataSource as BindingSource;
+                    if (bindingSource != null)
+                        dataView = bindingSource.List as DataView;
+                }
+
+                if (dataView == null)
+                {
                     DataTable dataTable = _flex.DataSource as DataTable;
                     if (dataTable != null)
                         dataView = dataTable.DefaultView;
