@@ -22,6 +22,8 @@ namespace EMP
         /// </summary>
         public bool selLoading;
 
+        private bool paintRetryPending;
+
         public BeatGridSimple()
         {
             DoubleBuffered = Program.UseDoubleBuffered;
@@ -35,18 +37,23 @@ namespace EMP
         }
 
         /// <summary>
-        /// Exceptions thrown while painting are caught, a repaint is requested with Refresh, and
-        /// the message goes to the console.
+        /// Exceptions thrown while painting are caught, one repaint is requested with Invalidate
+        /// until a paint succeeds, and the message goes to the console.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             try
             {
                 base.OnPaint(e);
+                paintRetryPending = false;
             }
             catch (Exception ex)
             {
-                Refresh();
+                if (!paintRetryPending)
+                {
+                    paintRetryPending = true;
+                    Invalidate();
+                }
                 Console.WriteLine(ex.Message);
             }
         }
