@@ -246,7 +246,7 @@ namespace EMP
                                 break;
                             case "or":
                                 {
-                                    var searchKeywordValues = Program.mf.BeldaroKeyword.Text.ToString().Split(' ');
+                                    var searchKeywordValues = Program.mf.BeldaroKeyword.Text.ToString().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                     for (int skvs = 0; skvs < searchKeywordValues.Length; skvs++)
                                     {
                                         var skv = searchKeywordValues[skvs];
@@ -260,7 +260,7 @@ namespace EMP
                                         }
                                     }
 
-                                    key.Add(string.Format("(" + ct + ")"));
+                                    if (ct != "") key.Add(string.Format("(" + ct + ")"));
                                 }
                                 break;
                             default:
