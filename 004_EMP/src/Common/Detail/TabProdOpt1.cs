@@ -567,6 +567,15 @@ namespace EMP.Common.Detail
                 throw new Exception("선택형- 조합형 옵션이 없습니다. 옵션을 입력하세요");
             }
 
+            // Commits any cell still being edited, and the pending binding edit, into the
+            // DataRow. Otherwise the last typed value would be left out of validation, GetChanges
+            // and the update.
+            this.grid.FinishEditing();
+            if (this.grid.DataSource != null)
+            {
+                ((CurrencyManager)this.BindingContext[this.grid.DataSource, this.grid.DataMember]).EndCurrentEdit();
+            }
+
             // hasError sets RowError on the offending rows. Those errors are reported again
             // through ds.HasErrors at the end of the method.
             if (hasError())
@@ -605,6 +614,7 @@ namespace EMP.Common.Detail
                     // UpdateDBGrid writes them as new records.
                     if (isInsertMode && o.RowState != DataRowState.Added)
                     {
+                        o.AcceptChanges();
                         o.SetAdded();
                     }
                     // rid follows the current table order, so row moves made by dragging are
@@ -623,15 +633,6 @@ namespace EMP.Common.Detail
                 }
                 catch (Exception)
                 {
-                }
-
-                // Commits any cell still being edited, and the pending binding edit, into the
-                // DataRow. Otherwise the last typed value would be left out of GetChanges and the
-                // update.
-                this.grid.FinishEditing();
-                if (this.grid.DataSource != null)
-                {
-                    ((CurrencyManager)this.BindingContext[this.grid.DataSource, this.grid.DataMember]).EndCurrentEdit();
                 }
 
                 // Must run before the update. Rows that are Added but still carry a database
@@ -668,9 +669,9 @@ namespace EMP.Common.Detail
                 {
                     // With site data, no grid update is done. Only rows whose trimmed stock_real
                     // text changed are sent, one call per SKU, to that site.
-                    this.ds.Tables[TableName].GetChanges(DataRowState.Added | DataRowState.Modified).Rows.Cast<DataRow>().Where(o => o.RowState != DataRowState.Deleted).ToList().ForEach(o =>
+                    this.ds.Tables[TableName].GetChanges(DataRowState.Added | DataRowState.Modified)?.Rows.Cast<DataRow>().Where(o => o.RowState != DataRowState.Deleted).ToList().ForEach(o =>
                     {
-                        string oldVal = o["stock_real", DataRowVersion.Original].ToString().Trim();
+                        string oldVal = o.HasVersion(DataRowVersion.Original) ? o["stock_real", DataRowVersion.Original].ToString().Trim() : "";
                         string newVal = o["stock_real", DataRowVersion.Current].ToString().Trim();
                         if (!oldVal.Equals(newVal))
                         {
@@ -715,11 +716,12 @@ namespace EMP.Common.Detail
                     if (addTable == null) return;
                     string tmpQuery = string.Format("delete from {0} where number in ({1})", TableName, String.Join(",", addTable.AsEnumerable().Where(o => AppUtils.getInt(Convert.ToString(o["number"])) > 0).Select(o => AppUtils.getInt(Convert.ToString(o["number"])).ToString()).ToArray()));
                     if (!tmpQuery.Contains("in ()"))
-                        m.Execute(tmpQuery, false, 1, 500);
+                        m.Execute(tmpQuery, false, 1, 500, true);
                 }
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
