@@ -110,6 +110,7 @@ namespace EMP.Common.Detail
                 this.CurrentCode = code;
                 this.ds = ProdProcess.getOptDataToType(m, code, "INPUT", this._gridMode, this.optMode, siteIdData);
                 this.ds.AcceptChanges();
+                this.pk = new List<int>();
 
                 if (this.ds.Tables[0].Rows.Count > 0)
                 {
@@ -180,11 +181,13 @@ namespace EMP.Common.Detail
                 {
                     // Replaces rather than updates: every previously loaded row is deleted, then
                     // one row is inserted for each text box.
+                    List<Dictionary<string, string>> optList = this.GetOptDataDic(this.c1InputPanel2);
+                    if (optList.Any(o => string.IsNullOrEmpty(o["opt1"].Trim()))) throw new Exception("옵션을 입력하세요.");
                     pk.ForEach(num =>
                     {
                         m.Delete(this.TableName, string.Format("number={0}", num));
                     });
-                    foreach (Dictionary<string, string> colData in this.GetOptDataDic(this.c1InputPanel2))
+                    foreach (Dictionary<string, string> colData in optList)
                     {
                         // A blank or whitespace-only entry in any row stops the save and raises an
                         // exception.
