@@ -335,9 +335,10 @@ namespace EMP.Common.Detail {
 
             ds = ProdProcess.getOptDataToType(m, CurrentCode, "SELECT", TabOPTGridMode.템플릿용, optMode);
             ds.Tables[0].AsEnumerable().ToList().ForEach(o => o["code"] = "");
-            // The existing template rows are removed from the grid before the general rows are
+            // The existing template rows are marked deleted in ds before the general rows are
             // appended to ds, so the grid ends up showing only copies of the general options.
             BeatGridUtils.GridDeleteRowAll(grid);
+            ds.Tables[0].AsEnumerable().ToList().ForEach(o => o.Delete());
 
             ds.Tables[0].BeginLoadData();
             // All copied rows share one write timestamp taken before the loop.
@@ -454,6 +455,13 @@ namespace EMP.Common.Detail {
                 throw new Exception("선택형- 독립형 옵션이 없습니다. 옵션을 입력하세요");
             }
 
+            // Pending cell edits and the binding's current edit are committed first; otherwise
+            // the last typed value would not be in ds when it is checked and changes are collected.
+            grid.FinishEditing();
+            if (grid.DataSource != null) {
+                ((CurrencyManager)(this.BindingContext[grid.DataSource, grid.DataMember])).EndCurrentEdit();
+            }
+
             if (hasError()) {
                 result = false;
                 msg = "1";
@@ -469,6 +477,7 @@ namespace EMP.Common.Detail {
                 {
                     if (isInsertMode && o.RowState != DataRowState.Added)
                     {
+                        if (o.RowState == DataRowState.Modified) o.AcceptChanges();
                         o.SetAdded();
                     }
                     o["rid"] = ++i;
@@ -477,18 +486,11 @@ namespace EMP.Common.Detail {
                 try {
                     // New rows and rows copied by LoadData2 carry an empty code; they receive
                     // CurrentCode here before the write.
-                    foreach (DataRow drow in ds.Tables[0].AsEnumerable().Where(o => string.IsNullOrEmpty(Convert.ToString(o["code"])))) {
+                    foreach (DataRow drow in ds.Tables[0].AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && string.IsNullOrEmpty(Convert.ToString(o["code"])))) {
                         drow["code"] = CurrentCode;
                     }
 
                 } catch (Exception) { }
-
-                // Pending cell edits and the binding's current edit are committed first; otherwise
-                // the last typed value would not be in ds when changes are collected.
-                grid.FinishEditing();
-                if (grid.DataSource != null) {
-                    ((CurrencyManager)(this.BindingContext[grid.DataSource, grid.DataMember])).EndCurrentEdit();
-                }
 
                 // Runs before the grid update, so database rows whose numbers are about to be
                 // re-inserted as Added are cleared first.
@@ -515,7 +517,7 @@ namespace EMP.Common.Detail {
                 }
                 else {
                     (ds.Tables[TableName].GetChanges(DataRowState.Added | DataRowState.Modified) ?? ds.Tables[TableName].Clone()).Rows.Cast<DataRow>().Where(o => o.RowState != DataRowState.Deleted).ToList().ForEach(o => {
-                        string oriSafeStock = o["stock_real", DataRowVersion.Original].ToString().Trim();
+                        string oriSafeStock = o.HasVersion(DataRowVersion.Original) ? o["stock_real", DataRowVersion.Original].ToString().Trim() : "";
                         string curSafeStock = o["stock_real", DataRowVersion.Current].ToString().Trim();
                         if (!oriSafeStock.Equals(curSafeStock)) {
                             OrderStockProcess.StockRealUpdate(m, o["sku_code"].ToString(),curSafeStock, siteIdData.site_code, siteIdData.site_id);
@@ -558,6 +560,7 @@ namespace EMP.Common.Detail {
             {
                 using (DataTable dt = ds.Tables[TableName].GetChanges(DataRowState.Added))
                 {
+                    if (dt == null) return;
                     string query = string.Format("delete from {0} where number in ({1})",
                                                   TableName,
                                                   string.Join(",", dt.AsEnumerable().Where(o => AppUtils.getInt(Convert.ToString(o["number"])) > 0).Select(o => Convert.ToString(o["number"])).ToArray())
@@ -566,12 +569,12 @@ namespace EMP.Common.Detail {
                     // "in ()", so the delete is skipped.
                     if (!query.Contains("in ()"))
                     {
-                        m.Execute(query, false);
+                        m.Execute(query, false, 1, 500, true);
                     }
                 }
             }
             catch (Exception) {
-            
+                throw;
             }
         }
 
