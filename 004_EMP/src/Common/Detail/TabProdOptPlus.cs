@@ -298,6 +298,9 @@ namespace EMP.Common.Detail
             string ex = "";
             if (ds.Tables[0].Rows.Count <= 0) return true;
 
+            grid.FinishEditing();
+            if (grid.DataSource != null) BindingContext[grid.DataSource, grid.DataMember].EndCurrentEdit();
+
             if (hasError()) { retFlag = false; ex = "1"; }
 
             if (retFlag)
@@ -359,11 +362,12 @@ namespace EMP.Common.Detail
                 {
                     if (c == null) return;
                     var query = String.Format(@"delete from {0} where number in ({1})", TableName, string.Join(",", c.AsEnumerable().Where(o => AppUtils.getInt(Convert.ToString(o["number"])) > 0).Select(o => Convert.ToString(o["number"])).ToArray()));
-                    if (!query.Contains("in ()")) m.Execute(query, false, 1, 500, false);
+                    if (!query.Contains("in ()")) m.Execute(query, false, 1, 500, true);
                 }
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
