@@ -255,23 +255,27 @@ namespace EMP.Common.Detail
                     CurrentCode = code;
 
                     // Runs on a worker thread so the editor is not blocked while options load.
-                    ds = ProdProcess.getOptDataToType(m, CurrentCode, "SELECT", TabOPTGridMode.일반용, TabOPTMode.Qoo10, null, site_code);
+                    DataSet loaded = ProdProcess.getOptDataToType(m, CurrentCode, "SELECT", TabOPTGridMode.일반용, TabOPTMode.Qoo10, null, site_code);
 
-                    ds.Tables[0].RowChanged += TabProdOpt4_RowChanged;
-                    this.grid.SetDataBinding(ds, TableName, true);
-
-                    if (ds.Tables[0].Rows.Count > 0)
+                    this.Invoke(c =>
                     {
-                        // Column captions come from the first row's type names, so every row is
-                        // expected to share the same SelnameType values.
-                        this.grid.Cols["Selname1"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType1"]);
-                        this.grid.Cols["Selname2"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType2"]);
-                        this.grid.Cols["Selname3"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType3"]);
-                    }
+                        ds = loaded;
+                        ds.Tables[0].RowChanged += TabProdOpt4_RowChanged;
+                        this.grid.SetDataBinding(ds, TableName, true);
 
-                    // Accepting changes marks the loaded rows Unchanged, so a later save does not
-                    // treat them as new inserts.
-                    ds.AcceptChanges();
+                        if (ds.Tables[0].Rows.Count > 0)
+                        {
+                            // Column captions come from the first row's type names, so every row is
+                            // expected to share the same SelnameType values.
+                            this.grid.Cols["Selname1"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType1"]);
+                            this.grid.Cols["Selname2"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType2"]);
+                            this.grid.Cols["Selname3"].Caption  = Convert.ToString(ds.Tables[0].Rows[0]["SelnameType3"]);
+                        }
+
+                        // Accepting changes marks the loaded rows Unchanged, so a later save does not
+                        // treat them as new inserts.
+                        ds.AcceptChanges();
+                    });
 
                     if (OnCompleteAction != null)
                     {
@@ -381,6 +385,12 @@ namespace EMP.Common.Detail
                 return true;
             }
 
+            // Pending cell edits are committed to the DataRow first so they are validated and
+            // included in the update.
+            grid.FinishEditing();
+            if (grid.DataSource != null)
+                ((CurrencyManager)this.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
+
             int rid = 0;
             // Renumbers rid from 1 in current table order, skipping deleted rows, so the order
             // left by dragging is the saved order. Example: three rows with the middle one deleted
@@ -404,11 +414,6 @@ namespace EMP.Common.Detail
                 catch (Exception e)
                 {
                 }
-                // Pending cell edits are committed to the DataRow first so they are included in
-                // the update.
-                grid.FinishEditing();
-                if (grid.DataSource != null)
-                    ((CurrencyManager)this.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
 
                 // Must run before the update. A dragged row is reinserted as an Added row still
                 // carrying its stored number, so its stored record is deleted first and the update
@@ -463,13 +468,14 @@ namespace EMP.Common.Detail
                         // would read "in ()", so it is skipped.
                         if (!delete_query.Contains("in ()"))  //아무 데이터가 없으면 실행안함
                         {
-                            m.Execute(delete_query, false, 1, 500, false);
+                            m.Execute(delete_query, false, 1, 500, true);
                         }
                     }
                 }
             }
             catch (Exception e)
             {
+                throw;
             }
         }
         #endregion
