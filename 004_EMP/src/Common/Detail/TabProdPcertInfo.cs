@@ -214,7 +214,7 @@ namespace EMP.Common.Detail
                                                      }
                                                  }
 
-                                                 if (cc.Length == 7)
+                                                 if (cc.Length < 8 || string.IsNullOrEmpty(cc[7]))
                                                  {
                                                      // Index 3 is kc_04, the "사용안함" option, which is used
                                                      // when a row has no exemption field.
@@ -311,14 +311,14 @@ namespace EMP.Common.Detail
                         var cCompany = c1InputPanel2.Items[certCompany3].Text.Trim();
                         var sDate = c1InputPanel2.Items[certSDate].Text.Trim();
                         var eDate = c1InputPanel2.Items[certEDate].Text.Trim();
-                        var nameNone = (c1InputPanel2.Items[certNameNone] as InputComboBox).SelectedOption.Name;
+                        var kcOption = (c1InputPanel2.Items[certNameNone] as InputComboBox).SelectedOption;
+                        var nameNone = kcOption == null ? "" : kcOption.Name;
 
                         if (!string.IsNullOrEmpty(ua))
                         {
-                            // A row is saved when its number is filled in, or when row 1's
-                            // exemption option contains "면제대상". That check always reads row 1,
-                            // whatever row is being saved.
-                            if (!string.IsNullOrEmpty(docs) || kc_content1.SelectedOption.Text.Contains("면제대상"))
+                            // A row is saved when its number is filled in, or when its own
+                            // exemption option contains "면제대상".
+                            if (!string.IsNullOrEmpty(docs) || (kcOption != null && kcOption.Text.Contains("면제대상")))
                             {
                                 // Empty fields are kept, so every saved line has 8 fields.
                                 // LoadData reads these lines back by position, so the field order
@@ -412,6 +412,10 @@ namespace EMP.Common.Detail
                 return;
             }
             totCnt++;
+            // The new row's items are named with the lowest row number not in use, and the row
+            // count is restored once the row is built.
+            int rowCount = totCnt;
+            totCnt = Enumerable.Range(1, 10).First(n => !c1InputPanel2.Items.Contains(string.Format("pcert_type{0}", n)));
 
             InputLabel label = new InputLabel();
             label.Text = "인증유형";
@@ -542,6 +546,7 @@ namespace EMP.Common.Detail
             inputText6.Name = string.Format("pcertEdate{0}", totCnt);
             inputText6.Width = 134;
             c1InputPanel2.Items.Insert(c1InputPanel2.Items.Count - 9, inputText6);
+            totCnt = rowCount;
         }
 
         private void delBT_Click(object sender, EventArgs e)
