@@ -127,7 +127,8 @@ namespace EMP.Common.Excel
 
                             #region 서버 양식 목록
                             // Server templates are fetched on a separate thread and appended to
-                            // the same DataTable, numbered from 10000 in list order.
+                            // the same DataTable, numbered from 10000 in list order. The list
+                            // waits for that thread before the table is read or bound.
                             // MakeProdExcelOMP reverses that numbering. Errors are ignored, so the
                             // built-in templates still appear.
                             System.Threading.Thread FormListThread = new System.Threading.Thread(() =>
@@ -152,6 +153,7 @@ namespace EMP.Common.Excel
                             });
                             FormListThread.SetApartmentState(Program.DefState);
                             FormListThread.Start();
+                            FormListThread.Join();
                             #endregion
                         }
 
@@ -2391,7 +2393,7 @@ namespace EMP.Common.Excel
 
         /// <summary>
         /// Exceptions from DoWork, including a user cancellation, arrive here as e.Error and are
-        /// shown. CompleteDownload is not called in that case.
+        /// shown and the controls are enabled again. CompleteDownload is not called in that case.
         /// </summary>
         private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -2399,6 +2401,10 @@ namespace EMP.Common.Excel
             {
                 MessageBox.Show(e.Error.Message
                    , "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.progressBar1.Visible = false;
+                this.FormPanel.Enabled = true;
+                this.Download.Enabled = true;
+                this.Cancel.Enabled = true;
             }
             else
             {
