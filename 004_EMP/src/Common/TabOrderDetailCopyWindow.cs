@@ -340,13 +340,16 @@ namespace EMP.Common
 						}
 						else
 						{
-							// A short or long row is never added on its own. It is only retried
-							// after merging with the following line, so a trailing partial row is
-							// dropped.
+							// A short row is never added on its own. It is only retried after
+							// merging with the following line, so a trailing partial row is
+							// dropped. A row longer than the header is dropped.
 							bool flag11 = num4 != Enumerable.Count<string>(array4);
 							if (flag11)
 							{
-								array3 = array4;
+								if (Enumerable.Count<string>(array4) < num4)
+								{
+									array3 = array4;
+								}
 								continue;
 							}
 							int num7 = 0;
@@ -498,8 +501,11 @@ namespace EMP.Common
 
 		private void listView1_Click(object sender, EventArgs e)
 		{
-			// Assumes the list has at least one item, such as the placeholder row.
-			this.listView1.Items[0].Text = "I";
+			// Only the placeholder row, shown before any paste, is changed.
+			if (this.listView1.Items.Count > 0 && this.listView1.ForeColor == SystemColors.ScrollBar)
+			{
+				this.listView1.Items[0].Text = "I";
+			}
 		}
 
 		private void TabOrderDetailCopyWindow_Load(object sender, EventArgs e)
