@@ -332,6 +332,7 @@ namespace EMP.Common
                 // actually changed something. Inserts and unchanged saves skip this whole block.
                 if (!isInsertMode && changedList.Length > 0)
                 {
+                    var row = ds.Tables[0].Rows[0];
                     // When the master product code changes, the order quantity is added to that
                     // product's per-mall purchase count. The shop-wide count is raised only if
                     // exactly one mall row was updated.
