@@ -215,7 +215,7 @@ namespace EMP.Common
                     else if (string.IsNullOrEmpty(c3))
                         sqlFormat = string.Format("select concat(a.c1,a.c2,a.c3) as code,replace(a.code,'_','') as fullcode,a.c3_nm as name, if((select code from {0} where c1 = a.c1 and c2 = a.c2 and c3 = a.c3 and code != a.code limit 1)!='',1,0) as childcnt from {0} as a where a.c1 = '{1}' and a.c2 = '{2}' and a.c3_nm != '' group by a.c1,a.c2,a.c3", AppData.TB_FenralixCate, MySqlHelper.EscapeString(c1), MySqlHelper.EscapeString(c2));
                     else
-                        sqlFormat = string.Format("select replace(a.code,'_','') as code,replace(a.code,'_','') as fullcode,a.c4_nm as name, 0 as childcnt from {0} as a where a.c1 = '{1}' and a.c2 = '{2}' and a.c3 = '{3}' and a.c3_nm != '' group by a.code", AppData.TB_FenralixCate, MySqlHelper.EscapeString(c1), MySqlHelper.EscapeString(c2), MySqlHelper.EscapeString(c3));
+                        sqlFormat = string.Format("select replace(a.code,'_','') as code,replace(a.code,'_','') as fullcode,a.c4_nm as name, 0 as childcnt from {0} as a where a.c1 = '{1}' and a.c2 = '{2}' and a.c3 = '{3}' and a.c4_nm != '' group by a.code", AppData.TB_FenralixCate, MySqlHelper.EscapeString(c1), MySqlHelper.EscapeString(c2), MySqlHelper.EscapeString(c3));
                     #endregion
 
                     #region 쿼리 실행/길이검사
