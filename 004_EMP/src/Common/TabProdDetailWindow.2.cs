@@ -272,10 +272,10 @@ namespace EMP.Common
                     ds = m.GetDataSet(sql, AppData.TB_Shop);
                     ds.AcceptChanges();
 
-                    // This reads Rows[0] unguarded. When the code matches no row, the
-                    // IndexOutOfRange is caught below, and the user is offered a retry or a move
-                    // to another product.
-                    if (AppData.User.beldaroCustom && !string.IsNullOrEmpty(ds.Tables[0].Rows[0]["sku_code"].ToString())) {
+                    // An empty result, as in insert mode, skips this. In edit mode the row read
+                    // below then fails, and the user is offered a retry or a move to another
+                    // product.
+                    if (AppData.User.beldaroCustom && ds.Tables[0].Rows.Count > 0 && !string.IsNullOrEmpty(ds.Tables[0].Rows[0]["sku_code"].ToString())) {
                         sql2 = $"select * from {AppData.TB_ShopDetailMallOpt} where site_code = '{SqlText(tabProdSiteId_option.CurSiteIdData.site_code)}' and site_id ='{SqlText(tabProdSiteId_option.CurSiteIdData.site_id)}' and sku_code='{SqlText(ds.Tables[0].Rows[0]["sku_code"])}'";
                         DataSet ds3 = m.GetDataSet(sql2, AppData.TB_ShopDetailMallOpt);
                         if (ds3.Tables[0].Rows.Count != 0) {
@@ -337,8 +337,8 @@ namespace EMP.Common
                     // CheckUI(true) instead, which leaves navigation enabled and editing disabled.
                     CheckUI(false);
                 } catch (Exception ex) {
-                    // Insert mode shows no prompt on failure. The finally block still unlocks the
-                    // UI.
+                    // Insert mode shows only an error message on failure. The finally block still
+                    // unlocks the UI.
                     if (!isInsertMode) {
                         if (MessageBox.Show($"{CurrentCode} 상품을 불러오는중 오류가 발생했습니다. (이미 삭제되었을 수 있습니다.)\n\n* 삭제되었거나, 일시적인 오류 입니다.\n* 재시도 클릭시 다시한번 시도하며, 취소 클릭시 다른 상품으로 이동 가능 합니다.\n* {ex.Message}", "상품 불러오기 오류", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry) {
                             // Retry starts a fresh load of the same code and has no limit. Each
@@ -349,6 +349,8 @@ namespace EMP.Common
                             UnLockUI();
                             CheckUI(true);
                         }
+                    } else {
+                        MessageBox.Show($"새 상품 정보를 불러오는중 오류가 발생했습니다.\n\n* {ex.Message}", "상품 불러오기 오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 } finally {
                     // The finally block always ends with 100% and an unlocked ribbon, even after
