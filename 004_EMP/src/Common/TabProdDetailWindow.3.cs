@@ -45,10 +45,11 @@ namespace EMP.Common
                 }
                 catch { }
 
+                DataRowCollection cateRows = myCateRows;
                 this.InvokeAsync(c =>
                 {
                     tidNm.Tag = row["tid"];
-                    tidNm.Text = ProdProcess.GetMyCateName(Convert.ToString(row["tid"]), myCateRows, null);
+                    tidNm.Text = ProdProcess.GetMyCateName(Convert.ToString(row["tid"]), cateRows, null);
                 });
                 // Only the local reference is cleared. The invoked delegate keeps its own captured
                 // copy.
@@ -427,7 +428,6 @@ namespace EMP.Common
         private void tabProdSiteId1_SelectionChanging(object sender, EventArgs e)
         {
             if (tabProdSiteId1.CurSiteIdData == null) return;
-            this.InvokeAsync(c =>
             {
                 try
                 {
@@ -445,13 +445,12 @@ namespace EMP.Common
                 }               
                 }
                 catch { }
-            });
+            }
         }
 
         private void tabProdSiteId_option_SelectionChanging(object sender, EventArgs e)
         {
             if (tabProdSiteId_option.CurSiteIdData == null) return;
-            this.InvokeAsync(c =>
             {
                 try
                 {
@@ -467,7 +466,7 @@ namespace EMP.Common
                 }
                 }
                 catch { }
-            });
+            }
         }
 
         private void tabProdSiteId_option_SelectionChanged(object sender, EventArgs e)
