@@ -212,7 +212,7 @@ namespace EMP.Common
                     // error below returns to tab 6.
                     OnErrorAction = new System.Action(() => { DetailTabs.SelectedIndex = 6; tabProdPcertInfo1.Focus(); });
                     
-                    if (((C1.Win.C1InputPanel.InputComponent)tabProdPcertInfo1.kc_content1).BoundValue.ToString().Contains("면제대상") == false)
+                    if (Convert.ToString(((C1.Win.C1InputPanel.InputComponent)tabProdPcertInfo1.kc_content1).BoundValue).Contains("면제대상") == false)
                     {
                         if (string.IsNullOrEmpty(tabProdPcertInfo1.pcert_no1.Text))
                         {
