@@ -176,9 +176,6 @@ namespace EMP.Common {
                 SetLanguageCombobox();
                 SetExprMonthCombobox();
                 MakeSlaveControls();
-                // This line reads slaveTool, which is assigned inside the lambda passed by
-                // MakeSlaveControls, so slaveTool must already be assigned when this line runs.
-                this.slaveTool.VisibleChanged += slaveTool_VisibleChanged;
                 MakeImageControls();
 
                 MakePlusDefaultInfoControls();
@@ -356,6 +353,7 @@ namespace EMP.Common {
 
                 this.slaveTool = new C1.Win.C1InputPanel.InputControlHost(this.tabProdSlave1);
 
+                this.slaveTool.VisibleChanged += slaveTool_VisibleChanged;
                 this.slaveTool.Name = "slaveTool";
                 this.slaveTool.HorizontalAlign = InputContentAlignment.MiddleLeft;
                 this.slaveTool.VerticalAlign = InputContentAlignment.MiddleLeft;
