@@ -265,14 +265,15 @@ namespace EMP.Common
                                     // other rows' states.
                                     if (up.ContainsKey("single_slave_state"))
                                     {
+                                        var up_state = up.Where(o => o.Key != "single_slave_state_old").ToDictionary(o => o.Key, o => o.Value);
                                         if (Convert.ToString(up["single_slave_state"]) == "수정대기")
-                                            m_prod.Update(AppData.TB_ShopDetailMallSingle, up, String.Format("sku_code='{0}' and single_slave_state in ('{1}','{2}','{3}')"
+                                            m_prod.Update(AppData.TB_ShopDetailMallSingle, up_state, String.Format("sku_code='{0}' and single_slave_state in ('{1}','{2}','{3}')"
                                                 , EscapeSqlValue(s["sku_code"])
                                                 , "판매중"
                                                 , "취소대기"
                                                 , "종료대기"), false, 1, 500);
                                         else if (Convert.ToString(up["single_slave_state"]) == "재고품절대기")
-                                            m_prod.Update(AppData.TB_ShopDetailMallSingle, up, String.Format("sku_code='{0}' and single_slave_state in ('{1}','{2}','{3}','{4}', '{5}')"
+                                            m_prod.Update(AppData.TB_ShopDetailMallSingle, up_state, String.Format("sku_code='{0}' and single_slave_state in ('{1}','{2}','{3}','{4}', '{5}')"
                                                 , EscapeSqlValue(s["sku_code"])
                                                 , "판매중"
                                                 , "수정대기"
