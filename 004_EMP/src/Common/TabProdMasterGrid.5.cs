@@ -251,15 +251,14 @@ namespace EMP.Common
                     ProdProcess.AddProdLog(m_prod, selRow[i]["code"].ToString(), string.Format("분리옵션 삭제내역 [ SKU코드 => {0} ]", selRow[i]["sku_code"].ToString()), false);
                 }
             }
-            // Failures are packed from index 0, so a non-null first slot means at least one
-            // failure.
-            if (strEMPError[0] != null)
+            // Failures are packed from index 0 and counted in intEMPErrorCount.
+            if (intEMPErrorCount > 0)
             {
                 MessageBox.Show(String.Format("(삭제불가) 분리옵션은 계정별로 반드시 1개 이상 존재해야 합니다. \n\n[실패(삭제불가)]\n\n{0}", string.Join("", strEMPError)));
             }
             // str[i] is set for every selected row, success or failure, so this test is only false
             // when nothing was selected.
-            if (str[0] != null)
+            if (str.Length > 0 && str[0] != null)
             {
                 // When every selection failed, only the failure message is shown and the grid is
                 // not reloaded.
