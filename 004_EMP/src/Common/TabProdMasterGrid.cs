@@ -214,7 +214,7 @@ namespace EMP.Common
                             AppData.User.coupangCustom ? ",a.use_coupang" : "", //14
                             "", //15
                             AppData.User.prodEtcAddCustom ? ",a.etc" : "", //16
-                            "" //17
+                            AppData.TB_ShopDetailMallSingle //17
                             );
 
                         break;
@@ -506,7 +506,7 @@ namespace EMP.Common
                         ({5})
                     ", 
                                         //[0]
-                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(c.site_code='{0}' and c.site_id='{1}',1,NULL)) + d.{0}{1} as '{0}/{1}'", o.Code,
+                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(c.site_code='{0}' and c.site_id='{1}',1,NULL)) + d.{0}{2} as '{0}/{1}'", o.Code, o.ID,
                                         Regex.Replace(o.ID, "[^0-9a-zA-Z가-힣]", "")
 
                                         )))
@@ -526,7 +526,7 @@ namespace EMP.Common
                                         //[7]
                                         searchTypeString_single,
                                         //[8]
-                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(site_code='{0}' and site_id='{1}',1,NULL)) as '{0}{1}'", o.Code,
+                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(site_code='{0}' and site_id='{1}',1,NULL)) as '{0}{2}'", o.Code, o.ID,
                                         Regex.Replace(o.ID, "[^0-9a-zA-Z가-힣]", "")
 
                                         )))
@@ -545,7 +545,7 @@ namespace EMP.Common
 	                    {4}
                     ",
                                         //[0]
-                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(c.site_code='{0}' and c.site_id='{1}',1,NULL)) + d.{0}{1} as '{0}/{1}'", o.Code, o.ID)))
+                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(c.site_code='{0}' and c.site_id='{1}',1,NULL)) + d.{0}{2} as '{0}/{1}'", o.Code, o.ID, Regex.Replace(o.ID, "[^0-9a-zA-Z가-힣]", ""))))
                                                           .ToArray<string>()),
                                         //[1]
                                         AppData.TB_ShopDetailMallCountByID,
@@ -560,7 +560,7 @@ namespace EMP.Common
                                         //[6]
                                         searchTypeString_site_0,
                                         //[7]
-                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(site_code='{0}' and site_id='{1}',1,NULL)) as '{0}{1}'", o.Code, o.ID))
+                                        string.Join(",", ((from o in AppData.User.Malls.Cast<DMall>() select string.Format("count(if(site_code='{0}' and site_id='{1}',1,NULL)) as '{0}{2}'", o.Code, o.ID, Regex.Replace(o.ID, "[^0-9a-zA-Z가-힣]", "")))
                                                           .ToArray<string>()
                                           ))
                             );
