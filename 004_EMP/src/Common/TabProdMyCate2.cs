@@ -627,10 +627,15 @@ namespace EMP.Common
                     }
                     // On each failed update "(1)" is appended again, so "A" becomes "A(1)", then
                     // "A(1)(1)", until the update succeeds. The warning is shown only for the
-                    // first failure. If the update keeps failing for some other reason, this loop
-                    // does not end.
+                    // first failure. If the update fails while no category uses the name, the
+                    // edit is cancelled.
                     while (!this.updataMyCate(args.row.Node.Level, str, this.editMyCateName, chkOk))
                     {
+                        if (Convert.ToInt32(DBQuery.Scalar(m, string.Format("select count(number) from {0} where cname = @cname", this.table), "@cname", this.editMyCateName)) <= 0)
+                        {
+                            args.Cancel = true;
+                            return;
+                        }
                         if (chkOk)
                         {
                             MessageBox.Show(string.Format("입력하신 [{0}] 분류명은 이미 사용중입니다.", this.editMyCateName));
