@@ -269,13 +269,13 @@ namespace EMP.Common
                     // the accounts coded "test" or "beldaro01", and the last group is kept whole.
                     // With only one match, First and Last are the same element, and with none,
                     // First throws and the tree is not reloaded.
-                    list = list.Cast<XElement>().Where(o => o.Attribute("code").Value == "A004" || o.Attribute("code").Value == "A112");
+                    list = list.Cast<XElement>().Where(o => o.Attribute("code").Value == "A004" || o.Attribute("code").Value == "A112").ToList();
                     var el = list.First();
                     el.Elements().Where(o => o.Attribute("code").Value != "test" && o.Attribute("code").Value != "beldaro01").ToList().ForEach(o => o.Remove());
                     var el2 = list.Last();
                     // Materialises the two elements so the pruning above is not lost when the
                     // query is enumerated again.
-                    list = new XElement[] { el, el2 };
+                    list = new XElement[] { el, el2 }.Distinct();
                 }
 
                 // The root's fullcode is empty so that choosing it resolves to SiteIdMode.All.
