@@ -102,17 +102,16 @@ namespace EMP
                             // other than BOTTOM, TOP or BOTH. The catch then stops the whole log,
                             // so nothing is sent.
                             log_msg.Add("상세설명 " + gallery_type[AppData.ConfigRow.ProdUseGalleryType] + "에 갤러리 소스 자동 삽입 : 활성화");
+                            log_type.Add("prod");
                         }
                         else if (ampds_backup.ConfigData.First().ProdUseGallery != AppData.ConfigRow.ProdUseGallery)
                         {
                             log_msg.Add("상세설명 갤러리 소스 자동 삽입 : 비활성화");
+                            log_type.Add("prod");
                         }
 
-                        // This type is added whenever the outer condition holds. If only
-                        // ProdUseGalleryType changed while the gallery is off, a type is added
-                        // with no message. The lists then differ in length and every later pair is
-                        // shifted by one.
-                        log_type.Add("prod");
+                        // The type is added together with each message above, so the lists stay
+                        // the same length.
                     }
 
                     if (ampds_backup.ConfigData.First().ProdUseEditImg != AppData.ConfigRow.ProdUseEditImg)
