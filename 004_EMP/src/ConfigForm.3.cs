@@ -506,15 +506,15 @@ namespace EMP
                           AppData.ConfigRow.useWCF = false;
                           CheckWCFStatus();
                       }
+                      this.InvokeAsync(c => { this.SaveConfigAll(); });
                   }
                   catch { }
               }));
             t1.SetApartmentState(Program.DefState);
             t1.Start();
 
-            // This save and the re-enable run right after the thread starts, not after it ends, so
-            // the saved row may not yet show the new useWCF or WSDL values.
-            this.SaveConfigAll();
+            // The re-enable runs right after the thread starts, not after it ends; the save runs
+            // on the UI thread once the worker has set the new useWCF or WSDL values.
             WCFStart.Enabled = true;
         }
 
