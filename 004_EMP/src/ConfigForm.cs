@@ -40,9 +40,9 @@ namespace EMP
 				} };
 				foreach (KeyValuePair<string, string> keyValuePair in AppData.User.SenderData)
 				{
-					// Sender values serve as both key and label, so two senders with the same
-					// value make Add throw, and the catch leaves later lists unfilled.
-					dictionary.Add(keyValuePair.Value, keyValuePair.Value);
+					// Sender values serve as both key and label, so a repeated value is listed once.
+					if (!dictionary.ContainsKey(keyValuePair.Value))
+						dictionary.Add(keyValuePair.Value, keyValuePair.Value);
 				}
 				OrderDefaultSender.SetDataTable(dictionary);
 				dictionary = new Dictionary<string, string>();
