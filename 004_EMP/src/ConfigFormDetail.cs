@@ -105,6 +105,7 @@ namespace EMP {
 				Etc1.Text = mall.Etc1;
 				Etc2.Text = mall.Etc2;
 				Etc3.Text = mall.Etc3;
+				if (Convert.ToString(SiteCode.Tag) == "C302") etcComboBox1.SelectedValue = mall.Etc3;
 				Etc4.Text = mall.Etc4;
 				Etc5.Text = mall.Etc5;
 				Etc6.Checked = mall.Etc6 == "naver" ? true : false;
@@ -293,6 +294,7 @@ namespace EMP {
 			try {
 				label3.Text = "아이디";
 				label4.Text = "비밀번호";
+				button4.Visible = label4.Visible = Password.Visible = viewPassword.Visible = true;
 
 				Etc1Label.Visible = false;
 				Etc2Label.Visible = false;
