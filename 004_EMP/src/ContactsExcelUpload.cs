@@ -339,14 +339,13 @@ namespace EMP
                         Dictionary<string, string> d = new Dictionary<string, string>();
                         d["secret"] = secret ? AppData.User.UserID : "";
                         d["wid"] = AppData.User.UserID;
-                        // "name", "tel" and "email" are read directly by column name, while the
-                        // other fields go through G. A sheet without a "tel" or "email" column
-                        // passes the check above through G but can throw here, and the row is then
-                        // marked as failed.
+                        // "name" is read directly by column name, while the other fields go
+                        // through G, so a sheet without a "tel" or "email" column gives an empty
+                        // value for it.
                         d["name"] = Convert.ToString(row["name"]);
-                        d["tel"] = Convert.ToString(row["tel"]);
+                        d["tel"] = G(row, "tel");
                         d["fax"] = G(row, "fax");
-                        d["email"] = Convert.ToString(row["email"]);
+                        d["email"] = G(row, "email");
                         d["memo"] = G(row, "memo");
                         // The group id is looked up before the insert. An unknown group name
                         // returns an empty code, so the contact is still saved, only without a
