@@ -186,7 +186,7 @@ namespace EMP
                 {
                     MyCate = "0";
                 }
-                string subpnums = m.SelectFieldQuery(string.Format("SELECT group_concat(pnum ORDER BY pnum SEPARATOR '\\',\\'') as pnum FROM {0} WHERE wid='{1}' {2}", AppData.TB_ContactsMatch, AppData.User.UserID, (MyCate.Equals("0")) ? "" : string.Format("and cnum='{0}'", MyCate)));
+                string subpnums = m.SelectFieldQuery(string.Format("SELECT group_concat(pnum ORDER BY pnum SEPARATOR '\\',\\'') as pnum FROM {0} WHERE wid='{1}' {2}", AppData.TB_ContactsMatch, AppData.User.UserID, (MyCate.Equals("0")) ? "" : string.Format("and cnum in('{0}')", MyCate.Replace("|", "','"))));
                 whereconds.Add(string.Format("({2}number {1} in('{0}'))", subpnums, (MyCate.Equals("0")) ? "not" : "", (!string.IsNullOrEmpty(SelectFlag)) ? "a." : ""));
             }
 
@@ -198,7 +198,7 @@ namespace EMP
             where = (whereconds.Count > 0) ? string.Join(" AND ", whereconds.ToArray()) : "1";
             whereconds = null;
 
-            totquery = string.Format(sql, AppData.TB_Contacts, "count(*)", where, orderby);
+            totquery = (SelectFlag != "") ? string.Format("select count(*) from ({0}) as cnt_t", string.Format(sql, AppData.TB_Contacts, fields, where, orderby)) : string.Format(sql, AppData.TB_Contacts, "count(*)", where, orderby);
             TotalData_cate = m.SelectCountQuery(totquery);
             if (string.IsNullOrEmpty(MyCate))
             {
