@@ -78,6 +78,11 @@ namespace EMP
 		/// </summary>
 		private void Error(string msg)
 		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke((MethodInvoker)delegate { Error(msg); });
+				return;
+			}
 			System.Windows.Forms.MessageBox.Show(string.Format("DB 자동 백업중 오류가 발생하였습니다.\r\n\r\n오류 메세지 : {0}\r\n\r\n추후 EMP 재실행시에 DB 백업하기로 수동실행해보시기 바랍니다.", msg));
 			this.bg1.CancelAsync();
 			this.Close();
