@@ -1271,14 +1271,13 @@ END;
 ");
             #endregion
             #region shop_detail_mall_TRIGGER3_INSERT
-            // After a delete, every count row with OLD.code is removed for all site_code and
-            // site_id pairs, not only the deleted row's pair. Rows of that code still present in
-            // shop_detail_mall have no count row until their next update fires the update trigger.
+            // After a delete, only the count row for the deleted row's code, site_code and site_id
+            // is removed; count rows of the same code for other site accounts stay in place.
             SERVER_PROD_DB_INIT_SQL.Add("shop_detail_mall_TRIGGER3_INSERT",
             @"
 CREATE TRIGGER shop_detail_mall_dt AFTER DELETE ON shop_detail_mall
     FOR EACH ROW BEGIN
-        DELETE FROM shop_detail_mall_count_byid WHERE code = OLD.code;
+        DELETE FROM shop_detail_mall_count_byid WHERE code = OLD.code AND site_code = OLD.site_code AND site_id = OLD.site_id;
 END;
 ");
             #endregion
