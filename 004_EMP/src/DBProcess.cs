@@ -60,6 +60,7 @@ namespace EMP
             
 
             string field = "*";
+            string orderBy = "";
             using (var ds0 = m.GetDataSet(string.Format("show columns FROM {0}", tbname), tbname))
             {
                 // tinyint(1) columns are converted to a single character and gprivate_no is
@@ -69,6 +70,12 @@ namespace EMP
                        .Select(o => o["Type"].Equals("tinyint(1)") ? string.Format("CONVERT(`{0}`, CHAR(1)) as {0}", o["Field"]) :
                                     o["Field"].Equals("gprivate_no") ? string.Format("CAST(DECODE({0},'{1}') as CHAR(13)) as gprivate_no", o["Field"], AppData.SecureDBKey) :
                                     string.Format("`{0}`", o["Field"])).ToArray());
+                var keys = ds0.Tables[tbname].AsEnumerable().Where(o => o["Key"].Equals("PRI")).Select(o => string.Format("`{0}`", o["Field"])).ToArray();
+                if (keys.Length == 0)
+                {
+                    keys = ds0.Tables[tbname].AsEnumerable().Select(o => string.Format("`{0}`", o["Field"])).ToArray();
+                }
+                orderBy = "order by " + string.Join(",", keys);
             }
 
             using (DataSet ds = new DataSet())
@@ -86,7 +93,7 @@ namespace EMP
                     string tmpFn = "";
                     for (int page = 0; page < pages; page++)
                     {
-                        query = string.Format("SELECT {3} FROM {0} {4} limit {1},{2}", tbname, page * limits, limits, field, addWhere);
+                        query = string.Format("SELECT {3} FROM {0} {4} {5} limit {1},{2}", tbname, page * limits, limits, field, addWhere, orderBy);
                         m.FillDataSet(query, tbname, ds, true);
                         // Page numbers are zero-padded to the digit count of pages, not of the
                         // last index, so with 10 pages the files end "(00)" to "(09)" and still
