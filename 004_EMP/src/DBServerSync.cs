@@ -61,6 +61,9 @@ namespace EMP {
 		private void bg1_DoWork(object sender, DoWorkEventArgs e) {
 			int num = 0;
 			foreach (KeyValuePair<string, string> tb in tables) {
+				if (e.Cancel) {
+					return;
+				}
 				num++;
 				bg1.ReportProgress(num, "__ALL__");
 
@@ -119,6 +122,7 @@ namespace EMP {
 									if (ei.ToString().Contains("Duplicate")) { break; }
 									Console.WriteLine(qry);
 									Console.WriteLine(ei.Message);
+									if (rtry == 2) { throw; }
 								}
 							}
 						}
@@ -143,7 +147,10 @@ namespace EMP {
 
 		private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 			try {
-				if (e.Cancelled == true) {
+				if (e.Error != null) {
+					MessageBox.Show(e.Error.Message);
+					Close();
+				} else if (e.Cancelled == true) {
 					if (!string.IsNullOrEmpty(errorMessage)) {
 						MessageBox.Show(errorMessage);
 					}
@@ -174,6 +181,8 @@ namespace EMP {
 						bg1.CancelAsync();
 					}
 					ProgressLabel.Text = "취소중....";
+					e.Cancel = true;
+				} else {
 					e.Cancel = true;
 				}
 			} else {
