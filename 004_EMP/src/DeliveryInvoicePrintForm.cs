@@ -100,7 +100,7 @@ namespace EMP
             try
             {
                 //출력 양식 리스트 로딩
-                DataSet ds = m.GetDataSet(string.Format("SELECT number AS value, Concat(subject) AS name FROM {0} WHERE delivey_type='로젠택배' ORDER BY number", FormTableName), FormTableName);
+                DataSet ds = m.GetDataSet(string.Format("SELECT number AS value, Concat(subject) AS name, rid FROM {0} WHERE delivey_type='로젠택배' ORDER BY rid, number", FormTableName), FormTableName);
 
                 // For one user level the list is filled on a worker thread, and ShowList marshals
                 // the update back through Invoke. Other levels fill it synchronously.
@@ -413,9 +413,10 @@ namespace EMP
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(string.Format("로젠택배 송장 발행 중 오류가 발생했습니다.\n오류내용: {0}", ex.Message));
-                                            // This return only leaves the worker lambda. No
-                                            // exception is set, so RunPrint goes on to the save
-                                            // step with the rows it has already filled.
+                                            // This return only leaves the worker lambda. The
+                                            // exception is recorded, so RunPrint stops before the
+                                            // save step.
+                                            ex2 = ex;
                                             return;
                                         }
                                     }
@@ -483,11 +484,6 @@ namespace EMP
                     if (ex2 != null)
                         throw ex2;
 
-                    // Per-order rejections from the server stop the run before any tracking number
-                    // is written to orders, even if other groups succeeded.
-                    if (errlist.Count > 0)
-                        throw new Exception(String.Join("\n", errlist.ToArray()));
-
                     this.progressBar1.Value = 90;
 
                     #region 출력양식 출력
@@ -502,6 +498,7 @@ namespace EMP
                         if (testMode.Checked == false)
                             foreach (var group in output.Tables["OrderData"].AsEnumerable().GroupBy(o => o["temp_group_key"]))
                             {
+                                if (!new_label_data.ContainsKey(Convert.ToString(group.Key))) continue;
                                 // The WHERE clause is "<first row number> and (number in (...))",
                                 // so it relies on OrderProcess.UpdateSendInfo to prefix the
                                 // column. The selected-number list keeps the update inside the
@@ -520,11 +517,14 @@ namespace EMP
                                                  OrderProcess.UpdateSendInfo(m, groupWhere, Convert.ToString(group.First()["sender"]), Convert.ToString(group.First()["sendno"]), "로젠택배 송장번호 발행", this.gchk.Checked, this.gchk2.Checked)
                                                  );
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
-
+                                    errlist.Add(ex.Message);
                                 }
                             }
+
+                        if (errlist.Count > 0)
+                            throw new Exception(String.Join("\n", errlist.ToArray()));
 
                         this.progressBar1.Value = 90;
                     }
@@ -821,16 +821,17 @@ namespace EMP
             if (buttonType == null)
                 return;
 
-            // No bounds check is made, so moving the first row up or the last row down throws from
-            // Items. The handler has no catch.
+            // Moving the first row up or the last row down does nothing.
             changeIndex = buttonType == null || !buttonType.Equals("UP") ? selectedIndex + 1 : selectedIndex - 1;
+            if (changeIndex < 0 || changeIndex >= FormList.Items.Count)
+                return;
             DataRowView changeFormNumAndRidAndIndex = FormList.Items[changeIndex] as DataRowView;
 
             changeFormNum = Convert.ToInt32(changeFormNumAndRidAndIndex["value"]);
             changeFormRid = Convert.ToInt32(changeFormNumAndRidAndIndex["rid"]);
 
-            // The two rows' rid values are swapped so the list order changes. The list is expected
-            // to be sorted by rid, but LoadFormList orders by number and does not select rid.
+            // The two rows' rid values are swapped so the list order changes, as LoadFormList
+            // orders by rid.
             string sql = string.Format("update {0} set rid = '{1}' where number = '{2}'; update {0} set rid = '{3}' where number = '{4}';", AppData.TB_PrintDelivForm, targetFormRid.ToString(), changeFormNum.ToString(), changeFormRid.ToString(), targetFormNum.ToString());
             m.Execute(sql);
 
