@@ -268,6 +268,7 @@ namespace EMP.Dialog
             {
                 this.SyncTimer = new System.Timers.Timer();
                 this.SyncTimer.Interval = 1000.0;
+                this.SyncTimer.SynchronizingObject = this;
                 // Each tick takes one of three branches. If connected, it shows the elapsed time.
                 // If not connected and the call is not marked off, it checks for a phone error. If
                 // the call is off, it shows the end text and schedules the close.
@@ -343,6 +344,7 @@ namespace EMP.Dialog
             // inside the handler keeps the auto-resetting timer from firing again.
             this.DestroyTimer = new System.Timers.Timer();
             this.DestroyTimer.Interval = 5000.0;
+            this.DestroyTimer.SynchronizingObject = this;
             this.DestroyTimer.Elapsed += (object s, ElapsedEventArgs ee) => {
                 this.DestroyTimer.Stop();
                 this.Close();
@@ -668,6 +670,7 @@ namespace EMP.Dialog
                             }
                             // Disabled so a side with no order can't be picked for calling.
                             this.rd_o.Enabled = false;
+                            this.rd_o.Checked = false;
                         }
                         else
                         {
@@ -727,6 +730,7 @@ namespace EMP.Dialog
                                 }
                             }
                             this.rd_g.Enabled = false;
+                            this.rd_g.Checked = false;
                         }
                         else
                         {
