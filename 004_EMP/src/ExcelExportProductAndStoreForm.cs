@@ -268,6 +268,7 @@ namespace EMP
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             // File.Copy without overwrite throws if the target exists, so the old file is deleted
