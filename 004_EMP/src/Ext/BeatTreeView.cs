@@ -924,26 +924,6 @@ namespace EMP.Ext
             try
             {
                 string code = Convert.ToString(flex.Rows[e.Row]["code"]);
-                // The same protected codes apply when renaming. The refresh redraws after the
-                // message.
-                if (AppData.User.ProgramCode == "amp_fenralix")
-                {
-                    if (code.Equals("18") || code.Equals("19"))
-                    {
-                        MessageBox.Show("사용자 임의 분류중 결제대기, 결제완료는 수정 불가합니다.");
-                        flex.Refresh();
-                        return;
-                    }
-                }
-                if (AppData.User.ProgramCode == "amp_ralvevia01")
-                {
-                    if (code.Equals("1") || code.Equals("2"))
-                    {
-                        MessageBox.Show("사용자 임의 분류중 결제대기, 결제완료는 수정 불가합니다.");
-                        flex.Refresh();
-                        return;
-                    }
-                }
 
                 // Rows without a code, and the first row, are not reported to BeforeEditNode or
                 // AfterChange.
@@ -983,6 +963,30 @@ namespace EMP.Ext
             if (isLoading) return;
             try
             {
+                string code = Convert.ToString(flex.Rows[e.Row]["code"]);
+                // The same protected codes apply when renaming, checked before the editor opens.
+                // The refresh redraws after the message.
+                if (AppData.User.ProgramCode == "amp_fenralix")
+                {
+                    if (code.Equals("18") || code.Equals("19"))
+                    {
+                        e.Cancel = true;
+                        MessageBox.Show("사용자 임의 분류중 결제대기, 결제완료는 수정 불가합니다.");
+                        flex.Refresh();
+                        return;
+                    }
+                }
+                if (AppData.User.ProgramCode == "amp_ralvevia01")
+                {
+                    if (code.Equals("1") || code.Equals("2"))
+                    {
+                        e.Cancel = true;
+                        MessageBox.Show("사용자 임의 분류중 결제대기, 결제완료는 수정 불가합니다.");
+                        flex.Refresh();
+                        return;
+                    }
+                }
+
                 // The unclassified category and rows with an empty code cannot be edited in place.
                 if (Convert.ToString(flex.Rows[e.Row]["code"]).StartsWith(AppData.DF_NULLDATACODE) || Convert.ToString(flex.Rows[e.Row]["code"]) == "")
                 {
