@@ -98,11 +98,12 @@ namespace EMP
             {
                 using (WebClient w = new WebClient())
                 {
-                    // e.Result throws if the download failed or was cancelled, and that exception
-                    // is raised in the completion handler, outside the surrounding try, so a
-                    // failed request does not reach DoComplete quietly.
+                    // e.Result throws if the download failed or was cancelled, so such a request
+                    // returns before reading it and DoComplete is not called.
                     w.DownloadStringCompleted += (sender, e) =>
                     {
+                        if (e.Error != null || e.Cancelled)
+                            return;
                         // DoComplete receives the raw JSON text, not the decoded dictionary that
                         // GetUserData returns.
                         DoComplete(e.Result);
