@@ -119,8 +119,11 @@ namespace EMP
 			if (e.Error != null)
 			{
 				MessageBox.Show(e.Error.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				// On error this returns before CompleteDownload, so the controls keep the
-				// ReadyStart state.
+				// On error this returns before CompleteDownload, after restoring the controls so
+				// the user can retry or close.
+				progressBar1.Visible = false;
+				Download.Enabled = true;
+				Cancel.Enabled = true;
 				return;
 			}
 			this.CompleteDownload();
