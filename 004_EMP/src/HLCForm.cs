@@ -107,7 +107,7 @@ namespace EMP
         {
             try
             {
-                DataSet ds = m.GetDataSet(string.Format("select number as value,Concat(subject) as name from {0} where delivey_type in ('롯데택배','현대택배') order by number", FormTableName), FormTableName);
+                DataSet ds = m.GetDataSet(string.Format("select number as value,Concat(subject) as name,rid from {0} where delivey_type in ('롯데택배','현대택배') order by rid, number", FormTableName), FormTableName);
 
                 // Users at the "거래처" level fill the list on the calling thread; others fill it
                 // from a background thread that marshals back through Invoke.
@@ -504,15 +504,16 @@ namespace EMP
                                             row["sendno"] = Convert.ToString(result["sendno"].GetValue());
                                             string sendno = Convert.ToString(row["sendno"]);
                                             // An empty tracking number is treated as a failure;
-                                            // the message box is shown and the lambda returns, so
-                                            // no later results are processed and the count check
-                                            // is skipped.
+                                            // the message box is shown and the lambda returns with
+                                            // the error set, so the run stops before anything is
+                                            // saved.
                                             if (sendno == "" || sendno == null)
                                                 throw new Exception("송장번호 저장 실패. 재시도 부탁드립니다.");
                                         }
                                         catch (Exception saveEx)
                                         {
                                             MessageBox.Show(string.Format("롯데(구,현대)택배 송장 발행 중 오류가 발생했습니다.\n오류내용: {0}", saveEx.Message));
+                                            workerError = saveEx;
                                             return;
                                         }
                                     }
@@ -582,8 +583,9 @@ namespace EMP
                             try
                             {
                                 // Repeat retries the update every 1000 ms for up to 30 s while it
-                                // returns null or false, ignoring MySqlException; any other
-                                // failure is swallowed and the next group continues.
+                                // returns null or false, ignoring MySqlException; a failure is
+                                // reported with the bundle's first order and the next group
+                                // continues.
                                 Common.Repeat<BeatMysql> repeat = new Common.Repeat<BeatMysql>(m, 1000, 30 * 1000);
                                 repeat.SetIgnoredException(typeof(MySqlException));
                                 repeat.UntilNotNullOrFalse(mysql =>
@@ -596,8 +598,9 @@ namespace EMP
                                         "롯데(구,현대)택배 송장번호 발행", gchk.Checked, gchk2.Checked);
                                 });
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                errors[Convert.ToString(x.First()["org_number"])] = ex.Message;
                             }
                         }
 
@@ -1022,8 +1025,7 @@ namespace EMP
 
             int idx = FormList.SelectedIndex;
             int number = Convert.ToInt32(rowView["value"]);
-            // The list query selects only value and name, so reading "rid" here throws unless the
-            // bound table also carries that column.
+            // The list query selects rid alongside value and name, so it can be read here.
             int rid = Convert.ToInt32(rowView["rid"]);
 
             string tag = (sender as Button)?.Tag?.ToString();
