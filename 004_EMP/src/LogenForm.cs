@@ -71,7 +71,7 @@ namespace EMP {
 
         private void LoadFormList() {
             try {
-                var ds = m.GetDataSet(string.Format("select number as value,Concat(subject) as name from {0} where delivey_type='로젠택배' order by number", FormTableName), FormTableName);
+                var ds = m.GetDataSet(string.Format("select number as value,Concat(subject) as name,rid from {0} where delivey_type='로젠택배' order by rid, number", FormTableName), FormTableName);
                 // For non-거래처 users the template query has already run here; only the list refresh
                 // runs on a new thread, and ShowList marshals it back to the UI thread.
                 if(AppData.User.AMPUserLevel != "거래처") {
@@ -326,10 +326,9 @@ namespace EMP {
                                                 if(send == "" || send == null) throw new Exception("송장번호 저장 실패. 재시도 부탁드립니다.");
                                             } catch(Exception ex) {
                                                 MessageBox.Show($"로젠택배 송장 발행 중 오류가 발생했습니다.\n오류내용: {ex.Message}");
-                                                // This return leaves only the ForEach lambda for
-                                                // this result, so the loop continues with the next
-                                                // result.
-                                                return;
+                                                // Rethrown so the worker stops and the run is
+                                                // reported as failed.
+                                                throw;
                                             }
                                         }
                                         if(new_label_data.ContainsKey(key)) {
@@ -380,9 +379,6 @@ namespace EMP {
                         // Rethrows the worker's exception on the UI thread so the catch at the end
                         // of this method decides which message to show.
                         if(inner_e != null) throw inner_e;
-                        if(errlist.Count > 0) {
-                            throw new Exception(string.Join("\n", errlist.ToArray()));
-                        }
 
 
                         progressBar1.Value = 90;
@@ -395,6 +391,7 @@ namespace EMP {
                         if(!testMode.Checked) {
                             // GroupKey(발행 여부) 단위로 서버로 송장 발행 정보 전송
                             foreach(var g in output.Tables["OrderData"].AsEnumerable().GroupBy(o => o["temp_group_key"])) {
+                                if(!new_label_data.ContainsKey(Convert.ToString(g.Key))) continue;
                                 // Updates one bundle at a time, keyed by the first order's number
                                 // but always restricted to the orders selected for this run.
                                 string groupWhere = $"{Convert.ToInt64(g.First()["number"])} and ({selectedNumberWhere})";
@@ -404,9 +401,13 @@ namespace EMP {
                                     .UntilNotNullOrFalse((mysql) => {
                                         return OrderProcess.UpdateSendInfo(m, groupWhere, Convert.ToString(g.First()["sender"]), Convert.ToString(g.First()["sendno"]), "로젠택배 송장번호 발행", gchk.Checked, gchk2.Checked);
                                     });
-                                } catch(Exception) {
+                                } catch(Exception ex) {
+                                    errlist.Add(ex.Message);
                                 }
                             }
+                        }
+                        if(errlist.Count > 0) {
+                            throw new Exception(string.Join("\n", errlist.ToArray()));
                         }
 
                         progressBar1.Value = 90;
