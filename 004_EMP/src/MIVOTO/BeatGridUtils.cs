@@ -1027,9 +1027,8 @@ namespace EMP
 				for (int num = _flex.Rows.Count - 1; num > 0; num--)
 				{
 					Row row = _flex.Rows[num];
-					// A row whose cell is null throws here. The catch then stops the loop, leaving
-					// every row above it in place.
-					if (row.Index != 0 && ((object)row[fieldNm]).Equals(value))
+					// A row whose cell is null does not match and is kept.
+					if (row.Index != 0 && object.Equals(row[fieldNm], value))
 					{
 						_flex.RemoveItem(row.Index);
 					}
@@ -1416,9 +1415,8 @@ namespace EMP
 		}
 
 		/// <summary>
-		/// This walks the node's subtree depth first and collects keyColumn from every row. A leaf
-		/// visited as a child also continues into its later siblings, so the parent loop and this
-		/// step can both visit the same siblings; duplicates are possible.
+		/// This walks the node's subtree depth first and collects keyColumn from every row.
+		/// Siblings are visited only by the parent's loop.
 		/// </summary>
 		public static string[] GetGridPksFromNode(Node nd, string keyColumn, bool FirstTime)
 		{
@@ -1446,11 +1444,6 @@ namespace EMP
 					if (FirstTime)
 					{
 						return list.ToArray();
-					}
-					nd = nd.GetNode(NodeTypeEnum.NextSibling);
-					if (nd != null)
-					{
-						list.AddRange(GetGridPksFromNode(nd, keyColumn, FirstTime: false));
 					}
 				}
 			}
