@@ -30,7 +30,7 @@ namespace EMP.Common
             this.optContent1.Text = this.optContent1.Text.Trim();
             this.optContent2.Text = this.optContent2.Text.Trim();
 
-            if (string.IsNullOrEmpty(this.optName1.Text) || string.IsNullOrEmpty(this.optName2.Text))
+            if (string.IsNullOrEmpty(this.optName1.Text))
             {
                 MessageBox.Show("최소한 1개이상의 옵션을 입력해 주셔야 조합이 가능 합니다.");
                 return false;
