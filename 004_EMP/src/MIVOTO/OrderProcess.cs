@@ -635,6 +635,8 @@ namespace EMP
 			bool success = false;
 
 			CultureInfo oldCI = System.Threading.Thread.CurrentThread.CurrentCulture;
+			Microsoft.Office.Interop.Excel.Application xExcel = null;
+			Microsoft.Office.Interop.Excel.Workbook workbook = null;
 			try
 			{
 
@@ -642,7 +644,7 @@ namespace EMP
 				// in finally.
 				System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
-				Microsoft.Office.Interop.Excel.Application xExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+				xExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 				xExcel.Visible = false;
 				xExcel.DisplayAlerts = false;
 
@@ -650,7 +652,7 @@ namespace EMP
 
 				object arg15 = System.Reflection.Missing.Value;
 
-				Microsoft.Office.Interop.Excel.Workbook workbook = xExcel.Workbooks.Open(tempFile, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, arg15, oMissing, oMissing, oMissing, oMissing);
+				workbook = xExcel.Workbooks.Open(tempFile, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, arg15, oMissing, oMissing, oMissing, oMissing);
 
 				try
 				{
@@ -668,6 +670,7 @@ namespace EMP
 				workbook.SaveAs(SaveFileName, GetFormatEnum(saveFormat), Type.Missing, Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 				workbook.Close(false, SaveFileName, null);
 				Marshal.ReleaseComObject(workbook);
+				workbook = null;
 
 				xExcel.Quit();
 				xExcel = null;
@@ -700,6 +703,22 @@ namespace EMP
 			}
 			finally
 			{
+				try
+				{
+					if (workbook != null)
+					{
+						workbook.Close(false, Type.Missing, Type.Missing);
+						Marshal.ReleaseComObject(workbook);
+					}
+				}
+				catch { }
+
+				try
+				{
+					if (xExcel != null) xExcel.Quit();
+				}
+				catch { }
+
 				try
 				{
 					System.Threading.Thread.CurrentThread.CurrentCulture = oldCI;
