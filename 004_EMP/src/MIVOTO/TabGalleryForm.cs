@@ -267,7 +267,7 @@ namespace EMP {
 		private void SaveDo() {
 			// Keys and the "on"/"" and "N"/"Y" values must match what LoadUserData reads back.
 			userData["use_mode"] = use_mode0.Checked ? "N" : "Y";
-			userData["print_prod_max"] = print_prod_max.Items[print_prod_max.SelectedIndex].Name;
+			if (print_prod_max.SelectedIndex >= 0) userData["print_prod_max"] = print_prod_max.Items[print_prod_max.SelectedIndex].Name;
 			userData["print_order"] = print_order.Items[print_order.SelectedIndex].Name;
 			userData["galley_height"] = galley_height.Text;
 
