@@ -23,6 +23,7 @@ namespace EMP
     {
         Control parent;
         BeatMysql _m = null;
+        SynchronizationContext uiContext;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button button2;
@@ -113,6 +114,7 @@ namespace EMP
             this.parent = parent;//부모를 호출자로 setting
 
             InitializeComponent();
+            uiContext = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
 
             this.progressBar1.Visible   = false;
             InitUIDataSource();
@@ -265,8 +267,7 @@ namespace EMP
         }
         private void InitUIDataSource() {
             // Both lists are loaded on worker threads so the web calls do not block the dialog
-            // from opening. Their combo-box assignments happen off the UI thread, which is why a
-            // reordering here needs care.
+            // from opening. Their combo-box assignments are posted back to the UI thread.
             var plusFriendsThread = new Thread(() =>
             {
                 try
@@ -284,6 +285,8 @@ namespace EMP
                     // An empty list gets a single placeholder entry with an empty value, so the
                     // combo box always has a selection. The text box is locked and Send is
                     // disabled so nothing can be sent through the placeholder.
+                    uiContext.Post(_ =>
+                    {
                     if (plusFriendDict.Count == 0)
                     {
                         plusFriendDict.Add("등록 및 승인된 플러스친구가 없습니다.", "");
@@ -297,6 +300,7 @@ namespace EMP
                     // SelectedIndexChanged. That in turn loads the templates for this sender
                     // channel.
                     this.PlusFriendComboBox.DataSource = new BindingSource(plusFriendDict, null);
+                    }, null);
                 }
                 catch (Exception)
                 {
@@ -309,8 +313,6 @@ namespace EMP
             {
                 try
                 {
-                    AltPhoneComboBox.DisplayMember = "Value";
-                    AltPhoneComboBox.ValueMember = "Key";
                     // The list is copied so that adding the placeholder does not change
                     // AppData.signSmsList. The placeholder has an empty key, which is the value
                     // used when nothing is registered.
@@ -319,7 +321,12 @@ namespace EMP
                     {
                         phonesDict.Add("", "등록된 SMS 번호가 없습니다.");
                     }
-                    AltPhoneComboBox.DataSource = new BindingSource(phonesDict, null);
+                    uiContext.Post(_ =>
+                    {
+                        AltPhoneComboBox.DisplayMember = "Value";
+                        AltPhoneComboBox.ValueMember = "Key";
+                        AltPhoneComboBox.DataSource = new BindingSource(phonesDict, null);
+                    }, null);
                 }
                 catch (Exception)
                 {
@@ -354,17 +361,18 @@ namespace EMP
                     if (TalkData != null && TalkData["atalk_balance"] != null)
                     {
                         haveTotal = Convert.ToInt32(TalkData["atalk_balance"]);
-                        this.haveCall.Text = String.Format("잔여 건수 : {0:N0}건", haveTotal);
+                        var balanceText = String.Format("잔여 건수 : {0:N0}건", haveTotal);
+                        uiContext.Post(_ => this.haveCall.Text = balanceText, null);
 
                     }
                     else
                     {
-                        this.haveCall.Text = "알림톡 잔여량 가져오기에서 문제 발생. 본사 문의 요망";
+                        uiContext.Post(_ => this.haveCall.Text = "알림톡 잔여량 가져오기에서 문제 발생. 본사 문의 요망", null);
                     }
                 }
                 catch
                 {
-                    this.haveCall.Text = "알림톡 잔여량 가져오기에서 문제 발생. 본사 문의 요망";
+                    uiContext.Post(_ => this.haveCall.Text = "알림톡 잔여량 가져오기에서 문제 발생. 본사 문의 요망", null);
                 }
             });
         }
@@ -386,11 +394,13 @@ namespace EMP
                         // multiline TextBox breaks lines correctly. Template names act as
                         // dictionary keys, so a repeated name throws ArgumentException.
                         templates.Add(aData["name"].ToString(), aData["content"].ToString().Replace("\n", Environment.NewLine));
-
-                        this.TalkTextBox.ReadOnly = false;
-                        this.SendButton.Enabled = true;
                     }
 
+                    // The list and the controls are set on the UI thread.
+                    uiContext.Post(_ =>
+                    {
+                    this.TalkTextBox.ReadOnly = false;
+                    this.SendButton.Enabled = true;
                     if (templates.Count == 0)
                     {
                         templates.Add("등록 및 승인된 템플릿이 없습니다.", "");
@@ -401,6 +411,7 @@ namespace EMP
                     this.TemplateComboBox.DisplayMember = "Key";
                     this.TemplateComboBox.ValueMember = "Value";
                     this.TemplateComboBox.DataSource = new BindingSource(templates, null);
+                    }, null);
                 }
                 catch (Exception err)
                 {
