@@ -86,7 +86,7 @@ namespace EMP
             try
             {
                 // Guards against re-entry while a load is running. The finally block always clears
-                // the flag, even when an exception is swallowed.
+                // the flag, even when the load fails.
                 if (isLoading) return;
                 isLoading = true;
 
@@ -213,8 +213,12 @@ namespace EMP
                 BeatGridUtils.SetRedraw(grid, true);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                BeatGridUtils.SetRedraw(grid, true);
+                MessageBox.Show($"프리셋 정보를 불러오는 중 오류가 발생했습니다.\n{ex.Message}", "확인");
+                this.DialogResult = DialogResult.Cancel;
+                this.Close();
             }
             finally
             {
