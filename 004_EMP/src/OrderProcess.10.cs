@@ -380,7 +380,7 @@ namespace EMP
                                 }
                             case "or":
                                 {
-                                    string[] temp = Program.mf.OrderKeyword.Text.ToString().Split(' ');
+                                    string[] temp = Program.mf.OrderKeyword.Text.ToString().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                     for (int i = 0; i < temp.Length; i++)
                                     {
                                         var v = temp[i];
@@ -394,7 +394,8 @@ namespace EMP
                                             tempOrderWhereSQLSub += string.Format("({0} like '%{1}%')", isplit, MySql.Data.MySqlClient.MySqlHelper.EscapeString(v.Trim()));
                                         }
                                     }
-                                    addSqlOr2.Add(string.Format(@"({0})", tempOrderWhereSQLSub));
+                                    if (tempOrderWhereSQLSub != "")
+                                        addSqlOr2.Add(string.Format(@"({0})", tempOrderWhereSQLSub));
                                     break;
                                 }
                         }
@@ -481,14 +482,14 @@ namespace EMP
                 {
                     using (var m3 = new CommonLib.BeatMysql(AppData.User.UserConnProd, AppData.ShowServerError))
                     {
-                        using (var ds = m.GetDataSet(string.Format("select * from {0} where order_pk='{1}'", AppData.TB_OrderInven, CurrentCode), AppData.TB_OrderInven))
+                        using (var ds = m.GetDataSet(string.Format("select * from {0} where order_pk in ({1})", AppData.TB_OrderInven, CurrentCode), AppData.TB_OrderInven))
                         {
                             foreach (DataRow row in ds.Tables[0].Rows)
                             {
                                 Dictionary<string, string> dicColumns = new Dictionary<string, string>();
                                 dicColumns.Add("type", "SYSTEM");
                                 dicColumns.Add("add_msg", m2 == null ? "마감주문상태 복원" : "매칭된 주문삭제");
-                                dicColumns.Add("order_pk", CurrentCode);
+                                dicColumns.Add("order_pk", row["order_pk"].ToString());
                                 dicColumns.Add("matchYN", "N");
                                 dicColumns.Add("master_code", row["master_code"].ToString());
                                 dicColumns.Add("sku_code", row["sku_code"].ToString());
