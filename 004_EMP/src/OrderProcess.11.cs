@@ -142,7 +142,7 @@ namespace EMP
             {
                 src_name_str = string.Format(",leaders_status,add_deliv_price,leaders_price");
                 // src_leaders_price is read from the row before negation, so this block inlines
-                // the positive value. The negated expression set later does not reach common_str.
+                // the positive value. The negation block below rebuilds common_str with the negated expression.
                 common_str = string.Format(",leaders_status,add_deliv_price,{0}", src_leaders_price);
             }
             #endregion
@@ -211,6 +211,8 @@ namespace EMP
 
                     #region amperp-1289 리더스 프로그램 버전일때는 리더스 판매가도 사본 생성함.
                     src_leaders_price = "leaders_price * (-1)";
+                    if (AppData.User.ProgramVersion.Equals("EMP LEADERS") && !AppData.User.aldalixCustom)
+                        common_str = string.Format(",leaders_status,add_deliv_price,{0}", src_leaders_price);
                     #endregion
 
                     bMinus = true;
@@ -815,7 +817,7 @@ namespace EMP
                                 // tells them apart.
                                 ResultData.Add(new ResultDetail(Convert.ToString(o["ocode"]), true, msg));
                             }
-                            OrderListData.Rows[total]["RESULT"] = "주문저장 실패 ("+ o["result_msg"] +")";
+                            OrderListData.Rows[total]["RESULT"] = "주문저장 실패 ("+ (o.ContainsKey("result_msg") ? Convert.ToString(o["result_msg"]) : "") +")";
                             AppData.InsertlocalLog(DateTime.Now.ToShortTimeString() + " => " + OrderListData.Rows[total].ItemArray[0].ToString() + " 해당 주문번호에 주문수집이 실패하였습니다.", "orderCollect", false);
                         }
 
