@@ -473,10 +473,10 @@ namespace EMP
                 {
                     try
                     {
-                        // The failure message goes into the RESULT cell of row cur - 1, so the
+                        // The failure message goes into the RESULT cell of the current row, so the
                         // exported sheet shows it next to the input. A failure here is swallowed
                         // so one bad row cannot stop the import.
-                        OrderListData.Rows[cur - 1]["RESULT"] = Ex.Message;
+                        rItem["RESULT"] = Ex.Message;
                         revert.Add(new ResultDetail(orders, false, Ex.Message));
                     }
                     catch (Exception)
