@@ -56,10 +56,9 @@ namespace EMP
 
                     var programCode = AppData.User.ProgramCode;
 
-                    // The user_custom_str fields are only logged for these two program codes.
-                    // Other codes, except amp_gold, still write these fields, but their log lookup
-                    // will fail.
-                    if (programCode == "amp_shop" || programCode == "amp_fairfriends")
+                    // The user_custom_str fields are logged for every program code except
+                    // amp_gold, which never writes them.
+                    if (programCode != "amp_gold")
                     {
                         log.Add("user_custom_str1", "품목명");
                         log.Add("user_custom_str2", "품목코드");
@@ -118,7 +117,7 @@ namespace EMP
                                             match = Regex.Match(Convert.ToString(row["popt"]), @"\[([A-Z]{1,2})\]");
                                         }
 
-                                        if (match.Groups.Count > 1)
+                                        if (match.Success)
                                         {
                                             opt_code = match.Groups[1].Value;
                                         }
@@ -363,13 +362,14 @@ namespace EMP
                                 e["gname_secure"] = e["gname"];
                                 // The last space-separated word of ginfo is replaced with random
                                 // text. MIN uses the same length, MID uses twice and MAX three
-                                // times the length. The masked ginfo is then cut out of address.
-                                e["ginfo_secure"] = _ttt = Convert.ToString(e["ginfo"]).Replace(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault(), new WatiN.Core.Utility().RandomWord(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault().Length));
+                                // times the length. The original ginfo is then cut out of address.
+                                var _word = Convert.ToString(e["ginfo"]).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
+                                e["ginfo_secure"] = _ttt = string.IsNullOrEmpty(_word) ? Convert.ToString(e["ginfo"]) : Convert.ToString(e["ginfo"]).Replace(_word, new WatiN.Core.Utility().RandomWord(_word.Length));
                                 // The last 3 characters are replaced. A value shorter than 3
-                                // throws, which aborts masking for every row.
-                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Remove(Convert.ToString(e["gtel"]).Length - 3, 3) + new WatiN.Core.Utility().RandomWord(3);
-                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Remove(Convert.ToString(e["ghtel"]).Length - 3, 3) + new WatiN.Core.Utility().RandomWord(3);
-                                e["address"] = Convert.ToString(e["address"]).Replace(_ttt.Trim(), "");
+                                // is kept as it is.
+                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Length < 3 ? Convert.ToString(e["gtel"]) : Convert.ToString(e["gtel"]).Remove(Convert.ToString(e["gtel"]).Length - 3, 3) + new WatiN.Core.Utility().RandomWord(3);
+                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Length < 3 ? Convert.ToString(e["ghtel"]) : Convert.ToString(e["ghtel"]).Remove(Convert.ToString(e["ghtel"]).Length - 3, 3) + new WatiN.Core.Utility().RandomWord(3);
+                                e["address"] = string.IsNullOrWhiteSpace(Convert.ToString(e["ginfo"])) ? e["address"] : Convert.ToString(e["address"]).Replace(Convert.ToString(e["ginfo"]).Trim(), "");
                             });
                             break;
 
@@ -377,12 +377,13 @@ namespace EMP
                             SrcDataSet.Tables["OrderData"].AsEnumerable().ForEach(e =>
                             {
                                 e["gname_secure"] = e["gname"];
-                                e["ginfo_secure"] = _ttt = Convert.ToString(e["ginfo"]).Replace(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault(), new WatiN.Core.Utility().RandomWord(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault().Length * 2));
+                                var _word = Convert.ToString(e["ginfo"]).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
+                                e["ginfo_secure"] = _ttt = string.IsNullOrEmpty(_word) ? Convert.ToString(e["ginfo"]) : Convert.ToString(e["ginfo"]).Replace(_word, new WatiN.Core.Utility().RandomWord(_word.Length * 2));
                                 // This removes 4 characters starting at index 5, so the value must
-                                // be at least 9 characters long.
-                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Remove(5, 4) + new WatiN.Core.Utility().RandomWord(4);
-                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Remove(5, 4) + new WatiN.Core.Utility().RandomWord(4);
-                                e["address"] = Convert.ToString(e["address"]).Replace(_ttt.Trim(), "");
+                                // be at least 9 characters long; a shorter value is kept as it is.
+                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Length < 9 ? Convert.ToString(e["gtel"]) : Convert.ToString(e["gtel"]).Remove(5, 4) + new WatiN.Core.Utility().RandomWord(4);
+                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Length < 9 ? Convert.ToString(e["ghtel"]) : Convert.ToString(e["ghtel"]).Remove(5, 4) + new WatiN.Core.Utility().RandomWord(4);
+                                e["address"] = string.IsNullOrWhiteSpace(Convert.ToString(e["ginfo"])) ? e["address"] : Convert.ToString(e["address"]).Replace(Convert.ToString(e["ginfo"]).Trim(), "");
                             });
                             break;
 
@@ -390,11 +391,13 @@ namespace EMP
                             SrcDataSet.Tables["OrderData"].AsEnumerable().ForEach(e =>
                             {
                                 e["gname_secure"] = e["gname"];
-                                e["ginfo_secure"] = _ttt = Convert.ToString(e["ginfo"]).Replace(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault(), new WatiN.Core.Utility().RandomWord(Convert.ToString(e["ginfo"]).Split(' ').LastOrDefault().Length * 3));
-                                // MAX drops the first 4 characters and appends 4 random ones.
-                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Remove(0, 4) + new WatiN.Core.Utility().RandomWord(4);
-                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Remove(0, 4) + new WatiN.Core.Utility().RandomWord(4);
-                                e["address"] = Convert.ToString(e["address"]).Replace(_ttt.Trim(), "");
+                                var _word = Convert.ToString(e["ginfo"]).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
+                                e["ginfo_secure"] = _ttt = string.IsNullOrEmpty(_word) ? Convert.ToString(e["ginfo"]) : Convert.ToString(e["ginfo"]).Replace(_word, new WatiN.Core.Utility().RandomWord(_word.Length * 3));
+                                // MAX drops the first 4 characters and appends 4 random ones. A shorter value
+                                // is kept as it is.
+                                e["gtel_secure"] = Convert.ToString(e["gtel"]).Length < 4 ? Convert.ToString(e["gtel"]) : Convert.ToString(e["gtel"]).Remove(0, 4) + new WatiN.Core.Utility().RandomWord(4);
+                                e["ghtel_secure"] = Convert.ToString(e["ghtel"]).Length < 4 ? Convert.ToString(e["ghtel"]) : Convert.ToString(e["ghtel"]).Remove(0, 4) + new WatiN.Core.Utility().RandomWord(4);
+                                e["address"] = string.IsNullOrWhiteSpace(Convert.ToString(e["ginfo"])) ? e["address"] : Convert.ToString(e["address"]).Replace(Convert.ToString(e["ginfo"]).Trim(), "");
                             });
                             break;
 
@@ -764,14 +767,13 @@ namespace EMP
                         grr5.ForEach(o =>
                         {
                             var totalAmountDetail = "";
-                            // The total starts with this row's own org_qty and the loop adds every
-                            // batch row again, this one included. Rows with org_qty 2 and 3 give
-                            // 2+2+3=7 for the first row.
-                            var totalAmount = Convert.ToInt32(o["org_qty"]);
+                            // The total is the sum of org_qty over every batch row, this one
+                            // included. Rows with org_qty 2 and 3 give 5 for each row.
+                            var totalAmount = 0;
 
-                            // This loop runs once per row of the batch, so idx grows by the batch
-                            // size on every row. With 3 rows and idx starting at 0, the rows get
-                            // 3, 6 and 9.
+                            // idx grows by one for every row of the batch. With 3 rows and idx
+                            // starting at 0, the rows get 1, 2 and 3.
+                            idx = idx + 1;
                             foreach (var h in grr5)
                             {
                                 if (!string.IsNullOrEmpty(totalAmountDetail))
@@ -782,7 +784,6 @@ namespace EMP
                                 totalAmountDetail += string.Format("{0}", h["qty"]);
 
                                 totalAmount += Convert.ToInt32(h["org_qty"]);
-                                idx = idx + 1;
                             }
 
                             o["record_per_page"] = grr5.Count();
