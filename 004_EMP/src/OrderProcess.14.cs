@@ -20,8 +20,8 @@ namespace EMP
     {
         /// <summary>
         /// Returns one entry per distinct GetGrFieldToString key. Each entry holds two sheets: one
-        /// row per group_number first, then every detail row. Every pass copies all rows of
-        /// Tables[0], not just the rows in that key's group.
+        /// row per group_number first, then every detail row. Every pass copies only the rows of
+        /// Tables[0] in that key's group.
         /// </summary>
         public static List<DataTable[]> GetAdjustExcelOptDataTable(DataSet SrcDataSet)
         {
@@ -127,7 +127,7 @@ namespace EMP
                 }
                 catch { }
 
-                tb = ds.Tables[0].Copy();
+                tb = gr.CopyToDataTable();
 
                 int idx = 0;
                 foreach (var grr in tb.AsEnumerable().GroupBy(o => Convert.ToString(o["group_number"])))
