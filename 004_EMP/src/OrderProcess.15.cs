@@ -48,12 +48,13 @@ namespace EMP
                             var code = row.Key;
                             var siteCode = MySql.Data.MySqlClient.MySqlHelper.EscapeString(code);
 
+                            columns.RemoveAll(c => c == "gzip" || c == "oaid" || c == "oemail" || c == "misc9");
+
                             // B696 쇼핑몰 복면 처리시 사업자번호 / 이메일주소 / 주문자ID 추가 항목
                             if (code.Equals("B696"))
                             {
-                                // These four columns are appended to the shared list and never
-                                // removed, so every shop processed after B696 in the same run also
-                                // gets them in its update dictionary.
+                                // These four columns are appended to the shared list for this shop
+                                // only; they are removed again at the start of each shop.
                                 columns.Add("gzip");
                                 columns.Add("oaid");
                                 columns.Add("oemail");
@@ -112,11 +113,9 @@ namespace EMP
 
                                         if (numbers.Count > 0)
                                         {
-                                            // The IN list is built from every selected number, not
-                                            // only the ones DeleteOrder reported as deleted, so
-                                            // notes are removed even for orders whose delete
-                                            // failed.
-                                            string q = string.Format("delete from {0} where pnumber in ({1})", AppData.TB_OrderCS, "'" + String.Join("','", array.ToArray()) + "'");
+                                            // The IN list is built only from the numbers
+                                            // DeleteOrder reported as deleted.
+                                            string q = string.Format("delete from {0} where pnumber in ({1})", AppData.TB_OrderCS, "'" + String.Join("','", numbers.ToArray()) + "'");
                                             m.Execute(q);
                                         }
 
