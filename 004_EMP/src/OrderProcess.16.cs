@@ -51,12 +51,12 @@ namespace EMP
 
             var idxQoo10 = 0;
             var idxQoo102 = 0;
-            // grr2 is lazy, so each Count(), SelectMany and ForEach below runs GetQooCutPrint
-            // again; the rows stamped by ForEach come from one of those runs.
+            // grr2 is built once, so Count(), SelectMany and ForEach below all work on the same
+            // rows that are returned.
             var grr2 = ls.Select((o, n) =>
             {
                 return EMP_PZ_PaperGroup.GetQooCutPrint(o, ls.Count(), fen);
-            });
+            }).ToList();
 
             if (grr2.Count() == 0)
             {
