@@ -212,6 +212,8 @@ namespace EMP
                                 r["temp_group_key"] = rg.GKey;
                                 r["sum_price"] = rg.SumPrice;
                                 r["sum_price_count"] = rg.SumPriceCount;
+                                r["sum_wprice1"] = rg.SumWprice1;
+                                r["sum_wprice1_count"] = rg.SumWprice1Count;
                                 r["sum_wprice2"] = rg.SumWprice2;
                                 r["sum_wprice2_count"] = rg.SumWprice2Count;
                                 r["sum_count"] = rg.SumCount;
