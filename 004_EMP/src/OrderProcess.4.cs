@@ -66,7 +66,7 @@ namespace EMP
                             {
                                 try
                                 {
-                                    o.master_code = rtn.Where(o2=> o2["pcode"] == o.pcode).Select(o2=> o2["master_code"]).ToList()[0];
+                                    o.master_code = rtn.Where(o2=> o2["pcode"] == (pcode3eq1 == 1 ? o.pcode3 : o.pcode)).Select(o2=> o2["master_code"]).ToList()[0];
                                 }
                                 catch
                                 {
@@ -493,7 +493,7 @@ namespace EMP
                         int gzipLength = Convert.ToString(o["tel"]).Equals("신") ? 5 : 6;
                         bool gZiplenCheckFlag = string.IsNullOrEmpty(Convert.ToString(o["tel"])) ? true : false;
 
-                        var redata = data.Where(row => row.gzip.Substring(0,3).Equals(Convert.ToString(o["gzip"])) && row.gzip.Replace("-", "").Length == gzipLength | gZiplenCheckFlag).ToList();
+                        var redata = data.Where(row => row.gzip?.Length >= 3 && row.gzip.Substring(0,3).Equals(Convert.ToString(o["gzip"])) && row.gzip.Replace("-", "").Length == gzipLength | gZiplenCheckFlag).ToList();
 
                         if(redata.Count > 0 & gZiplenCheckFlag)
                         {
