@@ -49,10 +49,10 @@ namespace EMP
                             bool gZiplenCheckFlag = string.IsNullOrEmpty(Convert.ToString(o["tel"]));
                             // The three-digit prefix is always required, because && binds looser
                             // than |. The length test is waived only when the tel is empty. A zip
-                            // shorter than three characters makes Substring throw, which ends the
-                            // whole method.
+                            // shorter than three characters never matches.
                             var redata =
                                 data.Where(row =>
+                                    row["gzip"].ToString().Length >= 3 &&
                                     row["gzip"].ToString().Substring(0, 3).Equals(Convert.ToString(o["gzip"])) &&
                                     row["gzip"].ToString().Replace("-", "").Length == gzipLength | gZiplenCheckFlag)
                                     .ToList();
@@ -72,7 +72,7 @@ namespace EMP
                                 {
                                     redata.RemoveAll(
                                         row =>
-                                            o["gzip"].ToString().Replace("-", "")
+                                            row["gzip"].ToString().Replace("-", "")
                                                 .Equals(Convert.ToString(o2["gzip"]).Replace("-", "")) &&
                                             row["gzip"].ToString().Replace("-", "").Length == gzipLength);
                                 });
@@ -638,7 +638,7 @@ namespace EMP
                                     inStoreSql = string.Format("UPDATE LOW_PRIORITY {0} SET site_buy=site_buy+'{1}' where code='{2}' and site_code='{3}' and site_id='{4}' and slave_reg_code='{5}';", AppData.TB_ShopDetailMall, MySqlHelper.EscapeString(data1["count"]), MySqlHelper.EscapeString(data1["master_code"]), MySqlHelper.EscapeString(data1["site_code"]), MySqlHelper.EscapeString(data1["site_id"]), MySqlHelper.EscapeString(amp_match_pcode == 1 ? data1["pcode3"] : data1["pcode"]));
                                 }
                                 //ESM 2.0 일때 몰 판매량 1.0 으로 등록하기 
-                                if (AppData.User.UsingESM2_0 && data1["site_code"].Equals("A001") || data1["site_code"].Equals("A006") || data1["site_code"].Equals("A112"))
+                                if (AppData.User.UsingESM2_0 && (data1["site_code"].Equals("A001") || data1["site_code"].Equals("A006") || data1["site_code"].Equals("A112")))
                                 {
                                     string asmSiteCode = AppData.GetESM2_0SiteCode((ESM1_0ShopCode)Enum.Parse(typeof(ESM1_0ShopCode), data1["site_code"])).ToString();
                                     string sql = string.Format("select site_code, site_id from {0} where slave_reg_code = '{1}' and site_code = '{2}'", AppData.TB_ShopDetailMall, MySqlHelper.EscapeString(data1["pcode"]), MySqlHelper.EscapeString(asmSiteCode));
