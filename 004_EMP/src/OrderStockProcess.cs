@@ -301,7 +301,7 @@ namespace EMP
                 // equal, that opt column becomes the key.
                 if ((AppData.User.ProgramCode == "amp_alnonor017")) {
 
-                    if (opt["opt3"].ToString().Contains("(") && opt["opt3"].ToString().Contains(")") && matchcodenumber == 0)
+                    if (opt["opt3"].ToString().Contains("(") && opt["opt3"].ToString().Contains(")") && matchcodenumber == 0 && Regex.IsMatch(opt["opt3"].ToString(), @"\(([A-Z)]*)\)") && Regex.IsMatch(opt["sku_code"].ToString(), @"\[([A-Z)]*)\]"))
                     {
                         prod_beldaro_opt = Regex.Matches(opt["opt3"].ToString(), @"\(([A-Z)]*)\)");
                         MatchCollection optCodes = Regex.Matches(opt["sku_code"].ToString(), @"\[([A-Z)]*)\]");
@@ -311,7 +311,7 @@ namespace EMP
                         // reset to 0 after each row.
                         matchcodenumber = 3;
                     }
-                    else if (opt["opt2"].ToString().Contains("(") && opt["opt2"].ToString().Contains(")") && matchcodenumber == 0)
+                    else if (opt["opt2"].ToString().Contains("(") && opt["opt2"].ToString().Contains(")") && matchcodenumber == 0 && Regex.IsMatch(opt["opt2"].ToString(), @"\(([A-Z)]*)\)") && Regex.IsMatch(opt["sku_code"].ToString(), @"\[([A-Z)]*)\]"))
                     {
                         prod_beldaro_opt = Regex.Matches(opt["opt2"].ToString(), @"\(([A-Z)]*)\)");
                         MatchCollection optCodes = Regex.Matches(opt["sku_code"].ToString(), @"\[([A-Z)]*)\]");
@@ -710,6 +710,7 @@ namespace EMP
                     // order's count.
                     count = (AppUtils.getInt(((object)item["count"]).ToString())) > 0 ? ((object)item["count"]).ToString() : row["count"];
                     opt_split = new List<string>();
+                    tempList = new List<string>();
 
                     foreach (JToken jt in item["opt"])
                     {
@@ -1045,25 +1046,22 @@ namespace EMP
             try
             {
                 DataSet ds = m.GetDataSet(string.Format("select a.code from {0} as a, {1} as b, {2} as c where \r\n    (b.slave_state='재고품절대기') and a.code=b.code and b.code=c.code and\r\n    (((a.opt_type='NONE' or a.opt_type='INPUT') and ((a.sku_code!='' and a.stock_real<=a.stock_safe) or (c.type='ADDOPT' and c.stock_real<=c.stock_safe and c.soldout!='1'))) or \r\n     (a.opt_type!='NONE' and a.opt_type!='INPUT' and c.type!='NONE' and c.type!='INPUT' and c.stock_real<=c.stock_safe and c.soldout!='1'))\r\ngroup by a.code", AppData.TB_Shop, AppData.TB_ShopDetailMall, AppData.TB_ShopOpt), AppData.TB_Shop);
+                var codes = ds.Tables[0].AsEnumerable().Select(o => string.Format("'{0}'", EscapeSql(o["code"]))).Distinct().ToArray();
+
+                // ds is replaced here, so only the second result is disposed below.
+                ds = m.GetDataSet(string.Format("select code from {0} where \r\n    slave_state='재고품절대기'{1} group by code", AppData.TB_ShopDetailMall, codes.Length > 0 ? string.Format(" and code not in ({0})", string.Join(",", codes)) : ""), AppData.TB_Shop);
+
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    var codes = ds.Tables[0].AsEnumerable().Select(o => string.Format("'{0}'", EscapeSql(o["code"]))).Distinct().ToArray();
+                    codes = ds.Tables[0].AsEnumerable().Select(o => string.Format("'{0}'", EscapeSql(o["code"]))).Distinct().ToArray();
 
-                    // ds is replaced here, so only the second result is disposed below.
-                    ds = m.GetDataSet(string.Format("select code from {0} where \r\n    slave_state='재고품절대기' and code not in ({1}) group by code", AppData.TB_ShopDetailMall, string.Join(",", codes)), AppData.TB_Shop);
-
-                    if (ds.Tables[0].Rows.Count > 0)
+                    var list = AppUtils.getArrayChunk(codes, 100);
+                    string sql = "";
+                    list.ForEach(o =>
                     {
-                        codes = ds.Tables[0].AsEnumerable().Select(o => string.Format("'{0}'", EscapeSql(o["code"]))).Distinct().ToArray();
-
-                        var list = AppUtils.getArrayChunk(codes, 100);
-                        string sql = "";
-                        list.ForEach(o =>
-                        {
-                            sql = string.Format("update\r\n    {0} as a,\r\n    {1} as b\r\nset\r\n    a.slave_state_old = a.slave_state,\r\n    b.state_old = b.state,\r\n    a.slave_state = '수정대기',\r\n    b.state = '수정대기',\r\n    a.slave_state_date = now(),\r\n    b.state_date = now()\r\nwhere\r\n    a.code in ({2}) and\r\n    (a.slave_state='재고품절대기') and\r\n    a.code = b.code and\r\n    a.site_code = b.site_code and\r\n    a.site_id = b.reg_id", AppData.TB_ShopDetailMall, AppData.TB_ShopSlave, string.Join(",", o));
-                            m.Execute(sql);
-                        });
-                    }
+                        sql = string.Format("update\r\n    {0} as a,\r\n    {1} as b\r\nset\r\n    a.slave_state_old = a.slave_state,\r\n    b.state_old = b.state,\r\n    a.slave_state = '수정대기',\r\n    b.state = '수정대기',\r\n    a.slave_state_date = now(),\r\n    b.state_date = now()\r\nwhere\r\n    a.code in ({2}) and\r\n    (a.slave_state='재고품절대기') and\r\n    a.code = b.code and\r\n    a.site_code = b.site_code and\r\n    a.site_id = b.reg_id", AppData.TB_ShopDetailMall, AppData.TB_ShopSlave, string.Join(",", o));
+                        m.Execute(sql);
+                    });
                 }
                 if (ds != null)
                 {
@@ -1123,7 +1121,7 @@ namespace EMP
                     string oldStock = ""; string newStock = ""; string sku_code = "";
                     foreach (var row in tbl.Rows.Cast<DataRow>())
                     {
-                        oldStock = Convert.ToString(row["stock_real", DataRowVersion.Original]).Trim();
+                        oldStock = row.RowState == DataRowState.Added ? "" : Convert.ToString(row["stock_real", DataRowVersion.Original]).Trim();
                         newStock = Convert.ToString(row["stock_real", DataRowVersion.Current]).Trim();
 
                         // A blank new stock is treated as 0, so clearing a cell counts as a change
@@ -1164,7 +1162,7 @@ namespace EMP
                     string oldStock = ""; string newStock = ""; string sku_code = "";
                     foreach (var row in tbl.Rows.Cast<DataRow>())
                     {
-                        oldStock = Convert.ToString(row["realStock", DataRowVersion.Original]).Trim();
+                        oldStock = row.RowState == DataRowState.Added ? "" : Convert.ToString(row["realStock", DataRowVersion.Original]).Trim();
                         newStock = Convert.ToString(row["realStock", DataRowVersion.Current]).Trim();
 
                         if (string.IsNullOrEmpty(newStock))
