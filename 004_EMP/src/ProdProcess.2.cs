@@ -103,12 +103,12 @@ namespace EMP
 
             //slave정보 추가
             string sqljoin = "";
-            // The split join aliases its table as f when m0020 is on and as d otherwise, to match
-            // the alias the chosen SELECT uses for the mall detail rows.
+            // The split join aliases its table as f when the chosen SELECT wraps the mall detail
+            // rows in the derived table e and as d otherwise, to match the alias that SELECT uses.
             if (onjoincodes != "")
             {
                 //Lv1 숨김처리시 (분리상품)
-                if (AppData.CheckEAS("m0020"))
+                if (AppData.CheckEAS("m0020") || (notDefault && Convert.ToInt32(AppData.Version.Split('.').Last()) > 277))
                 {
                     sqljoin = string.Format(" LEFT OUTER JOIN {0} AS f ON (e.CODE=f.code AND e.site_id=f.site_id AND e.site_code=f.site_code AND f.site_code='{1}' and f.site_id='{2}' and f.sku_code in ({3}))", AppData.TB_ShopDetailMallSingle, mallCodeSql, mallIdSql, onjoincodes);
                 }
@@ -126,8 +126,8 @@ namespace EMP
                 if ((notDefault || AppData.CheckEAS("m0020")) && Convert.ToInt32(AppData.Version.Split('.').Last()) > 277)
                 {
 
-                    // This query adds the mall content columns and slave_img1..10, and is the only
-                    // single-user query that appends the split join ({7}).
+                    // This query adds the mall content columns and slave_img1..10, and appends the
+                    // split join ({7}).
                     sql = string.Format(@"
 select * from {0} as a, {1} as b, (
     select c.*, d.content as slave_content, d.content2 as slave_content2, d.content3 as slave_content3, d.eng_content as slave_eng_content, d.china_content as slave_china_content, d.japan_content as slave_japan_content,
@@ -140,16 +140,16 @@ where a.code=b.code and a.code=e.code and a.code in ({6})",
                 }
                 else if (AppData.CheckEAS("m0020"))
                 {
-                    // Content columns only, without slave images; the split join is not appended
-                    // in this branch.
+                    // Content columns only, without slave images; the split join ({7}) is
+                    // appended in this branch.
                     sql = string.Format(@"
 select * from {0} as a, {1} as b, (
     select c.*, d.content as slave_content, d.content2 as slave_content2, d.content3 as slave_content3, d.eng_content as slave_eng_content, d.china_content as slave_china_content, d.japan_content as slave_japan_content 
     from {2} as c LEFT OUTER JOIN {3} as d on ( c.code=d.code and c.site_code=d.site_code and c.site_id=d.site_id )
     where c.site_code='{4}' and c.site_id='{5}'
-) as e
+) as e{7}
 where a.code=b.code and a.code=e.code and a.code in ({6})",
-                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join);
+                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join, sqljoin);
                 }
                 else
                 {
@@ -161,8 +161,8 @@ where a.code=b.code and a.code=e.code and a.code in ({6})",
             }
             else
             {
-                // In this branch none of the queries appends sqljoin, so the split column copying
-                // below depends on columns coming from elsewhere.
+                // In this branch every query appends sqljoin, which supplies the split columns
+                // copied below.
                 if ((notDefault || AppData.CheckEAS("m0020")) && Convert.ToInt32(AppData.Version.Split('.').Last()) > 277)
                 {
                     sql = string.Format(@"
@@ -171,9 +171,9 @@ select * from {0} as a, {1} as b, (
     d.img1 as slave_img1, d.img2 as slave_img2, d.img3 as slave_img3, d.img4 as slave_img4, d.img5 as slave_img5, d.img6 as slave_img6, d.img7 as slave_img7, d.img8 as slave_img8, d.img9 as slave_img9, d.img10 as slave_img10
     from {2} as c LEFT OUTER JOIN {3} as d on ( c.code=d.code and c.site_code=d.site_code and c.site_id=d.site_id )
     where c.site_code='{4}' and c.site_id='{5}'
-) as e
+) as e{7}
 where a.code=b.code and a.code=e.code and a.code in ({6})",
-                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join);
+                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join, sqljoin);
                 }
                 else if (AppData.CheckEAS("m0020"))
                 {
@@ -182,14 +182,14 @@ select * from {0} as a, {1} as b, (
     select c.*, d.content as slave_content, d.content2 as slave_content2, d.content3 as slave_content3, d.eng_content as slave_eng_content, d.china_content as slave_china_content, d.japan_content as slave_japan_content 
     from {2} as c LEFT OUTER JOIN {3} as d on ( c.code=d.code and c.site_code=d.site_code and c.site_id=d.site_id )
     where c.site_code='{4}' and c.site_id='{5}'
-) as e
+) as e{7}
 where a.code=b.code and a.code=e.code and a.code in ({6})",
-                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join);
+                       AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, AppData.TB_ShopDetailMallContent, mallCodeSql, mallIdSql, join, sqljoin);
                 }
                 else
                 {
-                    sql = string.Format(@"select * from {0} as a,{1} as b,{2} as c where a.code=b.code and a.code=c.code and c.site_code='{3}' and c.site_id='{4}' and a.code in ({5})",
-                        AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, mallCodeSql, mallIdSql, join);
+                    sql = string.Format(@"select * from {0} as a,{1} as b,{2} as c{6} where a.code=b.code and a.code=c.code and c.site_code='{3}' and c.site_id='{4}' and a.code in ({5})",
+                        AppData.TB_Shop, AppData.TB_ShopDetail, AppData.TB_ShopDetailMall, mallCodeSql, mallIdSql, join, sqljoin);
                 }
             }
 
@@ -293,6 +293,7 @@ where a.code=b.code and a.code=e.code and a.code in ({6})",
             {
                 string key = Convert.ToString(dr["code"]);
                 string split_yn = Convert.ToString(dr["opt_type"]);
+                item = new Dictionary<string, string>();
 
                 // A failed lookup or URL resolution is swallowed, so that slot just keeps whatever
                 // it had.
@@ -311,9 +312,8 @@ where a.code=b.code and a.code=e.code and a.code in ({6})",
                             imgResult = getImageUrl(imgname);
                             dr["img" + i + "_blob"] = imgResult;
                         }
-                        // item is reused across rows and only replaced when a new code is stored;
-                        // for a repeated code, Add throws on the duplicate slot keys and those
-                        // entries are dropped.
+                        // item is rebuilt for each row and stored only for the first row of each
+                        // code.
                         item.Add(i.ToString(), Convert.ToString(dr["img" + i + "_blob"]));
                     }
                     catch (Exception)
