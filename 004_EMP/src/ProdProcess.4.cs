@@ -109,11 +109,10 @@ namespace EMP
                         int cnt4 = split4.Length;
                         if (cnt4 > 0)
                         {
-                            // When the last segment is blank or "00" the one before it is taken,
-                            // so a single-segment code of "" or "00" makes index cnt4 - 2 equal -1
-                            // and throws. Example: "10_20_30_00" yields "30", "10_20_30_40" yields
-                            // "40".
-                            cate_code = ((split4[cnt4 - 1] == "" || split4[cnt4 - 1] == "00") ? split4[cnt4 - 2] : split4[cnt4 - 1]);
+                            // When the last segment is blank or "00" the one before it is taken;
+                            // a single-segment code is kept as it is. Example: "10_20_30_00"
+                            // yields "30", "10_20_30_40" yields "40".
+                            cate_code = ((cnt4 > 1 && (split4[cnt4 - 1] == "" || split4[cnt4 - 1] == "00")) ? split4[cnt4 - 2] : split4[cnt4 - 1]);
                         }
                         break;
                     }
@@ -157,10 +156,9 @@ namespace EMP
                             {
                                 list.Add(s);
                             }
-                            // This assignment runs on every pass, so it fails with an empty list
-                            // whenever the first segment is "" or "00". Example: "50_60_00" ends
-                            // as "60".
-                            cate_code = list.Last();
+                            // This assignment runs on every pass and keeps the current value while
+                            // the list is still empty. Example: "50_60_00" ends as "60".
+                            cate_code = list.Count > 0 ? list.Last() : cate_code;
                         }
                         break;
                     }
