@@ -470,6 +470,7 @@ namespace EMP
                                                     if (ds.Tables[0].Rows[0]["img1"].ToString() != "")
                                                     {
                                                         DelImage(ds.Tables[0].Rows[0]["img1"].ToString());
+                                                        detail[dd] = "";
                                                     }
                                                     // The one synced image replaces both img1 and img5.
                                                     // The old files are deleted first and the new files
@@ -484,6 +485,7 @@ namespace EMP
                                                     if (ds.Tables[0].Rows[0]["img5"].ToString() != "")
                                                     {
                                                         DelImage(ds.Tables[0].Rows[0]["img5"].ToString());
+                                                        detail["img5"] = "";
                                                     }
                                                     filename = SaveImage(sysnc_img, number + "5");
 
@@ -546,12 +548,15 @@ namespace EMP
                                 }
                             }
 
-                            d = new Dictionary<string, string>();
+                            if (jPopt["opt_type"] != null && jPopt["opt_type_select"] != null)
+                            {
+                                d = new Dictionary<string, string>();
 
-                            d["opt_type"] = jPopt["opt_type"].ToString();
-                            d["opt_type_select"] = jPopt["opt_type_select"].ToString();
+                                d["opt_type"] = jPopt["opt_type"].ToString();
+                                d["opt_type_select"] = jPopt["opt_type_select"].ToString();
 
-                            m.Update(AppData.TB_Shop, d, String.Format("code='{0}'", EscapeSqlValue(dp.code)));
+                                m.Update(AppData.TB_Shop, d, String.Format("code='{0}'", EscapeSqlValue(dp.code)));
+                            }
 
                             updateMsg.Add(String.Format("{0} 상품 동기화(ID:{1}) 기능으로 {2}", AppData.GetSiteName(dp.site_code), dp.site_id, "옵션 변경됨"));
                         }
