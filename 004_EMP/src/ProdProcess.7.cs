@@ -251,7 +251,7 @@ namespace EMP
                         where a.site_code='{2}' and a.reg_id='{3}' and (a.{4} in ('{5}') {6})"
                                     , AppData.TB_ShopSlave, AppData.TB_Shop, EscapeSqlValue(site_code), EscapeSqlValue(site_id), subQry, string.Join("','", reg_code.Select(EscapeSqlValue)), ser1RegString, leadersPriceString);
 
-                        if (AppData.User.UsingESM2_0 && site_code.Equals("A001") || site_code.Equals("A006") || site_code.Equals("A112"))
+                        if (AppData.User.UsingESM2_0 && (site_code.Equals("A001") || site_code.Equals("A006") || site_code.Equals("A112")))
                         {
                             var siteCode = AppData.GetESM2_0SiteCode((ESM1_0ShopCode)Enum.Parse(typeof(ESM1_0ShopCode), site_code)).ToString();
                             // The replace depends on the exact text "a.site_code='X'" built above.
@@ -293,7 +293,7 @@ namespace EMP
                         where a.site_code='{2}' and a.site_id='{3}' and (a.{4} in ('{5}') {6})"
                                         , AppData.TB_ShopCount, AppData.TB_Shop, EscapeSqlValue(site_code), EscapeSqlValue(site_id), subQry, string.Join("','", reg_code.Select(EscapeSqlValue)), ser1RegString, leadersPriceString);
 
-                            if (AppData.User.UsingESM2_0 && site_code.Equals("A001") || site_code.Equals("A006") || site_code.Equals("A112"))
+                            if (AppData.User.UsingESM2_0 && (site_code.Equals("A001") || site_code.Equals("A006") || site_code.Equals("A112")))
                             {
                                 var siteCode = AppData.GetESM2_0SiteCode((ESM1_0ShopCode)Enum.Parse(typeof(ESM1_0ShopCode), site_code)).ToString();
                                 qry = qry.Replace($"a.site_code='{site_code}'", $"(a.site_code='{site_code}' or a.site_code='{siteCode}')");
@@ -589,7 +589,7 @@ namespace EMP
                                 ESMcate_code = GetRealCateCodeBySite("ESM", temp[1]);
                                 DataRow tempRow = dr2.FirstOrDefault(o => o["acode"].ToString() == tempSiteCode && o["ccode"].ToString() == cate_code) ;
                                 DataRow ESMTempRow = dr2.FirstOrDefault(o => o["acode"].ToString().Equals("ESM") && o["ccode"].ToString() == ESMcate_code);
-                                if (tempRow != null)
+                                if (tempRow != null && ESMTempRow != null)
                                 {
                                     ret.Add(string.Format(@"{0}={1}={2}>{3}>{4}>{5}={6}>{7}>{8}>{9}>{10}",
                                         row["site_code"], row["site_id"], tempRow["dc1_nm"], tempRow["dc2_nm"], tempRow["dc3_nm"], tempRow["dc4_nm"],
