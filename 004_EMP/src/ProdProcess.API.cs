@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace EMP
@@ -90,9 +91,9 @@ namespace EMP
                     //주문경로 전용
                     if (AppData.User.OrderStock)
                     {
-                        // Each option gets a new SKU from the "S" series, and stock_real starts
-                        // equal to the entered stock.
-                        qry_key.Add("sku_code", GetAutoSKUCode(m, "S"));
+                        // A new product's option, or an option without a SKU, gets a new one from the
+                        // "S" series, and stock_real starts equal to the entered stock.
+                        qry_key.Add("sku_code", insertMode || string.IsNullOrEmpty(k.sku_code) ? GetAutoSKUCode(m, "S") : k.sku_code);
                         qry_key.Add("stock_real", qry_key["stock"]);
                     }
                     //히든몰 전용
@@ -233,7 +234,7 @@ namespace EMP
                     var l1 = new string[] {
                         Convert.ToString(dr["type"]), Convert.ToString(dr["code"]), Convert.ToString(dr["Selname1"]), Convert.ToString(dr["Selname2"]),
                         Convert.ToString(dr["Selname3"]), Convert.ToString(dr["Price"]), Convert.ToString(dr["Quantity"]), Convert.ToString(dr["manage_code"]),
-                        Convert.ToString(dr["wdate"]), Convert.ToString(dr["SelnameType1"]), Convert.ToString(dr["SelnameType2"]), Convert.ToString(dr["SelnameType3"]), Convert.ToString(dr["site_code"])
+                        dr["wdate"] is DateTime ? ((DateTime)dr["wdate"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : Convert.ToString(dr["wdate"], CultureInfo.InvariantCulture), Convert.ToString(dr["SelnameType1"]), Convert.ToString(dr["SelnameType2"]), Convert.ToString(dr["SelnameType3"]), Convert.ToString(dr["site_code"])
                     };
                     // The stored wdate is reinserted as its text value, not as NOW(), so the
                     // original timestamps are kept.
@@ -305,7 +306,7 @@ namespace EMP
                     qry_key.Add("misc3", k.misc3);                    
                     if (AppData.User.OrderStock)
                     {
-                        qry_key.Add("sku_code", GetAutoSKUCode(m, "S"));
+                        qry_key.Add("sku_code", insertMode || string.IsNullOrEmpty(k.sku_code) ? GetAutoSKUCode(m, "S") : k.sku_code);
                         qry_key.Add("stock_real", qry_key["stock"]);
                     }
                     lOpt.Add(AppData.User.OrderStock ? qry_key["sku_code"] : idx.ToString(), qry_key);
