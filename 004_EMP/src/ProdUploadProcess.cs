@@ -118,8 +118,8 @@ namespace EMP
                                         df.Add("type", "SELECT");
                                         df.Add("code", code);
                                         // The Ensogo branch reads arr[6] and arr[7], so each
-                                        // Ensogo line needs eight fields, two more than the length
-                                        // check demands.
+                                        // Ensogo line needs eight fields.
+                                        if (arr.Length < 8) throw new Exception("옵션이 규칙에 맞지 않습니다 셈플파일을 참고해주세요.");
                                         df.Add("misc1", ArrResult[0]);
                                         df.Add("opt1", arr[0]); // 엔소고는 1 옵션만 지원 가능
                                         df.Add("nprice", arr[1]);
@@ -270,7 +270,7 @@ namespace EMP
                                             // not, the old backup row is found by the option name
                                             // and dropped from the backup table, so it is not
                                             // handled later as a leftover row.
-                                            del = Opt_Bak[pIdx].Tables[TableName].AsEnumerable().FirstOrDefault(dr => Convert.ToString(dr["type"]).Equals(kv.Value["type"]) && Convert.ToString(dr["misc1"]).Equals(kv.Value["misc1"]));
+                                            del = Opt_Bak[pIdx].Tables[TableName].AsEnumerable().FirstOrDefault(dr => Convert.ToString(dr["type"]).Equals(kv.Value["type"]) && Convert.ToString(dr["opt1"]).Equals(kv.Value["opt1"]));
 
                                         }
                                         else
@@ -554,9 +554,8 @@ namespace EMP
                             if (ot.Trim() == "") continue;
                             arr = ot.Trim().Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
 
-                            // The check allows six fields, but arr[6] (soldout) is read below, so
-                            // a line needs seven fields; with six it throws IndexOutOfRange.
-                            if (arr.Length < 6) throw new Exception("추가구매옵션이 규칙에 맞지 않습니다");
+                            // arr[6] (soldout) is read below, so a line needs seven fields.
+                            if (arr.Length < 7) throw new Exception("추가구매옵션이 규칙에 맞지 않습니다");
 
                             if (!arr[0].Contains("||")) throw new Exception("추가구매옵션 등록시 SKU코드는 필수항목입니다. 샘플파일을 참고해주세요.");
 
