@@ -161,7 +161,7 @@ namespace EMP {
                 string where = "1", orWhere = "1";
                 try {
                     string[] forReg = string.IsNullOrEmpty(type2) ? new string[] { "slave_reg_code", "name3" } : new[] { type2 };
-                    forReg = forReg.Select(s => s == "name"?"name3":s=="code"?"slave_reg_code":"").ToArray();
+                    forReg = forReg.Select(s => s == "name"?"name3":s=="code"?"slave_reg_code":s).ToArray();
                     string[] forNonReg = string.IsNullOrEmpty(type2) ? new string[] { "code", "name" } : new[] { type2 };
                     string keyword = searchText.Trim().Replace("\\", "\\\\").Replace("'", "''");
 
