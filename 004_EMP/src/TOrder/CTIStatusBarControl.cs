@@ -365,6 +365,7 @@ namespace EMP.TOrder
                 ckConnectTimeTimer = new System.Timers.Timer();
 
                 ckConnectTimeTimer.Interval = 1000;
+                ckConnectTimeTimer.SynchronizingObject = this;
                 ckConnectTimeTimer.Elapsed += delegate (object sender, ElapsedEventArgs e)
                 {
                     try
