@@ -629,8 +629,11 @@ namespace EMP.TOrder.OrderStock
                 DataTable results = new DataTable();
                 // The worker processes a copy of the queue with three extra result columns, so
                 // rows removed from edTb during the run are still available for the Excel summary.
-                edTb.AcceptChanges();
-                results = edTb.Copy();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    edTb.AcceptChanges();
+                    results = edTb.Copy();
+                });
                 results.Columns.Add("error", typeof(string));
                 results.Columns.Add("type", typeof(string));
                 results.Columns.Add("add_msg", typeof(string));
@@ -692,9 +695,8 @@ namespace EMP.TOrder.OrderStock
                 #region 작업진행
                 //구분값 그룹화를 위한 int형 변수 2개 추가
                 int i_cnt = 0;
-                // d_cnt starts at the last index of edTb and drops by one per processed row, so
-                // removals run from the end of the queue toward its start and never shift the
-                // positions still below them.
+                // d_cnt starts at the last index of edTb and drops by one per processed row; each
+                // processed row is removed from edTb by its uniq_key.
                 int d_cnt = results.Rows.Count - 1;
                 int index = 0;
                 // Queued rows are grouped per order, site, site account, master code and order
@@ -742,7 +744,12 @@ namespace EMP.TOrder.OrderStock
                             bg1.ReportProgress(r_cnt, "");
 
                             //3. 매칭할 상품 그리드에서 매칭성공한 데이터 삭제처리
-                            edTb.Rows.RemoveAt(d_cnt);
+                            string doneKey = Convert.ToString(row["uniq_key"]);
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                DataRow doneRow = edTb.AsEnumerable().FirstOrDefault(o => Convert.ToString(o["uniq_key"]) == doneKey);
+                                if (doneRow != null) edTb.Rows.Remove(doneRow);
+                            });
 
                             //주문리스트에서 매칭 완료 건 제거
                             targets.Remove(row["order_pk"].ToString());
