@@ -53,6 +53,9 @@ namespace EMP.TOrder
 
         private DataRow row;
         private string CurrentCode;
+        private int loadSeq;
+        private readonly object loadLock = new object();
+        private int appliedDiff;
         public string CurrentOptType;
         #endregion
 
@@ -159,11 +162,16 @@ namespace EMP.TOrder
         /// </summary>
         public void LoadDataAsync(Control tabOrderCS1, int pk)
         {
+            int seq = Interlocked.Increment(ref loadSeq);
             Thread worker = new Thread(() =>
             {
                 try
                 {
-                    CurrentCode = pk.ToString();
+                    lock (loadLock)
+                    {
+                        if (seq != loadSeq) return;
+                        CurrentCode = pk.ToString();
+                    }
 
                     CheckUI(false);
                     if (string.IsNullOrEmpty(CurrentCode) || CurrentCode == "0") { ClearData(); return; }
@@ -172,6 +180,10 @@ namespace EMP.TOrder
                     {
                         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         {
+                            lock (loadLock)
+                            {
+                            if (seq != loadSeq) return;
+                            CurrentCode = pk.ToString();
                             row = ds.Tables[0].Rows[0];
 
                             // Only the control named "tabOrderCS1" is told to load the same order.
@@ -185,11 +197,13 @@ namespace EMP.TOrder
                             // first. This is harmless because the two touch different buttons.
                             ShowData();
                             CheckUI(true);
+                            }
                         }
                     }
                 }
                 catch
                 {
+                    if (seq != loadSeq) return;
                     CheckUI(false);
                     ClearData();
                 }
@@ -541,7 +555,8 @@ namespace EMP.TOrder
                 {
                     // 850 is the reference width of splitContainer2. At a width of 900 each wide
                     // field grows by 50 px, and below 850 they shrink.
-                    int diff = this.splitContainer2.Width - 850;
+                    int diff = this.splitContainer2.Width - 850 - appliedDiff;
+                    appliedDiff += diff;
                     pname.Width += diff;
                     bonus.Width += diff;
                     gaddress.Width += diff;
