@@ -254,6 +254,7 @@ namespace EMP.TOrder
                     }
                     return;
                 }
+                List<DataRow> sentRows = groupedRows;
                 // Over 100 messages are sent in chunks of 50 with a 3 second pause between calls;
                 // 120 messages make three calls of 50, 50 and 20.
                 if (list.Count > 100)
@@ -272,7 +273,7 @@ namespace EMP.TOrder
                     if (listStartCnt.Any(result => result["code"] == "500"))
                     {
                         MessageBox.Show("발송이 실패되었습니다. 1:1문의 게시판으로 문의하여 주시길 바랍니다.", "알림톡 발송 실패");
-                        return;
+                        sentRows = groupedRows.Where((r, idx) => !(listStartCnt[idx / 50]["code"] == "500")).ToList();
                     }
                 }
                 else
@@ -288,11 +289,11 @@ namespace EMP.TOrder
              
                 }
 
-                // History is written only after the send did not report code 500; an early return
-                // above leaves every order without a history entry.
+                // History is written for the orders whose send did not report code 500; the
+                // single-call early return above leaves every order without a history entry.
                 using (BeatMysql mySql = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
                 {
-                    groupedRows.ForEach(r =>
+                    sentRows.ForEach(r =>
                     {
                         // grouped_orders holds every order number merged into this row, joined by
                         // "|", so each merged order gets its own success entry.
@@ -319,6 +320,11 @@ namespace EMP.TOrder
                         }
                         OrderProcess.AddOrderLog(mySql, Convert.ToInt32(r["number"]), $"[알림톡 전송 실패] 주문 정보에 전화번호가 없습니다.");
                     });
+                }
+
+                if (sentRows.Count < groupedRows.Count)
+                {
+                    return;
                 }
 
                 ProgressChanged(100);
