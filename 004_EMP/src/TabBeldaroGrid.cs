@@ -147,7 +147,7 @@ namespace EMP
                 // (Without designer columns they come with the first data; the rest of Init must still run.)
                 if (grid.Cols["month"] != null) grid.Cols.Frozen = grid.Cols["month"].SafeIndex;
                 grid.OnNeedRefresh += (sender, e) => {
-                    isCheckEditRefesh();
+                    if (!isCheckEditRefesh()) return;
                     RefreshGrid();
                 };
                 grid.OnAfterRefresh += (sender, e) =>
@@ -229,7 +229,7 @@ namespace EMP
                 {
                     if (isFromBackgroundRefresh)
                     {
-                        isCheckEditRefesh();                        
+                        if (!isCheckEditRefesh()) return;
                     }                    
 
                     // The grid's row numbering starts at the page offset. For example, page 3 at
@@ -485,7 +485,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 LBNow.Text = (Convert.ToInt32(LBNow.Text) + 1).ToString();
             }
             catch { }
@@ -495,7 +495,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 LBNow.Text = (Convert.ToInt32(LBNow.Text) - 1).ToString();
             }
             catch { }
@@ -505,7 +505,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 var o = (ToolStripItem)sender;
                 try
                 {
@@ -540,7 +540,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 var o = (ToolStripItem)sender;
                 try
                 {
@@ -560,7 +560,7 @@ namespace EMP
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            isCheckEditRefesh();
+            if (!isCheckEditRefesh()) return;
             RefreshGrid();
         }
 
@@ -610,7 +610,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 // The permission check runs before any selection prompt.
                 if (!AppData.CheckUserPower("AO04", true)) return;
 
@@ -693,7 +693,7 @@ namespace EMP
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
 
                 // An empty list is reported before the permission check.
                 if (TotalData == 0)
@@ -1019,16 +1019,18 @@ namespace EMP
             }
         }
 
-        public void isCheckEditRefesh()
+        public bool isCheckEditRefesh()
         {
             // Runs on the UI thread because it is also called from worker threads. Yes saves
-            // first, Cancel stops here, and any other answer continues without saving.
+            // first, Cancel returns false, and any other answer continues without saving.
+            var result = true;
             this.Invoke(c =>
             {
                 var dr = BeatGridUtils.ConfirmEdited(grid.isEdited);
-                if (dr == DialogResult.Cancel) return;
+                if (dr == DialogResult.Cancel) { result = false; return; }
                 if (dr == DialogResult.Yes) SaveDo();
             });
+            return result;
         }
     }
 }
