@@ -240,16 +240,16 @@ namespace EMP
         /// </summary>
         void ChangeAnsweredOKAsync(Row row)
         {
+            int pk = CurrentPK;
             Thread t = new Thread(() =>
             {
                 try
                 {
                     using (BeatMysql m = new BeatMysql(AppData.User.UserConn, AppData.ShowServerError))
                     {
-                        // CurrentPK is read when the thread runs, not when it starts. A quick
-                        // selection change before then can target a different inquiry than the row
-                        // used in the update below.
-                        CSProcess.ChangeState(m, CurrentPK, CommonData.CSState.확인완료, "문의 자동 확인완료 처리로");
+                        // CurrentPK is captured before the thread starts, so a quick selection
+                        // change cannot move the state change to a different inquiry.
+                        CSProcess.ChangeState(m, pk, CommonData.CSState.확인완료, "문의 자동 확인완료 처리로");
 
                         var opt = new Dictionary<string, string>();
                         opt.Add("state", "확인완료");
