@@ -92,11 +92,12 @@ namespace EMP
             // queued. The flag is cleared in the finally block, even when the load throws.
             if (ld) return;
             ld = true;
+            var ui = SynchronizationContext.Current ?? new SynchronizationContext();
             Thread th = new Thread(() =>
             {
                 try
                 {
-                    gridgry.SetRedraw(false);
+                    ui.Send(_ => gridgry.SetRedraw(false), null);
 
                     #region #.Init : 수정이 되었더라도 .. 파일을 갱신한다음 처리한다.
                     // Gallery data is re-read on every load, so earlier edits are not kept over
@@ -107,7 +108,7 @@ namespace EMP
                     // Keeps the four listed codes, plus any code that starts with a digit and
                     // contains one of the same four tails. The length check keeps an empty code
                     // from throwing on the index.
-                    Malls = (from DMall o in AppData.User.Malls where (o.Code == "A001" || o.Code == "A006" || o.Code == "A027" || o.Code == "A112" || (o.Code.Length > 0 && AppData.IsDigit(o.Code[0]) && (o.Code.Contains("001") || o.Code.Contains("006") || o.Code.Contains("027") || o.Code.Contains("112")))) select o).ToList();
+                    ui.Send(_ => Malls = (from DMall o in AppData.User.Malls where (o.Code == "A001" || o.Code == "A006" || o.Code == "A027" || o.Code == "A112" || (o.Code.Length > 0 && AppData.IsDigit(o.Code[0]) && (o.Code.Contains("001") || o.Code.Contains("006") || o.Code.Contains("027") || o.Code.Contains("112")))) select o).ToList(), null);
 
                     // The previous DataSet is disposed before being replaced on each reload.
                     if (_DataSet != null) _DataSet.Dispose();
@@ -156,18 +157,21 @@ namespace EMP
                     }
 
                     //Button
-                    gridgry.ImageButtons.ForEach(o => o.AddButton(_DataSet.Tables["GalleryTable"], "site_id"));
-                    gridgry.Buttons.ForEach(o => o.AddButton(_DataSet.Tables["GalleryTable"], "site_id"));
+                    ui.Send(_ =>
+                    {
+                        gridgry.ImageButtons.ForEach(o => o.AddButton(_DataSet.Tables["GalleryTable"], "site_id"));
+                        gridgry.Buttons.ForEach(o => o.AddButton(_DataSet.Tables["GalleryTable"], "site_id"));
 
-                    gridgry.SetDataBinding(_DataSet, "GalleryTable", true);
-                    OnAfterRefresh(this, EventArgs.Empty);
+                        gridgry.SetDataBinding(_DataSet, "GalleryTable", true);
+                        OnAfterRefresh(this, EventArgs.Empty);
+                    }, null);
                 }
                 catch { }
                 finally
                 {
                     try
                     {
-                        gridgry.SetRedraw(true);
+                        ui.Send(_ => gridgry.SetRedraw(true), null);
                         ld = false;
                     }
                     catch { }
