@@ -319,7 +319,7 @@ namespace EMP
                     {
                         dr = os.Tables[AppData.TB_Order].AsEnumerable().ToList()[0];
                         // Convert.ToInt16 throws on counts above 32767 or on non-numeric values.
-                        // The outer catch then ends the scan with no log line and no sound.
+                        // The outer catch then ends the scan with an error log line and sound.
                         before_count = Convert.ToInt16(dr["aldalix_count"]);
                         state = Convert.ToString(dr["aldalix_state"]);
                         dr["site_name"] = $"{dr["site_id"]}({AppData.GetSiteNickName(dr["site_code"].ToString(), dr["site_id"].ToString())})";
@@ -461,8 +461,11 @@ namespace EMP
                     this.rtbAldalixLog.ScrollToCaret();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.rtbAldalixLog.AppendText($"바코드 처리 중 오류가 발생했습니다. {ex.Message}\n");
+                this.rtbAldalixLog.ScrollToCaret();
+                try { this.sd[BarcodeScanResultType.오류].Play(); } catch { }
             }
             finally
             {
