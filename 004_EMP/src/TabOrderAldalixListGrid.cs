@@ -211,7 +211,7 @@ namespace EMP
         }
         csi.Dispose();
 
-        od = string.Format("ORDER BY {0}", (grid.SortOrderField != "number" ? "number desc" : ""));
+        od = (grid.SortOrderField != "number" ? "ORDER BY number desc" : "");
         switch (type)
         {
           case SQLSelectType.None페이징:
@@ -326,6 +326,7 @@ namespace EMP
       }
       catch (Exception)
       {
+        where = "0";
       }
       return where;
     }
@@ -341,7 +342,7 @@ namespace EMP
       {
         // The selected grid numbers become an IN list, so only those orders are fetched, without
         // paging.
-        return GetOrderSQLQuery(SQLSelectType.None페이징, "", string.Format("c.number in ({0})", string.Join(",", (grid.GetSelected().Select(o => Convert.ToString(o)).ToArray()))), "");
+        return GetOrderSQLQuery(SQLSelectType.None페이징, "", string.Format("number in ({0})", string.Join(",", (grid.GetSelected().Select(o => Convert.ToString(o)).ToArray()))), "");
       }
       else //그리드에 있는 내용들만 다운로드
       {
