@@ -266,6 +266,7 @@ namespace EMP
             }
             catch (Exception err)
             {
+                result = "0";
             }
             return result;
         }
@@ -430,7 +431,7 @@ namespace EMP
                     // to 0 before the row leaves this grid.
                     for (int i = count - 1; i >= 0; i--)
                     {
-                        csf.grid.UpdateCount(Convert.ToString( grid.Rows.Selected[i]), 0);
+                        csf.grid.UpdateCount(Convert.ToString( grid.Rows.Selected[i]["number"]), 0);
                         grid.Rows.Remove((grid.Rows.Selected[i]).Index);
                     }
 
