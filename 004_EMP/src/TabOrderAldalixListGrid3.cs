@@ -223,8 +223,7 @@ namespace EMP
 
                 // A sort on any field other than number falls back to "number desc". Sorting by
                 // number leaves ORDER BY empty, so the grid's own ordering applies.
-                ORDERBY = string.Format("ORDER BY {0}",
-                    grid.SortOrderField != "number" ? "number desc" : "");
+                ORDERBY = grid.SortOrderField != "number" ? "ORDER BY number desc" : "";
 
                 switch (type)
                 {
@@ -311,7 +310,7 @@ namespace EMP
                     if (!string.IsNullOrEmpty(csf.rbShop.Text) && csf.rbShop.SelectedItem.Tag.ToString() != "all")
                     {
                         // The shop item's Tag must hold "site_code|site_id". A Tag without '|'
-                        // throws, and the outer catch then returns an empty WHERE.
+                        // throws, and the outer catch then returns "0", so nothing is loaded.
                         string[] swsw = csf.rbShop.SelectedItem.Tag.ToString().Split(new char[] { '|' }, StringSplitOptions.None);
                         wh.Add(string.Format("site_code='{0}' and site_id='{1}'", Esc(swsw[0]), Esc(swsw[1])));
                     }
@@ -333,6 +332,7 @@ namespace EMP
             }
             catch (Exception ex)
             {
+                result = "0";
             }
 
             return result;
@@ -352,8 +352,8 @@ namespace EMP
             if (Selected)
             {
                 // With Selected set, the query is limited to the selected order numbers and has no
-                // LIMIT. The filter refers to the alias c.
-                query = GetOrderSQLQuery(SQLSelectType.None페이징, "", string.Format("c.number in ({0})", String.Join(",", grid.GetSelected().Select(o => Convert.ToString(o)).ToArray())), "");
+                // LIMIT.
+                query = GetOrderSQLQuery(SQLSelectType.None페이징, "", string.Format("number in ({0})", String.Join(",", grid.GetSelected().Select(o => Convert.ToString(o)).ToArray())), "");
             }
             else
             {
