@@ -39,6 +39,8 @@ namespace EMP
 
 		private C1.Win.C1FlexGrid.Row CurrentRow;
 
+		private readonly object selectLock = new object();
+
 		private bool isNewWindowMode;
 
 		private IContainer components;
@@ -719,36 +721,43 @@ namespace EMP
 		{
 			try
 			{
-				// Runs on a separate thread with Program.DefState as its apartment. The order is
-				// sent to the parent only when the selected order number changes. A number of 0 or
-				// less is ignored.
-				Thread thread = new Thread((ThreadStart)delegate
+				// The grid is read here on the UI thread. The order is sent to the parent on a
+				// separate thread with Program.DefState as its apartment, only when the selected
+				// order number changes. A number of 0 or less is ignored.
+				if (!grid.selLoading)
 				{
-					try
+					CurrentRow = BeatGridUtils.GetCurrentLastChildRow(grid);
+					if (CurrentRow != null)
 					{
-						if (!grid.selLoading)
+						int num = Convert.ToInt32(CurrentRow["number"]);
+						if (num > 0 && num != CurrentPK)
 						{
-							CurrentRow = BeatGridUtils.GetCurrentLastChildRow(grid);
-							if (CurrentRow != null)
+							CurrentPK = num;
+							if (!isNewWindowMode)
 							{
-								int num = Convert.ToInt32(CurrentRow["number"]);
-								if (num > 0 && num != CurrentPK)
+								string ok = CurrentRow["cs_ok2"].ToString().Equals("○") ? "1" : "0";
+								Thread thread = new Thread((ThreadStart)delegate
 								{
-									CurrentPK = num;
-									if (!isNewWindowMode)
+									try
 									{
-										csf.SelectOrder(CurrentPK, CurrentRow["cs_ok2"].ToString().Equals("○") ? "1" : "0");
+										lock (selectLock)
+										{
+											if (num == CurrentPK)
+											{
+												csf.SelectOrder(num, ok);
+											}
+										}
 									}
-								}
+									catch (Exception)
+									{
+									}
+								});
+								thread.SetApartmentState(Program.DefState);
+								thread.Start();
 							}
 						}
 					}
-					catch (Exception)
-					{
-					}
-				});
-				thread.SetApartmentState(Program.DefState);
-				thread.Start();
+				}
 			}
 			catch (Exception)
 			{
