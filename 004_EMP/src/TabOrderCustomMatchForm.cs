@@ -76,12 +76,12 @@ namespace EMP
                 // Locking the source name on edit is what lets SaveDo skip the duplicate check on
                 // update.
                 src_word.Enabled = false;
-                // If any conversion throws (for example, a null price), the catch stops at that
+                // If any conversion throws, the catch stops at that
                 // field and the later fields keep their defaults.
                 src_word.Text = Convert.ToString(CurrentRow["src_word"]);
                 dec_word.Text = Convert.ToString(CurrentRow["dec_word"]);
-                price.Value = Convert.ToDecimal(CurrentRow["price"]);
-                weight.Value = Convert.ToDecimal(CurrentRow["weight"]);
+                price.Value = CurrentRow["price"] is DBNull ? 0m : Convert.ToDecimal(CurrentRow["price"]);
+                weight.Value = CurrentRow["weight"] is DBNull ? 0m : Convert.ToDecimal(CurrentRow["weight"]);
                 memo.Text = Convert.ToString(CurrentRow["memo"]);
             }
             catch { }
