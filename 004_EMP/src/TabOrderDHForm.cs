@@ -776,8 +776,13 @@ namespace EMP
                                         {
                                             throw new Exception("1");
                                         }
-                                        AddDHInfoToServer(Preview, TestMode: testMode.Checked, FormInfoDS: FormInfoDS, wc: wc, tb: newDataTable, ResultList: obj);
-                                        if(obj.ToString().Contains("ERROR:002")) throw new Exception("2");
+                                        var batchList = new JsonArrayCollection();
+                                        AddDHInfoToServer(Preview, TestMode: testMode.Checked, FormInfoDS: FormInfoDS, wc: wc, tb: newDataTable, ResultList: batchList);
+                                        if(batchList.ToString().Contains("ERROR:002") && kk < 2) throw new Exception("2");
+                                        foreach (JsonObject batchItem in batchList)
+                                        {
+                                            ((JsonCollection)obj).Add(batchItem);
+                                        }
                                     }
                                     catch
                                     {
@@ -971,7 +976,7 @@ namespace EMP
                                         }
                                         catch (Exception ex)
                                         {
-                                            MessageBox.Show(string.Format("{1} 송장 발행 중 오류가 발생했습니다.\n오류내용: {0}", ex.Message, AppData.UseDeliverName));
+                                            exception = new Exception(string.Format("{1} 송장 발행 중 오류가 발생했습니다.\n오류내용: {0}", ex.Message, AppData.UseDeliverName), ex);
                                             return;
                                         }
                                     }
@@ -1075,9 +1080,14 @@ namespace EMP
                                     rept.SetIgnoredException(typeof(MySqlException));
                                     rept.UntilNotNullOrFalse(mysql => OrderProcess.UpdateSendInfo(m, groupWhere, Convert.ToString(x.First()["sender"]), Convert.ToString(x.First()["sendno"]), LogMsg, gchk.Checked, gchk2.Checked));
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    exception = ex;
                                 }
+                            }
+                            if (exception != null)
+                            {
+                                throw exception;
                             }
                         }
                         #endregion
