@@ -89,7 +89,8 @@ namespace EMP
 							// Runs only when some delete succeeded, since an empty list would
 							// produce "in ()", which MySQL rejects. Each number is escaped and
 							// quoted, so "A1" and "B2" become 'A1','B2'.
-							m.Execute($"delete from {(isBeldaroGrid ? TB_BeldaroCS:TB_OrderCS)} where pnumber in ({"'" + String.Join("','", numbers.Select(n => MySql.Data.MySqlClient.MySqlHelper.EscapeString(n)).ToArray()) + "'"})");
+							using (var m3 = new BeatMysql(User.UserConn, AppData.ShowServerError))
+								m3.Execute($"delete from {(isBeldaroGrid ? TB_BeldaroCS:TB_OrderCS)} where pnumber in ({"'" + String.Join("','", numbers.Select(n => MySql.Data.MySqlClient.MySqlHelper.EscapeString(n)).ToArray()) + "'"})");
 						}
 													
 					}
