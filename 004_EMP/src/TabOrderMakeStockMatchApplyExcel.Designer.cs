@@ -278,6 +278,10 @@ namespace EMP
 			if (e.Error != null)
 			{
 				MessageBox.Show(e.Error.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				progressBar1.Visible = false;
+				FormPanel.Enabled = true;
+				Download.Enabled = true;
+				Cancel.Enabled = true;
 				return;
 			}
 
