@@ -263,6 +263,11 @@ namespace EMP
                             return;
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("수정에 실패하였습니다.");
+                        return;
+                    }
                 }
                 else
                 {
