@@ -198,9 +198,9 @@ namespace EMP
         {
             try
             {
-                // Runs on a new thread each time the selection changes; CurrentRow and CurrentPK
+                // Runs on the UI thread each time the selection changes; CurrentRow and CurrentPK
                 // are written from that thread.
-                Thread thread = new Thread(delegate ()
+                ThreadStart work = new ThreadStart(delegate ()
                 {
                     try
                     {
@@ -222,8 +222,7 @@ namespace EMP
                     }
                     catch (Exception ex) { }
                 });
-                thread.SetApartmentState(Program.DefState);
-                thread.Start();
+                work();
             }
             catch (Exception ex)
             {
@@ -265,10 +264,8 @@ namespace EMP
                     form.ShowDialog(this);
                     if (form.DialogResult == DialogResult.OK)
                     {
-                        // Writes to the row held in CurrentRow at the time of the click, which may
-                        // differ from the row of the button if the selection thread has not yet
-                        // run.
-                        C1.Win.C1FlexGrid.Row RW = this.CurrentRow;
+                        // Writes to the row whose button was clicked, given by the passed row index.
+                        C1.Win.C1FlexGrid.Row RW = grid.Rows[Convert.ToInt32(pk)];
                         string opt_name = form.CurrentRow["optName"].ToString();
                         string opt2 = form.CurrentRow["opt2"].ToString().Trim();
                         string opt3 = form.CurrentRow["opt3"].ToString().Trim();
@@ -277,8 +274,8 @@ namespace EMP
                         opt_name = !string.IsNullOrEmpty(opt2) ? opt_name + "/" + opt2 : opt_name;
                         opt_name = !string.IsNullOrEmpty(opt3) ? opt_name + "/" + opt3 : opt_name;
 
-                        this.CurrentRow["sku_code"] = form.CurrentRow["sku_code"];
-                        this.CurrentRow["opt"] = opt_name;
+                        RW["sku_code"] = form.CurrentRow["sku_code"];
+                        RW["opt"] = opt_name;
                         grid.StartEditing(RW.Index, 16);
                     }
                     // Returns true whether the dialog is confirmed, cancelled or fails.
@@ -512,8 +509,8 @@ namespace EMP
             }
 
             // Reached only when every row has a non-blank stock, so the earlier checks guard this
-            // conversion; a non-numeric stock still throws here and is not caught.
-            var q3 = ds.Tables[0].AsEnumerable().Where(o => o.RowState != DataRowState.Deleted).Where(o => Convert.ToInt32(o["stock"]) <= 0);
+            // conversion; a non-numeric stock is flagged here as well.
+            var q3 = ds.Tables[0].AsEnumerable().Where(o => o.RowState != DataRowState.Deleted).Where(o => { int v; return !int.TryParse(Convert.ToString(o["stock"]), out v) || v <= 0; });
             foreach (var dr in q3)
             {
                 dr.RowError = @"차감재고 수량은 0보다 커야합니다.";
