@@ -336,6 +336,11 @@ namespace EMP
                 MessageBox.Show(null, "작업이 취소되었습니다.", "작업중단", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
+            else if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "작업중 오류", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             else if (e.Result != null)
             {
                 MessageBox.Show(Convert.ToString(e.Result), "작업중 오류", MessageBoxButtons.OK, MessageBoxIcon.Stop);
