@@ -45,7 +45,7 @@ namespace EMP
                 // This table must match the table used by the same site branch in getSQLData,
                 // because grid.RefreshGrid receives both.
                 if (site_code == "C003" || site_code == "C010") Table = AppData.TB_ShopOptQoo10;
-                else if (site_code == "C005") Table = AppData.TB_ShopEnsogo;
+                else if (site_code == "C005") Table = AppData.TB_ShopOptEnsogo;
                 else Table = AppData.TB_ShopOpt;
             }
             else if (Mode == "prod")
