@@ -54,6 +54,7 @@ namespace EMP
         private void Matching_Click(object sender, EventArgs e)
         {
             progressBar1.Visible = true;
+            Success = 0;
             // The button is disabled because RunWorkerAsync throws if the worker is already busy.
             Matching.Enabled = false;
             bg1.RunWorkerAsync();
@@ -126,7 +127,7 @@ namespace EMP
 
                         // Only orders whose master_code is still empty are matched. Orders that
                         // already have a code are left alone.
-                        List<DataRow> col = o.Where(row => row["site_code"].Equals(o.Key.site_code) && row["site_id"].Equals(o.Key.site_id) && string.IsNullOrEmpty(Convert.ToString(row["master_code"]))).ToList();
+                        List<DataRow> col = o.Where(row => Convert.ToString(row["site_code"]).Trim().Equals(o.Key.site_code) && Convert.ToString(row["site_id"]).Trim().Equals(o.Key.site_id) && string.IsNullOrEmpty(Convert.ToString(row["master_code"]))).ToList();
 
                         searchSitePcode = col.Select(row => Convert.ToString(row[amp_match_pcode == 1 ? "pcode3" : "pcode"])).Distinct().ToArray();
                         subFlag = false;
@@ -163,7 +164,7 @@ namespace EMP
 
                                     map = CommonData.AppUtils.JsonDecodePHP(json);
 
-                                    updateData = col.GroupBy(row => Convert.ToString(row["pcode"]));
+                                    updateData = col.GroupBy(row => Convert.ToString(row[amp_match_pcode == 1 ? "pcode3" : "pcode"]));
 
                                     updateData.ToList().ForEach(rows =>
                                     {
@@ -368,10 +369,10 @@ namespace EMP
                 progressBar1.Value = progressBar1.Maximum;
 
                 MessageBox.Show(String.Format("완료 (총 {0:N0} 건 중 성공 {1:N0} 건)", Total, Success));
-
-                progressBar1.Visible = false;
-                Matching.Enabled = true;
             }
+
+            progressBar1.Visible = false;
+            Matching.Enabled = true;
         }
 
         private void TabOrderMasterMatching_FormClosing(object sender, FormClosingEventArgs e)
