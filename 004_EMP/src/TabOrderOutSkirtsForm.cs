@@ -63,8 +63,8 @@ namespace EMP
                     var dr = dt.Rows[0];
                     // Exclusion rows (standard=2) keep the parent prefix in "name" and the
                     // excluded code in "gzip", so they are matched by name equal to this rule's
-                    // gzip and the same code type.
-                    ignoreList.Text = string.Join(",", dt.AsEnumerable().Where(o => Convert.ToString(o["name"]).Equals(dr["gzip"].ToString()) && Convert.ToString(o["standard"]).Equals("2") && Convert.ToString(o["tel"]).Equals(dr["tel"].ToString())).Select(o => String.Format("{0}", o["gzip"])).ToArray());
+                    // gzip and the same or an empty code type.
+                    ignoreList.Text = string.Join(",", dt.AsEnumerable().Where(o => Convert.ToString(o["name"]).Equals(dr["gzip"].ToString()) && Convert.ToString(o["standard"]).Equals("2") && (Convert.ToString(o["tel"]).Equals(dr["tel"].ToString()) || Convert.ToString(o["tel"]) == "")).Select(o => String.Format("{0}", o["gzip"])).ToArray());
                     checkBox2.Checked = ignoreList.Text != "" ? true : false;
                     checkBox1.Checked = false;
                     checkBox1.Enabled = false;
