@@ -69,7 +69,7 @@ namespace EMP
             catch (Exception)
             {
                 MessageBox.Show("포장 리스트 인쇄를 위한 자료가 부족합니다.\n작업이 취소되었습니다.");
-                Close();
+                Load += (s, e) => Close();
             }
         }
 
@@ -242,6 +242,7 @@ namespace EMP
                 DataRow drFormInfo = ds_FormInfo.Tables["FormInfo"].Rows[0];
 
                 string PrinterName = "";
+                bool FromDialog = false;
 
                 #region 프린터 선택
                 if (!Preview)
@@ -265,7 +266,10 @@ namespace EMP
                         if (printDialog1.ShowDialog(this) != DialogResult.OK)
                         { return; }
                         else
+                        {
                             PrinterName = printDialog1.PrinterSettings.PrinterName;
+                            FromDialog = true;
+                        }
                     }
                     else
                     {
@@ -280,6 +284,7 @@ namespace EMP
                             }
                             else if (printDialog1.ShowDialog(this) != DialogResult.OK) return;
                             PrinterName = printDialog1.PrinterSettings.PrinterName;
+                            FromDialog = true;
                         }
                     }
                 }
@@ -361,19 +366,26 @@ namespace EMP
                             {
                                 try
                                 {
-                                    // The export format follows the chosen file's extension. After
-                                    // saving, Explorer opens the containing folder. Any failure in
-                                    // export, opening or logging is swallowed, so the user gets no
-                                    // message and no log entry is written.
+                                    // The export format follows the chosen file's extension. A
+                                    // failed export is reported to the user; after saving,
+                                    // Explorer opens the containing folder, and a failure there is
+                                    // ignored.
                                     c1Document.Export(saveFileDialog1.FileName, true);
+                                    AppData.AddEMPLog("PACKING_PDF", saveFileDialog1.FileName);
+                                }
+                                catch (Exception ex)
+                                {
+                                    AppData.ErrorReport(ex, "PDF 파일 저장중 오류가 발생했습니다.", true, true);
+                                    return;
+                                }
+                                try
+                                {
                                     string push = Directory.GetParent(saveFileDialog1.FileName).FullName;
                                     string apppath = Environment.GetEnvironmentVariable("WINDIR");
                                     Process prc = new Process();
                                     prc.StartInfo.FileName = apppath + @"\explorer.exe";
                                     prc.StartInfo.Arguments = push;
                                     prc.Start();
-
-                                    AppData.AddEMPLog("PACKING_PDF", saveFileDialog1.FileName);
                                 }
                                 catch (Exception)
                                 { }
@@ -414,10 +426,11 @@ namespace EMP
                         }
                         else
                         {
-                            var ps = new PrinterSettings();
+                            var ps = FromDialog ? printDialog1.PrinterSettings : new PrinterSettings();
                             ps.PrinterName = PrinterName;
-                            // Printing goes straight to the resolved printer with default page
-                            // settings; the log entry is written after Print returns.
+                            // Printing goes to the resolved printer, using the print dialog's page
+                            // range and copies when it was shown, otherwise default page settings;
+                            // the log entry is written after Print returns.
                             c1Document.Print(ps, true);
                             AppData.AddEMPLog("PACKING", null);
                         }
