@@ -101,8 +101,8 @@ namespace EMP
                                     // depends on this offset.
                                     int num = defnum + 10000;
                                     ds.Tables[FormTableName].Rows.Add(new object[] { num, ow["name"] });
-                                    defnum++;
                                 }
+                                defnum++;
                             }
                         }
                         catch { }
@@ -131,17 +131,24 @@ namespace EMP
 
                             // The other options are restored only when the remember flag was saved
                             // as true; otherwise the constructor defaults stay.
-                            checkBox1.Checked = pnstr.Length > 1 ? Convert.ToBoolean(pnstr[1]) : false;
-                            if (checkBox1.Checked)
+                            InvokeExt.Invoke(this, (TabOrderPrintForm form) =>
                             {
-                                gchk.Checked = pnstr.Length > 2 ? Convert.ToBoolean(pnstr[2]) : false;
-                                gchk2.Checked = pnstr.Length > 3 ? Convert.ToBoolean(pnstr[3]) : false;
-                                chk_fax.Checked = pnstr.Length > 4 ? Convert.ToBoolean(pnstr[4]) : false;
-                                chk_email.Checked = pnstr.Length > 5 ? Convert.ToBoolean(pnstr[5]) : false;
-                                // The file type index is restored only together with e-mail;
-                                // otherwise it goes back to the first type.
-                                cbFileType.SelectedIndex = chk_email.Checked && pnstr.Length > 6 ? Convert.ToInt32(pnstr[6]) : 0;
-                            }
+                                try
+                                {
+                                    checkBox1.Checked = pnstr.Length > 1 ? Convert.ToBoolean(pnstr[1]) : false;
+                                    if (checkBox1.Checked)
+                                    {
+                                        gchk.Checked = pnstr.Length > 2 ? Convert.ToBoolean(pnstr[2]) : false;
+                                        gchk2.Checked = pnstr.Length > 3 ? Convert.ToBoolean(pnstr[3]) : false;
+                                        chk_fax.Checked = pnstr.Length > 4 ? Convert.ToBoolean(pnstr[4]) : false;
+                                        chk_email.Checked = pnstr.Length > 5 ? Convert.ToBoolean(pnstr[5]) : false;
+                                        // The file type index is restored only together with e-mail;
+                                        // otherwise it goes back to the first type.
+                                        cbFileType.SelectedIndex = chk_email.Checked && pnstr.Length > 6 ? Convert.ToInt32(pnstr[6]) : 0;
+                                    }
+                                }
+                                catch { }
+                            });
                         }
                     }
                     catch { }
@@ -350,6 +357,7 @@ namespace EMP
                     Print.Enabled = false;
                     Preview.Enabled = false;
                     Cancel.Enabled = true;
+                    if (!printCompleted) return;
                     // The packing list button shows only after a stored-form print, because only
                     // RunPrint fills PackingDataTables.
                     PackingBT.Visible = true;
@@ -456,9 +464,11 @@ namespace EMP
 
         private C1.Win.C1Preview.C1PrintPreviewDialog c1PrintPreviewDialog1;
         C1.C1Report.C1Report c1Report1;
+        private bool printCompleted;
 
         private void RunPrint(int FormNumber, bool Preview)
         {
+            printCompleted = false;
             try
             {
                 using (DataSet ds = OrderProcess.GetPrintForm(m, FormNumber))
@@ -507,6 +517,7 @@ namespace EMP
                                     }
                                     else if (printDialog1.ShowDialog(this) != DialogResult.OK)
                                         return;
+                                    PrinterName = printDialog1.PrinterSettings.PrinterName;
                                 }
                             }
                         }
@@ -1098,6 +1109,7 @@ namespace EMP
                                 AppData.AddEMPLog("PRINT", null);
                             }
 
+                            printCompleted = true;
                             // The order state changes after any non-preview run, whether it was
                             // printed, faxed or e-mailed.
                             if (gchk2.Checked)
