@@ -326,11 +326,18 @@ namespace EMP
             arg.Add("opt_save_paper", (SavePaperOptUse.Checked ? "1" : "0"));
 
 
+            var db = m;
+            if (db == null)
+            {
+                MessageBox.Show("서버에 연결할 수 없습니다.");
+                return;
+            }
+
             // Result is not checked. The dialog returns OK even if the write failed.
             if (pk > 0)
-                m.Update(TableName, arg, string.Format("number={0}", pk));
+                db.Update(TableName, arg, string.Format("number={0}", pk));
             else
-                m.Insert(TableName, arg);
+                db.Insert(TableName, arg);
 
             // Setting DialogResult lets the caller reload its list only after a save; Cancel
             // leaves the result as Cancel.
