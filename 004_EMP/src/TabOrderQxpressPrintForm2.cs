@@ -326,6 +326,7 @@ namespace EMP
                                 {
                                     if (printDialog1.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                                         return;
+                                    printerName = printDialog1.PrinterSettings.PrinterName;
                                 }
                             }
                         }
