@@ -34,6 +34,8 @@ namespace EMP
 
         private Row CurrentRow;
 
+        private int selectAfterRefresh;
+
         private System.ComponentModel.IContainer components = null;
         private Panel panel1;
         private Button Start;
@@ -132,13 +134,13 @@ namespace EMP
 
                 grid.AddButtons(new BeatGridToolButton("tool_edit", "수정", new Func<string, bool>(OpenWpriceDetail)));
 
+                // Rows that still carry rid 0 get their number as rid, so every rule has a
+                // distinct ordering key before it can be moved or applied.
+                m.Execute($"update {AppData.TB_OrderReplace} set rid=number where rid=0;");
                 RefreshGrid();
                 progressBar1.Visible = false;
                 label3.Text = "준비";
                 search_type.SelectedIndex = 0;
-                // Rows that still carry rid 0 get their number as rid, so every rule has a
-                // distinct ordering key before it can be moved or applied.
-                m.Execute($"update {AppData.TB_OrderReplace} set rid=number where rid=0;");
                 selectedRestoreList.Clear();
                 RestoreCheckList.Items.Clear();
                 foreach (string key in _restoreCheckList.Keys)
@@ -443,6 +445,7 @@ namespace EMP
             }
             catch (Exception exception)
             {
+                throw;
             }
         }
 
@@ -724,13 +727,17 @@ namespace EMP
             string sql = $"update {AppData.TB_OrderReplace} set rid = {destRid} where number = {currentRowPK}; update {AppData.TB_OrderReplace} set rid = {currentRid} where number = {destRowPK}";
             m.Execute(sql);
 
+            // The handler is attached once before the refresh and detaches itself after it runs.
+            selectAfterRefresh = indexOfDestRow;
+            grid.OnAfterRefresh -= grid_SelectAfterRefresh;
+            grid.OnAfterRefresh += grid_SelectAfterRefresh;
             grid.RefreshGrid(m, GetSQLQuery("", true, false), AppData.TB_OrderReplace);
-            // A new handler is attached on every click and none is ever detached, so every move
-            // adds one more SetSelect call to later refreshes.
-            grid.OnAfterRefresh += delegate (object _sender, EventArgs _e)
-            {
-                grid.SetSelect(indexOfDestRow);
-            };
+        }
+
+        private void grid_SelectAfterRefresh(object _sender, EventArgs _e)
+        {
+            grid.OnAfterRefresh -= grid_SelectAfterRefresh;
+            grid.SetSelect(selectAfterRefresh);
         }
 
         /// <summary>
