@@ -403,7 +403,7 @@ namespace EMP
                             // so it travels with the selection list. It is stored only while the
                             // row is checked.
                             DMall m = doSites.Where(o => o.Code == site_code2 && o.ID == site_id).FirstOrDefault();
-                            if (chk)
+                            if (chk && m != null)
                             {
                                 string s1 = Convert.ToString(grid[e.Row, "RemitDate_grid"]);
                                 m.dummy1 = s1;
