@@ -53,7 +53,7 @@ namespace EMP
 			if (CList.Rows.Count == 0) 
 			{
 				MessageBox.Show("현재 사용중인 쇼핑몰이 없습니다. \n해당 기능은 사용중인 쇼핑몰이 하나이상 있어야 사용이 가능합니다.");
-				Close();
+				this.Load += (s, e) => Close();
 			}
 
 			site_code.DataSource = CList;
@@ -77,7 +77,6 @@ namespace EMP
 			grid.OnNeedRefresh += (sender, e) =>
 			{
 				isCheckEditRefesh();
-				RefreshGrid();
 			};
 			grid.Styles.Add("editOn").ForeColor = Color.Black;
 			grid.Styles.Add("editOff").ForeColor = Color.Gray;
@@ -90,6 +89,7 @@ namespace EMP
 
             if (ss == DialogResult.Cancel) { return; }
             else if (ss == DialogResult.Yes) { SaveDo(); }
+            RefreshGrid();
         }
 		private void TabOrderWprice1MatchForm_Shown(object sender, EventArgs e)
 		{
