@@ -188,9 +188,9 @@ namespace EMP
                     if (grid1.Rows.Selected.Count > 0)
                     {
                         CurrentRow = BeatGridUtils.GetCurrentLastChildRow(grid1);
-                        // The selection code is read from the "wdate" column of the last child row
+                        // The selection code is read from the "remit_date" column of the last child row
                         // of the selection.
-                        CurrentCode = Convert.ToString(CurrentRow["wdate"]);
+                        CurrentCode = Convert.ToString(CurrentRow["remit_date"]);
                     }
                     else
                         CurrentCode = "";
