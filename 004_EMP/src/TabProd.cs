@@ -479,7 +479,7 @@ namespace EMP
             // runs.
             if (this.MasterMode)
             {
-                this.MasterGrid.isCheckEditRefesh();
+                if (!this.MasterGrid.isCheckEditRefesh()) return;
                 this.MasterGrid.isSearchDoing = true;
             }
             else
@@ -511,7 +511,7 @@ namespace EMP
                     this.Loading = false;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { this.Loading = false; }
         }
 
         public void MultiSearchButton_Click(object sender, EventArgs e)
@@ -680,7 +680,7 @@ namespace EMP
                 {
                     if (this.MasterMode)
                     {
-                        this.MasterGrid.isCheckEditRefesh();
+                        if (!this.MasterGrid.isCheckEditRefesh()) return true;
                         this.MasterGrid.isSearchDoing = true;
                     }
                     else
