@@ -306,9 +306,16 @@ namespace EMP
                 {
                     // The caption must be archived before it is overwritten, or the completion
                     // handler could only restore the placeholder.
-                    _LabelTextArchive = LabelText;
-                    LabelText = LoadingStr;
-                    this.beatPictureBox1.LoadAsync(url);
+                    InvokeExt.Invoke(this, c =>
+                    {
+                        try
+                        {
+                            _LabelTextArchive = LabelText;
+                            LabelText = LoadingStr;
+                            this.beatPictureBox1.LoadAsync(url);
+                        }
+                        catch { }
+                    });
                 }
             }
             catch { }
