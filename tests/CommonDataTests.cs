@@ -37,15 +37,32 @@ namespace EMP.Tests
         [Fact]
         public void OrdersAreReadFromExcelFile()
         {
-            string file = AppUtils.GetTempFileName("xlsx");
-            var wb = new XSSFWorkbook();
-            var sheet = wb.CreateSheet("주문");
-            string[][] cells = {
+            var d = Assert.Single(ReadOrderSheet(
                 new[] { "주문목록" },
                 new[] { "주문번호", "상품명", "수량" },
                 new[] { "A-1", "양말", "2" },
-                new[] { "", "합계", "2" },
-            };
+                new[] { "", "합계", "2" }));
+            Assert.Equal("A-1", d.ocode);
+            Assert.Equal("양말", d.pname);
+            Assert.Equal("A999", d.site_code);
+        }
+
+        // 엑셀 주문 업로드: 제목줄이 시트의 첫 줄이어도(보통의 양식) 그 아래 줄이 주문이 된다
+        [Fact]
+        public void OrdersAreReadFromExcelFileWithTitlesInFirstRow()
+        {
+            var d = Assert.Single(ReadOrderSheet(
+                new[] { "주문번호", "상품명", "수량" },
+                new[] { "A-1", "양말", "2" }));
+            Assert.Equal("A-1", d.ocode);
+            Assert.Equal("양말", d.pname);
+        }
+
+        static List<DOrderData> ReadOrderSheet(params string[][] cells)
+        {
+            string file = AppUtils.GetTempFileName("xlsx");
+            var wb = new XSSFWorkbook();
+            var sheet = wb.CreateSheet("주문");
             for (int r = 0; r < cells.Length; r++)
             {
                 var row = sheet.CreateRow(r);
@@ -55,12 +72,8 @@ namespace EMP.Tests
 
             var header = new Dictionary<string, string> { { "주문번호", "ocode" }, { "상품명", "pname" }, { "수량", "count" } };
             var orders = DOrderData.FromBinary(null, header, new Dictionary<string, Func<string, object>>(), file, Encoding.UTF8);
-
-            var d = Assert.Single(orders);
-            Assert.Equal("A-1", d.ocode);
-            Assert.Equal("양말", d.pname);
-            Assert.Equal("A999", d.site_code);
             File.Delete(file);
+            return orders;
         }
 
         [Fact]
