@@ -76,6 +76,22 @@ namespace EMP.Tests
             }
         }
 
+        // A server that can't be reached when the object is made: the alert is told, and a query's error is kept.
+        [Fact]
+        public void UnreachableServerAtStartIsReportedAndQueryErrorsKept()
+        {
+            var alerts = new List<string>();
+            string conn = Conn("emp_beatmysql_test").Replace("Port=3306", "Port=" + EMPServerFixture.FreePort());
+            using (var my = new BeatMysql(conn, msg => alerts.Add(msg)))
+            {
+                Assert.False(my.CheckConnected());
+                Assert.NotEmpty(alerts);
+                string q = "update t_none set name='x'";
+                Assert.Equal(0, my.Execute(q));
+                Assert.NotEqual("", my.ProcErrorCatch(q));
+            }
+        }
+
         [Fact]
         public void LostConnectionIsReopenedBeforeTheNextQuery()
         {
