@@ -336,6 +336,14 @@ namespace EMP.VelnoVel.Qoo10
             if (ds == null || ds.Tables[0].Rows.Count <= 0)
                 return true;
 
+            // Pending cell edits and the current binding edit are committed first, so the last
+            // typed value is checked and saved too.
+            grid.FinishEditing();
+            if (grid.DataSource != null)
+            {
+                ((CurrencyManager)this.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
+            }
+
             //RID 재부여 
             int index = 0;
             // The rid values are renumbered 1, 2, 3… in the current table order, skipping deleted
@@ -367,14 +375,6 @@ namespace EMP.VelnoVel.Qoo10
                 }
                 catch (Exception)
                 {
-                }
-
-                // Pending cell edits and the current binding edit are committed here, before the
-                // Added rows are read, so the last typed value is saved too.
-                grid.FinishEditing();
-                if (grid.DataSource != null)
-                {
-                    ((CurrencyManager)this.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
                 }
 
                 Dictionary<string, string> johap_team_dict;
