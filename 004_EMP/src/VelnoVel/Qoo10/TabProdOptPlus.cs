@@ -432,10 +432,10 @@ namespace EMP.VelnoVel.Qoo10
         {
             try
             {
-                // GetChanges returns null when there are no Added rows. The resulting exception is
-                // caught below, so nothing is deleted in that case.
+                // GetChanges returns null when there are no Added rows; nothing is deleted then.
                 using (DataTable dt = ds.Tables[TableName].GetChanges(DataRowState.Added))
                 {
+                    if (dt == null) return;
                     string del_query = string.Format("delete from {0} where number in ({1})", TableName,
                                                       string.Join(",", dt.AsEnumerable().Where(o => CommonData.AppUtils.getInt(Convert.ToString(o["number"])) > 0)
                                                             .Select(o => Convert.ToString(o["number"])).ToArray()));
@@ -443,12 +443,13 @@ namespace EMP.VelnoVel.Qoo10
                     // would then read "in ()", so it is skipped.
                     if (!del_query.Contains("in ()"))
                     {
-                        m.Execute(del_query, false);
+                        m.Execute(del_query, false, 1, 500, true);
                     }
                 }
             }
             catch (Exception)
             {
+                throw;
             }
         }
         private void BTAdd_Click(object sender, EventArgs e)
