@@ -322,6 +322,36 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 조회, single-store program (job 17): the list query without paging, as 선택/전체 작업 runs it, lists the
+        // products with their options' store rows joined.
+        [Fact]
+        public void ProductList_SingleStoreQueryWithoutPagingListsTheProducts()
+        {
+            using (var m = Setup())
+            {
+                string seed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "seed.sql"));
+                m.Execute(System.Text.RegularExpressions.Regex.Match(seed, "CREATE TABLE IF NOT EXISTS `shop_detail_mall_single` \\(.*?;", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "scmuser" } };
+                AddProduct(m, "S1", "면 양말", 1000);
+                AddProduct(m, "S2", "털 모자", 2000);
+                var old = Program.mf;
+                var f = new mainForm();
+                AppData.User.isSingle = true;
+                try
+                {
+                    var tab = OpenProdTab(f);
+                    string query = tab.MasterGrid.GetMasterSQLQuery(SQLSelectType.None페이징);
+                    Assert.Equal(new[] { "S1", "S2" }, m.GetDataSet(query, "p").Tables["p"].AsEnumerable().Select(r => Convert.ToString(r["code"])).OrderBy(o => o).ToArray());
+                }
+                finally
+                {
+                    AppData.User.isSingle = false;
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
+
         // The new product window as 상품추가 › 직접 등록 opens it (TabProdAddMode.OpenInsert), shown and loaded (Load makes it
         // as tall as the screen)
         static TabProdDetailWindow OpenNewProdWindow()
