@@ -157,6 +157,20 @@ namespace EMP.Tests
             }
         }
 
+        // 상품별 통계 검색 with the type 모두 (no tag): the keyword is looked for in the product's code and name and in
+        // its mall listings' registered code and name.
+        [Fact]
+        public void StatsProductSearchOfAllTypesFindsProductsAndListings()
+        {
+            using (var m = Fresh("shop", "shop_detail_mall"))
+            {
+                m.Execute("insert into shop (code, name) values ('P1','면 양말'),('P2','모자')");
+                m.Execute("insert into shop_detail_mall (code, site_code, site_id, name3, slave_reg_code) values ('P2','A001','shop','양말 세트','R-77')");
+                Assert.Equal(new[] { "P1", "P2" }, StatsProcess.GetProdDataCodes(m, "양말", "").OrderBy(c => c).ToArray());
+                Assert.Equal(new[] { "P2" }, StatsProcess.GetProdDataCodes(m, "R-77", ""));
+            }
+        }
+
         [Fact]
         public void PayBackLinesAreUpdatedNotDuplicatedAndFillTheOrdersRemitDate()
         {
