@@ -257,6 +257,19 @@ namespace EMP.Tests
             }
         }
 
+        // An order without a zip (or a short one) in the batch is just not a remote-area order; the others are still marked.
+        [Fact]
+        public void RemoteAreasAreMarkedBesideAnOrderWithoutZip()
+        {
+            using (var m = OpenOrderDb("user_data"))
+            {
+                m.Execute("insert into user_data (name,gzip,tel,type,standard,memo) values ('제주','632','신','도서산간',0,''),('울릉','40200','','도서산간',1,'')");
+                var data = new[] { "", "63200", "12", "40200" }.Select(z => new DOrderData { gzip = z }).ToList();
+                OrderProcess.FindAndSetOutskirts(m, data);
+                Assert.Equal(new[] { 0, 1, 0, 1 }, data.Select(o => (int)o.outskirts).ToArray());
+            }
+        }
+
         // 고객 CS 메모 (also the note a sent 알림톡 leaves): stored as a USER comment and added to the order's CS text.
         [Fact]
         public void CustomerMemoIsStoredAndAddedToTheOrdersCS()
