@@ -638,6 +638,23 @@ namespace EMP.Tests
             }
         }
 
+        // 인쇄 of two orders for one recipient: each row of the sheet shows the sheet's total quantity and its own place
+        // in the sheet (no. 1 and 2 of 2).
+        [Fact]
+        public void PrintDataTotalsTheQuantityAndCountsTheRows()
+        {
+            using (var m = OpenOrderDb("excel_form", "print_form"))
+            {
+                AppData.User.DBServerIP = "127.0.0.1";
+                AppData.User.AMPLogined = true;
+                AddOrder(m, "Q-1", "신규주문", count: 2);
+                AddOrder(m, "Q-2", "신규주문", count: 3);
+                var form = OrderProcess.GetPrintForm(m, 1).Tables["FormInfo"].Rows[0];
+                var rows = PrintData(m, form, "select * from order_master ORDER BY number desc").SelectMany(t => t[0].AsEnumerable());
+                Assert.Equal(new[] { "Q-2:5:1:1", "Q-1:5:2:2" }, rows.Select(r => r["ocode"] + ":" + r["sum_qty_total"] + ":" + r["sum_items_total"] + ":" + r["record_page"]).ToArray());
+            }
+        }
+
         // 포장리스트 인쇄 (TabOrderPackingForm) and the Qxpress sheet (TabOrderQxpressPrintForm2): their shipped definitions
         // load from RunningPath, show columns the print data has and render the chosen orders.
         [Fact]
