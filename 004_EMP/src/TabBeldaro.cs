@@ -120,7 +120,7 @@ namespace EMP
 
         public void doSearch()
         {
-            tabBeldaroGrid1.isCheckEditRefesh();
+            if (!tabBeldaroGrid1.isCheckEditRefesh()) return;
             tabBeldaroGrid1.isSearchDoing = true;
             this.RefreshGrid();
         }
