@@ -46,7 +46,7 @@ namespace EMP.TOrder
 
                 grid.OnNeedRefresh += (sender, e) =>
                 {
-                    isCheckEditRefesh();
+                    if (!isCheckEditRefesh()) return;
                     RefreshGrid("");
                 };
                 grid.OnAfterRefresh += (sender, e) =>
@@ -145,7 +145,7 @@ namespace EMP.TOrder
                 {
                     if (isFromBackgroundRefresh)
                     {
-                        isCheckEditRefesh();
+                        if (!isCheckEditRefesh()) return;
                     }
 
                     string perPage = "20", nowPage = "1";
@@ -545,7 +545,7 @@ namespace EMP.TOrder
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 LBNow.Text = (Convert.ToInt32(LBNow.Text) + 1).ToString();
                 RefreshGrid("");
             }
@@ -556,7 +556,7 @@ namespace EMP.TOrder
         {
             try
             {
-                isCheckEditRefesh();
+                if (!isCheckEditRefesh()) return;
                 LBNow.Text = (Convert.ToInt32(LBNow.Text) - 1).ToString();
                 RefreshGrid("");
             }
@@ -573,7 +573,7 @@ namespace EMP.TOrder
                     Convert.ToInt32(o.Text);
                     if (grid.Rows.Count > 0 || Loaded)
                     {
-                        isCheckEditRefesh();
+                        if (!isCheckEditRefesh()) return;
                         RefreshGrid("");
                     }
                 }
@@ -612,7 +612,7 @@ namespace EMP.TOrder
 
                     if (NowPage != i)
                     {
-                        isCheckEditRefesh();
+                        if (!isCheckEditRefesh()) return;
                         o.Text = i.ToString();
                         RefreshGrid("");
                     }
@@ -627,7 +627,7 @@ namespace EMP.TOrder
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            isCheckEditRefesh();
+            if (!isCheckEditRefesh()) return;
             RefreshGrid("");
         }
         #endregion
@@ -655,17 +655,19 @@ namespace EMP.TOrder
         }
 
         /// <summary>
-        /// 리스트에서 고친 내용이 있으면 저장할지 묻는다. 예=저장, 취소=그대로, 아니오=버림.
+        /// 리스트에서 고친 내용이 있으면 저장할지 묻는다. 예=저장, 취소=그대로(false), 아니오=버림.
         /// 작업 스레드에서도 불리므로 UI 스레드에서 묻는다.
         /// </summary>
-        public void isCheckEditRefesh()
+        public bool isCheckEditRefesh()
         {
+            bool go = true;
             this.Invoke(c =>
             {
                 var dr = BeatGridUtils.ConfirmEdited(grid.isEdited);
-                if (dr == DialogResult.Cancel) return;
+                if (dr == DialogResult.Cancel) { go = false; return; }
                 if (dr == DialogResult.Yes) SaveDo();
             });
+            return go;
         }
         #endregion
 
