@@ -496,7 +496,7 @@ namespace EMP
         public void doSearch()
         {
             // Marks the grid as searching before refresh; RefreshGrid itself does not set this.
-            tabOrderGrid1.isCheckEditRefesh();
+            if (!tabOrderGrid1.isCheckEditRefesh()) return;
             tabOrderGrid1.isSearchDoing = true;
             RefreshGrid();
         }
