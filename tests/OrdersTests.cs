@@ -892,6 +892,22 @@ namespace EMP.Tests
             }
         }
 
+        // 입고관리 (TabOrderAldalixList): the list, sorted by DB번호 as it opens, shows today's new orders of its site.
+        [Fact]
+        public void AldalixListShowsTodaysNewOrders()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "AL-1", "신규주문", site_code: "B956");
+                using (var f = new TabOrderAldalixList())
+                {
+                    f.grid.RefreshGrid();
+                    var rows = Field<BeatGrid>(f.grid, "grid").Rows.Cast<C1.Win.C1FlexGrid.Row>().Where(r => r.Index > 0);
+                    Assert.Equal(new[] { pk.ToString() }, rows.Select(r => Convert.ToString(r["number"])).ToArray());
+                }
+            }
+        }
+
         // 알림톡 발송 결과 (TabOrderTalkForm2): counts the talks just sent and failed, and closes from 닫기.
         [Fact]
         public void TalkResultCountsTheSentAndFailedTalks()
