@@ -423,9 +423,9 @@ namespace EMP
 
                                         break;
                                     case "or":              // OR 검색
-                                        // Same split as "and", but any single word matching the
-                                        // column is enough.
-                                        keys = keyword.Split(' ');
+                                        // Split on spaces as "and", skipping empty words, but any
+                                        // single word matching the column is enough.
+                                        keys = keyword.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                         foreach (string key in keys)
                                         {
                                             if (tmp_where2.ToString() != "")
