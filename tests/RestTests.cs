@@ -335,6 +335,27 @@ namespace EMP.Tests
             }
         }
 
+        // 환경설정 불러오기 (sign-in): a user with no settings row of his own gets the order scheduler settings saved for the
+        // company, on a PC where they were not loaded before.
+        [Fact]
+        public void ConfigLoadGivesAUserWithoutOwnRowTheCompanySchedulerSettings()
+        {
+            using (var m = Fresh("config"))
+            {
+                AppData.AMPDataSet1.OASConfig.Clear();
+                var row = AppData.AMPDataSet1.OASConfig.NewOASConfigRow();
+                row.useMallLimit = true;
+                AppData.AMPDataSet1.OASConfig.Rows.Add(row);
+                AppData.SaveOASConfigDataSet(false);
+                AppData.AMPDataSet1.OASConfig.Clear();
+
+                AppData.GetConfigDataSet(m);
+
+                Assert.Equal(0, m.SelectCountQuery("select count(*) from config where id='tester'"));
+                Assert.True(((EMP.Common.AMPDataSet.OASConfigRow)AppData.AMPDataSet1.OASConfig.Rows[0]).useMallLimit);
+            }
+        }
+
         [Fact]
         public void BackupFileRestoresTheOrderDatabase()
         {
