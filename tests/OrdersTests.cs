@@ -523,6 +523,43 @@ namespace EMP.Tests
             }
         }
 
+        // 주소록 EXCEL 올리기: a sheet with 이름 and 이메일 but no 전화번호 column (one of the two is enough) saves its contact.
+        [Fact]
+        public void AddressBookUploadSavesASheetWithoutAPhoneColumn()
+        {
+            using (var m = OpenOrderDb())
+            {
+                m.Execute("CREATE DATABASE IF NOT EXISTS emp_order_test_prod DEFAULT CHARACTER SET utf8");
+                AppData.User.UserConnProd = Conn("emp_order_test_prod");
+                using (var prod = new BeatMysql(AppData.User.UserConnProd))
+                using (var init = new DBInit())
+                {
+                    prod.Execute("DROP TABLE IF EXISTS contacts");
+                    prod.Execute(init.SERVER_PROD_DB_INIT_SQL["contacts"]);
+                    string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                    using (var g = new C1.Win.C1FlexGrid.C1FlexGrid())
+                    {
+                        g.Rows.Fixed = g.Cols.Fixed = 0;
+                        g.Rows.Count = g.Cols.Count = 2;
+                        g[0, 0] = "이름"; g[0, 1] = "이메일"; g[1, 0] = "김주소"; g[1, 1] = "kim@example.com";
+                        g.SaveExcel(file, C1.Win.C1FlexGrid.FileFlags.None);
+                    }
+                    using (var f = new ContactsExcelUpload())
+                    {
+                        Answering(() =>
+                        {
+                            f.Show();
+                            Field<TextBox>(f, "UploadFileName").Text = file;
+                            Field<Button>(f, "StartBT").PerformClick();
+                            for (int i = 0; i < 50 && Field<System.ComponentModel.BackgroundWorker>(f, "bg1").IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                        });
+                    }
+                    Assert.Equal("kim@example.com", prod.SelectFieldQuery("select email from contacts where name='김주소'"));
+                    File.Delete(file);
+                }
+            }
+        }
+
         // Runs an Excel rule upload window's 올리기 on file; returns the message boxes' captions.
         static List<string> Uploading(OrderExcelUploadBase f, string file)
         {
