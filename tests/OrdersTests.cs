@@ -780,6 +780,63 @@ namespace EMP.Tests
             try { System.IO.Directory.Delete(dir, true); } catch { }
         }
 
+        // 신규주문수집 (EMP A): an order of a mall matched by its third product code (amp_match_pcode 1) gets the master code
+        // the AMP code map gives for that code.
+        [Fact]
+        public void CollectedOrderOfAPcode3MallGetsTheAmpMasterCode()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            // the member's product DB, where the AMP code map reads the mall listings, is this test's
+            string data = AmpTestData.Copy(dir, false);
+            var d = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(data));
+            d["members"]["fenralix"]["prod_db_name"] = "emp_order_test_prod";
+            System.IO.File.WriteAllText(data, d.ToString());
+            using (var m = OpenOrderDb())
+            {
+                m.Execute("CREATE DATABASE IF NOT EXISTS emp_order_test_prod DEFAULT CHARACTER SET utf8");
+                using (var prod = new BeatMysql(Conn("emp_order_test_prod")))
+                using (var init = new DBInit())
+                {
+                    prod.Execute("DROP TABLE IF EXISTS shop_slave");
+                    prod.Execute(init.SERVER_PROD_DB_INIT_SQL["shop_slave"]);
+                    prod.Execute("insert into shop_slave (code,site_code,reg_id,reg_code) values ('M1','B999','seller1','Q-1')");
+                }
+                var mall = new DataTable("mall");
+                mall.Columns.Add("site_code");
+                mall.Columns.Add("amp_match_pcode");
+                mall.PrimaryKey = new[] { mall.Columns["site_code"] };
+                mall.Rows.Add("B999", "1");
+                AppData.MallTable = mall;
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
+                string omp = (string)settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"];
+                using (AMPServer.Program.Start(new Uri(url).Port, data, "Server=127.0.0.1;Port=3306;Uid=emp;Pwd=emp1234;CharSet=utf8;SslMode=None;"))
+                {
+                    try
+                    {
+                        settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = url + "/amp/EMP_OMPService";
+                        AppData.AmpWeb.Url = url + "/amp/AMPWebService";
+                        AppData.User.AMPKey = AppData.AmpWeb.GetAuthKey2014("fenralix", "admin", "emp1234", AppData.User.GUID, AppData.User.ProgramName);
+                        AppData.User.MemberID = "fenralix";
+                        AppData.User.ProgramVersion = "EMP A";
+                        var orders = new List<DOrderData> { new DOrderData { site_code = "B999", site_id = "seller1", ocode = "A-1", pcode = "P-1", pcode3 = "Q-1" } };
+                        OrderProcess.CodeMapping("B999", "seller1", orders);
+                        Assert.Equal("M1", orders[0].master_code);
+                    }
+                    finally
+                    {
+                        settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = omp;
+                        AppData.User.ProgramVersion = "EMP";
+                    }
+                }
+            }
+            try { System.IO.Directory.Delete(dir, true); } catch { }
+        }
+
         // 송장출력: the invoice number and courier are stored with a log line and the order goes to the state the label
         // forms' confirm names: [출고] when "송장 발행 후, 주문 상태를 [출고] 상태로 변경" is ticked (so 송장 전송 takes it),
         // [송장입력] when not; a re-print (재출력) changes only the number and leaves the state.
