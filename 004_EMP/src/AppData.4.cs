@@ -292,20 +292,10 @@ where
                     // Each sub-loader queries the company row again on its own and runs after the
                     // two clears above, so its table is not wiped. The CTI, SenPAS and HAS tables
                     // are loaded only when the matching user flag is set.
-                    GetOASConfigDataSet(m);
-                    GetCASConfigDataSet(m);
-                    GetPASConfigDataSet(m);
+                    GetCompanySubConfigDataSets(m);
                     if (User.UseCti)
                     {
                         GetCTIConfigDataSet(m);
-                    }
-                    if (User.elnovexCustom)
-                    {
-                        GetSenPASConfigDataSet(m);
-                    }
-                    if(User.beldaroCustom)
-                    {
-                        GetHASConfigDataSet(m);
                     }
 
 
@@ -322,17 +312,7 @@ where
                     MakeDefaultConfig();
                     MakeDefaultCompanyConfig();
 
-                    GetOASConfigDataSet(m);
-                    GetCASConfigDataSet(m);
-                    GetPASConfigDataSet(m);
-                    if (User.elnovexCustom)
-                    {
-                        GetSenPASConfigDataSet(m);
-                    }
-                    if (User.beldaroCustom)
-                    {
-                        GetHASConfigDataSet(m);
-                    }
+                    GetCompanySubConfigDataSets(m);
 
                     if (User.UseCti)
                     {
@@ -369,6 +349,25 @@ where
             {
                 // Errors that are not handled above reach the caller unchanged.
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Loads the company's OAS, CAS and PAS configs, and the SenPAS and HAS configs for users
+        /// that have them, whether or not the user has a stored config row.
+        /// </summary>
+        private static void GetCompanySubConfigDataSets(CommonLib.BeatMysql m)
+        {
+            GetOASConfigDataSet(m);
+            GetCASConfigDataSet(m);
+            GetPASConfigDataSet(m);
+            if (User.elnovexCustom)
+            {
+                GetSenPASConfigDataSet(m);
+            }
+            if(User.beldaroCustom)
+            {
+                GetHASConfigDataSet(m);
             }
         }
 
