@@ -360,29 +360,15 @@ namespace EMP
                     d.Add("leaders_ownerYN", "READERS");
                 }
 
-                // A failed insert is retried up to 5 times, each time with a new auto code. After
-                // 5 failures an exception is thrown.
+                // A failed insert is retried up to 5 times, each time with a new auto code and the
+                // rest of the row as prepared above. After 5 failures an exception is thrown.
                 insert = m.Insert(AppData.TB_Shop, d);
                 for (int i = 0; i < 5; i++)
                 {
                     if (insert == true) break;
 
                     prod.code = GetAutoProdCode(m, "AMG", 1);
-                    d = prod.ToShopDictionary(isInsertMode);
-                    if (!AppData.User.OrderStock)
-                    {
-                        if (!AppData.User.globalList.Contains("C005")) d.Remove("sku_code");
-                        d.Remove("stock_real"); 
-                        d.Remove("stock_safe");
-                    }
-                    if (AppData.User.prodEtcAddCustom) d.Add("etc", prod.etc);
-                    if (prod.site_code == "C003" || prod.site_code == "C005" || prod.site_code == "C010") d["sprice"] = "0";
-                    if (isLeadersSite)
-                    {
-                        d.Add("leaders_price", Convert.ToString(prod.leaders_price));
-                        d.Add("leaders_state", prod.leaders_state);
-                        d.Add("leaders_ownerYN", "READERS");
-                    }
+                    d["code"] = prod.code;
                     insert = m.Insert(AppData.TB_Shop, d);
                 }
                 if (insert == false) throw new Exception("\n상품 등록에 실패 하였습니다.");
