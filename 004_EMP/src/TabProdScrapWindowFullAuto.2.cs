@@ -534,6 +534,12 @@ namespace EMP
                 GetDebugDllFile(proc, 0);
             }
 
+            // Every chunk is registered before any thread starts, so the all-null check cannot pass
+            // while chunks are still pending.
+            lock (processes)
+                for (int j = 0; j < chunkedCodeArray.Count; j++)
+                    processes[j] = new Process();
+
             for (int overlapIndex = 0; overlapIndex < chunkedCodeArray.Count; overlapIndex++)
             {
                 var finalOverlapIndex = overlapIndex;
@@ -577,14 +583,17 @@ namespace EMP
                     di.proc = proc;
                     di.overlapId = overlapId;
 
-                    // Add throws if overlapId is already a key, and the dictionary is shared by
-                    // all the chunk threads.
-                    processes.Add(overlapId, di.Start());
+                    // The dictionary is shared by all the chunk threads, so every access holds its
+                    // lock.
+                    Process started = di.Start();
+                    lock (processes)
+                        processes[overlapId] = started;
 
-                    if (processes[overlapId] != null)
+                    if (started != null)
                     {
-                        processes[overlapId].WaitForExit();
-                        processes[overlapId] = null;
+                        started.WaitForExit();
+                        lock (processes)
+                            processes[overlapId] = null;
                     }
                     else
                         stateMsgWatcherOnChanged(null, null);
@@ -605,6 +614,12 @@ namespace EMP
             }
             catch
             {
+            }
+            finally
+            {
+                // A chunk that stops early or fails to start also leaves its entry null.
+                lock (processes)
+                    processes[overlapId] = null;
             }
         }
 
@@ -695,12 +710,16 @@ namespace EMP
             {
                 try
                 {
-                    if (processes.Values.All(process => process == null))
+                    bool allEnded;
+                    lock (processes)
+                        allEnded = processes.Values.All(process => process == null);
+                    if (allEnded)
                     {
                         stateMsg.Text = $"{stateCnt2.Values.Sum()}/{totalCount} 수집완료";
 
                         psArr.Clear();
-                        processes.Clear();
+                        lock (processes)
+                            processes.Clear();
                         stateCnt2.Clear();
                         ScrapProdBt(false);
                         RefreshG1(0, ViewPage);
