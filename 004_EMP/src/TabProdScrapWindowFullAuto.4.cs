@@ -388,29 +388,29 @@ namespace EMP
                                 prod.opts.Cast<DProdOptData>().ToList().ForEach(opt => opt.code = prod.code);
                                 if (prod.opt_type != "NONE")
                                 {
-                                    // optsaved is overwritten by each later save call, so the
-                                    // final value reflects only the last save in this block. An
-                                    // earlier failure can be hidden by a later success.
+                                    // Each later save call is combined into optsaved, so a
+                                    // failure in any save in this block is kept even when a
+                                    // later save succeeds.
                                     optsaved = ProdProcess.SaveProdOptOne(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false);
                                     if (prod.site_code == "B702")
                                     {
                                         prod.eng_opts.Cast<DProdOptData>().ToList().ForEach(opt => opt.code = prod.code);
                                         prod.japan_opts.Cast<DProdOptData>().ToList().ForEach(opt => opt.code = prod.code);
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.eng_opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C003");
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.japan_opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C010");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.eng_opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C003");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.japan_opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C010");
                                     }
                                     if (prod.site_code == "C003")
                                     {
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C003");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C003");
                                     }
                                     if (prod.site_code == "C005")
                                     {
-                                        optsaved = ProdProcess.SaveProdOptOneEnsogo(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false);
+                                        optsaved &= ProdProcess.SaveProdOptOneEnsogo(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false);
                                     }
 
                                     if (prod.site_code == "C010")
                                     {
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C010");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type != "ADDOPT").ToList(), prod.code, doit, false,"C010");
                                     }
 
                                 }
@@ -418,21 +418,21 @@ namespace EMP
                                 // and use only ADDOPT entries. Regular options exclude them.
                                 if (prod.use_addopt)
                                 {
-                                    optsaved = ProdProcess.SaveProdOptOne(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true);
+                                    optsaved &= ProdProcess.SaveProdOptOne(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true);
                                     if (prod.site_code == "B702")
                                     {
                                         prod.eng_opts.Cast<DProdOptData>().ToList().ForEach(opt => opt.code = prod.code);
                                         prod.japan_opts.Cast<DProdOptData>().ToList().ForEach(opt => opt.code = prod.code);
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.eng_opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C003");
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.japan_opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C010");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.eng_opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C003");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.japan_opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C010");
                                     }
                                     if (prod.site_code == "C003")
                                     {
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true, "C003");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true, "C003");
                                     }
                                     if (prod.site_code == "C010")
                                     {
-                                        optsaved = ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C010");
+                                        optsaved &= ProdProcess.SaveProdOptOneQoo10(m, prod.opts.Cast<DProdOptData>().Where(o => o.type == "ADDOPT").ToList(), prod.code, doit, true,"C010");
                                     }
                                 }
 
