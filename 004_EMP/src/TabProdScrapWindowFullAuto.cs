@@ -363,6 +363,7 @@ namespace EMP
                 scrapFileWatcher.Path = ScrapPath;
                 scrapFileWatcher.NotifyFilter = NotifyFilters.LastWrite;
                 scrapFileWatcher.Filter = "*.scrap";
+                scrapFileWatcher.SynchronizingObject = this;
                 scrapFileWatcher.Changed += new FileSystemEventHandler(scrapFileWatcherOnCreated);
 
                 stateMsgWatcher.Path = ScrapLogPath;
@@ -373,6 +374,7 @@ namespace EMP
                 scrapErrorWatcher.Path = ScrapErrorPath;
                 scrapErrorWatcher.NotifyFilter = NotifyFilters.LastWrite;
                 scrapErrorWatcher.Filter = "*.result";
+                scrapErrorWatcher.SynchronizingObject = this;
                 scrapErrorWatcher.Changed += new FileSystemEventHandler(scrapErrorWatcherOnCreated);
                 #endregion
 
@@ -565,7 +567,6 @@ namespace EMP
         // 건수 refresh
         void RefreshCount()
         {
-            // Watcher events arrive off the UI thread, so control updates go through InvokeAsync.
             this.InvokeAsync(c =>
             {
                 try
