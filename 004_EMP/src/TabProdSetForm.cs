@@ -182,7 +182,7 @@ namespace EMP
                     encSize = pw.Capacity;
                     YES24API.EncryptAES(mall.Password, "YES24_AES_KEY_PLACEHOLDER", pw, out encSize);
 
-                    etcInfo = String.Format("{0}|{1}", id.ToString(), pw.ToString());
+                    etcInfo = System.Web.HttpUtility.UrlEncode(String.Format("{0}|{1}", id.ToString(), pw.ToString()));
                 }
 
                 ampId = System.Web.HttpUtility.UrlEncode(ampId);
@@ -296,12 +296,18 @@ namespace EMP
 
         public string httpToCSharp(string domain, string mode, string etc, string sslVersion)
         {
-            return httpToCSharpAction(domain, mode, etc, sslVersion, false);
+            lock (bh)
+            {
+                return httpToCSharpAction(domain, mode, etc, sslVersion, false);
+            }
         }
         
         public string httpToCSharp_login(string domain, string mode, string etc, string sslVersion, bool loginYN)
         {
-            return httpToCSharpAction(domain, mode, etc, sslVersion, loginYN);
+            lock (bh)
+            {
+                return httpToCSharpAction(domain, mode, etc, sslVersion, loginYN);
+            }
         }
 
         private string httpToCSharpAction(string domain, string mode, string etc, string sslVersion, bool loginYN)
