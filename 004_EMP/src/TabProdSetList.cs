@@ -154,8 +154,11 @@ namespace EMP
                     }
                     catch(Exception)
                     {
-                        if (grid.Rows.Count > 2)
-                            grid.Select(2, 0, true);
+                        grid.InvokeAsync<BeatGrid>(c =>
+                        {
+                            if (grid.Rows.Count > 2)
+                                grid.Select(2, 0, true);
+                        });
                     }
                 }
                 catch (Exception)
