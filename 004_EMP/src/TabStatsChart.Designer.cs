@@ -125,7 +125,7 @@ namespace EMP
 
                     ax.ValueLabels.Add(row, chartAxis);
 
-                    chartPrice = Convert.ToInt32(_flex[row, "sprice"]);
+                    chartPrice = Convert.ToInt64(_flex[row, "sprice"]);
                     if (_myUnit == StatsUnit.천단위 && chartPrice != 0)
                     {
                         chartPrice = Math.Round(chartPrice / 1000);
