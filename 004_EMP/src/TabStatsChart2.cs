@@ -46,7 +46,7 @@ namespace EMP
                 Total = tot.Sum(o => Convert.ToInt64(o["sprice"]));
                 var groups = _flex.Rows.Cast<C1.Win.C1FlexGrid.Row>().Where(o => o.Index > 0 && o.Index < _flex.Rows.Count - 1)
                                    .GroupBy(o => o["site_code"])
-                                   .Select(o => new { siteCode = o.Key, sprice = o.Sum(p => Convert.ToInt32(p["sprice"])) })
+                                   .Select(o => new { siteCode = o.Key, sprice = o.Sum(p => Convert.ToInt64(p["sprice"])) })
                                    .OrderByDescending(o => o.sprice).ToList();
 
                 // TOP5
@@ -65,7 +65,7 @@ namespace EMP
                 if(sc >= 6)
                 {
                     cd = cds.AddNewSeries();
-                    EditSeries(cd, groups.GetRange(5, groups.Count - 5).Sum(o => Convert.ToInt32(o.sprice)), "기타");
+                    EditSeries(cd, groups.GetRange(5, groups.Count - 5).Sum(o => Convert.ToInt64(o.sprice)), "기타");
                 }
                 c1Chart1.Legend.Visible = true;
                 c1Chart1.Legend.Text = "매출TOP5";
