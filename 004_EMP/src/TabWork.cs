@@ -325,8 +325,9 @@ namespace EMP
                         // Controls are disposed one by one before the collection is cleared,
                         // because Clear only detaches them; a failure on one control is swallowed
                         // so the rest are still released.
-                        foreach (Control x in NavProdLog.Controls)
+                        for (int i = NavProdLog.Controls.Count - 1; i >= 0; i--)
                         {
+                            Control x = NavProdLog.Controls[i];
                             try
                             {
                                 x.Dispose();
