@@ -372,11 +372,14 @@ namespace EMP
                 // One Move step per counted row between source and target.
                 if (m_DragInfo.row > flex.Row)
                 {
+                    int steps = 0;
                     for (int i = m_DragInfo.row; i > flex.Row; i--)
                     {
                         if (!wait_it || flex.Rows[i].Node.Level <= 1)
-                            stdNode.Move(NodeMoveEnum.Up);
+                            steps++;
                     }
+                    for (int i = 0; i < steps; i++)
+                        stdNode.Move(NodeMoveEnum.Up);
                 }
                 else
                 {
