@@ -179,27 +179,35 @@ namespace EMP
 
                         var thr = new Thread(() =>
                         {
-                            if (!File.Exists(string.Format("{0}\\wget.exe", LocalPath)))
+                            try
                             {
-                                WebClient c = new WebClient();
-                                c.DownloadFile("http://download.updates.example/e/a/views/update/AMP_SETUP/wget.exe",
-                                    string.Format("{0}\\wget.exe", LocalPath));
-                            }
-
-                            Process p = new Process
-                            {
-                                StartInfo =
+                                if (!File.Exists(string.Format("{0}\\wget.exe", LocalPath)))
                                 {
-                                    CreateNoWindow = true,
-                                    UseShellExecute = false,
-                                    FileName = "wget.exe",
-                                    Arguments = "\"" + UpdateFileURLS[0].Replace("\"", "%22") + "\""
+                                    WebClient c = new WebClient();
+                                    c.DownloadFile("http://download.updates.example/e/a/views/update/AMP_SETUP/wget.exe",
+                                        string.Format("{0}\\wget.exe", LocalPath));
                                 }
-                            };
-                            p.Start();
-                            p.WaitForExit();
-                            File.Delete(AMP_SETUP_FILE_NAME);
-                            File.Move("EMPClientSetup.exe", AMP_SETUP_FILE_NAME);
+
+                                Process p = new Process
+                                {
+                                    StartInfo =
+                                    {
+                                        CreateNoWindow = true,
+                                        UseShellExecute = false,
+                                        WorkingDirectory = LocalPath,
+                                        FileName = string.Format("{0}\\wget.exe", LocalPath),
+                                        Arguments = "\"" + UpdateFileURLS[0].Replace("\"", "%22") + "\""
+                                    }
+                                };
+                                p.Start();
+                                p.WaitForExit();
+                                File.Delete(AMP_SETUP_FILE_NAME);
+                                File.Move(string.Format("{0}\\EMPClientSetup.exe", LocalPath), AMP_SETUP_FILE_NAME);
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                         });
                         thr.Start();
                         while (thr.IsAlive)
