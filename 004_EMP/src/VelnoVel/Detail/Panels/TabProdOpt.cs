@@ -217,7 +217,7 @@ namespace EMP.VelnoVel.Detail.Panels
         private void tabOpt_SelectedTabChanged(object sender, EventArgs e)
         {
             InvokeExt.InvokeAsync(this, c => {
-                if ((sender as C1.Win.C1Command.C1DockingTab).Text == "Qoo10")
+                if ((sender as C1.Win.C1Command.C1DockingTab).SelectedTab?.Name == "tab_opt_qoo10")
                 {
                     // The Qoo10 panel receives the current default option titles, which keeps it
                     // in step with the default tab.
