@@ -184,7 +184,9 @@ namespace EMP.VelnoVel.Detail.Panels
 					Hashtable hashtable = (Hashtable)new Serializer().Deserialize(opt_data);
 					if (string.IsNullOrEmpty(Convert.ToString(hashtable["Qoo10OptName1"])))
 					{
-						opt_data = "";
+						opt_type1.Checked = true;
+						tabProdOptQoo101.LoadData(CurrentCode, null);
+						return;
 					}
 					Qoo10OptName1.Text = Convert.ToString(hashtable["Qoo10OptName1"]);
 					Qoo10OptName2.Text = Convert.ToString(hashtable["Qoo10OptName2"]);
