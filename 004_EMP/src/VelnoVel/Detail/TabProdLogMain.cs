@@ -164,8 +164,11 @@ namespace EMP.VelnoVel.Detail
                     if (AppData.ConfigRow.useNoLog)
                     {
                         SetViewBox(csMsgView);
-                        this.tabProdLogGrid1.ClearGrid();
+                        this.InvokeAsync((c) =>
+                        {
+                            this.tabProdLogGrid1.ClearGrid();
                         ordLatetyView.SetViewBox(""); csLatetyView.SetViewBox("");                        
+                        });
                     }
                 }
                 catch { }
@@ -228,6 +231,7 @@ namespace EMP.VelnoVel.Detail
                     List<string> lines = new List<string>();
                     string empty = "";
                     string rtf = "";
+                    DataTable tb = null;
                     try
                     {
                         string name = ViewBox.Name.ToString();
@@ -235,10 +239,9 @@ namespace EMP.VelnoVel.Detail
                         switch (name)
                         {
                             case "ordLatetyView":
-                                // tb is a shared field written by each worker thread started from
-                                // SetViewBox; the three loads started together in LoadDataAsync
-                                // can overwrite it in turn, so it is read only inside the same
-                                // case block.
+                                // tb is local to each worker thread started from SetViewBox, so
+                                // the three loads started together in LoadDataAsync do not
+                                // overwrite one another's table.
                                 tb = ProdProcess.GetProdLatetySearch(this.m, this.PK, AppData.TB_Order, site_code, site_id).Tables[AppData.TB_Order];
                                 empty = "최근 주문 내역이 없습니다.";
                                 // The list is replaced, not cleared, on every load, so a reader
