@@ -118,8 +118,8 @@ namespace EMP.VelnoVel.Excel
                                         if (addOptNum == "삭제")
                                             addOptNum = "";
                                         row["use_addopt"] = SaveProdGlobalOptPlus(m, code, addOptNum, pIdx);
-                                        if (!isNew && AppData.User.OrderStock)
-                                            m.Delete(AppData.TB_ShopOpt, string.Format("number in ({0})", string.Join(",", Opt_Bak[pIdx].Tables[AppData.TB_ShopOptQoo10].AsEnumerable().Select(o => string.Format("'{0}'", o["number"])).ToArray())));
+                                        if (!isNew && AppData.User.OrderStock && Opt_Bak[pIdx].Tables[AppData.TB_ShopOptQoo10].Rows.Count > 0)
+                                            m.Delete(AppData.TB_ShopOptQoo10, string.Format("number in ({0})", string.Join(",", Opt_Bak[pIdx].Tables[AppData.TB_ShopOptQoo10].AsEnumerable().Select(o => string.Format("'{0}'", o["number"])).ToArray())));
                                     }
                                     catch (Exception ex)
                                     {
@@ -236,6 +236,8 @@ namespace EMP.VelnoVel.Excel
                             ProdProcess.AddProdLog(m, code, "상품 " + mode.ToString() + " 일괄 수정 작업 실행", false);
                         }
 
+                        if (textArray1 == null && update[pIdx])
+                            textArray1 = new string[0];
                         if ((textArray1 != null || update[pIdx]) && (textArray1.Length != 0 || logStr.Length != 0))
                         {
                             ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", ((IEnumerable<string>)textArray1).Concat<string>((IEnumerable<string>)logStr).ToArray<string>())), false);
@@ -314,7 +316,7 @@ namespace EMP.VelnoVel.Excel
                                     if (addOptNum == "삭제")
                                         addOptNum = "";
                                     row["use_addopt"] = SaveProdOptPlus(m, code, addOptNum, isNew, pIdx);
-                                    if (!isNew && AppData.User.OrderStock && AppData.User.ProgramVersion != "EMP LEADERS")
+                                    if (!isNew && AppData.User.OrderStock && AppData.User.ProgramVersion != "EMP LEADERS" && Opt_Bak[pIdx].Tables[AppData.TB_ShopOpt].Rows.Count > 0)
                                         m.Delete(AppData.TB_ShopOpt, string.Format("number in ({0})", string.Join(",", Opt_Bak[pIdx].Tables[AppData.TB_ShopOpt].AsEnumerable().Select(o => string.Format("'{0}'", o["number"])).ToArray())));
                                 }
                                 catch (Exception ex)
