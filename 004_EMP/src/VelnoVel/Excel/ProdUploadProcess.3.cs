@@ -299,6 +299,7 @@ namespace EMP.VelnoVel.Excel
                 }
 
                 m.InsertUpdate(AppData.TB_ShopQoo10, query);
+                Dictionary<String, String> shopQuery = query;
 
                 Dictionary<String, String> queryTemp = new Dictionary<String, String>();
 
@@ -345,10 +346,9 @@ namespace EMP.VelnoVel.Excel
                     }
                 }
 
-                // The query at this point may be the last per-mall content query rather than the
-                // shop query, if any content was written. The changed-row comparison uses
-                // whichever one it holds.
-                result = AppData.GetChangedDataRowByDictionary(globalRow, query, TableDefine.GetProdQoo10MultiName, new string[] { "img1", "img2", "img3", "img4", "img5", "img6", "img7", "img8", "img9", "img10" });
+                // The changed-row comparison uses the shop query saved above, not the per-mall
+                // content queries.
+                result = AppData.GetChangedDataRowByDictionary(globalRow, shopQuery, TableDefine.GetProdQoo10MultiName, new string[] { "img1", "img2", "img3", "img4", "img5", "img6", "img7", "img8", "img9", "img10" });
             }
             catch (Exception excp)
             {
@@ -675,6 +675,7 @@ namespace EMP.VelnoVel.Excel
 
 
                 m.InsertUpdate(AppData.TB_ShopEnsogo, query);
+                Dictionary<String, String> shopQuery = query;
 
                 // Per-mall content is written only when feature m0020 is enabled, and only for the
                 // user's C005 malls.
@@ -708,7 +709,7 @@ namespace EMP.VelnoVel.Excel
                 // On insert no changed-row result is built, so this returns null.
                 if (!isInsertMode)
                 {
-                    result = AppData.GetChangedDataRowByDictionary(globalRow, query, TableDefine.GetProdEnsogoMultiName, new string[] { "img1", "img2", "img3", "img4", "img5", "img6", "img7", "img8", "img9", "img10" });
+                    result = AppData.GetChangedDataRowByDictionary(globalRow, shopQuery, TableDefine.GetProdEnsogoMultiName, new string[] { "img1", "img2", "img3", "img4", "img5", "img6", "img7", "img8", "img9", "img10" });
                 }
             }
             catch (Exception excp)
