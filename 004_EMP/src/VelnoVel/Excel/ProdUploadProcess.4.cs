@@ -757,6 +757,7 @@ namespace EMP.VelnoVel.Excel
                                 gif_element = null;
                                 prod.Add("img5", animate_gif);
                             }
+                            else if (animate_gif.ToUpper().Equals("Y")) { }
                             else if (animate_gif.ToLower().StartsWith("http://") || animate_gif.ToLower().StartsWith("https://") || animate_gif.ToLower().Contains(":\\"))
                             {
                                 img_bak = (srow != null ? String.Format("{0}/img/{1}_shop/{2}", AppData.User.ProgramData["homeurl"], AppData.User.ProgramCode, getRTFToText(srow["img5"])) : "");
