@@ -133,7 +133,7 @@ namespace EMP.VelnoVel.Excel
                             SaveProdOpt(m, code, optTypeStr, optSelectStr, optInputStr, TableName, isInsertMode, pIdx);
                         }
 
-                        if (!isInsertMode && AppData.User.OrderStock && optMode == TabOPTMode.Naver)
+                        if (!isInsertMode && AppData.User.OrderStock && optMode == TabOPTMode.Naver && Opt_Bak[pIdx].Tables[TableName].Rows.Count > 0)
                         {
                             // The backup now holds only the stored SELECT rows whose SKU was not
                             // matched by the upload (matched rows were removed while saving), so
@@ -278,7 +278,7 @@ namespace EMP.VelnoVel.Excel
 
                         // Backup rows the save left untouched are deleted, as in the main option
                         // path.
-                        if (!isInsertMode && AppData.User.OrderStock)
+                        if (!isInsertMode && AppData.User.OrderStock && Opt_Bak[pIdx].Tables[TableName].Rows.Count > 0)
                         {
                             m.Delete(TableName, string.Format("number in ({0})",
                                 string.Join(",", Opt_Bak[pIdx].Tables[TableName].AsEnumerable().Select(o => { return string.Format("'{0}'", o["number"]); }).ToArray())));
