@@ -197,7 +197,7 @@ namespace EMP.VelnoVel.Excel
             FailedCount = 0;
             // Rows are grouped by master code, so each product is checked, logged and
             // state-changed once per group.
-            foreach (var gr in rows.GroupBy(o => o["code"].ToString()))
+            foreach (var gr in rows.GroupBy(o => Convert.ToString(o["code"])))
             {
                 if (CancellationPending) return;
                 if (UseStopError && isStopError) break;
