@@ -118,6 +118,7 @@ namespace EMP.VelnoVel.Excel
 
             foreach (var optar in optarr)
             {
+                dberror = false;
                 opt1_misc = "";
                 opt2_misc = "";
                 opt3_misc = "";
@@ -204,6 +205,7 @@ namespace EMP.VelnoVel.Excel
                 bool isSuccess = true;
                 bool opt3MixDel = false;
                 bool skuMissing = false;
+                bool isInvalid = false;
 
                 var opt1ype = optar.First()["misc1"].ToString();
                 var opt2ype = optar.First()["misc2"].ToString();
@@ -235,6 +237,7 @@ namespace EMP.VelnoVel.Excel
                                 if (CancellationPending) return;
                             }
                             isSuccess = false;
+                            isInvalid = true;
                         }
                     }
                 }
@@ -262,6 +265,7 @@ namespace EMP.VelnoVel.Excel
                             if (CancellationPending) return;
                         }
                         isSuccess = false;
+                        isInvalid = true;
                         skuMissing = true;
                     }
                 }
@@ -288,6 +292,7 @@ namespace EMP.VelnoVel.Excel
                         if (CancellationPending) return;
                     }
                     isSuccess = false;
+                    isInvalid = false;
                 }
                 #endregion
 
@@ -467,7 +472,12 @@ namespace EMP.VelnoVel.Excel
                             k++;
                             if (OnProgress != null)
                                 OnProgress(k, "");
-                            if (CancellationPending) return;
+                            if (CancellationPending)
+                            {
+                                if (!AppData.User.OrderStock)
+                                    RestoreOptBak(codeKey, addOpt);
+                                return;
+                            }
                         }
                         if (!addOpt)
                         {
@@ -484,21 +494,7 @@ namespace EMP.VelnoVel.Excel
                         // are inserted back column by column, restoring the state from before the
                         // upload.
                         if (!AppData.User.OrderStock)
-                        {
-                            m.Delete(AppData.TB_ShopOpt, $"code='{codeKey}' and type{(addOpt ? "=" : "!=")}'ADDOPT'");
-
-                            var o_cnt = Opt_Bak[0].Tables[0].Columns.Count;
-                            Opt_Bak[0].Tables[0]
-                                .AsEnumerable()
-                                .ToList()
-                                .ForEach(o =>
-                                {
-                                    options = new Dictionary<string, string>();
-                                    for (int i = 0; i < o_cnt; i++)
-                                        options.Add(o.Table.Columns[i].ToString(), o.ItemArray[i].ToString());
-                                    m.Insert(AppData.TB_ShopOpt, options);
-                                });
-                        }
+                            RestoreOptBak(codeKey, addOpt);
                         dberror = true;
                         foreach (var o in optar)
                         {
@@ -519,9 +515,12 @@ namespace EMP.VelnoVel.Excel
                     }
                 }
 
-                if (dberror.Equals(false))
+                if (isInvalid && !AppData.User.OrderStock)
+                    RestoreOptBak(codeKey, addOpt);
+
+                if (dberror.Equals(false) && !isInvalid)
                 {
-                    if (AppData.User.OrderStock)
+                    if (AppData.User.OrderStock && Opt_Bak[0].Tables[AppData.TB_ShopOpt].Rows.Count > 0)
                     {
                         // With stock management on, every backed-up row that matched an incoming
                         // SKU was removed from the backup table during the save loop, so the rows
@@ -572,6 +571,22 @@ namespace EMP.VelnoVel.Excel
             options = null;
             opts = null;
             updateProd = null;
+        }
+
+        /// <summary>
+        /// Deletes the group's stored options of this kind and inserts the backed-up rows back.
+        /// </summary>
+        private void RestoreOptBak(string codeKey, bool addOpt)
+        {
+            m.Delete(AppData.TB_ShopOpt, $"code='{codeKey}' and type{(addOpt ? "=" : "!=")}'ADDOPT'");
+            var o_cnt = Opt_Bak[0].Tables[0].Columns.Count;
+            foreach (DataRow o in Opt_Bak[0].Tables[0].Rows)
+            {
+                var restored = new Dictionary<string, string>();
+                for (int i = 0; i < o_cnt; i++)
+                    restored.Add(o.Table.Columns[i].ToString(), o.ItemArray[i].ToString());
+                m.Insert(AppData.TB_ShopOpt, restored);
+            }
         }
 
         /// <summary>
