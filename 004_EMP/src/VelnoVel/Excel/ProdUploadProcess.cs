@@ -166,7 +166,8 @@ namespace EMP.VelnoVel.Excel
                                     foreach (Column i in cols)
                                     {
                                         // Errors while cleaning a single cell are swallowed, so
-                                        // one bad cell never fails the row. The exception just
+                                        // one bad cell never fails the row; only the cate_code2
+                                        // check is rethrown. The exception just
                                         // above this catch escapes only because it is thrown
                                         // outside this try.
                                         try
@@ -201,6 +202,8 @@ namespace EMP.VelnoVel.Excel
                                         }
                                         catch
                                         {
+                                            if (i.Name.Equals("cate_code2"))
+                                                throw;
                                         }
                                     }
 
@@ -427,10 +430,10 @@ namespace EMP.VelnoVel.Excel
                                     break;
                                 try
                                 {
+                                    code = row["code"];
                                     if (UserProdDBCnt < add && !UseEditOnlyMode)
                                         throw new Exception("사용가능한 상품 DB 저장 건수가 초과되었습니다");
 
-                                    code = row["code"];
                                     row["error"] = SaveProdOneByRow(m, row, cols_cnt);
 
                                     ResultData.Add(new BRISANIX.ResultDetail(AppUtils.getString(row["code"]), true, System.Convert.ToString(row["error"])));
