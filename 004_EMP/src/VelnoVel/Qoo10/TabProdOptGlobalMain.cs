@@ -200,8 +200,8 @@ namespace EMP.VelnoVel.Qoo10
         {
             if (opt_type5.Checked)
             {
-                if (AppData.User.globalList.Contains("C003")) { tabProdOptQoo10_SG.SaveData("CurrentCode"); }
-                if (AppData.User.globalList.Contains("C010")) { tabProdOptQoo10_JP.SaveData("CurrentCode"); }
+                if (AppData.User.globalList.Contains("C003")) { tabProdOptQoo10_SG.SaveData(CurrentCode); }
+                if (AppData.User.globalList.Contains("C010")) { tabProdOptQoo10_JP.SaveData(CurrentCode); }
             }
         }
 
