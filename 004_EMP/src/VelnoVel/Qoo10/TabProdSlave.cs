@@ -100,11 +100,12 @@ namespace EMP.VelnoVel.Qoo10
 					// When the code has no row in the given table, the product is read from the
 					// shop table instead. The shop columns are then selected by the first field
 					// set below.
+					string srcTable = tableName;
 					if ( dbRecordCnt <= 0 )
 					{
-						// This assigns the property, so later reloads through OnNeedRefresh also
-						// query the shop table.
-						tableName = AppData.TB_Shop;
+						// This assigns a local only, so later reloads through OnNeedRefresh check
+						// the given table again.
+						srcTable = AppData.TB_Shop;
 					}
 
 					//db filter
@@ -120,7 +121,7 @@ namespace EMP.VelnoVel.Qoo10
 
 					// The left join keeps accounts that have no saved per-site row. Their price,
 					// stock and title fall back to the product's own values.
-					string tbFrom = string.Format( "{0} as a INNER JOIN {1} as b on (b.autoProd=1 and b.aid='{4}' and {3}) LEFT OUTER JOIN {2} as c on ( a.code = c.code and b.lcode = c.site_code and b.id = c.site_id and b.aid='{4}' )" ,tableName , AppData.TB_SiteID , AppData.TB_ShopDetailMall , siteTuple , Esc( Convert.ToString( AppData.User.UserID ) )  );
+					string tbFrom = string.Format( "{0} as a INNER JOIN {1} as b on (b.autoProd=1 and b.aid='{4}' and {3}) LEFT OUTER JOIN {2} as c on ( a.code = c.code and b.lcode = c.site_code and b.id = c.site_id and b.aid='{4}' )" ,srcTable , AppData.TB_SiteID , AppData.TB_ShopDetailMall , siteTuple , Esc( Convert.ToString( AppData.User.UserID ) )  );
 					StringBuilder sbFields = new StringBuilder();
 					//- 최초 셀렉트 시엔 쇼핑몰별로 가격을 가져와준다. 이후 from 에 자리가 있으면 무시됨.
 					if ( dbRecordCnt <= 0 )
@@ -154,7 +155,7 @@ namespace EMP.VelnoVel.Qoo10
 					//- sag DB Field
 					else
 					{
-						if ( site_code == "C003" )
+						if ( site_code == "C003" || site_code == "C010" )
 						{
 							sbFields.Append( "high_priority b.lcode as site_code, b.getprod_count as site_id_rid, b.id as site_id, b.myname as site_name, a.wdate, a.code, a.prodTitle_1, a.modelTitle_1, a.sellReferencePrice_1, a.sellPrice_1, a.quantity" );
 							sbFields.Append( ",if( c.site_sprice is not null , c.site_sprice , a.sellPrice_1 ) as site_sprice " );
@@ -169,7 +170,7 @@ namespace EMP.VelnoVel.Qoo10
 							sbFields.Append( ",if( c.name3 is not null , c.name3 , if(a.prodTitle_1 is not null, a.prodTitle_1, if(a.prodTitle_2 is not null, a.prodTitle_2, if(a.prodTitle_3 is not null, a.prodTitle_3, '')))) as name3" );
 							// Rows here can be C003 or C010 accounts, so the currency is picked
 							// per row, not from the panel's site_code.
-							sbFields.Append( ",if( site_code = 'C003', 'SGD', 'JPY') as currency" );
+							sbFields.Append( ",if( b.lcode = 'C003', 'SGD', 'JPY') as currency" );
 						}
 						else if ( site_code == "C005" )
 						{
@@ -195,7 +196,7 @@ namespace EMP.VelnoVel.Qoo10
 					string selectQuery = string.Format( query , tbFields , tbFrom , Esc( code ) , tbOrders );
 
 					// 테이블 갱신
-					grid.RefreshGridSync( m , selectQuery , tableName, "" );
+					grid.RefreshGridSync( m , selectQuery , srcTable, "" );
 					OnAfterRefresh( this , EventArgs.Empty );
 				}
 				catch ( Exception ) { }
