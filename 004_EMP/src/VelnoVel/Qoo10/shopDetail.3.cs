@@ -39,6 +39,11 @@ namespace EMP.VelnoVel.Qoo10
                             prodTitle_1.Enabled = true;
                         }
                     }
+                    else
+                    {
+                        prodTitle_1.ReadOnly = false;
+                        prodTitle_1.Enabled = true;
+                    }
                 }
                 else
                 {
@@ -487,33 +492,43 @@ namespace EMP.VelnoVel.Qoo10
                     {
                         string madein_big = "madein_big";
                         var dsBig = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}'", madein_big, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? "")), AppData.TB_ShopMadein);
-                        madein_type1.DisplayMember = madein_big;
-                        madein_type1.ValueMember = madein_big;
-
-                        // The flag keeps madein_type1_SelectedIndexChanged from firing while the
-                        // list is rebound.
-                        isBindings = true; //false 일 때 SelectedIndexChanged 작동함
-                        madein_type1.Items.Clear();
-                        madein_type1.DataSource = dsBig.Tables.Count > 0 ? dsBig.Tables[0] : null;
-                        isBindings = false;
-
-                        if (!string.IsNullOrEmpty(this.type1))
+                        this.InvokeAsync(ui =>
                         {
                             try
                             {
-                                // If the stored middle category cannot be selected, the origin
-                                // falls back to 기타, and the title is taken from madein_type's Tag.
-                                madein_type1.SelectedValue = this.type1;
+                                madein_type1.DisplayMember = madein_big;
+                                madein_type1.ValueMember = madein_big;
+
+                                // The flag keeps madein_type1_SelectedIndexChanged from firing while the
+                                // list is rebound.
+                                isBindings = true; //false 일 때 SelectedIndexChanged 작동함
+                                madein_type1.Items.Clear();
+                                madein_type1.DataSource = dsBig.Tables.Count > 0 ? dsBig.Tables[0] : null;
+                                isBindings = false;
+
+                                if (!string.IsNullOrEmpty(this.type1))
+                                {
+                                    try
+                                    {
+                                        // If the stored middle category cannot be selected, the origin
+                                        // falls back to 기타, and the title is taken from madein_type's Tag.
+                                        madein_type1.SelectedValue = this.type1;
+                                    }
+                                    catch (Exception)
+                                    {
+                                        this.InvokeAsync(c =>
+                                        {
+                                            madein_type.Text = "기타";
+                                            originTitle_1.Text = madein_type.Tag.ToString();
+                                        });
+                                    }
+                                }
                             }
                             catch (Exception)
                             {
-                                this.InvokeAsync(c =>
-                                {
-                                    madein_type.Text = "기타";
-                                    originTitle_1.Text = madein_type.Tag.ToString();
-                                });
+                                isBindings = false;
                             }
-                        }
+                        });
                     }
                 }
                 catch (Exception)
@@ -536,27 +551,36 @@ namespace EMP.VelnoVel.Qoo10
                     {
                         string madein_detail = "madein_detail";
                         var dsDetail = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}' and madein_big='{3}'", madein_detail, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? ""), MySqlHelper.EscapeString(this.type1 ?? "")), AppData.TB_ShopMadein);
-                        madein_type2.DisplayMember = madein_detail;
-                        madein_type2.ValueMember = madein_detail;
-
-                        madein_type2.Items.Clear();
-                        madein_type2.DataSource = dsDetail.Tables[0];
-
-                        if (!string.IsNullOrEmpty(this.type2))
+                        this.InvokeAsync(ui =>
                         {
                             try
                             {
-                                madein_type2.SelectedValue = this.type2;
+                                madein_type2.DisplayMember = madein_detail;
+                                madein_type2.ValueMember = madein_detail;
+
+                                madein_type2.Items.Clear();
+                                madein_type2.DataSource = dsDetail.Tables[0];
+
+                                if (!string.IsNullOrEmpty(this.type2))
+                                {
+                                    try
+                                    {
+                                        madein_type2.SelectedValue = this.type2;
+                                    }
+                                    catch (Exception)
+                                    {
+                                        this.InvokeAsync(c =>
+                                        {
+                                            madein_type.Text = "기타";
+                                            originTitle_1.Text = madein_type.Tag.ToString();
+                                        });
+                                    }
+                                }
                             }
                             catch (Exception)
                             {
-                                this.InvokeAsync(c =>
-                                {
-                                    madein_type.Text = "기타";
-                                    originTitle_1.Text = madein_type.Tag.ToString();
-                                });
                             }
-                        }
+                        });
                     }
                 }
                 catch (Exception)
