@@ -431,11 +431,11 @@ namespace EMP.VelnoVel.Qoo10
                     {
                         if (!string.IsNullOrEmpty(item.Value["image_new"]))
                         {
-                            ProdProcess.DelImage(item.Value["img"]);
+                            if (!checkchangeMode) ProdProcess.DelImage(item.Value["img"]);
                             // A new upload replaces the slot's previous file. The new name is
                             // "qoo" plus number plus image number, so a row saved with number 0
                             // before the insert id is known would share names.
-                            imgDic.Add(item.Key, ProdProcess.SaveImage(item.Value["image_new"], string.Format("qoo{0}{1}", number, item.Value["imgNum"]), 0));
+                            imgDic.Add(item.Key, checkchangeMode ? item.Value["image_new"] : ProdProcess.SaveImage(item.Value["image_new"], string.Format("qoo{0}{1}", number, item.Value["imgNum"]), 0));
                         }
                         else
                         {
@@ -481,7 +481,7 @@ namespace EMP.VelnoVel.Qoo10
                 }
 
                 //위저드모드 이미지 바뀌었을 경우 기존 이미지 삭제 로직
-                if (this._oldData != null && this._oldData.ContainsKey("imgUseMode") && imgDic.ContainsKey("imgUseMode") && this._oldData["imgUseMode"] != imgDic["imgUseMode"])
+                if (!checkchangeMode && this._oldData != null && this._oldData.ContainsKey("imgUseMode") && imgDic.ContainsKey("imgUseMode") && this._oldData["imgUseMode"] != imgDic["imgUseMode"])
                 {
                     string oldimg = "";
                     string newimg = "";
