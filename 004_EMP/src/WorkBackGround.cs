@@ -601,9 +601,8 @@ namespace EMP
                 try
                 {
                     // The date list is comma-separated yyyy-MM-dd text. Carriage returns are
-                    // removed, but entries are not trimmed, so " 2024-01-01" with a leading space
-                    // would not match.
-                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Where(o => !string.IsNullOrEmpty(o.Trim())).ToArray();
+                    // removed, and each entry is trimmed before matching.
+                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Select(o => o.Trim()).Where(o => !string.IsNullOrEmpty(o)).ToArray();
                     if (dates.Contains(dtNow.ToString("yyyy-MM-dd"))) return false;
                 }
                 catch { return false; }
@@ -775,7 +774,7 @@ namespace EMP
             {
                 try
                 {
-                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Where(o => !string.IsNullOrEmpty(o.Trim())).ToArray();
+                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Select(o => o.Trim()).Where(o => !string.IsNullOrEmpty(o)).ToArray();
                     if (dates.Contains(dtNow.ToString("yyyy-MM-dd"))) return false;
                 }
                 catch { return false; }
@@ -1107,7 +1106,7 @@ namespace EMP
             {
                 try
                 {
-                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Where(o => !string.IsNullOrEmpty(o.Trim())).ToArray();
+                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Select(o => o.Trim()).Where(o => !string.IsNullOrEmpty(o)).ToArray();
                     if (dates.Contains(dtNow.ToString("yyyy-MM-dd"))) return false;
                 }
                 catch { return false; }
@@ -1505,7 +1504,7 @@ namespace EMP
             {
                 try
                 {
-                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Where(o => !string.IsNullOrEmpty(o.Trim())).ToArray();
+                    var dates = crow.useExceptionByDateText.Replace("\r", "").Trim().Split(',').Select(o => o.Trim()).Where(o => !string.IsNullOrEmpty(o)).ToArray();
                     if (dates.Contains(dtNow.ToString("yyyy-MM-dd"))) return false;
                 }
                 catch { return false; }
@@ -1687,6 +1686,7 @@ namespace EMP
                             if (crow.useNotifySMS && !string.IsNullOrEmpty(crow.useNotifySMS_Mobile))
                             {
                                 string smsMsg;
+                                bool smsDont = false;
                                 try
                                 {
                                     // 문자 발송 금지 시간대 확인
@@ -1697,15 +1697,14 @@ namespace EMP
                                         var toTime = DateTime.ParseExact(string.Format("{0} {1}:00", dtNow.ToString("yyyy-MM-dd"), DateTime.Parse(crow.useNotifySMS_DontEndTime).ToString("HH:mm")), "yyyy-MM-dd HH:mm:ss", null);
                                         if (toTime < fromTime)
                                         {
-                                            // Inside the no-SMS window this return leaves the
-                                            // whole method. Remaining groups are skipped, and no
-                                            // flags are set for groups already e-mailed in this
-                                            // call. They are reported again on the next tick.
-                                            if (dtNow >= fromTime || dtNow <= toTime) return;
+                                            // Inside the no-SMS window the SMS for this group is
+                                            // skipped, and groups already e-mailed are still
+                                            // flagged below.
+                                            if (dtNow >= fromTime || dtNow <= toTime) smsDont = true;
                                         }
                                         else
                                         {
-                                            if (dtNow >= fromTime && dtNow <= toTime) return;
+                                            if (dtNow >= fromTime && dtNow <= toTime) smsDont = true;
                                         }
                                     }
                                 }
@@ -1730,7 +1729,7 @@ namespace EMP
                                 {
                                     smsMsg = "주문:" + string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
                                 }
-                                if (!string.IsNullOrEmpty(smsMsg))
+                                if (!smsDont && !string.IsNullOrEmpty(smsMsg))
                                 {
                                     try
                                     {
@@ -1842,6 +1841,7 @@ namespace EMP
                             if (crow.useNotifySMS && !string.IsNullOrEmpty(crow.useNotifySMS_Mobile))
                             {
                                 string smsMsg;
+                                bool smsDont = false;
                                 try
                                 {
                                     // 문자 발송 금지 시간대 확인
@@ -1852,26 +1852,27 @@ namespace EMP
                                         var toTime = DateTime.ParseExact(string.Format("{0} {1}:00", dtNow.ToString("yyyy-MM-dd"), DateTime.Parse(crow.useNotifySMS_DontEndTime).ToString("HH:mm")), "yyyy-MM-dd HH:mm:ss", null);
                                         if (toTime < fromTime)
                                         {
-                                            // As in the order version, this return ends the whole
-                                            // pass, so groups already e-mailed are not flagged.
-                                            if (dtNow >= fromTime || dtNow <= toTime) return;
+                                            if (dtNow >= fromTime || dtNow <= toTime) smsDont = true;
                                         }
                                         else
                                         {
-                                            if (dtNow >= fromTime && dtNow <= toTime) return;
+                                            if (dtNow >= fromTime && dtNow <= toTime) smsDont = true;
                                         }
                                     }
                                 }
                                 catch { }
                                 smsMsg = "문의:" + string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
-                                try
+                                if (!smsDont)
                                 {
-                                    string smsData = CommonData.AppUtils.JsonEncode(new Dictionary<string, string>() { { crow.useNotifySMS_Mobile, smsMsg } });
-                                    AppData.AmpWeb.SendSMSMulti(AppData.User.AMPKey, crow.useNotifySMS_Mobile, smsData);
-                                    smsData = null;
-                                    smsSent = true;
+                                    try
+                                    {
+                                        string smsData = CommonData.AppUtils.JsonEncode(new Dictionary<string, string>() { { crow.useNotifySMS_Mobile, smsMsg } });
+                                        AppData.AmpWeb.SendSMSMulti(AppData.User.AMPKey, crow.useNotifySMS_Mobile, smsData);
+                                        smsData = null;
+                                        smsSent = true;
+                                    }
+                                    catch { }
                                 }
-                                catch { }
                             }
                         }
                         catch (Exception ex)
@@ -1968,6 +1969,7 @@ namespace EMP
                             if (crow.useNotifySMS && !string.IsNullOrEmpty(crow.useNotifySMS_Mobile))
                             {
                                 string smsMsg;
+                                bool smsDont = false;
                                 try
                                 {
                                     // 문자 발송 금지 시간대 확인
@@ -1978,24 +1980,27 @@ namespace EMP
                                         var toTime = DateTime.ParseExact(string.Format("{0} {1}:00", dtNow.ToString("yyyy-MM-dd"), DateTime.Parse(crow.useNotifySMS_DontEndTime).ToString("HH:mm")), "yyyy-MM-dd HH:mm:ss", null);
                                         if (toTime < fromTime)
                                         {
-                                            if (dtNow >= fromTime || dtNow <= toTime) return;
+                                            if (dtNow >= fromTime || dtNow <= toTime) smsDont = true;
                                         }
                                         else
                                         {
-                                            if (dtNow >= fromTime && dtNow <= toTime) return;
+                                            if (dtNow >= fromTime && dtNow <= toTime) smsDont = true;
                                         }
                                     }
                                 }
                                 catch { }
                                 smsMsg = "상품:" + string.Join("", group.GroupBy(o => o.type).Select(o => string.Format("{0}({1}개사{2:N0}건)", GetShortWorkTypeStr(o.Key), o.Count().ToString(), o.Sum(ox => GetSuccessCountFromStateMsg(o.Key, ox.state_msg)).ToString())).ToArray());
-                                try
+                                if (!smsDont)
                                 {
-                                    string smsData = CommonData.AppUtils.JsonEncode(new Dictionary<string, string>() { { crow.useNotifySMS_Mobile, smsMsg } });
-                                    AppData.AmpWeb.SendSMSMulti(AppData.User.AMPKey, crow.useNotifySMS_Mobile, smsData);
-                                    smsData = null;
-                                    smsSent = true;
+                                    try
+                                    {
+                                        string smsData = CommonData.AppUtils.JsonEncode(new Dictionary<string, string>() { { crow.useNotifySMS_Mobile, smsMsg } });
+                                        AppData.AmpWeb.SendSMSMulti(AppData.User.AMPKey, crow.useNotifySMS_Mobile, smsData);
+                                        smsData = null;
+                                        smsSent = true;
+                                    }
+                                    catch { }
                                 }
-                                catch { }
                             }
                         }
                         catch (Exception ex)
