@@ -58,7 +58,7 @@ namespace EMP
                             // For SearchType 2, 5 and 6 the keyword is compared with only the
                             // first 8 characters of the call number, so a keyword holding the full
                             // number counts as changed.
-                            phone = phone.Substring(0, 8);
+                            phone = phone.Length > 8 ? phone.Substring(0, 8) : phone;
                         }
                         if (OrderKeyword.Text != phone)
                         {
