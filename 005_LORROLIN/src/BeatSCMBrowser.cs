@@ -48,12 +48,12 @@ namespace LORROLIN
             this.NavigateError += wb_NavigateError;
             base.DocumentComplete += new DocumentCompleteEventHandler(WBDocumentComplete);
 
-            //보안오류는 전부 무시처리함.
+            //보안오류는 기본 처리에 맡김.
             base.WBSecurityProblem += (sender4, e4) =>
             {
-                Log("보안오류 명령 무시함");
+                Log("보안오류 발생");
                 Log(((SecurityProblemEventArgs)e4).problem.ToString());
-                e4.handled = true;
+                e4.handled = false;
                 e4.retvalue = 0;
             };
 
