@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -68,7 +69,7 @@ namespace EMP.Tests
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            string posted = null;
+            string posted = null, psi = AppUtils.GetTempFileName("psi");
             Task.Run(() =>
             {
                 while (true)
@@ -86,8 +87,14 @@ namespace EMP.Tests
             {
                 DScmStartInfo info = StartInfo("http://127.0.0.1:" + port + "/login.html");
                 info.MoveType = MovePageType.None;
-                using (new BeatSCMLogin(info))
+                DScmStartInfo.SaveFilePSI(info, psi);
+                // as EMP starts it (DScmStartInfo.Start): LORROLIN.exe logs in and ends, its IE window stays open until closed
+                using (Process login = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LORROLIN.exe"), psi))
                 {
+                    for (int i = 0; i < 300 && posted == null; i++) System.Threading.Thread.Sleep(100);
+                    bool open = !login.WaitForExit(2000);
+                    if (open) login.Kill();
+                    Assert.True(open);
                     Assert.NotNull(posted);
                     Assert.Equal("scmuser", HttpUtility.ParseQueryString(posted)["userid"]);
                     Assert.Equal("scmpass", HttpUtility.ParseQueryString(posted)["passwd"]);
@@ -96,6 +103,7 @@ namespace EMP.Tests
             finally
             {
                 listener.Stop();
+                File.Delete(psi);
             }
         }
 

@@ -55,6 +55,7 @@ namespace LORROLIN
         private object tlock = new object();
 
         private bool Second_login = false;
+        private int loginDepth = 0;
 
         private bool ieVer11 = false;
         NoticeForm nf = new NoticeForm();
@@ -146,6 +147,7 @@ namespace LORROLIN
             if (isLoading) return;
             lock (tlock) {
                 isLoading = true;
+                loginDepth++;
                 try {
                     MovePageType type = this.type;
                     String[] args = this.args;
@@ -426,7 +428,12 @@ namespace LORROLIN
                             ActivateIE(true);
                     }
                     isLoading = false;
-                    Process.GetProcessById(driverservice.ProcessId).Kill();
+                    loginDepth--;
+                    if (loginDepth == 0 && UseChrome && driverservice != null) {
+                        try {
+                            Process.GetProcessById(driverservice.ProcessId).Kill();
+                        } catch { }
+                    }
                 }
             }
         }
@@ -556,7 +563,7 @@ namespace LORROLIN
                                     if (idx == 2) {
                                         url = info.etc2;
                                         if (url.Substring(url.Length - 1, 1) == "/") url = url.Substring(0, url.Length - 1);
-                                        if (!url.Contains("http://")) url = string.Format(@"http://{0}", url);
+                                        if (!url.Contains("http://") && !url.Contains("https://")) url = string.Format(@"http://{0}", url);
                                     } else url = url + "/" + mapping[idx];
                                 }
                             }
@@ -579,7 +586,7 @@ namespace LORROLIN
                             }
                             //2022-07-28 쿠팡 입점 적용
                             if (args.Count() > 1)
-                                url = sData.ProdEditURL.Replace("{PCODE}", args[0].Trim()).Replace("{ACODE}", args[1].Trim()).Replace("{PCODE_SUB}", args[2].Trim());
+                                url = sData.ProdEditURL.Replace("{PCODE}", args[0].Trim()).Replace("{ACODE}", args[1].Trim()).Replace("{PCODE_SUB}", args.Length > 2 ? args[2].Trim() : "");
                             else
                                 url = sData.ProdEditURL.Replace("{PCODE}", args[0].Trim());
                         }
@@ -589,7 +596,7 @@ namespace LORROLIN
                             if (!isIEAlive()) return;
 
                             if (!string.IsNullOrEmpty(sData.ProdEditParam.Trim()) && sData.ProdEditParam.StartsWith("POST|")) {
-                                string param = sData.ProdEditParam.Trim().Replace("POST|", "").Replace("{PCODE}", args[0].Trim()).Replace("{ACODE}", args[1].Trim()).Replace("{PCODE_SUB}", args[2].Trim());
+                                string param = sData.ProdEditParam.Trim().Replace("POST|", "").Replace("{PCODE}", args[0].Trim()).Replace("{ACODE}", args.Length > 1 ? args[1].Trim() : "").Replace("{PCODE_SUB}", args.Length > 2 ? args[2].Trim() : "");
                                 Navigator nav = new Navigator(ie);
                                 nav.Post(new Uri(url), param);
                             } else {
@@ -649,7 +656,7 @@ namespace LORROLIN
                                             if (idx == 2) {
                                                 url = info.etc2;
                                                 if (url.Substring(url.Length - 1, 1) == "/") url = url.Substring(0, url.Length - 1);
-                                                if (!url.Contains("http://")) url = string.Format(@"http://{0}", url);
+                                                if (!url.Contains("http://") && !url.Contains("https://")) url = string.Format(@"http://{0}", url);
                                             }
                                             else url = url + "/" + mapping[idx];
                                         }
@@ -664,8 +671,8 @@ namespace LORROLIN
                                         editParam = editParam.Replace("POST|", "")
                                                              .Replace("{OCODE}", ocode.Trim());
                                         if (args.Length > 1) editParam = editParam.Replace("{OSEQ}", args[1].Trim())
-                                                                                  .Replace("{ACODE}", args[2].Trim())
-                                                                                  .Replace("{PCODE}", args[3].Trim());
+                                                                                  .Replace("{ACODE}", args.Length > 2 ? args[2].Trim() : "")
+                                                                                  .Replace("{PCODE}", args.Length > 3 ? args[3].Trim() : "");
                                         Navigator nav = new Navigator(ie);
                                         nav.Post(new Uri(url), editParam);
                                         break;
@@ -678,8 +685,8 @@ namespace LORROLIN
                                 } else {
                                     url = url.Replace("{OCODE}", ocode.Trim());
                                     if (args.Length > 1) url = url.Replace("{OSEQ}", args[1].Trim())
-                                                                  .Replace("{ACODE}", args[2].Trim())
-                                                                  .Replace("{PCODE}", args[3].Trim());
+                                                                  .Replace("{ACODE}", args.Length > 2 ? args[2].Trim() : "")
+                                                                  .Replace("{PCODE}", args.Length > 3 ? args[3].Trim() : "");
                                 }
                                 if (!isIEAlive()) return;
 
@@ -977,7 +984,7 @@ namespace LORROLIN
 
                 try {
                     string[] splitetc = info.etc2.Split(new string[] { "^^^" }, StringSplitOptions.RemoveEmptyEntries);
-                    splitetc[0] = HttpUtility.HtmlDecode(splitetc[0]);
+                    if (splitetc.Length > 0) splitetc[0] = HttpUtility.HtmlDecode(splitetc[0]);
 
                     string option = "default";
                     if (splitetc.Length == 1) //협력업체만
@@ -1001,7 +1008,7 @@ namespace LORROLIN
                     bool isLogin = false;
                     for (int i = 0; i < rowCnt; i++) {
                         string scmType = "";
-                        switch (splitetc[1]) {
+                        switch (splitetc.Length > 1 ? splitetc[1] : "") {
                             case "OM개인":
                                 scmType = "01";
                                 break;

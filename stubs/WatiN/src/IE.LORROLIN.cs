@@ -1,6 +1,6 @@
 // Stand-in for WatiN.Core (not served by any registry): the window of a new IE. Like the IE that WatiN starts, it shows
 // the page (title, text, form fields with their values, passwords as *) on a UI thread of its own and stays open after
-// the program's other threads end, until it is closed; closing it ends the IE (NativeBrowser then throws), Dispose closes it.
+// the program's other threads end or it exits, until it is closed; closing it ends the IE (NativeBrowser then throws), Dispose closes it.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -18,6 +18,7 @@ namespace WatiN.Core
         private void ShowWindow()
         {
             if (!Settings.MakeNewIeInstanceVisible) return;
+            ManualResetEvent closed = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
             {
                 try
@@ -28,9 +29,12 @@ namespace WatiN.Core
                 {
                     // no display: this IE goes on without a window
                 }
+                closed.Set();
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
+            // the IE that WatiN starts is a process of its own: it stays open when the program ends with Environment.Exit too
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => closed.WaitOne();
         }
 
         private class IEWindow : System.Windows.Forms.Form
