@@ -65,7 +65,8 @@ namespace EMPServer
                     // The heartbeat is in seconds, so a dead link is noticed within a few tens of
                     // seconds.
                     factory.RequestedHeartbeat = TimeSpan.FromSeconds(10);
-                    connection = factory.CreateConnection();
+                    if (connection == null || !connection.IsOpen)
+                        connection = factory.CreateConnection();
                     // RabbitMQ.Client 6.x has no AutoClose (was set false here): a connection stays open
                     // after its last channel closes.
                 }
