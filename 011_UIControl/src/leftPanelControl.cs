@@ -92,7 +92,7 @@ namespace UIControl
                     // below it.
                     if (recoverList[recoverList.Count - 1] == tempSelectI)
                     {
-                        panelResizeLL(c1SplitContainer.Panels[recoverList[recoverList.Count - 2]], c1SplitContainer.Panels.Count - tempSelectI - 1);
+                        panelResizeLL(c1SplitContainer.Panels[recoverList[recoverList.Count - 2]], c1SplitContainer.Panels.Count - tempSelectI);
                     }
 
                     panelResizeS(selectPanel);
