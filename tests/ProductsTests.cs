@@ -149,6 +149,26 @@ namespace EMP.Tests
             }
         }
 
+        // 옵션 업로드: a product's rows with two different 옵션타입명1 fail the check, and the stored options stay
+        [Fact]
+        public void OptionUpload_GroupFailingTheTypeNameCheck_KeepsTheStoredOptions()
+        {
+            using (var m = Setup())
+            {
+                AddProduct(m, "OP1", "옵션 상품", 1000);
+                m.Insert(AppData.TB_ShopOpt, new Dictionary<string, string> { { "code", "OP1" }, { "type", "SELECT" }, { "misc1", "색상" }, { "opt1", "빨강" } }, false);
+                string file = Path.Combine(Path.GetTempPath(), "prd_opt_" + Guid.NewGuid().ToString("N") + ".xls");
+                WriteUploadFile(file, new[] { "마스터상품코드", "옵션타입", "옵션구분", "옵션타입명1", "옵션명1", "옵션타입명2", "옵션명2", "옵션타입명3", "옵션명3", "가격", "수량" },
+                    new[] { "OP1", "선택형", "SM", "색상", "파랑", "", "", "", "", "0", "5" }, new[] { "OP1", "선택형", "SM", "사이즈", "L", "", "", "", "", "0", "5" });
+                using (var pig = new ProdUploadProcess(file, ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, ProdUploadProcess.ProdUpoadType.OPT, false, true, false, false, false, null, null))
+                {
+                    pig.ProdUpoadByEXCELorXML(1);
+                    Assert.Equal(2, pig.FailedCount);
+                }
+                Assert.Equal("빨강", m.SelectFieldQuery("select group_concat(opt1) from shop_opt where code='OP1'"));
+            }
+        }
+
         [Fact]
         public void ProdLog_UserCommentAndSystemLog_AreKeptApart()
         {
