@@ -283,8 +283,9 @@ namespace EMP
                 {
                     // Controls left in the detail log page by the previous selection are disposed
                     // before clearing, since Clear alone only detaches them.
-                    foreach (Control c in NavProdLog.Controls)
+                    for (int i = NavProdLog.Controls.Count - 1; i >= 0; i--)
                     {
+                        Control c = NavProdLog.Controls[i];
                         try
                         {
                             c.Dispose();
