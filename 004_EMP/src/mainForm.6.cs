@@ -377,7 +377,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             // other keeps 7. For example, "0212345678" becomes "021234" and
                             // "0311234567" becomes "0311234". The same split is used in the other
                             // "앞 6" cases and in the multi-search branch.
-                            OrderKeyword.Text = (_isSeoul ? OrderKeyword.Text.Substring(0, 6) : OrderKeyword.Text.Substring(0, 7));
+                            OrderKeyword.Text = OrderKeyword.Text.Substring(0, Math.Min(OrderKeyword.Text.Length, _isSeoul ? 6 : 7));
                             OrderSearchFlag.Visible = true;
                             OrderSearchFlag2.Visible = false;
                             OrderSearchType.SelectedIndex = 0;
@@ -396,14 +396,14 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             OrderSearchFlag2.SelectedIndex = 6;
                             break;
                         case "5": // 주문처 앞 6
-                            OrderKeyword.Text = (_isSeoul ? OrderKeyword.Text.Substring(0, 6) : OrderKeyword.Text.Substring(0, 7));
+                            OrderKeyword.Text = OrderKeyword.Text.Substring(0, Math.Min(OrderKeyword.Text.Length, _isSeoul ? 6 : 7));
                             OrderSearchFlag.Visible = true;
                             OrderSearchFlag2.Visible = false;
                             OrderSearchType.SelectedIndex = 0;
                             OrderSearchFlag.SelectedIndex = 4;
                             break;
                         case "6": // 송하인 앞 6
-                            OrderKeyword.Text = (_isSeoul ? OrderKeyword.Text.Substring(0, 6) : OrderKeyword.Text.Substring(0, 7));
+                            OrderKeyword.Text = OrderKeyword.Text.Substring(0, Math.Min(OrderKeyword.Text.Length, _isSeoul ? 6 : 7));
                             OrderSearchFlag.Visible = true;
                             OrderSearchFlag2.Visible = false;
                             OrderSearchType.SelectedIndex = 0;
@@ -532,7 +532,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             flag = "= '{0}'".format(phone_num);
                             break;
                         case "2": // 수령인 앞 6
-                            phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
+                            phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
                             flag = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "3": // 주문처통합 뒤 5
@@ -547,12 +547,12 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             break;
                         case "5": // 주문처 앞 6
                             types = new string[] { types[0], types[1] };
-                            phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
+                            phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
                             flag = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "6": // 송하인 앞 6
                             types = new string[] { types[2], types[3] };
-                            phone_num = (_isSeoul ? phone_num.Substring(0, 6) : phone_num.Substring(0, 7));
+                            phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
                             flag = "LIKE '{0}%'".format(phone_num);
                             break;
 
