@@ -403,9 +403,8 @@ namespace EMP.TOrder
                         case "2":
                             // The prefix is 6 characters for a number starting with 02 and 7
                             // otherwise, e.g. "0212345678" searches LIKE '021234%'. A number
-                            // shorter than the prefix throws in Substring and the alert is not
-                            // shown.
-                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(is02 ? callNumber.Substring(0, 6) : callNumber.Substring(0, 7)));
+                            // shorter than the prefix is searched whole.
+                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(callNumber.Substring(0, Math.Min(callNumber.Length, is02 ? 6 : 7))));
                             break;
                         case "3":
                             reNumber = new string[] { "otel", "ohtel" };
@@ -417,11 +416,11 @@ namespace EMP.TOrder
                             break;
                         case "5":
                             reNumber = new string[] { "otel", "ohtel" };
-                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(is02 ? callNumber.Substring(0, 6) : callNumber.Substring(0, 7)));
+                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(callNumber.Substring(0, Math.Min(callNumber.Length, is02 ? 6 : 7))));
                             break;
                         case "6":
                             reNumber = new string[] { "gtel", "ghtel" };
-                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(is02 ? callNumber.Substring(0, 6) : callNumber.Substring(0, 7)));
+                            searchTelNumber = String.Format("LIKE '{0}%'", MySqlHelper.EscapeString(callNumber.Substring(0, Math.Min(callNumber.Length, is02 ? 6 : 7))));
                             break;
                     }
                     foreach (string s in reNumber)
