@@ -496,6 +496,23 @@ namespace EMP.Tests
                 }
             }
         }
+
+        // 판매처별 매출 pie: two accounts of one mall sell 3 billion won together; the mall still gets its slice.
+        [Fact]
+        public void SiteSalesChartShowsAMallSellingPastTwoBillionWon()
+        {
+            var t = new DataTable();
+            t.Columns.Add("site_code"); t.Columns.Add("sprice", typeof(decimal));
+            t.Rows.Add("A001", 1500000000m); t.Rows.Add("A001", 1500000000m); t.Rows.Add("A006", 1000m); t.Rows.Add("", 3000001000m);
+            using (var g = new C1.Win.C1FlexGrid.C1FlexGrid { DataSource = t })
+            using (var chart = new TabStatsChart2())
+            {
+                chart.UpdateChart(g);
+                var series = chart.getStatsChart().ChartGroups[0].ChartData.SeriesList;
+                Assert.Equal(2, series.Count);
+                Assert.Equal(3000000000L, Convert.ToInt64(series[0].Y[0]));
+            }
+        }
     
         [Fact]
         public void ChatMessageOfOneUserArrivesAtTheOtherOverRabbitMQ()
