@@ -480,6 +480,18 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 옵션 › Qoo10(Global): a product saved with 옵션 없음 (the panel still stores its empty fields) loads back as 옵션 없음.
+        [Fact]
+        public void Qoo10OptPanel_SavedWithoutOptions_LoadsBackAsNone()
+        {
+            using (var saved = new EMP.VelnoVel.Detail.Panels.TabProdOptGlobalMain())
+            using (var p = new EMP.VelnoVel.Detail.Panels.TabProdOptGlobalMain())
+            {
+                p.LoadData(TabOPTMode.Qoo10, "P1", saved.selectOptType(), saved.selectOptData(), "SM");
+                Assert.Equal("NONE", p.selectOptType());
+            }
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]
