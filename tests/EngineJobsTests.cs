@@ -226,6 +226,18 @@ namespace EMP.Tests
             }
         }
 
+        // 스케쥴러 예외일: today, listed after a comma and a space, keeps the order scheduler from firing today.
+        [Fact]
+        public void Scheduler_SkipsAnExceptionDateListedAfterASpace()
+        {
+            var row = new AMPDataSet().OASConfig.NewOASConfigRow();
+            row.useExceptionByDate = true;
+            var check = typeof(mainForm).Assembly.GetType("EMP.WorkBackGround").GetMethod("CheckOASException", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<string, bool> runs = dates => { row.useExceptionByDateText = dates; return (bool)check.Invoke(null, new object[] { row }); };
+            Assert.True(runs("2000-01-01"));
+            Assert.False(runs("2000-01-01, " + DateTime.Now.ToString("yyyy-MM-dd")));
+        }
+
         // The orders' later life on the mall: 주문 확인 (발주확인) confirms EMP's new order at the mall; after the mall ships it
         // and the buyer confirms receipt of the other, 상태 동기화 moves EMP's orders to 배송중 / 수취확인; 정산 가져오기 then saves the confirmed order's settlement.
         [Fact]
