@@ -55,7 +55,6 @@ namespace LORROLIN
         private object tlock = new object();
 
         private bool Second_login = false;
-        private int loginDepth = 0;
 
         private bool ieVer11 = false;
         NoticeForm nf = new NoticeForm();
@@ -131,6 +130,12 @@ namespace LORROLIN
                     try {
                         isLogined = false;
                         SCMLoginThread(true);
+                        // The driver is stopped once, after the outermost login and its re-logins.
+                        if (UseChrome && driverservice != null) {
+                            try {
+                                Process.GetProcessById(driverservice.ProcessId).Kill();
+                            } catch { }
+                        }
                         try {
                             Environment.Exit(0);
                         } catch { }
@@ -147,7 +152,6 @@ namespace LORROLIN
             if (isLoading) return;
             lock (tlock) {
                 isLoading = true;
-                loginDepth++;
                 try {
                     MovePageType type = this.type;
                     String[] args = this.args;
@@ -428,12 +432,6 @@ namespace LORROLIN
                             ActivateIE(true);
                     }
                     isLoading = false;
-                    loginDepth--;
-                    if (loginDepth == 0 && UseChrome && driverservice != null) {
-                        try {
-                            Process.GetProcessById(driverservice.ProcessId).Kill();
-                        } catch { }
-                    }
                 }
             }
         }
