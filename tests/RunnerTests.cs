@@ -113,10 +113,12 @@ namespace EMP.Tests
             using (var w = new TabProdScrapWindowFullAuto(mall))
             {
                 StartImport(w);
-                // the window's list of scraped products (rebuilt from the product files when the scrapper ends)
+                // the window's list of scraped products (filled as the product files come in, rebuilt from them when the
+                // scrapper ends; the window stops scraping then, and closes without asking)
                 var ingTb = typeof(TabProdScrapWindowFullAuto).GetField("ingTb", BindingFlags.NonPublic | BindingFlags.Instance);
+                var scraping = typeof(TabProdScrapWindowFullAuto).GetField("_scraping", BindingFlags.NonPublic | BindingFlags.Instance);
                 DataTable list = null;
-                WaitFor(() => (list = (DataTable)ingTb.GetValue(w)).Rows.Count == 2);
+                WaitFor(() => (list = (DataTable)ingTb.GetValue(w)).Rows.Count == 2 && !(bool)scraping.GetValue(w));
                 Assert.Equal(new[] { "900001", "900002" }, list.AsEnumerable().Select(r => Convert.ToString(r["slave_reg_code"])).OrderBy(o => o).ToArray());
                 Assert.Equal("스탠드인 털 모자", list.AsEnumerable().Single(r => Convert.ToString(r["slave_reg_code"]) == "900002")["name"]);
             }
