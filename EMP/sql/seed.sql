@@ -1,6 +1,6 @@
 -- EMP seed: the tables EMP reads that its own DBInit does not create (see README, "Database").
 -- Load once into the MariaDB the programs use (127.0.0.1):  mysql -h127.0.0.1 -uemp -pemp1234 < seed.sql
--- Columns are those the queries of 004_EMP read and write. Head office tables (`_amp_common`, `fenralix`) get a few
+-- Columns are those the queries of EMP read and write. Head office tables (`_amp_common`, `fenralix`) get a few
 -- rows; the product DB tables (`emp_prod`, the product DB the AMP stand-in's sign-in account names) start empty.
 SET NAMES utf8;
 SET sql_mode = '';
