@@ -1,7 +1,7 @@
 // Stand-in for ComponentOne C1.Win.C1FlexGrid (not served by any registry): the grid control.
 // This part keeps rows, columns, cell values and styles, binds to a list (DataTable, DataView, DataSet + member,
 // BindingSource) and keeps the selection. Drawing and input are in C1FlexGrid.Paint.cs, the cell editor in
-// C1FlexGrid.Edit.cs, outline/subtotals/sorting in C1FlexGrid.Tree.cs, files in C1FlexGrid.File.cs.
+// C1FlexGrid.Edit.cs, outline/subtotals/sorting in C1FlexGrid.SubtotalSort.cs, files in C1FlexGrid.File.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
