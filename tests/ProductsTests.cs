@@ -611,7 +611,7 @@ namespace EMP.Tests
             }
         }
 
-        // 상품 엑셀 다운로드 then 업로드 (수정만), issue 28: EMP's own [상품기본] download with a changed 판매가 goes back
+        // 상품 엑셀 다운로드 then 업로드 (수정만): EMP's own [상품기본] download with a changed 판매가 goes back
         // through the upload; the price changes, the zero 제조일자 stays zero and the 유효일자 keeps its date.
         [Fact]
         public void ProductExcelDownload_UploadedBackEditOnly_ChangesThePrice()
