@@ -125,8 +125,8 @@ namespace EMPDBConfig
         {
             try
             {
-                int num;
-                return InternetGetConnectedState(out num, 0);
+                int description;
+                return InternetGetConnectedState(out description, 0);
             }
             catch
             {

@@ -167,19 +167,18 @@ namespace EMPServer
 		{
 			try
 			{
-				BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider
+				BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider
 				{
 					TypeFilterLevel = TypeFilterLevel.Full
 				};
-				BinaryClientFormatterSinkProvider provider2 = new BinaryClientFormatterSinkProvider();
-				IDictionary dictionary2 = new Hashtable();
-				dictionary2["port"] = this.Port;
-				dictionary2["name"] = string.Empty;
-				dictionary2["TypeFilterLevel"] = TypeFilterLevel.Full;
-				dictionary2["timeout"] = 300000;
-				dictionary2["connectionTimeout"] = 300000;
-				IDictionary properties = dictionary2;
-				this.channel = new TcpChannel(properties, provider2, provider);
+				BinaryClientFormatterSinkProvider clientProvider = new BinaryClientFormatterSinkProvider();
+				IDictionary properties = new Hashtable();
+				properties["port"] = this.Port;
+				properties["name"] = string.Empty;
+				properties["TypeFilterLevel"] = TypeFilterLevel.Full;
+				properties["timeout"] = 300000;
+				properties["connectionTimeout"] = 300000;
+				this.channel = new TcpChannel(properties, clientProvider, serverProvider);
 				ChannelServices.RegisterChannel(this.channel, false);
 				RemotingConfiguration.RegisterWellKnownServiceType(typeof(ProcessServer), this.ServerName, WellKnownObjectMode.Singleton);
 				try
@@ -438,8 +437,8 @@ namespace EMPServer
 		{
 			try
 			{
-				int num;
-				return InternetGetConnectedState(out num, 0);
+				int description;
+				return InternetGetConnectedState(out description, 0);
 			}
 			catch
 			{

@@ -49,18 +49,18 @@ namespace LORROLIN
             base.DocumentComplete += new DocumentCompleteEventHandler(WBDocumentComplete);
 
             //보안오류는 기본 처리에 맡김.
-            base.WBSecurityProblem += (sender4, e4) =>
+            base.WBSecurityProblem += (sender, e) =>
             {
                 Log("보안오류 발생");
-                Log(((SecurityProblemEventArgs)e4).problem.ToString());
-                e4.handled = false;
-                e4.retvalue = 0;
+                Log(((SecurityProblemEventArgs)e).problem.ToString());
+                e.handled = false;
+                e.retvalue = 0;
             };
 
             //스크립트 에러는 전부 무시함.
-            base.ScriptError += (sender7, e7) =>
+            base.ScriptError += (sender, e) =>
             {
-                var args = (ScriptErrorEventArgs)e7;
+                var args = (ScriptErrorEventArgs)e;
 
                 args.continueScripts = true;
                 Log("스크립트 에러 (" + args.errorMessage + ") 무시됨");
