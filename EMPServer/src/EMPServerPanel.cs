@@ -183,8 +183,7 @@ namespace EMPServer
 				RemotingConfiguration.RegisterWellKnownServiceType(typeof(ProcessServer), this.ServerName, WellKnownObjectMode.Singleton);
 				try
 				{
-					object obj = Activator.GetObject(typeof(ProcessServer), this.ConString);
-					this.EMPServer = (ProcessServer)obj;
+					this.EMPServer = (ProcessServer)Activator.GetObject(typeof(ProcessServer), this.ConString);
 					this.EMPServer.LoadFile();
 					try
 					{
@@ -249,8 +248,7 @@ namespace EMPServer
 				{
 					if (this.EMPServer == null)
 					{
-						object obj = Activator.GetObject(typeof(ProcessServer), this.ConString);
-						this.EMPServer = (ProcessServer)obj;
+						this.EMPServer = (ProcessServer)Activator.GetObject(typeof(ProcessServer), this.ConString);
 						this.EMPServer.LoadFile();
 						Thread.Sleep(this.Interval);
 					}

@@ -52,7 +52,7 @@ namespace LORROLIN
             base.WBSecurityProblem += (sender, e) =>
             {
                 Log("보안오류 발생");
-                Log(((SecurityProblemEventArgs)e).problem.ToString());
+                Log(e.problem.ToString());
                 e.handled = false;
                 e.retvalue = 0;
             };
@@ -60,10 +60,8 @@ namespace LORROLIN
             //스크립트 에러는 전부 무시함.
             base.ScriptError += (sender, e) =>
             {
-                var args = (ScriptErrorEventArgs)e;
-
-                args.continueScripts = true;
-                Log("스크립트 에러 (" + args.errorMessage + ") 무시됨");
+                e.continueScripts = true;
+                Log("스크립트 에러 (" + e.errorMessage + ") 무시됨");
             };
 
             this.NavToBlank();//기본페이지로 진입.
