@@ -261,7 +261,7 @@ namespace EMP.Common
 
                                     // The state change is spread across the SKU only to rows whose
                                     // current state is in the same allowed set. The state keys are
-                                    // then removed, so the SKU-wide update at 245 cannot overwrite
+                                    // then removed, so the SKU-wide update below cannot overwrite
                                     // other rows' states.
                                     if (up.ContainsKey("single_slave_state"))
                                     {
@@ -464,7 +464,7 @@ namespace EMP.Common
 
                     label = Convert.ToString(CurrentRow["slave_reg_code"]);
 
-                    // This check runs before the null check at 401. A null CurrentRow throws here,
+                    // This check runs before the null check below. A null CurrentRow throws here,
                     // and the catch ends the work silently.
                     if (string.IsNullOrEmpty(Convert.ToString(AppData.MallTable.Rows.Find(Convert.ToString(CurrentRow["site_code"]))["amp_prod_edit"]).Trim()))
                     {

@@ -240,7 +240,7 @@ namespace EMP.Common
                 try
                 {
                     grid.SetRedraw(false);
-                    // The owner draw (TabProdMasterGrid.4) and BeatGridUtils read this column on every
+                    // The owner draw (grid_OwnerDrawCell) and BeatGridUtils read this column on every
                     // row to tell the grouping rows; the query does not give it, so it is added here.
                     if (!grid.Cols.Contains("groupCheckNode"))
                     {
