@@ -54,11 +54,11 @@ namespace EMP.Common
                         // Lengths are counted with Encoding.Default, the system ANSI code page, so
                         // the same text can give a different byte count on machines with different
                         // regional settings.
-                        byte[] bytes20 = System.Text.Encoding.Default.GetBytes(name.Text);
+                        byte[] nameBytes = System.Text.Encoding.Default.GetBytes(name.Text);
 
                         // When the limit is exceeded, the text is cut back to the limit and the
                         // counter label is left at its last value rather than updated here.
-                        if (bytes20.Length > 200)
+                        if (nameBytes.Length > 200)
                         {
                             MessageBox.Show("입력하신 문자열이 200 Byte 를 넘었습니다.");
                             // The field is assigned its cut-back text; whether this fires the
@@ -68,36 +68,36 @@ namespace EMP.Common
                         }
                         else
                         {
-                            nameByteChk.Text = Convert.ToString(bytes20.Length) + "/200 Byte";
+                            nameByteChk.Text = Convert.ToString(nameBytes.Length) + "/200 Byte";
                         }
                         break;
                     case "name2":
-                        byte[] bytes18 = System.Text.Encoding.Default.GetBytes(name2.Text);
-                        if (bytes18.Length > 80)
+                        byte[] name2Bytes = System.Text.Encoding.Default.GetBytes(name2.Text);
+                        if (name2Bytes.Length > 80)
                         {
                             MessageBox.Show("입력하신 문자열이 80 Byte 를 넘었습니다.");
                             name2.Text = AppUtils.StringBtyeCheck(name2.Text, 80);
                         }
                         else
                         {
-                            name2ByteChk.Text = Convert.ToString(bytes18.Length) + "/80 Byte";
+                            name2ByteChk.Text = Convert.ToString(name2Bytes.Length) + "/80 Byte";
                         }
                         break;
                     case "code":
-                        byte[] bytes19 = System.Text.Encoding.Default.GetBytes(code.Text);
-                        if (bytes19.Length > 40)
+                        byte[] codeBytes = System.Text.Encoding.Default.GetBytes(code.Text);
+                        if (codeBytes.Length > 40)
                         {
                             MessageBox.Show("입력하신 문자열이 40 Byte 를 넘었습니다.");
                             code.Text = AppUtils.StringBtyeCheck(code.Text, 40);
                         }
                         else
                         {
-                            codeByteChk.Text = Convert.ToString(bytes19.Length) + "/40 Byte";
+                            codeByteChk.Text = Convert.ToString(codeBytes.Length) + "/40 Byte";
                         }
                         break;
                     case "bonus":
-                        byte[] bytes8 = System.Text.Encoding.Default.GetBytes(bonus.Text);
-                        if (bytes8.Length > 40)
+                        byte[] bonusBytes = System.Text.Encoding.Default.GetBytes(bonus.Text);
+                        if (bonusBytes.Length > 40)
                         {
                             MessageBox.Show("입력하신 문자열이 40 Byte 를 넘었습니다.");
                             bonus.Text = AppUtils.StringBtyeCheck(bonus.Text, 40);
@@ -106,61 +106,61 @@ namespace EMP.Common
                         {
                             // The "(20자)" note in the label assumes two bytes per character, so 40
                             // bytes hold 20 such characters.
-                            bonusByteChk.Text = Convert.ToString(bytes8.Length) + "/40 Byte(20자)";
+                            bonusByteChk.Text = Convert.ToString(bonusBytes.Length) + "/40 Byte(20자)";
                         }
                         break;
                     case "name_short":
-                        byte[] bytes4 = System.Text.Encoding.Default.GetBytes(name_short.Text);
+                        byte[] name_shortBytes = System.Text.Encoding.Default.GetBytes(name_short.Text);
 
                         // The short name allows 100 bytes, while the main name and the extra names
                         // name_1 to name_3 allow 200.
-                        if (bytes4.Length > 100)
+                        if (name_shortBytes.Length > 100)
                         {
                             MessageBox.Show("입력하신 문자열이 100 Byte 를 넘었습니다.");
                             name_short.Text = AppUtils.StringBtyeCheck(name_short.Text, 100);
                         }
                         else
                         {
-                            name_shortByteChk.Text = Convert.ToString(bytes4.Length) + "/100 Byte";
+                            name_shortByteChk.Text = Convert.ToString(name_shortBytes.Length) + "/100 Byte";
                         }
                         break;
                     case "name_1":
-                        byte[] bytes5 = System.Text.Encoding.Default.GetBytes(name_1.Text);
+                        byte[] name_1Bytes = System.Text.Encoding.Default.GetBytes(name_1.Text);
 
-                        if (bytes5.Length > 200)
+                        if (name_1Bytes.Length > 200)
                         {
                             MessageBox.Show("입력하신 문자열이 200 Byte 를 넘었습니다.");
                             name_1.Text = AppUtils.StringBtyeCheck(name_1.Text, 200);
                         }
                         else
                         {
-                            name_1ByteChk.Text = Convert.ToString(bytes5.Length) + "/200 Byte";
+                            name_1ByteChk.Text = Convert.ToString(name_1Bytes.Length) + "/200 Byte";
                         }
                         break;
                     case "name_2":
-                        byte[] bytes6 = System.Text.Encoding.Default.GetBytes(name_2.Text);
+                        byte[] name_2Bytes = System.Text.Encoding.Default.GetBytes(name_2.Text);
 
-                        if (bytes6.Length > 200)
+                        if (name_2Bytes.Length > 200)
                         {
                             MessageBox.Show("입력하신 문자열이 200 Byte 를 넘었습니다.");
                             name_2.Text = AppUtils.StringBtyeCheck(name_2.Text, 200);
                         }
                         else
                         {
-                            name_2ByteChk.Text = Convert.ToString(bytes6.Length) + "/200 Byte";
+                            name_2ByteChk.Text = Convert.ToString(name_2Bytes.Length) + "/200 Byte";
                         }
                         break;
                     case "name_3":
-                        byte[] bytes7 = System.Text.Encoding.Default.GetBytes(name_3.Text);
+                        byte[] name_3Bytes = System.Text.Encoding.Default.GetBytes(name_3.Text);
 
-                        if (bytes7.Length > 200)
+                        if (name_3Bytes.Length > 200)
                         {
                             MessageBox.Show("입력하신 문자열이 200 Byte 를 넘었습니다.");
                             name_3.Text = AppUtils.StringBtyeCheck(name_3.Text, 200);
                         }
                         else
                         {
-                            name_3ByteChk.Text = Convert.ToString(bytes7.Length) + "/200 Byte";
+                            name_3ByteChk.Text = Convert.ToString(name_3Bytes.Length) + "/200 Byte";
                         }
                         break;
                 }
@@ -519,11 +519,11 @@ namespace EMP.Common
         /// </summary>
         public string getDefaultInputpanelData(string InputComponentName)
         {
-            foreach (InputComponent obj in c1InputPanel1.Items)
+            foreach (InputComponent component in c1InputPanel1.Items)
             {
-                if (obj.Name == InputComponentName)
+                if (component.Name == InputComponentName)
                 {
-                    return obj.Text;
+                    return component.Text;
                 }
             }
             return null;

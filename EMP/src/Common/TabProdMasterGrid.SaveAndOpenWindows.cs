@@ -293,15 +293,15 @@ namespace EMP.Common
                                     m_prod.Update(AppData.TB_ShopDetailMallSingle, up, String.Format("sku_code='{0}'"
                                         , EscapeSqlValue(s["sku_code"])), false, 1, 500);
 
-                                    foreach (var item2 in up)
+                                    foreach (var changedField in up)
                                     {
-                                        if (item2.Key == "single_site_stock")
+                                        if (changedField.Key == "single_site_stock")
                                         {
                                             // The shared stock option gets the new stock. Zero or
                                             // less also marks it sold out.
-                                            qr_sku.Add("stock", item2.Value);
+                                            qr_sku.Add("stock", changedField.Value);
 
-                                            if (Convert.ToInt32(item2.Value) <= 0)
+                                            if (Convert.ToInt32(changedField.Value) <= 0)
                                                 qr_sku.Add("soldout", "1");
                                         }
                                     }

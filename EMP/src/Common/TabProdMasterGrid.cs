@@ -20,10 +20,10 @@ namespace EMP.Common
         {
             try
             {
-                string str = "";
-                string str2 = "";
-                string str3 = "";
-                string str4 = "";
+                string sqlTemplate = "";
+                string sql = "";
+                string prodWhere = "";
+                string qoo10Join = "";
                 string newWhere = "";
                 string LimitString = "";
                 string OrderBy = "";
@@ -99,7 +99,7 @@ namespace EMP.Common
                   group by a.code";
                     }
 
-                    str = string.Format(strSQL, strSQL1);
+                    sqlTemplate = string.Format(strSQL, strSQL1);
 
                 }
                 else
@@ -160,20 +160,20 @@ namespace EMP.Common
                   group by a.code";
                     }
 
-                    str = string.Format(strSQL, strSQL1);
+                    sqlTemplate = string.Format(strSQL, strSQL1);
 
                 }
 
 
                 var strWhereSiteId = "1";
-                string[] array = (from o in AppData.User.Malls
+                string[] siteIdPairs = (from o in AppData.User.Malls
                                   select string.Format("('{0}', '{1}')", o.Code, o.ID)).ToArray<string>();
-                if (array.Length > 0)
+                if (siteIdPairs.Length > 0)
                 {
-                    strWhereSiteId = string.Format("(b.lcode, b.id) IN ({0})", string.Join(",", array));
+                    strWhereSiteId = string.Format("(b.lcode, b.id) IN ({0})", string.Join(",", siteIdPairs));
                 }
 
-                str3 = GetWhereStringFromShop(type, AddOnWhere, m_prod, ParentTabProd, Mall);
+                prodWhere = GetWhereStringFromShop(type, AddOnWhere, m_prod, ParentTabProd, Mall);
                 newWhere = GetWhereStringFromShopDetailMall(type, AddOnWhere, Mall);
                 if (string.IsNullOrEmpty(grid.SortOrderField))
                 {
@@ -191,16 +191,16 @@ namespace EMP.Common
                     OrderBy = string.Format("ORDER BY {0} {1},number desc", totalOrderBy, grid.SortOrderDesc == SortFlags.Descending ? "desc" : "");
                 }
                 OrderByJoinData = string.Format("ORDER BY t.{0} {1},code,site_id_rid asc,site_code asc", totalOrderBy, grid.SortOrderDesc == SortFlags.Descending ? "desc" : "");
-                str4 = "";
+                qoo10Join = "";
                 switch (type)
                 {
                     case SQLSelectType.None페이징:
-                        str4 = str3.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
-                        str2 = string.Format(str,
+                        qoo10Join = prodWhere.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
+                        sql = string.Format(sqlTemplate,
                             AppData.TB_Shop,
                             AppData.TB_SiteID,
                             AppData.TB_ShopDetailMall,
-                            str3, /*3*/
+                            prodWhere, /*3*/
                             strWhereSiteId,/*4*/
                             OrderByJoinData,/*5*/
                             "", /*6*/
@@ -209,7 +209,7 @@ namespace EMP.Common
                             AutoProdSite > 0 ? "INNER" : "LEFT OUTER", //9
                             AppData.User.UserID, //10
                             AppData.User.OrderStock ? ", a.stock_real, a.stock_safe" : "", //11
-                            str4, //12
+                            qoo10Join, //12
                             AppData.User.ProgramVersion == "EMP LEADERS" ? ",a.leaders_ownerYN" : "", //13
                             AppData.User.coupangCustom ? ",a.use_coupang" : "", //14
                             "", //15
@@ -221,31 +221,31 @@ namespace EMP.Common
 
                     case SQLSelectType.EXPORT:
 
-                        str2 = string.Format(str, "*", SelectFlag, str3, OrderByJoinData, LimitString, "");
+                        sql = string.Format(sqlTemplate, "*", SelectFlag, prodWhere, OrderByJoinData, LimitString, "");
                         break;
 
                     case SQLSelectType.카운팅:
                     case SQLSelectType.카운팅_셀렉트:
 
-                        str = "\r\n                    select \r\n\t                    {2}\r\n                    from \r\n                        {0} as a FORCE INDEX (wdate)\r\n                    where\r\n\t                    {1}\r\n                    ";
-                        str2 = string.Format(str, AppData.TB_Shop, str3, SelectFlag);
+                        sqlTemplate = "\r\n                    select \r\n\t                    {2}\r\n                    from \r\n                        {0} as a FORCE INDEX (wdate)\r\n                    where\r\n\t                    {1}\r\n                    ";
+                        sql = string.Format(sqlTemplate, AppData.TB_Shop, prodWhere, SelectFlag);
                         break;
 
                     case SQLSelectType.페이징:
                     default:
                         NowPage = Convert.ToInt32(LBNow.Text);
-                        int num = Convert.ToInt32(LBPerPage.SelectedItem) > 0 ? Convert.ToInt32(LBPerPage.SelectedItem) : 5;
-                        str4 = str3.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
-                        var PagingTempSQLQueryString = string.Format("select count({0}) as cnt from {{0}} as a {{8}} where {{1}}", str3.Contains("q.prodTitle_1") ? "distinct a.code" : "*");
+                        int perPage = Convert.ToInt32(LBPerPage.SelectedItem) > 0 ? Convert.ToInt32(LBPerPage.SelectedItem) : 5;
+                        qoo10Join = prodWhere.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
+                        var PagingTempSQLQueryString = string.Format("select count({0}) as cnt from {{0}} as a {{8}} where {{1}}", prodWhere.Contains("q.prodTitle_1") ? "distinct a.code" : "*");
                         if (!ParentTabProd.SearchNowStateAll && type != SQLSelectType.카운팅_상품상태별건수 && ParentTabProd.SearchNowState.Any(o => o == ProdState.타사마켓1) || newWhere != "1")
                         {
                             PagingTempSQLQueryString = "select count(*) as cnt from(\r\n                                select count(*) as cnt from {0} as a \r\n                                {6} JOIN {2} as b on (b.autoProd=1 and b.aid='{7}' and {4})\r\n                                LEFT OUTER JOIN {3} as c \r\n                                ON \r\n                                (a.code = c.code and b.lcode = c.site_code and b.id = c.site_id and b.aid='{7}')\r\n                                WHERE\r\n                                ({5}) and {1}\r\n                                group by a.code) as sc";
                         }
 
-                        str2 = string.Format(PagingTempSQLQueryString, AppData.TB_Shop, str3, AppData.TB_SiteID, AppData.TB_ShopDetailMall, strWhereSiteId, newWhere, AutoProdSite > 0 ? "INNER" : "LEFT OUTER",
-                            AppData.User.UserID, str4);
-                        TotalData = m_prod.SelectCountQuery(str2);
-                        TotalPage = (int)Math.Ceiling((double)Convert.ToDouble(TotalData) / Convert.ToDouble(num));
+                        sql = string.Format(PagingTempSQLQueryString, AppData.TB_Shop, prodWhere, AppData.TB_SiteID, AppData.TB_ShopDetailMall, strWhereSiteId, newWhere, AutoProdSite > 0 ? "INNER" : "LEFT OUTER",
+                            AppData.User.UserID, qoo10Join);
+                        TotalData = m_prod.SelectCountQuery(sql);
+                        TotalPage = (int)Math.Ceiling((double)Convert.ToDouble(TotalData) / Convert.ToDouble(perPage));
                         if (TotalPage < 1)
                         {
                             TotalPage = 1;
@@ -261,23 +261,23 @@ namespace EMP.Common
                             NowPage = TotalPage;
                         }
 
-                        LimitString = string.Format("limit {0},{1}", (NowPage - 1) * num, num);
+                        LimitString = string.Format("limit {0},{1}", (NowPage - 1) * perPage, perPage);
                         var innerJoinsite = "";
 
                         if (newWhere == "c.cate_manual = '1'")
                         {
                             innerJoinsite = " INNER JOIN shop_detail_mall as c";
-                            str3 = "c.cate_manual = '1' and a.code = c.code group by a.code";
+                            prodWhere = "c.cate_manual = '1' and a.code = c.code group by a.code";
                         }
 
                         //단일 프로그램일때
                         if (AppData.User.isSingle)
                         {
 
-                            str2 = string.Format(str, AppData.TB_Shop,
+                            sql = string.Format(sqlTemplate, AppData.TB_Shop,
                             AppData.TB_SiteID,
                             AppData.TB_ShopDetailMall,
-                            str3, /*3*/
+                            prodWhere, /*3*/
                             strWhereSiteId, /*4*/
                             OrderByJoinData,/*5*/
                             LimitString,/*6*/
@@ -286,7 +286,7 @@ namespace EMP.Common
                             AutoProdSite > 0 ? "INNER" : "LEFT OUTER",//9
                             AppData.User.UserID,
                             AppData.User.OrderStock ? ", a.stock_real, a.stock_safe" : "", //11
-                            str4, //12
+                            qoo10Join, //12
                             AppData.User.ProgramVersion == "EMP LEADERS" ? ",a.leaders_ownerYN" : "", //13
                             AppData.User.coupangCustom ? ",a.use_coupang" : "", //14
                             innerJoinsite,//15
@@ -297,10 +297,10 @@ namespace EMP.Common
                         }
                         else
                         {
-                            str2 = string.Format(str, AppData.TB_Shop,
+                            sql = string.Format(sqlTemplate, AppData.TB_Shop,
                          AppData.TB_SiteID,
                          AppData.TB_ShopDetailMall,
-                         str3, /*3*/
+                         prodWhere, /*3*/
                          strWhereSiteId, /*4*/
                          OrderByJoinData,/*5*/
                          LimitString,/*6*/
@@ -309,7 +309,7 @@ namespace EMP.Common
                          AutoProdSite > 0 ? "INNER" : "LEFT OUTER",//9
                          AppData.User.UserID,
                          AppData.User.OrderStock ? ", a.stock_real, a.stock_safe" : "", //11
-                         str4, //12
+                         qoo10Join, //12
                          AppData.User.ProgramVersion == "EMP LEADERS" ? ",a.leaders_ownerYN" : "", //13
                          AppData.User.coupangCustom ? ",a.use_coupang" : "", //14
                          innerJoinsite,//15
@@ -321,7 +321,7 @@ namespace EMP.Common
                         break;
                 }
 
-                return str2;
+                return sql;
             }
             catch (Exception)
             {
@@ -636,8 +636,8 @@ namespace EMP.Common
         {
             try
             {
-                string str = "";
-                string str2 = "";
+                string sqlTemplate = "";
+                string sql = "";
                 string newWhere = "";
                 string newSingleWhere = "";
 
@@ -646,7 +646,7 @@ namespace EMP.Common
                 newWhere = GetWhereStringFromShop(type, "", m_prod, ParentTabProd, Mall);
                 newSingleWhere = GetWhereStringFromShopDetailMall(type, AddOnWhere, mall);
 
-                str = @"
+                sqlTemplate = @"
                     select {1}
                     from {0} as a FORCE INDEX (wdate)
                     where
@@ -658,7 +658,7 @@ namespace EMP.Common
 
                 if (newSingleWhere == "c.cate_manual = '1'")
                 {
-                    str = @"
+                    sqlTemplate = @"
                     select {1}
                     from {0} as a FORCE INDEX (wdate) INNER JOIN {4} as c
                     where
@@ -671,20 +671,20 @@ namespace EMP.Common
                 switch (type)
                 {
                     case SQLSelectType.None페이징:
-                        str2 = string.Format(str, AppData.TB_Shop, "high_priority count(*)", newWhere, GroupBy);
+                        sql = string.Format(sqlTemplate, AppData.TB_Shop, "high_priority count(*)", newWhere, GroupBy);
                         break;
 
                     case SQLSelectType.EXPORT:
-                        str2 = string.Format(str, AppData.TB_Shop, "*", newWhere, GroupBy);
+                        sql = string.Format(sqlTemplate, AppData.TB_Shop, "*", newWhere, GroupBy);
                         break;
 
                     case SQLSelectType.카운팅:
                     case SQLSelectType.카운팅_셀렉트:
                     case SQLSelectType.카운팅_상품상태별건수:
-                        str2 = string.Format(str, AppData.TB_Shop, SelectFlag, newWhere == "" ? " 1 " : newWhere, GroupBy, AppData.TB_ShopDetailMall, newSingleWhere);
+                        sql = string.Format(sqlTemplate, AppData.TB_Shop, SelectFlag, newWhere == "" ? " 1 " : newWhere, GroupBy, AppData.TB_ShopDetailMall, newSingleWhere);
                         break;
                 }
-                return str2;
+                return sql;
             }
             catch (Exception)
             {

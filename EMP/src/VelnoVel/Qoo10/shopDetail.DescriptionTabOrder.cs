@@ -358,16 +358,16 @@ namespace EMP.VelnoVel.Qoo10
             // The target field is found by the button's own name, so one pattern serves both
             // buttons. Example: "prodTitleSave_2" becomes "prodTitle_2". Renaming either the
             // button or the field in the designer breaks this lookup.
-            C1.Win.C1InputPanel.InputButton obj = (C1.Win.C1InputPanel.InputButton)sender;
+            C1.Win.C1InputPanel.InputButton button = (C1.Win.C1InputPanel.InputButton)sender;
             // Writes the English title into the linked product tab under the key "name3".
-            tabProdSlave2.SetSlaveEng("name3", obj.InputPanel.Items[obj.Name.Replace("Save_2", "_2")].Text);
+            tabProdSlave2.SetSlaveEng("name3", button.InputPanel.Items[button.Name.Replace("Save_2", "_2")].Text);
         }
         private void prodTitleSave_3_Click(object sender, EventArgs e)
         {
-            C1.Win.C1InputPanel.InputButton obj = (C1.Win.C1InputPanel.InputButton)sender;
+            C1.Win.C1InputPanel.InputButton button = (C1.Win.C1InputPanel.InputButton)sender;
             // Same lookup as the English button, with "Save_3" turned into "_3"; the text goes in
             // as the Japanese value under the same key "name3".
-            tabProdSlave2.SetSlaveJp("name3", obj.InputPanel.Items[obj.Name.Replace("Save_3", "_3")].Text);
+            tabProdSlave2.SetSlaveJp("name3", button.InputPanel.Items[button.Name.Replace("Save_3", "_3")].Text);
         }
 
 
