@@ -245,7 +245,7 @@ namespace EMP.Common
                         sql = string.Format(PagingTempSQLQueryString, AppData.TB_Shop, prodWhere, AppData.TB_SiteID, AppData.TB_ShopDetailMall, strWhereSiteId, newWhere, AutoProdSite > 0 ? "INNER" : "LEFT OUTER",
                             AppData.User.UserID, qoo10Join);
                         TotalData = m_prod.SelectCountQuery(sql);
-                        TotalPage = (int)Math.Ceiling((double)Convert.ToDouble(TotalData) / Convert.ToDouble(perPage));
+                        TotalPage = (int)Math.Ceiling(Convert.ToDouble(TotalData) / Convert.ToDouble(perPage));
                         if (TotalPage < 1)
                         {
                             TotalPage = 1;
