@@ -480,9 +480,7 @@ namespace EMP
 			{
 				LBNow.Items.Add("1");
 			}
-			int num7 = num5;
-			int num8 = num6;
-			for (int i = num7; i < num8; i++)
+			for (int i = num5; i < num6; i++)
 			{
 				LBNow.Items.Add(i.ToString());
 			}
@@ -689,8 +687,7 @@ namespace EMP
 			try
 			{
 				int index = grid.Cols[Field].Index;
-				int num = grid.Rows.Fixed;
-				for (int i = num; i <= grid.Rows.Count - 1; i++)
+				for (int i = grid.Rows.Fixed; i <= grid.Rows.Count - 1; i++)
 				{
 					// Node rows carry the order summary and are skipped, so only note rows are
 					// returned.

@@ -107,12 +107,9 @@ namespace EMP.Common
 							text = ((char)num).ToString();
 						}
 					}
-					List<string> list2 = list;
-					string text3 = "{0}{1} : {2}";
-					string arg = text;
 					char c3 = c;
 					c = (char)(c3 + '\u0001');
-					list2.Add(string.Format(text3, arg, c3, text2));
+					list.Add(string.Format("{0}{1} : {2}", text, c3, text2));
 				}
 				this.PaybackExcelFieldText.Text = string.Join(" / ", list.ToArray());
 			}
@@ -143,8 +140,7 @@ namespace EMP.Common
 					'='
 				})[1]);
 			}
-			bool flag = this.site_code == "A999";
-			if (flag)
+			if (this.site_code == "A999")
 			{
 				this.linkLabel1.Visible = true;
 			}
@@ -154,15 +150,13 @@ namespace EMP.Common
 		{
 			// Both branches react to key code 86 ('V'), so V with or without Ctrl re-reads the
 			// clipboard.
-			bool flag = e.Control.Equals(true) && e.KeyValue.Equals(86);
-			if (flag)
+			if (e.Control.Equals(true) && e.KeyValue.Equals(86))
 			{
 				this.DataSetView();
 			}
 			else
 			{
-				bool flag2 = e.KeyValue.Equals(86);
-				if (flag2)
+				if (e.KeyValue.Equals(86))
 				{
 					this.DataSetView();
 				}
@@ -189,8 +183,7 @@ namespace EMP.Common
 					// quotes are removed and the line breaks become spaces before the text is
 					// split into lines. This keeps one record per line where the quoting is
 					// intact.
-					bool flag = Regex.IsMatch(text, "\"[^\"]+\"");
-					if (flag)
+					if (Regex.IsMatch(text, "\"[^\"]+\""))
 					{
 						string[] array = text.Split(new char[]
 						{
@@ -200,13 +193,11 @@ namespace EMP.Common
 						for (i = 0; i < array.Length; i++)
 						{
 							MatchCollection matchCollection = Regex.Matches(array[i], "\"([^\"]+)\"", RegexOptions.Singleline);
-							bool flag2 = matchCollection.Count > 0;
-							if (flag2)
+							if (matchCollection.Count > 0)
 							{
 								string text2 = "";
-								foreach (object obj in ((IEnumerable)matchCollection))
+								foreach (Match match in matchCollection)
 								{
-									Match match = (Match)obj;
 									for (int j = 1; j < match.Groups.Count; j++)
 									{
 										text2 = match.Groups[j].Value.Replace("\r", "").Replace("\n", " ");
@@ -232,14 +223,12 @@ namespace EMP.Common
 				// start_word is looked up only when start_row gives index 0. The first line
 				// beginning with that word becomes the header. If no line matches, the header
 				// stays at line 0.
-				bool flag3 = num == 0 && !string.IsNullOrEmpty(this.MallInfos["start_word"]);
-				if (flag3)
+				if (num == 0 && !string.IsNullOrEmpty(this.MallInfos["start_word"]))
 				{
 					int num2 = 0;
 					foreach (string text3 in array2)
 					{
-						bool flag4 = text3.StartsWith(this.MallInfos["start_word"]);
-						if (flag4)
+						if (text3.StartsWith(this.MallInfos["start_word"]))
 						{
 							num = num2;
 							break;
@@ -254,22 +243,19 @@ namespace EMP.Common
 				{
 					// Blank lines are skipped but still counted in num3. They therefore count
 					// toward reaching the start_row index.
-					bool flag5 = text4.ToString() == "" || num3 < num;
-					if (flag5)
+					if (text4 == "" || num3 < num)
 					{
 						num3++;
 					}
 					else
 					{
 						string[] array4;
-						bool flag6 = num3.Equals(num);
-						if (flag6)
+						if (num3.Equals(num))
 						{
 							// For B618 the header line is not trimmed, so trailing empty header
 							// cells stay as columns. Other malls drop trailing whitespace from the
 							// header only.
-							bool flag7 = this.site_code == "B618";
-							if (flag7)
+							if (this.site_code == "B618")
 							{
 								array4 = text4.Split(new char[]
 								{
@@ -296,18 +282,15 @@ namespace EMP.Common
 						// first field are joined, because a cell with a line break was split
 						// across two lines. Example: with a 3-column header, "a\tb" is held, then
 						// "c\td" gives ["a", "bc", "d"], since 2 + 2 - 1 = 3 slots.
-						bool flag8 = array3.Length != 0;
-						if (flag8)
+						if (array3.Length != 0)
 						{
 							int num5 = array3.Length;
 							Array.Resize<string>(ref array3, array3.Length + array4.Length - 1);
 							for (int l = 0; l < array4.Length; l++)
 							{
-								bool flag9 = l == 0;
-								if (flag9)
+								if (l == 0)
 								{
-									int num6 = num5 - 1;
-									array3[num6] += array4[l];
+									array3[num5 - 1] += array4[l];
 								}
 								else
 								{
@@ -317,8 +300,7 @@ namespace EMP.Common
 							array4 = array3;
 							array3 = new string[0];
 						}
-						bool flag10 = num3.Equals(num);
-						if (flag10)
+						if (num3.Equals(num))
 						{
 							num4 = Enumerable.Count<string>(array4);
 							for (int m = 0; m < Enumerable.Count<string>(array4); m++)
@@ -343,8 +325,7 @@ namespace EMP.Common
 							// A short row is never added on its own. It is only retried after
 							// merging with the following line, so a trailing partial row is
 							// dropped. A row longer than the header is dropped.
-							bool flag11 = num4 != Enumerable.Count<string>(array4);
-							if (flag11)
+							if (num4 != Enumerable.Count<string>(array4))
 							{
 								if (Enumerable.Count<string>(array4) < num4)
 								{
@@ -364,9 +345,7 @@ namespace EMP.Common
 							}
 							ListViewItem value = new ListViewItem(array5);
 							this.listView1.Items.Add(value);
-							DataRowCollection rows = this.OrderListData.Rows;
-							object[] array6 = array5;
-							rows.Add(array6);
+							this.OrderListData.Rows.Add(array5);
 						}
 						num3++;
 					}
@@ -386,8 +365,7 @@ namespace EMP.Common
 
 		private void order_add_Click(object sender, EventArgs e)
 		{
-			bool flag = this.paybackDate.Visible && this.paybackDate.Text == "";
-			if (flag)
+			if (this.paybackDate.Visible && this.paybackDate.Text == "")
 			{
 				MessageBox.Show("정산예정일은 필수정보입니다. 정산예정일을 입력해 주세요.");
 			}
@@ -403,8 +381,7 @@ namespace EMP.Common
 						string text = "";
 						string text2 = "";
 						string text3 = "";
-						bool flag3 = this.payBack;
-						if (flag3)
+						if (this.payBack)
 						{
 							text = PayBackProcess.UploadPayBackCopy(this.m, this.site_code, this.site_id, this.progressBar1, ref text2, ref text3, this.OrderListData, "COPY", this.paybackDate.Text);
 						}
@@ -414,8 +391,7 @@ namespace EMP.Common
 						}
 						// The upload reports failure through a message containing "실패". In that
 						// case the result view is left as it was.
-						bool flag4 = text.Contains("실패");
-						if (flag4)
+						if (text.Contains("실패"))
 						{
 							MessageBox.Show(text);
 						}
@@ -434,8 +410,7 @@ namespace EMP.Common
 						string text4 = "[입력실패] 주문 입력에 실패하였습니다." + ex.Message;
 						// Messages that already say "실패" are shown as-is, without the generic
 						// prefix.
-						bool flag5 = ex.Message.Contains("실패");
-						if (flag5)
+						if (ex.Message.Contains("실패"))
 						{
 							text4 = ex.Message;
 						}
@@ -450,8 +425,7 @@ namespace EMP.Common
 		{
 			try
 			{
-				bool flag = File.Exists(this.ResultFileName);
-				if (flag)
+				if (File.Exists(this.ResultFileName))
 				{
 					Process process = new Process();
 					process.StartInfo.UseShellExecute = true;
@@ -483,8 +457,7 @@ namespace EMP.Common
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			bool flag = this.payBack;
-			if (flag)
+			if (this.payBack)
 			{
 				AppData.StartSCM(this.mall, MovePageType.Payback, null);
 			}
@@ -522,8 +495,7 @@ namespace EMP.Common
 		{
 			// After a settlement upload (order_add disabled), closing this window also closes the
 			// parent sync form. parent must then be a TabOrderSyncFormAll.
-			bool flag = this.payBack && !this.order_add.Enabled;
-			if (flag)
+			if (this.payBack && !this.order_add.Enabled)
 			{
 				((TabOrderSyncFormAll)this.parent).Close();
 			}
@@ -532,15 +504,13 @@ namespace EMP.Common
 		private string RefineByShop(string site_code, string text)
 		{
 			string result;
-			bool flag = site_code == "C254";
-			if (flag)
+			if (site_code == "C254")
 			{
 				result = text.Replace("\t\"\t", "\t").Replace("\t\"", "\t");
 			}
 			else
 			{
-				bool flag2 = site_code == "B378";
-				if (flag2)
+				if (site_code == "B378")
 				{
 					result = text.Replace("\ue014", "");
 				}
@@ -557,8 +527,7 @@ namespace EMP.Common
 			try
 			{
 				// Reading m here creates a connection if none was made yet, and then disposes it.
-				bool flag = this.m != null;
-				if (flag)
+				if (this.m != null)
 				{
 					this.m.Dispose();
 				}
@@ -568,8 +537,7 @@ namespace EMP.Common
 			catch
 			{
 			}
-			bool flag2 = disposing && this.components != null;
-			if (flag2)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -54,13 +54,13 @@ namespace EMP.TOrder
                     logenForm.FormBorderStyle = FormBorderStyle.FixedDialog;
                     // The dialog starts on "selected" when any rows are selected and on "all"
                     // otherwise. The labels show both counts.
-                    logenForm.RDSel1.Text = string.Format("선택한자료 ({0})건", (object)this.GetSelectedRowCount());
-                    logenForm.RDSel2.Text = string.Format("전체자료 ({0})건", (object)this.TotalData.ToString());
+                    logenForm.RDSel1.Text = string.Format("선택한자료 ({0})건", this.GetSelectedRowCount());
+                    logenForm.RDSel2.Text = string.Format("전체자료 ({0})건", this.TotalData.ToString());
                     if (this.GetSelectedRowCount() > 0)
                         logenForm.RDSel1.Checked = true;
                     else
                         logenForm.RDSel2.Checked = true;
-                    logenForm.ShowDialog((IWin32Window)this);
+                    logenForm.ShowDialog(this);
                     // The grid is reloaded after the dialog closes, whatever its result, so
                     // printed or changed state shows up.
                     this.RefreshGrid("");
@@ -86,7 +86,7 @@ namespace EMP.TOrder
                 {
                     using (EMP.TOrder.Detail.ProdSearchDialog prodSearchDialog = new EMP.TOrder.Detail.ProdSearchDialog())
                     {
-                        if (prodSearchDialog.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                        if (prodSearchDialog.ShowDialog(this) == DialogResult.OK)
                         {
                             Dictionary<string, string> hash = new Dictionary<string, string>
                             {
@@ -97,7 +97,7 @@ namespace EMP.TOrder
                             // The chosen master product's code, wholesale price and customer are
                             // written to this one order before it is read back, so the counters
                             // below use the new master_code.
-                            m.Update(AppData.TB_Order, hash, string.Format("number='{0}'", (object)MySqlHelper.EscapeString(Convert.ToString(c1FlexGrid[row, "number"]))), false, 1, 500);
+                            m.Update(AppData.TB_Order, hash, string.Format("number='{0}'", MySqlHelper.EscapeString(Convert.ToString(c1FlexGrid[row, "number"]))), false, 1, 500);
                             DataRow order = OrderProcess.GetOrder(m, Convert.ToInt64(c1FlexGrid[row, "number"]));
                             int result = 0;
                             try
@@ -138,7 +138,7 @@ namespace EMP.TOrder
                 using (TabOrderCustomMatch tabOrderCustomMatch = new TabOrderCustomMatch())
                 {
                     tabOrderCustomMatch.parent = this;
-                    int num = (int)tabOrderCustomMatch.ShowDialog((IWin32Window)this);
+                    tabOrderCustomMatch.ShowDialog(this);
                 }
             }
             catch
@@ -150,15 +150,15 @@ namespace EMP.TOrder
         {
             if (this.GetSelectedRowCount() < 1)
             {
-                int num1 = (int)MessageBox.Show("선택된 주문이 없습니다.");
+                MessageBox.Show("선택된 주문이 없습니다.");
             }
             else if (this.grid.GetSelectedRow().GroupBy(o => o["sender"]).ToList().Count > 1)
             {
-                int num1 = (int)MessageBox.Show("동일한 택배사의 주문건만 선택해주시기 바랍니다.");
+                MessageBox.Show("동일한 택배사의 주문건만 선택해주시기 바랍니다.");
             }
             else if (this.grid.GetSelectedRow().GroupBy(o => o["sender"]).ToList().First().Key.ToString() != "CJ대한통운" && this.grid.GetSelectedRow().GroupBy(o => o["sender"]).ToList().First().Key.ToString() != "한진택배" && this.grid.GetSelectedRow().GroupBy(o => o["sender"]).ToList().First().Key.ToString() != "우체국택배")
             {
-                int num1 = (int)MessageBox.Show("송장재출력은 한진택배, CJ대한통운, 우체국택배 택배사만 가능합니다.");
+                MessageBox.Show("송장재출력은 한진택배, CJ대한통운, 우체국택배 택배사만 가능합니다.");
             }
             else
             {
@@ -172,14 +172,14 @@ namespace EMP.TOrder
                     orderDhForm.MaximizeBox = false;
                     orderDhForm.SizeGripStyle = SizeGripStyle.Hide;
                     orderDhForm.FormBorderStyle = FormBorderStyle.FixedDialog;
-                    orderDhForm.RDSel1.Text = string.Format("선택한자료 ({0})건", (object)this.GetSelectedRowCount());
+                    orderDhForm.RDSel1.Text = string.Format("선택한자료 ({0})건", this.GetSelectedRowCount());
                     orderDhForm.RDSel1.Checked = true;
                     // Reprint always works on the selection only, so the "all data" option is
                     // hidden.
                     orderDhForm.RDSel2.Visible = false;
                     orderDhForm.rePrintDeliv = true;
                     orderDhForm.setHiddenFields();
-                    int num1 = (int)orderDhForm.ShowDialog((IWin32Window)this);
+                    orderDhForm.ShowDialog(this);
                     this.RefreshGrid("");
                 }
             }
@@ -220,7 +220,7 @@ namespace EMP.TOrder
                     }
                 }
                 RefreshGrid("");
-                int num3 = (int)MessageBox.Show("저장 되었습니다.");
+                MessageBox.Show("저장 되었습니다.");
             }
             catch
             {
@@ -234,7 +234,7 @@ namespace EMP.TOrder
                 isCheckEditRefesh();
                 if (TotalData == 0)
                 {
-                    int num1 = (int)MessageBox.Show("출력할 자료가 없습니다.", "자료 없음");
+                    MessageBox.Show("출력할 자료가 없습니다.", "자료 없음");
                 }
                 else
                 {
@@ -245,13 +245,13 @@ namespace EMP.TOrder
                         ordertmonprintform.MaximizeBox = false;
                         ordertmonprintform.SizeGripStyle = SizeGripStyle.Hide;
                         ordertmonprintform.FormBorderStyle = FormBorderStyle.FixedDialog;
-                        ordertmonprintform.RDSel1.Text = string.Format("선택한자료 ({0})건", (object)GetSelectedRowCount());
-                        ordertmonprintform.RDSel2.Text = string.Format("전체자료 ({0})건", (object)TotalData.ToString());
+                        ordertmonprintform.RDSel1.Text = string.Format("선택한자료 ({0})건", GetSelectedRowCount());
+                        ordertmonprintform.RDSel2.Text = string.Format("전체자료 ({0})건", TotalData.ToString());
                         if (GetSelectedRowCount() > 0)
                             ordertmonprintform.RDSel1.Checked = true;
                         else
                             ordertmonprintform.RDSel2.Checked = true;
-                        ordertmonprintform.ShowDialog((IWin32Window)this);
+                        ordertmonprintform.ShowDialog(this);
                         RefreshGrid("");
                     }
                 }
@@ -265,7 +265,7 @@ namespace EMP.TOrder
         {
             using (EMP.TabOrderAldalixList orderAldalixList = new EMP.TabOrderAldalixList())
             {
-                int num = (int)orderAldalixList.ShowDialog((IWin32Window)this);
+                orderAldalixList.ShowDialog(this);
             }
         }
 
@@ -279,13 +279,13 @@ namespace EMP.TOrder
             isCheckEditRefesh();
             if (TotalData == 0)
             {
-                int num1 = (int)MessageBox.Show("매칭할 주문자료가 없습니다.", "자료 없음");
+                MessageBox.Show("매칭할 주문자료가 없습니다.", "자료 없음");
             }
             else
             {
                 // The dialog matches only orders whose master code is empty. Orders that already
                 // have one are not rematched.
-                int num1 = (int)MessageBox.Show("마스터코드가 비어있는 주문건만 매칭됩니다.");
+                MessageBox.Show("마스터코드가 비어있는 주문건만 매칭됩니다.");
                 try
                 {
                     using (TabOrderMasterMatching masterMatching = new TabOrderMasterMatching(this))
@@ -295,8 +295,8 @@ namespace EMP.TOrder
                         masterMatching.MaximizeBox = false;
                         masterMatching.SizeGripStyle = SizeGripStyle.Hide;
                         masterMatching.FormBorderStyle = FormBorderStyle.FixedDialog;
-                        masterMatching.RDSel1.Text = string.Format("선택한자료 ({0})건", (object)GetSelectedRowCount());
-                        masterMatching.RDSel2.Text = string.Format("전체자료 ({0})건", (object)TotalData.ToString());
+                        masterMatching.RDSel1.Text = string.Format("선택한자료 ({0})건", GetSelectedRowCount());
+                        masterMatching.RDSel2.Text = string.Format("전체자료 ({0})건", TotalData.ToString());
                         // These defaults are overridden right below by the selection count.
                         masterMatching.RDSel1.Checked = true;
                         masterMatching.RDSel2.Checked = false;
@@ -304,7 +304,7 @@ namespace EMP.TOrder
                             masterMatching.RDSel1.Checked = true;
                         else
                             masterMatching.RDSel2.Checked = true;
-                        int num2 = (int)masterMatching.ShowDialog((IWin32Window)this);
+                        masterMatching.ShowDialog(this);
                         RefreshGrid("");
                     }
                 }
