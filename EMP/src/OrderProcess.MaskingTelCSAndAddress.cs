@@ -92,9 +92,9 @@ namespace EMP
 
                             using (DataSet ds = m.GetDataSet(qs, AppData.TB_Order))
                             {
-                                String[] array = ds.Tables[0].AsEnumerable()
+                                String[] orderNumbers = ds.Tables[0].AsEnumerable()
                                                     .Select(o => Convert.ToString(o["number"])).ToArray();
-                                if (array.Length > 0)
+                                if (orderNumbers.Length > 0)
                                 {
                                     // Delete mode removes each order through DeleteOrder and then
                                     // drops the consultation notes of the selected orders in one
@@ -104,7 +104,7 @@ namespace EMP
                                         List<string> numbers = new List<string>();
                                         tb = new DataTable();
 
-                                        foreach (string number in array)
+                                        foreach (string number in orderNumbers)
                                         {
                                             var ok = DeleteOrder(m, sr, number, tb, "AUTO");
                                             if (ok)
@@ -206,14 +206,14 @@ namespace EMP
                                         // The same site_code and privacy = 0 conditions are
                                         // repeated in the update so that rows changed since the
                                         // select are not masked twice.
-                                        if (m.UpdateReturn(AppData.TB_Order, _upds, string.Format("`site_code` = '{1}' and number in ({2}) and `privacy` = 0", AppData.TB_Order, siteCode, String.Join(",", array))) > 0)
+                                        if (m.UpdateReturn(AppData.TB_Order, _upds, string.Format("`site_code` = '{1}' and number in ({2}) and `privacy` = 0", AppData.TB_Order, siteCode, String.Join(",", orderNumbers))) > 0)
                                         {
                                             #region [개인정보 Privacy 복구불가능한 상황 업데이트에 대한 운영로그 업데이트]
 
                                             // Re-reads only rows now marked privacy = 1, so the
                                             // log entry is written only for orders this update
                                             // actually masked.
-                                            m.FillDataSet(string.Format("select number from {0} where privacy = 1 and `site_code` = '{1}' {2} and number in({3})", AppData.TB_Order, siteCode, sqlDateCondition, String.Join(",", array)), "order", ds, true);
+                                            m.FillDataSet(string.Format("select number from {0} where privacy = 1 and `site_code` = '{1}' {2} and number in({3})", AppData.TB_Order, siteCode, sqlDateCondition, String.Join(",", orderNumbers)), "order", ds, true);
                                             ds.Tables["order"].AsEnumerable().ToList().ForEach(orderRow =>
                                             {
                                                 try

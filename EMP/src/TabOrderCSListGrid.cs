@@ -217,10 +217,10 @@ namespace EMP
 				grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Clear);
 				grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.None, 0, "number", "cs_ok", "{0}");
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				Console.WriteLine(ex2.Message);
-				Console.WriteLine(ex2.StackTrace);
+				Console.WriteLine(ex.Message);
+				Console.WriteLine(ex.StackTrace);
 			}
 			finally
 			{
@@ -233,47 +233,47 @@ namespace EMP
 			string result = "";
 			try
 			{
-				string text = "select {0} from {1} where {2} {3} {4} {5}";
-				string text2 = string.Format("{0} as a INNER JOIN {1} as c on ( a.number = c.pnumber )", AppData.TB_Order, AppData.TB_OrderCS);
-				string text3 = "high_priority a.site_code as site_code, a.site_id as site_id,\r\n                        a.number, a.oname, a.gname, a.pname, a.ocode, c.number as cs_number, c.wdate as cs_wdate, c.wid as cs_wid, c.msg as cs_msg, c.type as cs_type, c.msg_ok as cs_ok, c.msg_ok as cs_ok2";
-				string text4 = "1";
-				string text5 = "";
-				string text6 = "";
-				string text7 = GroupBy;
+				string sqlFormat = "select {0} from {1} where {2} {3} {4} {5}";
+				string fromClause = string.Format("{0} as a INNER JOIN {1} as c on ( a.number = c.pnumber )", AppData.TB_Order, AppData.TB_OrderCS);
+				string selectFields = "high_priority a.site_code as site_code, a.site_id as site_id,\r\n                        a.number, a.oname, a.gname, a.pname, a.ocode, c.number as cs_number, c.wdate as cs_wdate, c.wid as cs_wid, c.msg as cs_msg, c.type as cs_type, c.msg_ok as cs_ok, c.msg_ok as cs_ok2";
+				string whereClause = "1";
+				string orderBy = "";
+				string limit = "";
+				string groupBy = GroupBy;
 				List<string> wh = new List<string>();
 				SiteIdData siteIdData = new SiteIdData();
 				// Gets an empty string when building the filter throws, and "1" is used then, so
 				// the WHERE clause is never blank.
-				text4 = GetOrderCSWhereSQL(type, isNewWindowMode, siteIdData, AddOnWhere, wh);
-				if (string.IsNullOrEmpty(text4))
+				whereClause = GetOrderCSWhereSQL(type, isNewWindowMode, siteIdData, AddOnWhere, wh);
+				if (string.IsNullOrEmpty(whereClause))
 				{
-					text4 = "1";
+					whereClause = "1";
 				}
 				siteIdData.Dispose();
-				text5 = "ORDER BY cs_number desc";
+				orderBy = "ORDER BY cs_number desc";
 				switch (type)
 				{
 					case SQLSelectType.카운팅:
 					case SQLSelectType.카운팅_셀렉트:
-						result = string.Format(text, SelectFlag, text2, text4, "", text7, "");
+						result = string.Format(sqlFormat, SelectFlag, fromClause, whereClause, "", groupBy, "");
 						break;
 					case SQLSelectType.EXPORT:
-						result = string.Format(text, "*", text2, text4, text5, text7, "");
+						result = string.Format(sqlFormat, "*", fromClause, whereClause, orderBy, groupBy, "");
 						break;
 					case SQLSelectType.None페이징:
-						result = string.Format(text, text3, text2, text4, text5, text7, "");
+						result = string.Format(sqlFormat, selectFields, fromClause, whereClause, orderBy, groupBy, "");
 						break;
 					default:
 						// Only the paged query reads the pager controls. It runs a count query
 						// first so the requested page can be clamped into range.
 						NowPage = Convert.ToInt32(LBNow.Text);
 						PageLimit = Convert.ToInt32(LBPerPage.SelectedItem);
-						int num = (PageLimit > 0) ? PageLimit : 20;
-						result = string.Format(text, "count(*)", text2, text4, "", "", "");
+						int pageSize = (PageLimit > 0) ? PageLimit : 20;
+						result = string.Format(sqlFormat, "count(*)", fromClause, whereClause, "", "", "");
 						TotalData = m.SelectCountQuery(result);
 						// Example: 45 notes at 20 per page gives ceil(2.25) = 3 pages. Zero notes
 						// still gives 1 page.
-						TotalPage = (int)Math.Ceiling(Convert.ToDouble(TotalData) / Convert.ToDouble(num));
+						TotalPage = (int)Math.Ceiling(Convert.ToDouble(TotalData) / Convert.ToDouble(pageSize));
 						if (TotalPage < 1)
 						{
 							TotalPage = 1;
@@ -287,8 +287,8 @@ namespace EMP
 							NowPage = TotalPage;
 						}
 						// MySQL "limit offset,count". Page 3 at 20 per page gives "limit 40,20".
-						text6 = $"limit {(NowPage - 1) * num},{num}";
-						result = string.Format(text, text3, text2, text4, text5, text7, text6);
+						limit = $"limit {(NowPage - 1) * pageSize},{pageSize}";
+						result = string.Format(sqlFormat, selectFields, fromClause, whereClause, orderBy, groupBy, limit);
 						break;
 				}
 			}
@@ -335,47 +335,47 @@ namespace EMP
 					}
 					if (!string.IsNullOrEmpty(csf.OrderCSKeyword.Text.Trim()))
 					{
-						string value2 = MySql.Data.MySqlClient.MySqlHelper.EscapeString(csf.OrderCSKeyword.Text.Trim());
-						List<string> list2 = new List<string>();
-						List<string> list3 = new List<string>();
-						string text = "";
-						string[] array = new string[0];
+						string keyword = MySql.Data.MySqlClient.MySqlHelper.EscapeString(csf.OrderCSKeyword.Text.Trim());
+						List<string> conditions = new List<string>();
+						List<string> allColumns = new List<string>();
+						string wordClauses = "";
+						string[] columns = new string[0];
 						// "all" searches the columns of every other search option. Their tags are
 						// comma lists of column names, and Distinct removes repeats.
 						if (((RibbonItem)csf.OrderCSSearchFlag.SelectedItem).Tag.ToString().Equals("all"))
 						{
-							list3 = new List<string>();
+							allColumns = new List<string>();
 							foreach (RibbonItem item in (CollectionBase)csf.OrderCSSearchFlag.Items)
 							{
 								if (!item.Tag.ToString().Equals("all"))
 								{
-									list3.AddRange(item.Tag.ToString().Split(','));
+									allColumns.AddRange(item.Tag.ToString().Split(','));
 								}
 							}
-							array = list3.ToArray();
+							columns = allColumns.ToArray();
 						}
 						else
 						{
-							array = ((RibbonItem)csf.OrderCSSearchFlag.SelectedItem).Tag.ToString().Split(',');
+							columns = ((RibbonItem)csf.OrderCSSearchFlag.SelectedItem).Tag.ToString().Split(',');
 						}
-						array = array.Distinct().ToArray();
-						if (array.Count() > 0)
+						columns = columns.Distinct().ToArray();
+						if (columns.Count() > 0)
 						{
-							foreach (string text2 in array)
+							foreach (string column in columns)
 							{
-								text = "";
-								string text3 = ((RibbonItem)csf.OrderCSSearchType.SelectedItem).Tag.ToString();
-								if (!(text3 == "or"))
+								wordClauses = "";
+								string searchType = ((RibbonItem)csf.OrderCSSearchType.SelectedItem).Tag.ToString();
+								if (!(searchType == "or"))
 								{
-									if (!(text3 == "and"))
+									if (!(searchType == "and"))
 									{
-										if (text3 == "perfact")
+										if (searchType == "perfact")
 										{
-											list2.Add($"{text2} = '{value2}'");
+											conditions.Add($"{column} = '{keyword}'");
 										}
-										else if (text3 == "part")
+										else if (searchType == "part")
 										{
-											list2.Add($"{text2} like '%{value2}%'");
+											conditions.Add($"{column} like '%{keyword}%'");
 										}
 									}
 									else
@@ -383,25 +383,25 @@ namespace EMP
 										// "and" requires every space-separated word in the same
 										// column. "or" accepts any word. Across columns the
 										// clauses are always joined by OR.
-										foreach (string arg in value2.Split(' '))
+										foreach (string word in keyword.Split(' '))
 										{
-											text = ((text.ToString() != "") ? (text + " AND " + $"({text2} like '%{arg.Trim()}%')") : $"({text2} like '%{arg.Trim()}%')");
+											wordClauses = ((wordClauses.ToString() != "") ? (wordClauses + " AND " + $"({column} like '%{word.Trim()}%')") : $"({column} like '%{word.Trim()}%')");
 										}
-										list2.Add(string.Format("(" + text + ")"));
+										conditions.Add(string.Format("(" + wordClauses + ")"));
 									}
 								}
 								else
 								{
-									foreach (string arg2 in value2.Split(' '))
+									foreach (string word in keyword.Split(' '))
 									{
-										text = ((text.ToString() != "") ? (text + " OR " + $"({text2} like '%{arg2.Trim()}%')") : $"({text2} like '%{arg2.Trim()}%')");
+										wordClauses = ((wordClauses.ToString() != "") ? (wordClauses + " OR " + $"({column} like '%{word.Trim()}%')") : $"({column} like '%{word.Trim()}%')");
 									}
-									list2.Add(string.Format("(" + text + ")"));
+									conditions.Add(string.Format("(" + wordClauses + ")"));
 								}
 							}
-							if (list2.Count > 0)
+							if (conditions.Count > 0)
 							{
-								wh.Add(string.Format("({0})", string.Join(" OR ", list2.ToArray())));
+								wh.Add(string.Format("({0})", string.Join(" OR ", conditions.ToArray())));
 							}
 						}
 					}
@@ -445,42 +445,42 @@ namespace EMP
 			LBTotal.Text = Convert.ToString(TotalPage);
 			LBNow.Text = Convert.ToString(NowPage);
 			// An empty label counts as page 1.
-			int num = Convert.ToInt32((LBNow.Text == "") ? "1" : LBNow.Text);
-			int num2 = Convert.ToInt32((LBTotal.Text == "") ? "1" : LBTotal.Text);
-			if (num < 1)
+			int shownPage = Convert.ToInt32((LBNow.Text == "") ? "1" : LBNow.Text);
+			int lastPage = Convert.ToInt32((LBTotal.Text == "") ? "1" : LBTotal.Text);
+			if (shownPage < 1)
 			{
 				LBNow.Text = "1";
 			}
-			if (num > num2)
+			if (shownPage > lastPage)
 			{
-				LBNow.Text = num2.ToString();
+				LBNow.Text = lastPage.ToString();
 			}
-			BTPrev.Enabled = num != 1;
-			BTNext.Enabled = num != num2;
+			BTPrev.Enabled = shownPage != 1;
+			BTNext.Enabled = shownPage != lastPage;
 			NowPage = Convert.ToInt32(LBNow.Text);
-			int num3 = 0;
-			int num4 = 0;
+			int shiftAfter = 0;
+			int shiftBefore = 0;
 			// The page drop-down lists up to 20 pages on each side of the current page. A
 			// shortfall on one side is shifted to the other side. Example: page 5 of 100 gives
-			// num3 = 15 and a range of 1..40. The loop stops before num6 and the last page is
+			// shiftAfter = 15 and a range of 1..40. The loop stops before endListed and the last page is
 			// always appended, so the list is 1..39 and 100.
 			if (NowPage - 20 < 1)
 			{
-				num3 = -(NowPage - 20);
+				shiftAfter = -(NowPage - 20);
 			}
-			if (NowPage + 20 + num3 > TotalPage)
+			if (NowPage + 20 + shiftAfter > TotalPage)
 			{
-				num4 = NowPage + 20 + num3 - TotalPage;
+				shiftBefore = NowPage + 20 + shiftAfter - TotalPage;
 			}
-			int num5 = (NowPage - 20 - num4 >= 1) ? (NowPage - 20 - num4) : 1;
-			int num6 = (NowPage + 20 + num3 <= TotalPage) ? (NowPage + 20 + num3) : TotalPage;
+			int firstListed = (NowPage - 20 - shiftBefore >= 1) ? (NowPage - 20 - shiftBefore) : 1;
+			int endListed = (NowPage + 20 + shiftAfter <= TotalPage) ? (NowPage + 20 + shiftAfter) : TotalPage;
 			LBNow.Items.Clear();
 			// Page 1 is listed first even when the window starts later.
-			if (num5 != 1)
+			if (firstListed != 1)
 			{
 				LBNow.Items.Add("1");
 			}
-			for (int i = num5; i < num6; i++)
+			for (int i = firstListed; i < endListed; i++)
 			{
 				LBNow.Items.Add(i.ToString());
 			}
@@ -514,27 +514,27 @@ namespace EMP
 		{
 			try
 			{
-				ToolStripItem obj = (ToolStripItem)sender;
+				ToolStripItem perPageItem = (ToolStripItem)sender;
 				try
 				{
 					// RefreshGrid reads the page size again from LBPerPage.SelectedItem. A
 					// non-numeric entry falls back to "20" before it is saved.
-					int num = Convert.ToInt32(obj.Text);
-					if (num < 20)
+					int pageSize = Convert.ToInt32(perPageItem.Text);
+					if (pageSize < 20)
 					{
-						num = 20;
+						pageSize = 20;
 					}
-					if (num > 500)
+					if (pageSize > 500)
 					{
-						num = 500;
+						pageSize = 500;
 					}
 					RefreshGrid();
 				}
 				catch (Exception)
 				{
-					obj.Text = "20";
+					perPageItem.Text = "20";
 				}
-				grid.SaveGridPageNum(Convert.ToInt32(obj.Text));
+				grid.SaveGridPageNum(Convert.ToInt32(perPageItem.Text));
 				ActiveControl = grid;
 			}
 			catch (Exception)
@@ -552,32 +552,32 @@ namespace EMP
 
 		private void LBNow_Leave(object sender, EventArgs e)
 		{
-			ToolStripItem obj = (ToolStripItem)sender;
+			ToolStripItem pageItem = (ToolStripItem)sender;
 			try
 			{
 				// Clamps the typed page to 1..TotalPage. The refresh runs only when the page
 				// actually changes and no load is in progress.
-				int num = Convert.ToInt32(obj.Text);
-				if (num < 1)
+				int page = Convert.ToInt32(pageItem.Text);
+				if (page < 1)
 				{
-					num = 1;
+					page = 1;
 				}
-				if (num > TotalPage)
+				if (page > TotalPage)
 				{
-					num = TotalPage;
+					page = TotalPage;
 				}
-				if (NowPage != num && !Loading)
+				if (NowPage != page && !Loading)
 				{
 					RefreshGrid();
 				}
 			}
 			catch (Exception)
 			{
-				obj.Text = "1";
+				pageItem.Text = "1";
 			}
 			finally
 			{
-				LBNow.Text = obj.Text;
+				LBNow.Text = pageItem.Text;
 			}
 		}
 
@@ -657,22 +657,22 @@ namespace EMP
 			}
 			else
 			{
-				int num = selected.Length;
-				if (AppData.DoConfirm($"선택하신 {num}건의 주문CS를 정말로 삭제하시겠습니까?\r\n\r\n* 삭제 후 복구가 불가능 합니다.\r\n* 중요한 작업중 일때는 DB관리 > DB백업 기능으로 데이터를 백업 후 작업하십시오."))
+				int count = selected.Length;
+				if (AppData.DoConfirm($"선택하신 {count}건의 주문CS를 정말로 삭제하시겠습니까?\r\n\r\n* 삭제 후 복구가 불가능 합니다.\r\n* 중요한 작업중 일때는 DB관리 > DB백업 기능으로 데이터를 백업 후 작업하십시오."))
 				{
 					try
 					{
 						// GetSelected keeps duplicate order numbers, so this list stays one-to-one
 						// with the cs_number list passed alongside it. Each order is then updated
 						// once through Distinct.
-						string[] selected2 = GetSelected("number");
-						OrderProcess.DeleteOrderCS(m, selected, selected2);
-						selected2.Distinct().ToList().ForEach(delegate(string o)
+						string[] orderNumbers = GetSelected("number");
+						OrderProcess.DeleteOrderCS(m, selected, orderNumbers);
+						orderNumbers.Distinct().ToList().ForEach(delegate(string o)
 						{
 							OrderProcess.DeleteOrderCSUpdate(m, o);
 						});
 						RefreshGrid();
-						MessageBox.Show($" {num}건의 자료가 성공적으로 삭제되었습니다.");
+						MessageBox.Show($" {count}건의 자료가 성공적으로 삭제되었습니다.");
 					}
 					catch (Exception)
 					{
@@ -683,7 +683,7 @@ namespace EMP
 
 		private string[] GetSelected(string Field)
 		{
-			List<string> list = new List<string>();
+			List<string> values = new List<string>();
 			try
 			{
 				int index = grid.Cols[Field].Index;
@@ -693,17 +693,17 @@ namespace EMP
 					// returned.
 					if (grid.IsCellSelected(i, index) && !grid.Rows[i].IsNode)
 					{
-						string text = Convert.ToString(grid[i, Field]);
+						string value = Convert.ToString(grid[i, Field]);
 						if (Field == "number")
 						{
-							if (!string.IsNullOrEmpty(text))
+							if (!string.IsNullOrEmpty(value))
 							{
-								list.Add(text);
+								values.Add(value);
 							}
 						}
-						else if (!list.Contains(text) && !string.IsNullOrEmpty(text))
+						else if (!values.Contains(value) && !string.IsNullOrEmpty(value))
 						{
-							list.Add(text);
+							values.Add(value);
 						}
 					}
 				}
@@ -711,7 +711,7 @@ namespace EMP
 			catch (Exception)
 			{
 			}
-			return list.ToArray();
+			return values.ToArray();
 		}
 
 		private void grid_AfterSelChange(object sender, C1.Win.C1FlexGrid.RangeEventArgs e)
@@ -726,10 +726,10 @@ namespace EMP
 					CurrentRow = BeatGridUtils.GetCurrentLastChildRow(grid);
 					if (CurrentRow != null)
 					{
-						int num = Convert.ToInt32(CurrentRow["number"]);
-						if (num > 0 && num != CurrentPK)
+						int orderNumber = Convert.ToInt32(CurrentRow["number"]);
+						if (orderNumber > 0 && orderNumber != CurrentPK)
 						{
-							CurrentPK = num;
+							CurrentPK = orderNumber;
 							if (!isNewWindowMode)
 							{
 								string ok = CurrentRow["cs_ok2"].ToString().Equals("○") ? "1" : "0";
@@ -739,9 +739,9 @@ namespace EMP
 									{
 										lock (selectLock)
 										{
-											if (num == CurrentPK)
+											if (orderNumber == CurrentPK)
 											{
-												csf.SelectOrder(num, ok);
+												csf.SelectOrder(orderNumber, ok);
 											}
 										}
 									}
@@ -818,12 +818,12 @@ namespace EMP
 			{
 				// Opens the order of the grid's current row; pk is not read. Every order number in
 				// the grid is passed along for browsing in the detail window.
-				string text = Convert.ToString(grid.Rows[grid.Row]["number"]);
-				if (string.IsNullOrEmpty(text))
+				string orderNumber = Convert.ToString(grid.Rows[grid.Row]["number"]);
+				if (string.IsNullOrEmpty(orderNumber))
 				{
 					return false;
 				}
-				new Common.TabOrderDetailNewWindow(text, BeatGridUtils.GetGridPksToArray(grid, "number", false).ToList(), false).Show();
+				new Common.TabOrderDetailNewWindow(orderNumber, BeatGridUtils.GetGridPksToArray(grid, "number", false).ToList(), false).Show();
 				return true;
 			}
 			catch (Exception)
@@ -868,9 +868,9 @@ namespace EMP
 					// gives the data row just below. Example with one fixed row: the first node
 					// sits at row 1 with count 1, giving data row 0. If that order has 3 notes,
 					// the next node sits at row 5 with count 2, giving data row 3.
-					int num = e.NewRowIndex - c1FlexGrid.MergedRanges.Count;
-					DataRow dataRow = newDS.Tables[0].Rows[num];
-					c1FlexGrid.Rows[e.NewRowIndex].UserData = num;
+					int dataRowIndex = e.NewRowIndex - c1FlexGrid.MergedRanges.Count;
+					DataRow dataRow = newDS.Tables[0].Rows[dataRowIndex];
+					c1FlexGrid.Rows[e.NewRowIndex].UserData = dataRowIndex;
 					c1FlexGrid.SetData(e.NewRowIndex, "number", dataRow["number"]);
 					c1FlexGrid.SetData(e.NewRowIndex, "cs_ok2", dataRow["cs_ok"]);
 					// Summary line format: [site name(site id)]orderer/recipient - product.

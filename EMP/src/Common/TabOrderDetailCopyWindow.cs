@@ -81,11 +81,11 @@ namespace EMP.Common
 				// that label is formatted further down, or the {0}/{1} placeholders are already
 				// gone.
 				this.PaybackSiteExcelLocation.Text = string.Format(this.OrderSiteExcelLocation.Text, this.mall.Name, this.mallTable["position_payback"].ToString());
-				List<string> list = new List<string>();
-				char c = 'A';
-				char c2 = 'A';
-				string text = "";
-				foreach (string text2 in Convert.ToString(this.mallTable["payback_excel_field"]).Split(new char[]
+				List<string> fieldLabels = new List<string>();
+				char columnLetter = 'A';
+				char prefixLetter = 'A';
+				string prefix = "";
+				foreach (string fieldName in Convert.ToString(this.mallTable["payback_excel_field"]).Split(new char[]
 				{
 					'\t'
 				}))
@@ -93,25 +93,25 @@ namespace EMP.Common
 					// The labels follow spreadsheet column letters: A..Z, then AA..AZ, BA..BZ. '['
 					// is the character after 'Z', so reaching it rolls the letter back to 'A' and
 					// advances the prefix. Example: the 27th field is labelled "AA : field".
-					if (c == '[')
+					if (columnLetter == '[')
 					{
-						c = 'A';
-						if (string.IsNullOrEmpty(text))
+						columnLetter = 'A';
+						if (string.IsNullOrEmpty(prefix))
 						{
-							text = c2.ToString();
+							prefix = prefixLetter.ToString();
 						}
 						else
 						{
-							ushort num = (ushort)(c2 + '\u0001');
-							c2 = (char)num;
-							text = ((char)num).ToString();
+							ushort nextPrefix = (ushort)(prefixLetter + '\u0001');
+							prefixLetter = (char)nextPrefix;
+							prefix = ((char)nextPrefix).ToString();
 						}
 					}
-					char c3 = c;
-					c = (char)(c3 + '\u0001');
-					list.Add(string.Format("{0}{1} : {2}", text, c3, text2));
+					char letter = columnLetter;
+					columnLetter = (char)(letter + '\u0001');
+					fieldLabels.Add(string.Format("{0}{1} : {2}", prefix, letter, fieldName));
 				}
-				this.PaybackExcelFieldText.Text = string.Join(" / ", list.ToArray());
+				this.PaybackExcelFieldText.Text = string.Join(" / ", fieldLabels.ToArray());
 			}
 			else
 			{
@@ -125,17 +125,17 @@ namespace EMP.Common
 			// The settlement date is asked for only in settlement mode when the mall's
 			// AutoPayRemit is "0". order_add_Click then requires it to be filled.
 			this.paybackLb.Visible = (this.paybackDate.Visible = (this.payBack && this.mall.AutoPayRemit == "0"));
-			foreach (string text4 in Enumerable.ToList<string>(Convert.ToString(this.mallTable[this.payBack ? "data_payback" : "data_normal"]).Split(new char[]
+			foreach (string settingLine in Enumerable.ToList<string>(Convert.ToString(this.mallTable[this.payBack ? "data_payback" : "data_normal"]).Split(new char[]
 			{
 				'\n'
 			})))
 			{
 				// Each settings line must be "key=value". A line without '=' throws here, and a
 				// repeated key throws on Add.
-				this.MallInfos.Add(text4.Split(new char[]
+				this.MallInfos.Add(settingLine.Split(new char[]
 				{
 					'='
-				})[0], text4.Split(new char[]
+				})[0], settingLine.Split(new char[]
 				{
 					'='
 				})[1]);
@@ -175,96 +175,96 @@ namespace EMP.Common
 				this.OrderListDataSet.Tables.Clear();
 				this.listView1.Clear();
 				this.listView1.ForeColor = SystemColors.WindowText;
-				string text = Clipboard.GetText();
-				text = this.RefineByShop(this.site_code, text);
+				string clipText = Clipboard.GetText();
+				clipText = this.RefineByShop(this.site_code, clipText);
 				try
 				{
 					// Quoted cells may hold line breaks. Inside each tab-separated piece, the
 					// quotes are removed and the line breaks become spaces before the text is
 					// split into lines. This keeps one record per line where the quoting is
 					// intact.
-					if (Regex.IsMatch(text, "\"[^\"]+\""))
+					if (Regex.IsMatch(clipText, "\"[^\"]+\""))
 					{
-						string[] array = text.Split(new char[]
+						string[] pieces = clipText.Split(new char[]
 						{
 							'\t'
 						});
 						int i;
-						for (i = 0; i < array.Length; i++)
+						for (i = 0; i < pieces.Length; i++)
 						{
-							MatchCollection matchCollection = Regex.Matches(array[i], "\"([^\"]+)\"", RegexOptions.Singleline);
+							MatchCollection matchCollection = Regex.Matches(pieces[i], "\"([^\"]+)\"", RegexOptions.Singleline);
 							if (matchCollection.Count > 0)
 							{
-								string text2 = "";
+								string unquoted = "";
 								foreach (Match match in matchCollection)
 								{
 									for (int j = 1; j < match.Groups.Count; j++)
 									{
-										text2 = match.Groups[j].Value.Replace("\r", "").Replace("\n", " ");
+										unquoted = match.Groups[j].Value.Replace("\r", "").Replace("\n", " ");
 									}
-									array[i] = array[i].Replace(match.Groups[0].Value, text2);
+									pieces[i] = pieces[i].Replace(match.Groups[0].Value, unquoted);
 								}
 							}
 						}
-						text = string.Join("\t", array);
+						clipText = string.Join("\t", pieces);
 					}
 				}
 				catch
 				{
 				}
-				text = text.Replace("\r\n", "\n");
-				string[] array2 = text.Split(new char[]
+				clipText = clipText.Replace("\r\n", "\n");
+				string[] lines = clipText.Split(new char[]
 				{
 					'\n'
 				});
 				// start_row is 1-based in the mall settings and becomes a 0-based line index here.
 				// Blank means line 0, e.g. "3" makes the third pasted line the header.
-				int num = string.IsNullOrEmpty(this.MallInfos["start_row"].ToString().Trim()) ? 0 : (Convert.ToInt32(this.MallInfos["start_row"]) - 1);
+				int headerIndex = string.IsNullOrEmpty(this.MallInfos["start_row"].ToString().Trim()) ? 0 : (Convert.ToInt32(this.MallInfos["start_row"]) - 1);
 				// start_word is looked up only when start_row gives index 0. The first line
 				// beginning with that word becomes the header. If no line matches, the header
 				// stays at line 0.
-				if (num == 0 && !string.IsNullOrEmpty(this.MallInfos["start_word"]))
+				if (headerIndex == 0 && !string.IsNullOrEmpty(this.MallInfos["start_word"]))
 				{
-					int num2 = 0;
-					foreach (string text3 in array2)
+					int lineIndex = 0;
+					foreach (string candidate in lines)
 					{
-						if (text3.StartsWith(this.MallInfos["start_word"]))
+						if (candidate.StartsWith(this.MallInfos["start_word"]))
 						{
-							num = num2;
+							headerIndex = lineIndex;
 							break;
 						}
-						num2++;
+						lineIndex++;
 					}
 				}
-				int num3 = 0;
-				int num4 = 0;
-				string[] array3 = new string[0];
-				foreach (string text4 in array2)
+				int lineNumber = 0;
+				int headerFieldCount = 0;
+				string[] heldFields = new string[0];
+				foreach (string line in lines)
 				{
-					// Blank lines are skipped but still counted in num3. They therefore count
+					// Blank lines are skipped but still counted in lineNumber. They therefore count
 					// toward reaching the start_row index.
-					if (text4 == "" || num3 < num)
+					if (line == "" || lineNumber < headerIndex)
 					{
-						num3++;
+						lineNumber++;
 					}
 					else
 					{
-						string[] array4;
-						if (num3.Equals(num))
+						string[] fields;
+						if (lineNumber.Equals(headerIndex))
 						{
 							// For B618 the header line is not trimmed, so trailing empty header
 							// cells stay as columns. Other malls drop trailing whitespace from the
 							// header only.
 							if (this.site_code == "B618")
 							{
-								array4 = text4.Split(new char[]
+								fields = line.Split(new char[]
 								{
 									'\t'
 								});
 							}
 							else
 							{
-								array4 = text4.TrimEnd(new char[0]).Split(new char[]
+								fields = line.TrimEnd(new char[0]).Split(new char[]
 								{
 									'\t'
 								});
@@ -272,51 +272,51 @@ namespace EMP.Common
 						}
 						else
 						{
-							array4 = text4.Split(new char[]
+							fields = line.Split(new char[]
 							{
 								'\t'
 							});
 						}
-						// A row whose field count differs from the header is held in array3 and
+						// A row whose field count differs from the header is held in heldFields and
 						// merged with the next line. The held row's last field and the new line's
 						// first field are joined, because a cell with a line break was split
 						// across two lines. Example: with a 3-column header, "a\tb" is held, then
 						// "c\td" gives ["a", "bc", "d"], since 2 + 2 - 1 = 3 slots.
-						if (array3.Length != 0)
+						if (heldFields.Length != 0)
 						{
-							int num5 = array3.Length;
-							Array.Resize<string>(ref array3, array3.Length + array4.Length - 1);
-							for (int l = 0; l < array4.Length; l++)
+							int heldCount = heldFields.Length;
+							Array.Resize<string>(ref heldFields, heldFields.Length + fields.Length - 1);
+							for (int l = 0; l < fields.Length; l++)
 							{
 								if (l == 0)
 								{
-									array3[num5 - 1] += array4[l];
+									heldFields[heldCount - 1] += fields[l];
 								}
 								else
 								{
-									array3[num5 + l - 1] = array4[l];
+									heldFields[heldCount + l - 1] = fields[l];
 								}
 							}
-							array4 = array3;
-							array3 = new string[0];
+							fields = heldFields;
+							heldFields = new string[0];
 						}
-						if (num3.Equals(num))
+						if (lineNumber.Equals(headerIndex))
 						{
-							num4 = Enumerable.Count<string>(array4);
-							for (int m = 0; m < Enumerable.Count<string>(array4); m++)
+							headerFieldCount = Enumerable.Count<string>(fields);
+							for (int m = 0; m < Enumerable.Count<string>(fields); m++)
 							{
 								try
 								{
-									this.OrderListData.Columns.Add(array4[m].ToString());
-									this.listView1.Columns.Add(array4[m].ToString());
+									this.OrderListData.Columns.Add(fields[m].ToString());
+									this.listView1.Columns.Add(fields[m].ToString());
 								}
 								catch (DuplicateNameException)
 								{
 									// A repeated header name is made unique by adding the letter
 									// for its 0-based column position. Example: a second "금액" at
 									// index 3 becomes "금액D".
-									this.OrderListData.Columns.Add(string.Format("{0}{1}", array4[m], Convert.ToChar(m + 65)));
-									this.listView1.Columns.Add(string.Format("{0}{1}", array4[m], Convert.ToChar(m + 65)));
+									this.OrderListData.Columns.Add(string.Format("{0}{1}", fields[m], Convert.ToChar(m + 65)));
+									this.listView1.Columns.Add(string.Format("{0}{1}", fields[m], Convert.ToChar(m + 65)));
 								}
 							}
 						}
@@ -325,29 +325,29 @@ namespace EMP.Common
 							// A short row is never added on its own. It is only retried after
 							// merging with the following line, so a trailing partial row is
 							// dropped. A row longer than the header is dropped.
-							if (num4 != Enumerable.Count<string>(array4))
+							if (headerFieldCount != Enumerable.Count<string>(fields))
 							{
-								if (Enumerable.Count<string>(array4) < num4)
+								if (Enumerable.Count<string>(fields) < headerFieldCount)
 								{
-									array3 = array4;
+									heldFields = fields;
 								}
 								continue;
 							}
-							int num7 = 0;
+							int itemIndex = 0;
 							// Items are sized to the header column count. Only rows with exactly
 							// that many fields reach this point.
-							string[] array5 = new string[this.listView1.Columns.Count];
+							string[] itemValues = new string[this.listView1.Columns.Count];
 							int k;
-							for (k = 0; k < Enumerable.Count<string>(array4); k++)
+							for (k = 0; k < Enumerable.Count<string>(fields); k++)
 							{
-								array5[num7] = array4[k].ToString();
-								num7++;
+								itemValues[itemIndex] = fields[k].ToString();
+								itemIndex++;
 							}
-							ListViewItem value = new ListViewItem(array5);
-							this.listView1.Items.Add(value);
-							this.OrderListData.Rows.Add(array5);
+							ListViewItem item = new ListViewItem(itemValues);
+							this.listView1.Items.Add(item);
+							this.OrderListData.Rows.Add(itemValues);
 						}
-						num3++;
+						lineNumber++;
 					}
 				}
 				this.OrderListDataSet.Tables.Add(this.OrderListData);
@@ -378,27 +378,27 @@ namespace EMP.Common
 				{
 					try
 					{
-						string text = "";
-						string text2 = "";
-						string text3 = "";
+						string resultMessage = "";
+						string resultText = "";
+						string resultFileName = "";
 						if (this.payBack)
 						{
-							text = PayBackProcess.UploadPayBackCopy(this.m, this.site_code, this.site_id, this.progressBar1, ref text2, ref text3, this.OrderListData, "COPY", this.paybackDate.Text);
+							resultMessage = PayBackProcess.UploadPayBackCopy(this.m, this.site_code, this.site_id, this.progressBar1, ref resultText, ref resultFileName, this.OrderListData, "COPY", this.paybackDate.Text);
 						}
 						else
 						{
-							text = OrderProcess.UploadOrderCopy(this.m, this.site_code, this.site_id, this.progressBar1, ref text2, ref text3, this.OrderListData, "COPY", null);
+							resultMessage = OrderProcess.UploadOrderCopy(this.m, this.site_code, this.site_id, this.progressBar1, ref resultText, ref resultFileName, this.OrderListData, "COPY", null);
 						}
 						// The upload reports failure through a message containing "실패". In that
 						// case the result view is left as it was.
-						if (text.Contains("실패"))
+						if (resultMessage.Contains("실패"))
 						{
-							MessageBox.Show(text);
+							MessageBox.Show(resultMessage);
 						}
 						else
 						{
-							this.ResultText.Text = text2;
-							this.ResultFileName = text3;
+							this.ResultText.Text = resultText;
+							this.ResultFileName = resultFileName;
 							this.ResultBT.Visible = true;
 							// Disabled after a successful upload so the same rows are not sent
 							// twice. FormClosed reads this state.
@@ -407,15 +407,15 @@ namespace EMP.Common
 					}
 					catch (Exception ex)
 					{
-						string text4 = "[입력실패] 주문 입력에 실패하였습니다." + ex.Message;
+						string errorMessage = "[입력실패] 주문 입력에 실패하였습니다." + ex.Message;
 						// Messages that already say "실패" are shown as-is, without the generic
 						// prefix.
 						if (ex.Message.Contains("실패"))
 						{
-							text4 = ex.Message;
+							errorMessage = ex.Message;
 						}
 						this.order_add.Enabled = false;
-						MessageBox.Show(text4);
+						MessageBox.Show(errorMessage);
 					}
 				}
 			}

@@ -884,9 +884,9 @@ namespace EMP.Common
                     AppData.OpenWeb(trackingUrl);
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                MessageBox.Show(e1.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -968,9 +968,9 @@ namespace EMP.Common
                 // for the label form to use.
                 AppData.UseDeliverName = ((C1.Win.C1Ribbon.RibbonButton)sender).Tag.ToString();
                 DataRow row1 = ds.Tables[0].Rows[0];
-                var s1 = Convert.ToString(row1["state"]);
+                var orderState = Convert.ToString(row1["state"]);
                 // Courier labels may be printed only for orders in 신규주문, 송장출력 or 송장입력.
-                if (s1 != "신규주문" && s1 != "송장출력" && s1 != "송장입력")
+                if (orderState != "신규주문" && orderState != "송장출력" && orderState != "송장입력")
                 {
                     MessageBox.Show("택배사 송장을 출력하시려면 상단의 [신규주문], [송장출력], [송장입력] 중\n1가지 상태여야 합니다.", "자료 없음");
                     return;
@@ -1009,11 +1009,11 @@ namespace EMP.Common
                         throw new Exception("NOUSE___로젠택배");
                     }
                 }
-                catch (Exception e1)
+                catch (Exception ex)
                 {
-                    if (e1.Message.Contains("NOUSE"))
+                    if (ex.Message.Contains("NOUSE"))
                     {
-                        if (AppData.DoConfirm(string.Format("귀하는 {0} 택배사 송장발행 기능을 신청하지 않으셨습니다.\r\n지금 신청하시겠습니까?", e1.Message.Replace("NOUSE___", ""))))
+                        if (AppData.DoConfirm(string.Format("귀하는 {0} 택배사 송장발행 기능을 신청하지 않으셨습니다.\r\n지금 신청하시겠습니까?", ex.Message.Replace("NOUSE___", ""))))
                         {
                             AppData.OpenWebInn("APPLYDELIVERY", true);
                         }
@@ -1021,7 +1021,7 @@ namespace EMP.Common
                     }
                     else
                     {
-                        MessageBox.Show(e1.Message);
+                        MessageBox.Show(ex.Message);
                         return;
                     }
                 }

@@ -104,10 +104,10 @@ namespace EMP.TOrder
                     LBPerPage.SelectedItem = "20";
                 }
 
-                grid.OnSelectAllButtonModeChanged += (s11, e11) =>
+                grid.OnSelectAllButtonModeChanged += (mode, args) =>
                 {
-                    SelectAllBT.Tag = Convert.ToString(s11) == "전체선택" ? 0 : 1;
-                    SelectAllBT.Text = Convert.ToString(s11);
+                    SelectAllBT.Tag = Convert.ToString(mode) == "전체선택" ? 0 : 1;
+                    SelectAllBT.Text = Convert.ToString(mode);
                 };
 
                 btSave.Enabled = false;
