@@ -14,165 +14,165 @@ namespace EMP
 		{
 			try
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("3", "3일간 자료");
-				dictionary.Add("7", "7일간 자료");
-				dictionary.Add("15", "15일간 자료");
-				dictionary.Add("30", "30일간 자료");
-				dictionary.Add("60", "60일간 자료");
-				dictionary.Add("90", "90일간 자료");
-				OrderDefaultDate.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string> { 
+				Dictionary<string, string> options = new Dictionary<string, string>();
+				options.Add("3", "3일간 자료");
+				options.Add("7", "7일간 자료");
+				options.Add("15", "15일간 자료");
+				options.Add("30", "30일간 자료");
+				options.Add("60", "60일간 자료");
+				options.Add("90", "90일간 자료");
+				OrderDefaultDate.SetDataTable(options);
+				options = new Dictionary<string, string> { 
 				{
 					"전체보기",
 					"전체보기"
 				} };
-				foreach (string text in Enum.GetNames(typeof(OrderState)))
+				foreach (string stateName in Enum.GetNames(typeof(OrderState)))
 				{
-					dictionary[text] = text;
+					options[stateName] = stateName;
 				}
-				OrderDefaultTab.SetDataTable(dictionary);
+				OrderDefaultTab.SetDataTable(options);
 				// The empty key stands for "no default sender" and is listed first.
-				dictionary = new Dictionary<string, string> { 
+				options = new Dictionary<string, string> { 
 				{
 					"",
 					"설정안함"
 				} };
-				foreach (KeyValuePair<string, string> keyValuePair in AppData.User.SenderData)
+				foreach (KeyValuePair<string, string> senderEntry in AppData.User.SenderData)
 				{
 					// Sender values serve as both key and label, so a repeated value is listed once.
-					if (!dictionary.ContainsKey(keyValuePair.Value))
-						dictionary.Add(keyValuePair.Value, keyValuePair.Value);
+					if (!options.ContainsKey(senderEntry.Value))
+						options.Add(senderEntry.Value, senderEntry.Value);
 				}
-				OrderDefaultSender.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("15", "15일");
-				dictionary.Add("30", "30일");
-				dictionary.Add("60", "60일");
-				dictionary.Add("90", "90일");
-				OrderSearchDate.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
+				OrderDefaultSender.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("15", "15일");
+				options.Add("30", "30일");
+				options.Add("60", "60일");
+				options.Add("90", "90일");
+				OrderSearchDate.SetDataTable(options);
+				options = new Dictionary<string, string>();
 				// "Search all" is represented by 1095 days, which is three years of 365 days.
-				dictionary.Add("1095", "전체검색");
-				dictionary.Add("15", "15일");
-				dictionary.Add("30", "30일");
-				dictionary.Add("60", "60일");
-				dictionary.Add("90", "90일");
-				dictionary.Add("120", "120일");
-				dictionary.Add("150", "150일");
-				dictionary.Add("180", "180일");
-				dictionary.Add("210", "210일");
-				dictionary.Add("240", "240일");
-				dictionary.Add("270", "270일");
-				dictionary.Add("300", "300일");
-				dictionary.Add("365", "365일");
-				dictionary.Add("730", "730일");
-				OrderSearchDate2.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("0", "사용안함");
+				options.Add("1095", "전체검색");
+				options.Add("15", "15일");
+				options.Add("30", "30일");
+				options.Add("60", "60일");
+				options.Add("90", "90일");
+				options.Add("120", "120일");
+				options.Add("150", "150일");
+				options.Add("180", "180일");
+				options.Add("210", "210일");
+				options.Add("240", "240일");
+				options.Add("270", "270일");
+				options.Add("300", "300일");
+				options.Add("365", "365일");
+				options.Add("730", "730일");
+				OrderSearchDate2.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("0", "사용안함");
 				// Here -1 means today and 0 means "not used", while the send-date list below uses
 				// 0 for today.
-				dictionary.Add("-1", "오늘");
-				dictionary.Add("1", "내일");
-				dictionary.Add("2", "모레");
-				dictionary.Add("3", "3일후");
-				dictionary.Add("4", "4일후");
-				dictionary.Add("5", "5일후");
-				dictionary.Add("6", "6일후");
-				dictionary.Add("7", "7일후");
-				dictionary.Add("8", "8일후");
-				dictionary.Add("9", "9일후");
-				dictionary.Add("10", "10일후");
-				dictionary.Add("14", "14일후");
-				dictionary.Add("30", "30일후");
-				OrderDelivDate.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("0", "오늘");
-				dictionary.Add("1", "내일");
-				dictionary.Add("2", "모레");
-				dictionary.Add("3", "3일후");
-				dictionary.Add("4", "4일후");
-				dictionary.Add("5", "5일후");
-				dictionary.Add("6", "6일후");
-				dictionary.Add("7", "7일후");
-				dictionary.Add("8", "8일후");
-				dictionary.Add("9", "9일후");
-				dictionary.Add("10", "10일후");
-				dictionary.Add("14", "14일후");
-				dictionary.Add("30", "30일후");
-				OrderSendDate.SetDataTable(dictionary);
+				options.Add("-1", "오늘");
+				options.Add("1", "내일");
+				options.Add("2", "모레");
+				options.Add("3", "3일후");
+				options.Add("4", "4일후");
+				options.Add("5", "5일후");
+				options.Add("6", "6일후");
+				options.Add("7", "7일후");
+				options.Add("8", "8일후");
+				options.Add("9", "9일후");
+				options.Add("10", "10일후");
+				options.Add("14", "14일후");
+				options.Add("30", "30일후");
+				OrderDelivDate.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("0", "오늘");
+				options.Add("1", "내일");
+				options.Add("2", "모레");
+				options.Add("3", "3일후");
+				options.Add("4", "4일후");
+				options.Add("5", "5일후");
+				options.Add("6", "6일후");
+				options.Add("7", "7일후");
+				options.Add("8", "8일후");
+				options.Add("9", "9일후");
+				options.Add("10", "10일후");
+				options.Add("14", "14일후");
+				options.Add("30", "30일후");
+				OrderSendDate.SetDataTable(options);
 				// The same dictionary instance is handed to three lists.
-				OrderShippingDate.SetDataTable(dictionary);
-				OrderDelayDate.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
+				OrderShippingDate.SetDataTable(options);
+				OrderDelayDate.SetDataTable(options);
+				options = new Dictionary<string, string>();
 				// Keys are hours 0 to 23; labels are zero-padded, for example 7 gives "07시".
 				for (int i = 0; i < 24; i++)
 				{
-					dictionary.Add(i.ToString(), string.Format("{0:D2}시", i));
+					options.Add(i.ToString(), string.Format("{0:D2}시", i));
 				}
-				OrderDelivDate1_1.SetDataTable(dictionary);
-				OrderDelivDate2_1.SetDataTable(dictionary);
-				OrderDelivDate3_1.SetDataTable(dictionary);
-				OrderDelivDate4_1.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("상품준비중", "상품준비중");
-				dictionary.Add("예약판매", "예약판매");
-				dictionary.Add("주문제작", "주문제작");
-				dictionary.Add("고객요청", "고객요청");
-				dictionary.Add("기타", "기타");
-				OrderDelivMsg.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("3", "3일간 자료");
-				dictionary.Add("7", "7일간 자료");
-				dictionary.Add("15", "15일간 자료");
-				dictionary.Add("30", "30일간 자료");
-				OrderOverlapdate.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
+				OrderDelivDate1_1.SetDataTable(options);
+				OrderDelivDate2_1.SetDataTable(options);
+				OrderDelivDate3_1.SetDataTable(options);
+				OrderDelivDate4_1.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("상품준비중", "상품준비중");
+				options.Add("예약판매", "예약판매");
+				options.Add("주문제작", "주문제작");
+				options.Add("고객요청", "고객요청");
+				options.Add("기타", "기타");
+				OrderDelivMsg.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("3", "3일간 자료");
+				options.Add("7", "7일간 자료");
+				options.Add("15", "15일간 자료");
+				options.Add("30", "30일간 자료");
+				OrderOverlapdate.SetDataTable(options);
+				options = new Dictionary<string, string>();
 				// This member gets a single fixed grouping key, which is also written to the
 				// config row, so any key stored earlier is replaced.
 				if (AppData.User.MemberID == "member001")
 				{
-					dictionary.Add(AppData.SelbevoGroupKey, "날짜+쇼핑몰+판매자ID+거래처명+수령자명+우편번호+주소");
+					options.Add(AppData.SelbevoGroupKey, "날짜+쇼핑몰+판매자ID+거래처명+수령자명+우편번호+주소");
 					AppData.ConfigRow.OrderGroupKey = AppData.SelbevoGroupKey;
 				}
 				else if (AppData.User.aldalixCustom)
 				{
-					dictionary.Add("site_id,gname,gzip,pcode", "판매자ID+수령자명+우편번호+딜번호");
-					dictionary.Add("site_id,gname,gzip,ocode", "판매자ID+수령자명+우편번호+주문번호");
+					options.Add("site_id,gname,gzip,pcode", "판매자ID+수령자명+우편번호+딜번호");
+					options.Add("site_id,gname,gzip,ocode", "판매자ID+수령자명+우편번호+주문번호");
 					// For this branch the stored key is forced to AldalixGroupKey every time the tab
 					// is initialised, even if another entry here was chosen before.
-					dictionary.Add(AppData.AldalixGroupKey, "판매자ID+수령자명+우편번호+주문번호+매장코드");
+					options.Add(AppData.AldalixGroupKey, "판매자ID+수령자명+우편번호+주문번호+매장코드");
 					AppData.ConfigRow.OrderGroupKey = AppData.AldalixGroupKey;
 				}
 				else
 				{
 					// Each key is a column list, with a DATE_FORMAT call where dates apply; the
 					// label shows the same fields in the same order.
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gzip,ghtel", "날짜+쇼핑몰+판매자ID+수령자명+우편번호+수령자 핸드폰 (기본값)");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,ghtel,gzip,gaddress", "날짜+쇼핑몰+판매자ID+수령자명+수령자 핸드폰+우편번호+주소");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gzip", "날짜+쇼핑몰+판매자ID+수령자명+우편번호");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,ghtel", "날짜+쇼핑몰+판매자ID+수령자명+수령자 핸드폰");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gaddress", "날짜+쇼핑몰+판매자ID+수령자명+주소");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname", "날짜+쇼핑몰+판매자ID+수령자명");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gzip", "날짜+쇼핑몰+판매자ID+우편번호");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,ghtel", "날짜+쇼핑몰+판매자ID+수령자 핸드폰");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gaddress", "날짜+쇼핑몰+판매자ID+주소");
-					dictionary.Add("site_code,site_id,gname,ghtel,gzip,gaddress", "쇼핑몰+판매자ID+수령자명+수령자 핸드폰+우편번호+주소");
-					dictionary.Add("site_code,site_id,gname,gzip,ghtel", "쇼핑몰+판매자ID+수령자명+우편번호+수령자 핸드폰");
-					dictionary.Add("site_code,site_id,gname,gzip,gaddress", "쇼핑몰+판매자ID+수령자명+우편번호+주소");
-					dictionary.Add("site_code,site_id,gname,gzip", "쇼핑몰+판매자ID+수령자명+우편번호");
-					dictionary.Add("site_code,site_id,gname,gaddress", "쇼핑몰+판매자ID+수령자명+주소");
-					dictionary.Add("site_code,site_id,gname,ghtel", "쇼핑몰+판매자ID+수령자명+수령자 핸드폰");
-					dictionary.Add("gname,gzip,ghtel", "수령자명+우편번호+수령자 핸드폰");
-					dictionary.Add("gname,ghtel,gzip,gaddress", "수령자명+수령자 핸드폰+우편번호+주소");
-					dictionary.Add("gname,gzip,gaddress", "수령자명+우편번호+주소");
-					dictionary.Add("gname,ghtel", "수령자명+수령자 핸드폰");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,gzip,ghtel", "날짜+수령자명+우편번호+수령자 핸드폰");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,ghtel,gzip,gaddress", "날짜+수령자명+수령자 핸드폰+우편번호+주소");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,gzip,gaddress", "날짜+수령자명+우편번호+주소");
-					dictionary.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,ghtel", "날짜+수령자명+수령자 핸드폰");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gzip,ghtel", "날짜+쇼핑몰+판매자ID+수령자명+우편번호+수령자 핸드폰 (기본값)");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,ghtel,gzip,gaddress", "날짜+쇼핑몰+판매자ID+수령자명+수령자 핸드폰+우편번호+주소");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gzip", "날짜+쇼핑몰+판매자ID+수령자명+우편번호");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,ghtel", "날짜+쇼핑몰+판매자ID+수령자명+수령자 핸드폰");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname,gaddress", "날짜+쇼핑몰+판매자ID+수령자명+주소");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gname", "날짜+쇼핑몰+판매자ID+수령자명");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gzip", "날짜+쇼핑몰+판매자ID+우편번호");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,ghtel", "날짜+쇼핑몰+판매자ID+수령자 핸드폰");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),site_code,site_id,gaddress", "날짜+쇼핑몰+판매자ID+주소");
+					options.Add("site_code,site_id,gname,ghtel,gzip,gaddress", "쇼핑몰+판매자ID+수령자명+수령자 핸드폰+우편번호+주소");
+					options.Add("site_code,site_id,gname,gzip,ghtel", "쇼핑몰+판매자ID+수령자명+우편번호+수령자 핸드폰");
+					options.Add("site_code,site_id,gname,gzip,gaddress", "쇼핑몰+판매자ID+수령자명+우편번호+주소");
+					options.Add("site_code,site_id,gname,gzip", "쇼핑몰+판매자ID+수령자명+우편번호");
+					options.Add("site_code,site_id,gname,gaddress", "쇼핑몰+판매자ID+수령자명+주소");
+					options.Add("site_code,site_id,gname,ghtel", "쇼핑몰+판매자ID+수령자명+수령자 핸드폰");
+					options.Add("gname,gzip,ghtel", "수령자명+우편번호+수령자 핸드폰");
+					options.Add("gname,ghtel,gzip,gaddress", "수령자명+수령자 핸드폰+우편번호+주소");
+					options.Add("gname,gzip,gaddress", "수령자명+우편번호+주소");
+					options.Add("gname,ghtel", "수령자명+수령자 핸드폰");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,gzip,ghtel", "날짜+수령자명+우편번호+수령자 핸드폰");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,ghtel,gzip,gaddress", "날짜+수령자명+수령자 핸드폰+우편번호+주소");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,gzip,gaddress", "날짜+수령자명+우편번호+주소");
+					options.Add("DATE_FORMAT(wdate,'%Y%m%d'),gname,ghtel", "날짜+수령자명+수령자 핸드폰");
 				}
-				OrderGroupKey.SetDataTable(dictionary);
+				OrderGroupKey.SetDataTable(options);
 			}
 			catch
 			{
@@ -183,36 +183,36 @@ namespace EMP
 		{
 			try
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("BOTTOM", "하단");
-				dictionary.Add("TOP", "상단");
-				dictionary.Add("BOTH", "상/하단 모두");
-				ProdGalleryType.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("1", "1일전");
-				dictionary.Add("5", "5일전");
-				dictionary.Add("10", "10일전");
-				dictionary.Add("15", "15일전");
-				dictionary.Add("30", "30일전");
+				Dictionary<string, string> options = new Dictionary<string, string>();
+				options.Add("BOTTOM", "하단");
+				options.Add("TOP", "상단");
+				options.Add("BOTH", "상/하단 모두");
+				ProdGalleryType.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("1", "1일전");
+				options.Add("5", "5일전");
+				options.Add("10", "10일전");
+				options.Add("15", "15일전");
+				options.Add("30", "30일전");
 				// A value of 0 turns the end-ready reminder off.
-				dictionary.Add("0", "사용안함");
-				ProdEndReadyDays.SetDataTable(dictionary);
-				dictionary = new Dictionary<string, string>();
-				dictionary.Add("1", "1년");
-				dictionary.Add("2", "2년");
-				dictionary.Add("3", "3년");
-				dictionary.Add("5", "5년");
-				dictionary.Add("7", "7년");
-				dictionary.Add("10", "10년");
+				options.Add("0", "사용안함");
+				ProdEndReadyDays.SetDataTable(options);
+				options = new Dictionary<string, string>();
+				options.Add("1", "1년");
+				options.Add("2", "2년");
+				options.Add("3", "3년");
+				options.Add("5", "5년");
+				options.Add("7", "7년");
+				options.Add("10", "10년");
 				// A value of 0 means the user types the search period in directly.
-				dictionary.Add("0", "직접입력");
-				ProdSearchDate.SetDataTable(dictionary);
-				bool flag = AppData.CheckUserPower("AP05", false);
-				bool flag2;
+				options.Add("0", "직접입력");
+				ProdSearchDate.SetDataTable(options);
+				bool hasAP05 = AppData.CheckUserPower("AP05", false);
+				bool ap05Visible;
 				// Rights code AP05 controls the visibility of label31, linkLabel13, linkLabel7 and
 				// checkBox9 together.
-				label31.Visible = (flag2 = (linkLabel13.Visible = (linkLabel7.Visible = (checkBox9.Visible = flag))));
-				linkLabel13.Visible = flag2;
+				label31.Visible = (ap05Visible = (linkLabel13.Visible = (linkLabel7.Visible = (checkBox9.Visible = hasAP05))));
+				linkLabel13.Visible = ap05Visible;
 				checkBox19.Visible = AppData.CheckUserPower("AP06", false);
 				bool imageHostingAuto = AppData.ConfigRow.ImageHostingAuto;
 				ImageHostingLabel4.Visible = imageHostingAuto;
@@ -234,17 +234,17 @@ namespace EMP
 		{
 			try
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("ALL", "전체");
-				dictionary.Add("D1", "오늘");
-				dictionary.Add("D14", "2주");
-				dictionary.Add("M1", "1개월");
-				dictionary.Add("M3", "3개월");
-				dictionary.Add("M6", "6개월");
-				dictionary.Add("M9", "9개월");
-				dictionary.Add("Y1", "1년");
-				dictionary.Add("Y2", "2년");
-				BarcodeDate.SetDataTable(dictionary);
+				Dictionary<string, string> options = new Dictionary<string, string>();
+				options.Add("ALL", "전체");
+				options.Add("D1", "오늘");
+				options.Add("D14", "2주");
+				options.Add("M1", "1개월");
+				options.Add("M3", "3개월");
+				options.Add("M6", "6개월");
+				options.Add("M9", "9개월");
+				options.Add("Y1", "1년");
+				options.Add("Y2", "2년");
+				BarcodeDate.SetDataTable(options);
 			}
 			catch
 			{
@@ -283,14 +283,14 @@ namespace EMP
 			{
 				// The image-hosting labels and login fields follow checkBox2 so that they stay in
 				// step when the automatic option is switched.
-				bool checked2 = checkBox2.Checked;
-				ImageHostingLabel4.Visible = checked2;
-				ImageHostingLabel3.Visible = checked2;
-				ImageHostingLabel2.Visible = checked2;
-				ImageHostingLabel1.Visible = checked2;
-				checked2 = checkBox2.Checked;
-				ImageHostingPass.Visible = checked2;
-				ImageHostingID.Visible = checked2;
+				bool imageHostingAuto = checkBox2.Checked;
+				ImageHostingLabel4.Visible = imageHostingAuto;
+				ImageHostingLabel3.Visible = imageHostingAuto;
+				ImageHostingLabel2.Visible = imageHostingAuto;
+				ImageHostingLabel1.Visible = imageHostingAuto;
+				imageHostingAuto = checkBox2.Checked;
+				ImageHostingPass.Visible = imageHostingAuto;
+				ImageHostingID.Visible = imageHostingAuto;
 			}
 			catch
 			{
@@ -320,8 +320,8 @@ namespace EMP
 				// mall count; an equal count still opens the detail form for a new account.
 				if (AppData.User.ProgramSiteCountMax < AppData.User.MasterMallsCount)
 				{
-					string text = string.Format("죄송합니다.\r\n\r\n귀사의 현재 사용가능한 쇼핑몰ID공간이 모자라 추가가 불가능 합니다.\r\n현재계약갯수: {0}개\r\n\r\n쇼핑몰ID공간은 버전에 관계 없이 확장하실 수 있습니다.\r\n[확인] 을 누르시면 서비스 변경 페이지로 안내 됩니다.", AppData.User.ProgramSiteCountMax);
-					if (AppData.DoConfirm(text))
+					string msg = string.Format("죄송합니다.\r\n\r\n귀사의 현재 사용가능한 쇼핑몰ID공간이 모자라 추가가 불가능 합니다.\r\n현재계약갯수: {0}개\r\n\r\n쇼핑몰ID공간은 버전에 관계 없이 확장하실 수 있습니다.\r\n[확인] 을 누르시면 서비스 변경 페이지로 안내 됩니다.", AppData.User.ProgramSiteCountMax);
+					if (AppData.DoConfirm(msg))
 					{
 						// The navigation to the home tab is stored in DoIt rather than run now,
 						// and okButton_Click then saves and closes this form first.
