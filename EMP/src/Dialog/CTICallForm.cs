@@ -283,15 +283,15 @@ namespace EMP.Dialog
                             {
                                 this.lbn_WaitCallComment.Location = new Point(120, this.lbn_WaitCallComment.Location.Y);
                             }
-                            string str = "";
-                            int num = this._second / 3600;
-                            int num1 = this._second % 3600 / 60;
-                            int num2 = this._second % 3600 % 60;
+                            string elapsed = "";
+                            int hours = this._second / 3600;
+                            int minutes = this._second % 3600 / 60;
+                            int seconds = this._second % 3600 % 60;
                             // Each part is zero-padded to two digits, e.g. _second = 3725 gives 1
                             // h, 2 min, 5 s, shown as "01:02:05". Hours of 100 or more print three
                             // digits.
-                            str = string.Format("{0}{1}:{2}{3}:{4}{5}", new object[] { (num < 10 ? "0" : ""), num, (num1 < 10 ? "0" : ""), num1, (num2 < 10 ? "0" : ""), num2 });
-                            this.lbn_WaitCallComment.Text = str;
+                            elapsed = string.Format("{0}{1}:{2}{3}:{4}{5}", new object[] { (hours < 10 ? "0" : ""), hours, (minutes < 10 ? "0" : ""), minutes, (seconds < 10 ? "0" : ""), seconds });
+                            this.lbn_WaitCallComment.Text = elapsed;
                             this._second++;
                         }
                         else if (!AppData.CtiAgent.IsMakeCallOff())
@@ -534,8 +534,8 @@ namespace EMP.Dialog
 
         private void Btn_Call_Click(object sender, EventArgs e)
         {
-            string str = this.Txt_TargetNumber.Text;
-            if (string.IsNullOrEmpty(str))
+            string targetNumber = this.Txt_TargetNumber.Text;
+            if (string.IsNullOrEmpty(targetNumber))
             {
                 this.Txt_TargetNumber.Focus();
                 MessageBox.Show("발신자 번호를 입력하여 주시기 바랍니다.");
@@ -570,7 +570,7 @@ namespace EMP.Dialog
                     this.wait_panel.Visible = false;
                     if (!this.rd_o.Checked)
                     {
-                        str = this.g_htel.Text;
+                        targetNumber = this.g_htel.Text;
                         this.o_panel.Visible = false;
                         // Only the g row stays visible, moved up into the slot o_panel used.
                         this.g_panel.Location = new Point(0, 55);
@@ -579,7 +579,7 @@ namespace EMP.Dialog
                     }
                     else
                     {
-                        str = this.o_htel.Text;
+                        targetNumber = this.o_htel.Text;
                         this.g_panel.Visible = false;
                         this.tabOrderTelCS1.LoadDataAsync(this.oPk);
                     }
@@ -608,7 +608,7 @@ namespace EMP.Dialog
                 // start while this one runs.
                 this.Btn_Search.Enabled = false;
                 this.Btn_Call.Enabled = false;
-                AppData.CtiAgent.MakeCall(str);
+                AppData.CtiAgent.MakeCall(targetNumber);
                 // The timer starts only after MakeCall, so the first tick already sees the call
                 // state.
                 this.Sync();
@@ -618,15 +618,15 @@ namespace EMP.Dialog
 
         private void Btn_Search_Click(object sender, EventArgs e)
         {
-            string str = null;
-            string str1 = null;
+            string sql = null;
+            string phoneDigits = null;
             try
             {
                 // Strips "*23#" and "#23*", then keeps digits. An input of only symbols ends up
                 // empty and is rejected.
-                str1 = this.Txt_TargetNumber.Text.Replace("*23#", "").Replace("#23*", "");
-                str1 = Regex.Replace(str1, "[^0-9]+", "");
-                if (string.IsNullOrEmpty(str1))
+                phoneDigits = this.Txt_TargetNumber.Text.Replace("*23#", "").Replace("#23*", "");
+                phoneDigits = Regex.Replace(phoneDigits, "[^0-9]+", "");
+                if (string.IsNullOrEmpty(phoneDigits))
                 {
                     MessageBox.Show("발신자 번호를 입력하여 주시기 바랍니다.");
                     this.Txt_TargetNumber.Focus();
@@ -642,15 +642,15 @@ namespace EMP.Dialog
                     // removed.
                     if (this.pk != -1L)
                     {
-                        str = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where number = '{1}'", AppData.TB_Order, this.pk);
+                        sql = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where number = '{1}'", AppData.TB_Order, this.pk);
                     }
                     else
                     {
-                        str = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where replace(otel, '-', '') = '{1}' or replace(ohtel,'-', '') = '{1}' order by number desc limit 1", AppData.TB_Order, str1);
+                        sql = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where replace(otel, '-', '') = '{1}' or replace(ohtel,'-', '') = '{1}' order by number desc limit 1", AppData.TB_Order, phoneDigits);
                     }
-                    using (DataSet dataSet = this.m.GetDataSet(str, AppData.TB_Order))
+                    using (DataSet ordererSet = this.m.GetDataSet(sql, AppData.TB_Order))
                     {
-                        if (dataSet.Tables[0].Rows.Count <= 0)
+                        if (ordererSet.Tables[0].Rows.Count <= 0)
                         {
                             foreach (Control control in this.o_panel.Controls[0].Controls)
                             {
@@ -674,58 +674,58 @@ namespace EMP.Dialog
                         }
                         else
                         {
-                            foreach (Control control1 in this.o_panel.Controls[0].Controls)
+                            foreach (Control control in this.o_panel.Controls[0].Controls)
                             {
-                                if (control1.Name != "label7" && control1.Name != "shapeContainer2")
+                                if (control.Name != "label7" && control.Name != "shapeContainer2")
                                 {
-                                    if (control1.Name != "o_Unknown")
+                                    if (control.Name != "o_Unknown")
                                     {
-                                        control1.Visible = true;
+                                        control.Visible = true;
                                     }
                                     else
                                     {
-                                        control1.Visible = false;
+                                        control.Visible = false;
                                     }
                                 }
                             }
                             this.rd_o.Enabled = true;
-                            this.oPk = Convert.ToInt64(dataSet.Tables[0].Rows[0]["number"]);
-                            this.o_name.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["oname"]);
-                            this.o_gname.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["gname"]);
-                            this.o_htel.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["ohtel"]);
-                            this.o_ghtel.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["ghtel"]);
-                            this.o_site.Text = AppData.GetSiteName(Convert.ToString(dataSet.Tables[0].Rows[0]["site_code"]));
+                            this.oPk = Convert.ToInt64(ordererSet.Tables[0].Rows[0]["number"]);
+                            this.o_name.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["oname"]);
+                            this.o_gname.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["gname"]);
+                            this.o_htel.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["ohtel"]);
+                            this.o_ghtel.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["ghtel"]);
+                            this.o_site.Text = AppData.GetSiteName(Convert.ToString(ordererSet.Tables[0].Rows[0]["site_code"]));
                             // "H:m:s" has no zero padding, e.g. 9:05:03 shows as "9:5:3".
-                            this.o_wdate.Text = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["wdate"]).ToString("yyyy-MM-dd H:m:s");
-                            this.o_model.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["pname"]);
-                            this.o_opt.Text = Convert.ToString(dataSet.Tables[0].Rows[0]["popt"]);
+                            this.o_wdate.Text = Convert.ToDateTime(ordererSet.Tables[0].Rows[0]["wdate"]).ToString("yyyy-MM-dd H:m:s");
+                            this.o_model.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["pname"]);
+                            this.o_opt.Text = Convert.ToString(ordererSet.Tables[0].Rows[0]["popt"]);
                             // Quantity is shown with the unit suffix "개", e.g. 3 shows as "3개".
-                            this.o_cnt.Text = string.Concat(Convert.ToString(dataSet.Tables[0].Rows[0]["count"]), "개");
+                            this.o_cnt.Text = string.Concat(Convert.ToString(ordererSet.Tables[0].Rows[0]["count"]), "개");
                         }
                     }
                     if (this.pk != -1L)
                     {
-                        str = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where number = '{1}'", AppData.TB_Order, this.pk);
+                        sql = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where number = '{1}'", AppData.TB_Order, this.pk);
                     }
                     else
                     {
-                        str = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where replace(gtel, '-', '') = '{1}' or replace(ghtel,'-', '') = '{1}' order by number desc limit 1", AppData.TB_Order, str1);
+                        sql = string.Format("Select number,oname,gname, ohtel, ghtel, site_code, wdate, pname, popt, count from {0} where replace(gtel, '-', '') = '{1}' or replace(ghtel,'-', '') = '{1}' order by number desc limit 1", AppData.TB_Order, phoneDigits);
                     }
-                    using (DataSet dataSet1 = this.m.GetDataSet(str, AppData.TB_Order))
+                    using (DataSet receiverSet = this.m.GetDataSet(sql, AppData.TB_Order))
                     {
-                        if (dataSet1.Tables[0].Rows.Count <= 0)
+                        if (receiverSet.Tables[0].Rows.Count <= 0)
                         {
-                            foreach (Control control2 in this.g_panel.Controls[0].Controls)
+                            foreach (Control control in this.g_panel.Controls[0].Controls)
                             {
-                                if (control2.Name != "label31" && control2.Name != "shapeContainer1")
+                                if (control.Name != "label31" && control.Name != "shapeContainer1")
                                 {
-                                    if (control2.Name != "g_Unknown")
+                                    if (control.Name != "g_Unknown")
                                     {
-                                        control2.Visible = false;
+                                        control.Visible = false;
                                     }
                                     else
                                     {
-                                        control2.Visible = true;
+                                        control.Visible = true;
                                     }
                                 }
                             }
@@ -734,31 +734,31 @@ namespace EMP.Dialog
                         }
                         else
                         {
-                            foreach (Control control3 in this.g_panel.Controls[0].Controls)
+                            foreach (Control control in this.g_panel.Controls[0].Controls)
                             {
-                                if (control3.Name != "label31" && control3.Name != "shapeContainer1")
+                                if (control.Name != "label31" && control.Name != "shapeContainer1")
                                 {
-                                    if (control3.Name != "g_Unknown")
+                                    if (control.Name != "g_Unknown")
                                     {
-                                        control3.Visible = true;
+                                        control.Visible = true;
                                     }
                                     else
                                     {
-                                        control3.Visible = false;
+                                        control.Visible = false;
                                     }
                                 }
                             }
                             this.rd_g.Enabled = true;
-                            this.gPk = Convert.ToInt64(dataSet1.Tables[0].Rows[0]["number"]);
-                            this.g_name.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["gname"]);
-                            this.g_oname.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["oname"]);
-                            this.g_htel.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["ghtel"]);
-                            this.g_ohtel.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["ohtel"]);
-                            this.g_site.Text = AppData.GetSiteName(Convert.ToString(dataSet1.Tables[0].Rows[0]["site_code"]));
-                            this.g_wdate.Text = Convert.ToDateTime(dataSet1.Tables[0].Rows[0]["wdate"]).ToString("yyyy-MM-dd H:m:s");
-                            this.g_model.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["pname"]);
-                            this.g_opt.Text = Convert.ToString(dataSet1.Tables[0].Rows[0]["popt"]);
-                            this.g_cnt.Text = string.Concat(Convert.ToString(dataSet1.Tables[0].Rows[0]["count"]), "개");
+                            this.gPk = Convert.ToInt64(receiverSet.Tables[0].Rows[0]["number"]);
+                            this.g_name.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["gname"]);
+                            this.g_oname.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["oname"]);
+                            this.g_htel.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["ghtel"]);
+                            this.g_ohtel.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["ohtel"]);
+                            this.g_site.Text = AppData.GetSiteName(Convert.ToString(receiverSet.Tables[0].Rows[0]["site_code"]));
+                            this.g_wdate.Text = Convert.ToDateTime(receiverSet.Tables[0].Rows[0]["wdate"]).ToString("yyyy-MM-dd H:m:s");
+                            this.g_model.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["pname"]);
+                            this.g_opt.Text = Convert.ToString(receiverSet.Tables[0].Rows[0]["popt"]);
+                            this.g_cnt.Text = string.Concat(Convert.ToString(receiverSet.Tables[0].Rows[0]["count"]), "개");
                         }
                     }
                     if (this.pk != -1L)
