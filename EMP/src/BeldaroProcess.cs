@@ -100,21 +100,21 @@ namespace EMP
 
                         if (Program.mf.BeldaroSearchFlag.SelectedItem.Tag.ToString() == "all")
                         {
-                            List<string> list = new List<string>();
+                            List<string> allFields = new List<string>();
                             foreach (RibbonItem cItem in Program.mf.BeldaroSearchFlag.Items)
                             {
                                 if (cItem.Visible.Equals(true))
                                 {
                                     if (cItem.Tag.ToString() != "all")
                                     {
-                                        list.AddRange(cItem.Tag.ToString().Split(','));
+                                        allFields.AddRange(cItem.Tag.ToString().Split(','));
                                     }
                                 }
                             }
                             // "all" searches the fields of every visible option. One tag may list
                             // several comma-separated fields, and a field named twice is searched
                             // once.
-                            fields = list.Distinct().ToArray();
+                            fields = allFields.Distinct().ToArray();
                         }
                         else
                         {
@@ -175,7 +175,7 @@ namespace EMP
         {
             try
             {
-                List<string> list1 = new List<string>();
+                List<string> allFields = new List<string>();
                 List<string> key = new List<string>();
 
                 string ct = "";
@@ -200,10 +200,10 @@ namespace EMP
                     {
                         if (cItem.Tag.ToString() != "all")
                         {
-                            list1.AddRange(cItem.Tag.ToString().Split(','));
+                            allFields.AddRange(cItem.Tag.ToString().Split(','));
                         }
                     }
-                    flags = list1.ToArray();
+                    flags = allFields.ToArray();
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace EMP
                     }
                 }
 
-                list1 = null;
+                allFields = null;
                 key = null;
                 flags = null;
             }
