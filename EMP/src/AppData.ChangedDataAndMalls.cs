@@ -331,7 +331,7 @@ namespace EMP
                 if (tbChanged != null)
                 {
                     string singlecol;
-                    string text = "";
+                    string changeMsg = "";
 
                     foreach (DataRow row in tbChanged.Rows)
                     {
@@ -408,11 +408,11 @@ namespace EMP
 
                                 if (src.Equals(dec) == false)
                                 {
-                                    text = AppData.GetChangedMsg(func(col.ColumnName), src, dec, false);
+                                    changeMsg = AppData.GetChangedMsg(func(col.ColumnName), src, dec, false);
 
-                                    if (string.IsNullOrEmpty(text) == false)
+                                    if (string.IsNullOrEmpty(changeMsg) == false)
                                     {
-                                        withField.Add(text);
+                                        withField.Add(changeMsg);
                                     }
                                 }
 
@@ -454,7 +454,7 @@ namespace EMP
 
                 var boolExceptionWMS = false; //wms 상품수정
 
-                var array = new[] {
+                var wmsColumns = new[] {
                     "single_site_sprice"
                     , "single_name3"
                     , "single_site_stock"
@@ -488,7 +488,7 @@ namespace EMP
                                 if (col.ColumnName.Contains("tool_"))
                                     continue;
 
-                                if(boolExceptionWMS && !array.Contains(col.ColumnName)) 
+                                if(boolExceptionWMS && !wmsColumns.Contains(col.ColumnName)) 
                                     continue;
 
                                 string src = "";
@@ -865,9 +865,9 @@ namespace EMP
         {
             try
             {
-                var str = AmpWeb.GetMallInfomations2014(AppData.User.ProgramVersion, AppData.User.ProgramCode);
+                var json = AmpWeb.GetMallInfomations2014(AppData.User.ProgramVersion, AppData.User.ProgramCode);
 
-                var _tb = CommonData.AppUtils.JsonDecodePHP2DataTable(str, "MallTable");
+                var _tb = CommonData.AppUtils.JsonDecodePHP2DataTable(json, "MallTable");
 
                 // ERP marketplaces are dropped unless the account uses ERP or SmartWMS, so later
                 // lookups by code will not find them.

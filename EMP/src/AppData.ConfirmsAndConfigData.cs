@@ -36,12 +36,12 @@ namespace EMP
         {
             try
             {
-                var list = msg.Split(new char[] { '\n' });
-                if (list.Length > 1)
+                var lines = msg.Split(new char[] { '\n' });
+                if (lines.Length > 1)
                 {
                     return new string[] {
-                        list[0],
-                        string.Join(Environment.NewLine, list.Skip(1).Where(o => !string.IsNullOrEmpty(o.Replace("\r", "")
+                        lines[0],
+                        string.Join(Environment.NewLine, lines.Skip(1).Where(o => !string.IsNullOrEmpty(o.Replace("\r", "")
                         .Trim())).ToArray())
                     };
                 }
@@ -718,11 +718,11 @@ namespace EMP
 
                     // The field name goes into the SQL unescaped, so it must be a known column
                     // name. Only the ID is escaped.
-                    string str1 = string.Format("select {0} from {1} where id='{2}'",
+                    string sql = string.Format("select {0} from {1} where id='{2}'",
                             field,
                             AppData.TB_Config,
                             EscapeSqlValue(User.UserID));
-                    var ds = mydb.GetDataSet(str1, "temp");
+                    var ds = mydb.GetDataSet(sql, "temp");
                     string xmlTxt = Convert.ToString(ds.Tables[0].Rows[0][field]);
                     return xmlTxt;
                 }
@@ -767,11 +767,11 @@ namespace EMP
                 using (BeatMysql mydb = new BeatMysql(User.UserConn, ShowServerError))
                 {
 
-                    string str1 = string.Format("select {0} from {1} where id='{2}'",
+                    string sql = string.Format("select {0} from {1} where id='{2}'",
                             field,
                             AppData.TB_Config,
                             EscapeSqlValue("_company_" + User.ProgramCode));
-                    var ds = mydb.GetDataSet(str1, "temp");
+                    var ds = mydb.GetDataSet(sql, "temp");
                     string xmlTxt = Convert.ToString(ds.Tables[0].Rows[0][field]);
                     return xmlTxt;
                 }

@@ -1212,23 +1212,23 @@ where
 
                     string codeMsg = string.Format("{0}\n\n해결이 안되실 경우 문제 해결을 위해 다음의 인증번호와 함께 본사로 문의 주시면 감사하겠습니다.\n\n- 인증번호: {1}", msg, code.ToString());
 
-                    string str = "";
+                    string report = "";
                     // When isException is true, e must be non-null. Otherwise the format throws
                     // and nothing is sent. When it is false, only msg is sent, without the
                     // reference number text.
                     if (isException)
                     {
-                        str = string.Format("{0}\n유저ID:{3}\n프로그램종류:{4}\n프로그램코드:{5}\n메세지:{1}\n\n내용:{2}", codeMsg, e.Message, e.StackTrace, AppData.User.UserID, AppData.User.ProgramType, AppData.User.ProgramCode);
+                        report = string.Format("{0}\n유저ID:{3}\n프로그램종류:{4}\n프로그램코드:{5}\n메세지:{1}\n\n내용:{2}", codeMsg, e.Message, e.StackTrace, AppData.User.UserID, AppData.User.ProgramType, AppData.User.ProgramCode);
                     }
                     else {
-                        str = msg;
+                        report = msg;
                     }
 
                     // The body is sent as Base64 over UTF-8 bytes, so Korean text and line breaks
                     // pass through unchanged.
-                    str = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(str));
+                    report = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(report));
 
-                    cs.ErrorReportEMP(AppData.User.MemberID, AppData.User.ProgramCode, code.ToString(), Program.a.ss, e != null? e.Message : "", str);
+                    cs.ErrorReportEMP(AppData.User.MemberID, AppData.User.ProgramCode, code.ToString(), Program.a.ss, e != null? e.Message : "", report);
 
                     if (ShowError)
                     {
