@@ -494,7 +494,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
 
                     string query = "";
                     int orderSdate = -1;
-                    string flag = "";
+                    string phoneMatch = "";
 
 
                     string[] types = { "otel", "ohtel", "gtel", "ghtel"};
@@ -529,31 +529,31 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     switch (Convert.ToString(AppData.AMPDataSet1.CTIConfig.Rows[0]["SearchType"]))
                     {
                         case "1": // 전체통합 뒤 5
-                            flag = "= '{0}'".format(phone_num);
+                            phoneMatch = "= '{0}'".format(phone_num);
                             break;
                         case "2": // 수령인 앞 6
                             phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
-                            flag = "LIKE '{0}%'".format(phone_num);
+                            phoneMatch = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "3": // 주문처통합 뒤 5
                             // By default all four phone columns are searched. Cases 3 and 5 keep
                             // only otel and ohtel, and cases 4 and 6 keep only gtel and ghtel.
                             types = new string[] { types[0], types[1] };
-                            flag = "= '{0}'".format(phone_num);
+                            phoneMatch = "= '{0}'".format(phone_num);
                             break;
                         case "4": // 송하인 통합 뒤 5
                             types = new string[] { types[2], types[3] };
-                            flag = "= '{0}'".format(phone_num);
+                            phoneMatch = "= '{0}'".format(phone_num);
                             break;
                         case "5": // 주문처 앞 6
                             types = new string[] { types[0], types[1] };
                             phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
-                            flag = "LIKE '{0}%'".format(phone_num);
+                            phoneMatch = "LIKE '{0}%'".format(phone_num);
                             break;
                         case "6": // 송하인 앞 6
                             types = new string[] { types[2], types[3] };
                             phone_num = phone_num.Substring(0, Math.Min(phone_num.Length, _isSeoul ? 6 : 7));
-                            flag = "LIKE '{0}%'".format(phone_num);
+                            phoneMatch = "LIKE '{0}%'".format(phone_num);
                             break;
 
                     }
@@ -561,7 +561,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     // Hyphens are stripped from the stored column before comparing, so a stored
                     // "02-123-4567" matches the call number "021234567".
                     foreach(string type in types)
-                        andORStr.Add("(replace({0}, '-', '') {1})".format(type, flag));
+                        andORStr.Add("(replace({0}, '-', '') {1})".format(type, phoneMatch));
 
                     // The key "__NULL__" carries a finished where condition instead of a keyword.
                     // The column tests are joined with " or" and the date bound is appended with
