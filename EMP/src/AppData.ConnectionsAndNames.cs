@@ -183,7 +183,7 @@ namespace EMP
             User.DBServerIP = DBHost;
             User.DBServerPort = DBPort;
             User.DBServerHostName = DBHost;            
-            User.UserConn = string.Format(AppData.MysqlConStringBase, (User.ProgramDBType == default(ProgramDBTypes) && !(User.beldaroCustom && User.PUBLIC_IP != "203.0.113.10")) ? "mysql" : User.DB_Name, User.DBServerIP, User.DBServerPort.ToString(), User.DB_ID, User.DB_PW);
+            User.UserConn = string.Format(AppData.MysqlConStringBase, (User.ProgramDBType == ProgramDBTypes.CLIENT && !(User.beldaroCustom && User.PUBLIC_IP != "203.0.113.10")) ? "mysql" : User.DB_Name, User.DBServerIP, User.DBServerPort.ToString(), User.DB_ID, User.DB_PW);
 
             using(var m = new BeatMysql(User.UserConn, null))
             {

@@ -349,8 +349,8 @@ namespace EMP
 
                     ProdProcess.UpdateSlaveToMallDetailMaster();
 
-                    // The masking update runs only when ProgramDBType's underlying value is 0.
-                    if ((int)AppData.User.ProgramDBType == 0)
+                    // The masking update runs only for the CLIENT database type.
+                    if (AppData.User.ProgramDBType == AppData.ProgramDBTypes.CLIENT)
                     {
                         AppData.UpdateOrderMaskingBG(this.m);
                     }
