@@ -351,8 +351,7 @@ namespace EMP
 			{
 				// If no row is selected or the PK is not a number, the exception is swallowed and
 				// no detail form opens.
-				string text = Convert.ToString(this.site_grid1.GetCurrentRow()["PK"]);
-				this.OpenDetail(text);
+				this.OpenDetail(Convert.ToString(this.site_grid1.GetCurrentRow()["PK"]));
 			}
 			catch
 			{
