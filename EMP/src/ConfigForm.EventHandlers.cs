@@ -53,7 +53,7 @@ namespace EMP
 
         private void Cancel_Click(object sender, EventArgs e)
         {
-            RefleshConfigData();
+            RefreshConfigData();
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace EMP
         /// AppData.ConfigRow at its first row again; any failure is swallowed and leaves ConfigRow
         /// as it was.
         /// </summary>
-        private void RefleshConfigData()
+        private void RefreshConfigData()
         {
             try
             {
@@ -128,7 +128,7 @@ namespace EMP
                     if (e.Keyboard.key == 13 && !String.IsNullOrEmpty(e.Keyboard.deviceName))
                     {
                         // This only changes the in-memory config row; it is saved when the dialog
-                        // is confirmed with OK and rolled back by RefleshConfigData otherwise.
+                        // is confirmed with OK and rolled back by RefreshConfigData otherwise.
                         AppData.ConfigRow.BarcodeScannerDeviceName = e.Keyboard.deviceName;
                         button4.Tag = false;
                         button4.Text = "스캔시작";
@@ -575,7 +575,7 @@ namespace EMP
                     cIDs.ShowDialog(this);
 
                     setUserSite(true);
-                    setUserSiteGird();
+                    setUserSiteGrid();
                 }
             }
             catch { }
@@ -585,7 +585,7 @@ namespace EMP
         /// Each usingMalls entry is "code|id"; the matching Malls entry is looked up for each. An
         /// entry with no '|' or no match throws, and the catch leaves the grid unchanged.
         /// </summary>
-        private void setUserSiteGird()
+        private void setUserSiteGrid()
         {
             try
             {
@@ -755,7 +755,7 @@ namespace EMP
                 return;
             }
             AppData.SaveConfigData("xml_data", "");
-            this.RefleshConfigData();
+            this.RefreshConfigData();
             AppData.AmpWeb.ConfigCh_log(AppData.User.ProgramCode, AppData.User.AMPUserInfo["id"], "normal", "설정 초기화 : EMP의 모든 환경설정을 기본상태로 설정하였습니다.");
             this.DialogResult = DialogResult.Retry;
             this.Close();
