@@ -27,13 +27,13 @@ namespace EMP
             // Only the part before the first '-' is used and every 'Z' becomes 'A', so "Z037-x" is
             // handled as "A037". A leading digit is then replaced by 'A', e.g. "5037" is treated
             // as "A037".
-            string site_code2 = site_code.Split('-')[0].Replace("Z", "A");
-            if (site_code2.Length > 0 && AppData.IsDigit(site_code2[0]))
+            string siteKey = site_code.Split('-')[0].Replace("Z", "A");
+            if (siteKey.Length > 0 && AppData.IsDigit(siteKey[0]))
             {
-                site_code2 = site_code2.Remove(0, 1);
-                site_code2 = site_code2.Insert(0, "A");
+                siteKey = siteKey.Remove(0, 1);
+                siteKey = siteKey.Insert(0, "A");
             }
-            switch (site_code2)
+            switch (siteKey)
             {
                 case "A037":
                 case "A055":
@@ -90,13 +90,13 @@ namespace EMP
         }
         public static string GetRealCateCodeBySite(string site_code, string cate_code)
         {
-            string site_code2 = site_code.Split('-')[0].Replace("Z", "A");
-            if (site_code2.Length > 0 && AppData.IsDigit(site_code2[0]))
+            string siteKey = site_code.Split('-')[0].Replace("Z", "A");
+            if (siteKey.Length > 0 && AppData.IsDigit(siteKey[0]))
             {
-                site_code2 = site_code2.Remove(0, 1);
-                site_code2 = site_code2.Insert(0, "A");
+                siteKey = siteKey.Remove(0, 1);
+                siteKey = siteKey.Insert(0, "A");
             }
-            switch (site_code2)
+            switch (siteKey)
             {
                 case "A112":
                 case "A006":
@@ -105,39 +105,39 @@ namespace EMP
                 case "A077":
                 case "C005":
                     {
-                        string[] split4 = cate_code.Split('_');
-                        int cnt4 = split4.Length;
-                        if (cnt4 > 0)
+                        string[] levels = cate_code.Split('_');
+                        int levelCount = levels.Length;
+                        if (levelCount > 0)
                         {
                             // When the last segment is blank or "00" the one before it is taken;
                             // a single-segment code is kept as it is. Example: "10_20_30_00"
                             // yields "30", "10_20_30_40" yields "40".
-                            cate_code = ((cnt4 > 1 && (split4[cnt4 - 1] == "" || split4[cnt4 - 1] == "00")) ? split4[cnt4 - 2] : split4[cnt4 - 1]);
+                            cate_code = ((levelCount > 1 && (levels[levelCount - 1] == "" || levels[levelCount - 1] == "00")) ? levels[levelCount - 2] : levels[levelCount - 1]);
                         }
                         break;
                     }
                 case "A001":
                     {
-                        string[] split3 = cate_code.Split('_');
-                        switch (split3.Length)
+                        string[] levels = cate_code.Split('_');
+                        switch (levels.Length)
                         {
                             case 3:
                                 {
                                     // Only one trailing blank or "00" level is dropped for
                                     // three-part codes, e.g. "1_2_00" becomes "1_2"; other lengths
                                     // pass through unchanged.
-                                    cate_code = ((split3.Last() == "" || split3.Last() == "00") ? string.Format("{0}_{1}", split3[0], split3[1]) : cate_code);
+                                    cate_code = ((levels.Last() == "" || levels.Last() == "00") ? string.Format("{0}_{1}", levels[0], levels[1]) : cate_code);
                                     break;
                                 }
                             case 4:
                                 {
                                     // A four-part code can shed two trailing empty levels here:
                                     // "1_2_00_00" first becomes "1_2_00" and then "1_2".
-                                    if (split3.Last() == "" || split3.Last() == "00")
+                                    if (levels.Last() == "" || levels.Last() == "00")
                                     {
-                                        cate_code = string.Format("{0}_{1}_{2}", split3[0], split3[1], split3[2]);
-                                        split3 = cate_code.Split('_');
-                                        cate_code = ((split3.Last() == "" || split3.Last() == "00") ? string.Format("{0}_{1}", split3[0], split3[1]) : cate_code);
+                                        cate_code = string.Format("{0}_{1}_{2}", levels[0], levels[1], levels[2]);
+                                        levels = cate_code.Split('_');
+                                        cate_code = ((levels.Last() == "" || levels.Last() == "00") ? string.Format("{0}_{1}", levels[0], levels[1]) : cate_code);
                                     }
                                     break;
                                 }
@@ -147,36 +147,34 @@ namespace EMP
                 case "A523":
                 case "ESM":
                     {
-                        string[] split = cate_code.Split('_');
-                        List<string> list = new List<string>();
-                        string[] array = split;
-                        foreach (string s in array)
+                        string[] levels = cate_code.Split('_');
+                        List<string> filledLevels = new List<string>();
+                        foreach (string level in levels)
                         {
-                            if (s != "" && s != "00")
+                            if (level != "" && level != "00")
                             {
-                                list.Add(s);
+                                filledLevels.Add(level);
                             }
                             // This assignment runs on every pass and keeps the current value while
                             // the list is still empty. Example: "50_60_00" ends as "60".
-                            cate_code = list.Count > 0 ? list.Last() : cate_code;
+                            cate_code = filledLevels.Count > 0 ? filledLevels.Last() : cate_code;
                         }
                         break;
                     }
                 case "A522":
                     {
-                        string[] split2 = cate_code.Split('_');
-                        List<string> list2 = new List<string>();
-                        string[] array2 = split2;
-                        foreach (string s2 in array2)
+                        string[] levels = cate_code.Split('_');
+                        List<string> filledLevels = new List<string>();
+                        foreach (string level in levels)
                         {
-                            if (s2 != "" && s2 != "00")
+                            if (level != "" && level != "00")
                             {
-                                list2.Add(s2);
+                                filledLevels.Add(level);
                             }
                         }
                         // Unlike the branch above, every blank or "00" level is removed and the
                         // rest kept joined, e.g. "1_00_3" becomes "1_3".
-                        cate_code = string.Join("_", list2.ToArray());
+                        cate_code = string.Join("_", filledLevels.ToArray());
                         break;
                     }
             }
@@ -185,11 +183,11 @@ namespace EMP
 
         public static string GetRealCategoryBySite(string site_code, string cate_code2)
         {
-            string site_code2 = site_code.Split('-')[0].Replace("Z", "A");
+            string siteKey = site_code.Split('-')[0].Replace("Z", "A");
             // Only the first '-' segment is compared, and 'Z' has already been turned into 'A', so
             // the "Z001" test can never match. For A001 the underscores are removed, e.g. "10_20"
             // becomes "1020".
-            return site_code2 == "A001" || site_code2 == "Z001" ? cate_code2.Replace("_", "") : cate_code2;
+            return siteKey == "A001" || siteKey == "Z001" ? cate_code2.Replace("_", "") : cate_code2;
         }
 
         /// <summary>
@@ -202,8 +200,8 @@ namespace EMP
             try
             {
                 string cate_code = Convert.ToString(row["cate_code"]);
-                string cate_code2 = "";
-                string pcode = "";
+                string mapQuery = "";
+                string esmQuery = "";
                 cate_code = GetCommpnCategoryRule(cate_code);
                 string acode = site_code.Split('-')[0].Replace("Z", "A");
                 if (acode.Length > 0 && AppData.IsDigit(acode[0]))
@@ -215,12 +213,12 @@ namespace EMP
                 // name path and return early, skipping the site mapping.
                 if (acode == "A116" || acode == "A126")
                 {
-                    cate_code2 = string.Format("select * from {0} where code='{1}'", AppData.TB_FenralixCate, EscapeSql(cate_code));
-                    using (DataSet ds3 = m.GetDataSet(cate_code2, "category_map"))
+                    mapQuery = string.Format("select * from {0} where code='{1}'", AppData.TB_FenralixCate, EscapeSql(cate_code));
+                    using (DataSet cateSet = m.GetDataSet(mapQuery, "category_map"))
                     {
-                        DataRow dr3 = ds3.Tables[0].Rows[0];
+                        DataRow cateRow = cateSet.Tables[0].Rows[0];
                         row["cate_code"] = cate_code;
-                        row["cate_name"] = string.Format("{0}->{1}->{2}->{3}", dr3["c1_nm"], dr3["c2_nm"], dr3["c3_nm"], dr3["c4_nm"]);
+                        row["cate_name"] = string.Format("{0}->{1}->{2}->{3}", cateRow["c1_nm"], cateRow["c2_nm"], cateRow["c3_nm"], cateRow["c4_nm"]);
                         return;
                     }
                 }
@@ -229,11 +227,11 @@ namespace EMP
                 acode = (acode.Equals("A522") ? "A001" : acode);
                 acode = (acode.Equals("A523") ? "A006" : acode);
                 acode = (acode.Equals("A113") ? "A112" : acode);
-                cate_code2 = string.Format("select * from {0} where pcode='{1}' and acode='{2}'", AppData.TB_FenralixCateMap, EscapeSql(cate_code), EscapeSql(acode));
-                using (DataSet ds2 = m.GetDataSet(cate_code2, "category_map"))
+                mapQuery = string.Format("select * from {0} where pcode='{1}' and acode='{2}'", AppData.TB_FenralixCateMap, EscapeSql(cate_code), EscapeSql(acode));
+                using (DataSet mapSet = m.GetDataSet(mapQuery, "category_map"))
                 {
-                    DataRow dr2 = ds2.Tables[0].Rows[0];
-                    string last_cate_code = GetLastCategoryCodeBySite(site_code, Convert.ToString(dr2["dc1"]), Convert.ToString(dr2["dc2"]), Convert.ToString(dr2["dc3"]), Convert.ToString(dr2["dc4"]), "");
+                    DataRow mapRow = mapSet.Tables[0].Rows[0];
+                    string last_cate_code = GetLastCategoryCodeBySite(site_code, Convert.ToString(mapRow["dc1"]), Convert.ToString(mapRow["dc2"]), Convert.ToString(mapRow["dc3"]), Convert.ToString(mapRow["dc4"]), "");
                     row["cate_code"] = GetRealCategoryBySite(site_code, last_cate_code);
                 }
                 // This compares the raw site_code, so a code with a '-' suffix or a 'Z' prefix
@@ -250,8 +248,8 @@ namespace EMP
                     {
                         ScrapID = "2";
                     }
-                    pcode = string.Format("select * from {0} as a inner join {1} as b on a.SDCategoryCode=b.ccode where a.SiteId = '{2}' and b.acode='ESM' and a.SiteCategoryCode='{3}'", AppData.TB_esmMatching, AppData.TB_FenralixSiteCateMap, ScrapID, EscapeSql(Convert.ToString(row["cate_code"]).Replace("_", "")));
-                    using (DataSet ds = m.GetDataSet(pcode, "category_map"))
+                    esmQuery = string.Format("select * from {0} as a inner join {1} as b on a.SDCategoryCode=b.ccode where a.SiteId = '{2}' and b.acode='ESM' and a.SiteCategoryCode='{3}'", AppData.TB_esmMatching, AppData.TB_FenralixSiteCateMap, ScrapID, EscapeSql(Convert.ToString(row["cate_code"]).Replace("_", "")));
+                    using (DataSet ds = m.GetDataSet(esmQuery, "category_map"))
                     {
                         DataRow dr = ds.Tables[0].Rows[0];
                         // The result becomes "siteCode=esmCode", with the ESM part taken from up
@@ -283,10 +281,10 @@ namespace EMP
                     ccode = ccode.Remove(0, 1);
                     ccode = ccode.Insert(0, "A");
                 }
-                string cate_code2 = string.Format("select pcode from {0} where ccode='{1}' and acode='{2}'", AppData.TB_FenralixCateMap, EscapeSql(catecode), EscapeSql(ccode));
-                using (DataSet ds2 = m.GetDataSet(cate_code2, "category_map"))
+                string query = string.Format("select pcode from {0} where ccode='{1}' and acode='{2}'", AppData.TB_FenralixCateMap, EscapeSql(catecode), EscapeSql(ccode));
+                using (DataSet mapSet = m.GetDataSet(query, "category_map"))
                 {
-                    pcode = ((ds2.Tables[0].Rows.Count <= 0) ? "" : Convert.ToString(ds2.Tables[0].Rows[0]["pcode"]).Replace("_", ""));
+                    pcode = ((mapSet.Tables[0].Rows.Count <= 0) ? "" : Convert.ToString(mapSet.Tables[0].Rows[0]["pcode"]).Replace("_", ""));
                 }
                 return pcode;
             }
@@ -307,7 +305,7 @@ namespace EMP
                 Dictionary<string, string> post = new Dictionary<string, string>();
                 post = AppUtils.JsonDecode(cert);
                 string sendData = "";
-                string produceCode = "";
+                string ccodeQuery = "";
 
                 List<string> pcertTypes = new List<string>();
                 List<string> pcertComps = new List<string>();
@@ -371,12 +369,12 @@ namespace EMP
                     {
                         if (findEmp == true)
                         {
-                            produceCode = string.Format("select ccode from {0} where sitecode='{1}' {2} ", AppData.TB_PcertInfo, EscapeSql(site_code), pcertTypes[i]);
-                            using (DataSet ds2 = m.GetDataSet(produceCode, "amp_pcertInfo"))
+                            ccodeQuery = string.Format("select ccode from {0} where sitecode='{1}' {2} ", AppData.TB_PcertInfo, EscapeSql(site_code), pcertTypes[i]);
+                            using (DataSet certSet = m.GetDataSet(ccodeQuery, "amp_pcertInfo"))
                             {
                                 // When no matching ccode exists only an empty line is added; Trim
                                 // at the end removes blank lines at the ends only.
-                                sendData = ds2.Tables[0].Rows.Count > 0 ? string.Format("{0}\r\n{1}={2}={3}={4}={5}={6}={7}", sendData, ds2.Tables[0].Rows[0]["ccode"], pcertComps[i], pcertNos[i], pcertModels[i], pcertSdates[i], pcertEdates[i], (pcertCompanys.Count > i ? pcertCompanys[i] : "")) : string.Format("{0}\r\n", new object[] { sendData });
+                                sendData = certSet.Tables[0].Rows.Count > 0 ? string.Format("{0}\r\n{1}={2}={3}={4}={5}={6}={7}", sendData, certSet.Tables[0].Rows[0]["ccode"], pcertComps[i], pcertNos[i], pcertModels[i], pcertSdates[i], pcertEdates[i], (pcertCompanys.Count > i ? pcertCompanys[i] : "")) : string.Format("{0}\r\n", new object[] { sendData });
                             }
                         }
                         else
