@@ -567,10 +567,10 @@ namespace EMP
             {
                 using (DataSet ds = m.GetDataSet(qry, "cate_code2"))
                 {
-                    EnumerableRowCollection<DataRow> dr = ds.Tables["cate_code2"].AsEnumerable();
-                    EnumerableRowCollection<DataRow> dr2 = cate_map.Tables["siteCate"].AsEnumerable();
+                    EnumerableRowCollection<DataRow> manualRows = ds.Tables["cate_code2"].AsEnumerable();
+                    EnumerableRowCollection<DataRow> siteCates = cate_map.Tables["siteCate"].AsEnumerable();
 
-                    foreach (var row in dr)
+                    foreach (var row in manualRows)
                     {
                         if (AppData.User.MasterMalls.Any(o => o.Code.Equals(row["site_code"].ToString()) && o.ID.Equals(row["site_id"].ToString())))
                         {
@@ -587,8 +587,8 @@ namespace EMP
 
                                 cate_code = GetRealCateCodeBySite(tempSiteCode, temp[0]);
                                 ESMcate_code = GetRealCateCodeBySite("ESM", temp[1]);
-                                DataRow tempRow = dr2.FirstOrDefault(o => o["acode"].ToString() == tempSiteCode && o["ccode"].ToString() == cate_code) ;
-                                DataRow ESMTempRow = dr2.FirstOrDefault(o => o["acode"].ToString().Equals("ESM") && o["ccode"].ToString() == ESMcate_code);
+                                DataRow tempRow = siteCates.FirstOrDefault(o => o["acode"].ToString() == tempSiteCode && o["ccode"].ToString() == cate_code) ;
+                                DataRow ESMTempRow = siteCates.FirstOrDefault(o => o["acode"].ToString().Equals("ESM") && o["ccode"].ToString() == ESMcate_code);
                                 if (tempRow != null && ESMTempRow != null)
                                 {
                                     ret.Add(string.Format(@"{0}={1}={2}>{3}>{4}>{5}={6}>{7}>{8}>{9}>{10}",
@@ -609,7 +609,7 @@ namespace EMP
                                     teCode = teCode.Remove(0, 1);
                                     teCode = teCode.Insert(0, "A");
                                 }
-                                DataRow tempRow = dr2.FirstOrDefault(o => o["acode"].ToString() == teCode && o["ccode"].ToString() == cate_code);
+                                DataRow tempRow = siteCates.FirstOrDefault(o => o["acode"].ToString() == teCode && o["ccode"].ToString() == cate_code);
                                 if (tempRow != null)
                                 {
                                     ret.Add(string.Format(@"{0}={1}={2}>{3}>{4}>{5}",

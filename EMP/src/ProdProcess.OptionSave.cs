@@ -208,13 +208,13 @@ namespace EMP
             List<string> lRows = new List<string>();
             foreach (var o in opts)
             {
-                var l1 = new string[] {
+                var rowValues = new string[] {
                     o.type, o.code, o.opt1, o.opt2, o.opt3, Convert.ToString(o.price), Convert.ToString(o.stock), o.manager_code, "__FUNC__NOW()", o.misc1, o.misc2, o.misc3, site_code
                 };
                 // Each value is escaped first, and then the quoted '__FUNC__NOW()' literal is
                 // swapped for the bare NOW() call. This works because escaping leaves the marker
                 // unchanged.
-                lRows.Add(string.Format("('{0}')", string.Join("','", l1.Select(s => EscapeSqlValue(s))).Replace("'__FUNC__NOW()'", "NOW()")));
+                lRows.Add(string.Format("('{0}')", string.Join("','", rowValues.Select(s => EscapeSqlValue(s))).Replace("'__FUNC__NOW()'", "NOW()")));
             }
 
             var querys = string.Format("insert into {0} (type,code,Selname1,Selname2,Selname3,Price,Quantity,manage_code,wdate,SelnameType1,SelnameType2,SelnameType3,site_code) values {1}",
@@ -231,14 +231,14 @@ namespace EMP
                 lRows = new List<string>();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    var l1 = new string[] {
+                    var rowValues = new string[] {
                         Convert.ToString(dr["type"]), Convert.ToString(dr["code"]), Convert.ToString(dr["Selname1"]), Convert.ToString(dr["Selname2"]),
                         Convert.ToString(dr["Selname3"]), Convert.ToString(dr["Price"]), Convert.ToString(dr["Quantity"]), Convert.ToString(dr["manage_code"]),
                         dr["wdate"] is DateTime ? ((DateTime)dr["wdate"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : Convert.ToString(dr["wdate"], CultureInfo.InvariantCulture), Convert.ToString(dr["SelnameType1"]), Convert.ToString(dr["SelnameType2"]), Convert.ToString(dr["SelnameType3"]), Convert.ToString(dr["site_code"])
                     };
                     // The stored wdate is reinserted as its text value, not as NOW(), so the
                     // original timestamps are kept.
-                    lRows.Add(string.Format("('{0}')", string.Join("','", l1.Select(s => EscapeSqlValue(s)))));
+                    lRows.Add(string.Format("('{0}')", string.Join("','", rowValues.Select(s => EscapeSqlValue(s)))));
                 }
 
                 querys = string.Format("insert into {0} (type,code,Selname1,Selname2,Selname3,Price,Quantity,manage_code,wdate,SelnameType1,SelnameType2,SelnameType3,site_code) values {1}",

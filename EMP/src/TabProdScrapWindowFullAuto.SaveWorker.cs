@@ -163,13 +163,13 @@ namespace EMP
 
                             if (prod.number == 0) // 번호가 없으면, 해당 마스터코드로 조회
                             {
-                                using (DataTable tbl1 = ProdProcess.GetProdData(m, prod.code))
+                                using (DataTable prodTable = ProdProcess.GetProdData(m, prod.code))
                                 {
-                                    DataRow row1 = tbl1.Rows.Count > 0 ? tbl1.Rows[0] : null;
+                                    DataRow prodRow = prodTable.Rows.Count > 0 ? prodTable.Rows[0] : null;
 
-                                    if (row1 != null)
+                                    if (prodRow != null)
                                     {
-                                        prod.number = Convert.ToInt32(row1["number"]);
+                                        prod.number = Convert.ToInt32(prodRow["number"]);
                                     }
                                 }
                             }
@@ -229,11 +229,11 @@ namespace EMP
                                     // 번호가 없으면, 해당 마스터코드로 조회
                                     if (prod.number == 0)
                                     {
-                                        using (DataTable tbl1 = ProdProcess.GetProdData(m, prod.code))
+                                        using (DataTable prodTable = ProdProcess.GetProdData(m, prod.code))
                                         {
-                                            DataRow row1 = tbl1.Rows.Count > 0 ? tbl1.Rows[0] : null;
+                                            DataRow prodRow = prodTable.Rows.Count > 0 ? prodTable.Rows[0] : null;
 
-                                            if (row1 != null)
+                                            if (prodRow != null)
                                             {
                                                 row["error"] = "해당 마스터코드는 이미 등록된 상품입니다.";
                                                 FailedCount++;

@@ -76,10 +76,10 @@ namespace EMP
                         // The site-specific list is tried before the shared "A999" list, so a site
                         // entry overrides the shared one for the same P code; element 0 of each
                         // pair is the P code and element 1 is the matched code.
-                        if (BeldaroMatchJson[o.site_code] != null && BeldaroMatchJson[o.site_code].Any(o2 => o2[0].ToString() == Pcode))
-                            MatchCode = BeldaroMatchJson[o.site_code].First(o2 => o2[0].ToString() == Pcode)[1].ToString();
-                        else if (BeldaroMatchJson["A999"].Any(o2 => o2[0].ToString() == Pcode))
-                            MatchCode = BeldaroMatchJson["A999"].First(o2 => o2[0].ToString() == Pcode)[1].ToString();
+                        if (BeldaroMatchJson[o.site_code] != null && BeldaroMatchJson[o.site_code].Any(pair => pair[0].ToString() == Pcode))
+                            MatchCode = BeldaroMatchJson[o.site_code].First(pair => pair[0].ToString() == Pcode)[1].ToString();
+                        else if (BeldaroMatchJson["A999"].Any(pair => pair[0].ToString() == Pcode))
+                            MatchCode = BeldaroMatchJson["A999"].First(pair => pair[0].ToString() == Pcode)[1].ToString();
                         else
                             return false;
 
@@ -935,7 +935,7 @@ namespace EMP
                             NonData(g2);
                             return;
                         }
-                        string[] c1 = code.Split(' ');
+                        string[] searchWords = code.Split(' ');
 
                         string where = "";
                         if (searchGubun == "smart")
@@ -966,7 +966,7 @@ namespace EMP
                             where = "1";
                         }
                         else
-                            where = string.Join(" OR ", c1.Where(o => !string.IsNullOrEmpty(o)).ToList().Select(o => $"a.`{searchGubun}` like '%{MySqlHelper.EscapeString(o)}%'").ToArray());
+                            where = string.Join(" OR ", searchWords.Where(o => !string.IsNullOrEmpty(o)).ToList().Select(o => $"a.`{searchGubun}` like '%{MySqlHelper.EscapeString(o)}%'").ToArray());
 
                         using (DataSet ds = new DataSet())
                         {

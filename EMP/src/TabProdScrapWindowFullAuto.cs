@@ -856,19 +856,19 @@ namespace EMP
 
             try
             {
-                DataRow row2 = ingTb.NewRow();
-                row2["name"] = pd.name;
-                row2["stock"] = pd.stock;
-                row2["sprice"] = pd.sprice;
-                row2["slave_reg_code"] = pd.slave_reg_code;
-                row2["slave_reg_code_sub"] = pd.slave_reg_code_sub;
-                row2["model"] = pd.model;
-                row2["brand"] = pd.brand;
+                DataRow newRow = ingTb.NewRow();
+                newRow["name"] = pd.name;
+                newRow["stock"] = pd.stock;
+                newRow["sprice"] = pd.sprice;
+                newRow["slave_reg_code"] = pd.slave_reg_code;
+                newRow["slave_reg_code_sub"] = pd.slave_reg_code_sub;
+                newRow["model"] = pd.model;
+                newRow["brand"] = pd.brand;
                 // code -> 저장시 update, insert 분기점
-                row2["code_user"] = pd.code;
+                newRow["code_user"] = pd.code;
                 // Only the file path is stored. The product is read from the file again when
                 // needed.
-                row2["prodData"] = SavedFileName;
+                newRow["prodData"] = SavedFileName;
 
                 var imgUrls = FetchLinksFromSource(pd.content + pd.content2 + pd.content3);
 
@@ -892,7 +892,7 @@ namespace EMP
                 }
 
                 // The links are kept one per line.
-                row2["con_urls"] = String.Join("\n", imgUrls);
+                newRow["con_urls"] = String.Join("\n", imgUrls);
 
                 int gridCnt = 0;
                 int selectCnt = 0;
@@ -905,7 +905,7 @@ namespace EMP
                 {
                     newAddChk = "Y";
                     gridCnt = ingTb.Rows.Count;
-                    ingTb.Rows.Add(row2);
+                    ingTb.Rows.Add(newRow);
                     selectCnt = ingTb.Rows.Count;
                     
                 }

@@ -19,10 +19,10 @@ namespace EMP.VelnoVel.Excel
         private string SaveProdOneByRow(CommonLib.BeatMysql m, C1.Win.C1FlexGrid.Row row, int pIdx)
         {
             /*주요:상품 단건 수정*/
-            string str;
+            string resultMessage;
             string code = "";
             bool isNew = false;
-            string[] textArray1 = null;
+            string[] changedFields = null;
             string[] logStr = null;
             Dictionary<string, string> dic = null;
             Dictionary<string, string> dicSM = null;
@@ -33,7 +33,7 @@ namespace EMP.VelnoVel.Excel
             {
                 if (CancellationPending)
                 {
-                    str = "CANCEL by USER";
+                    resultMessage = "CANCEL by USER";
                 }
                 else
                 {
@@ -52,9 +52,9 @@ namespace EMP.VelnoVel.Excel
                     isNew = dr != null ? false : true;
                     if (isNew)
                     {
-                        KeyValuePair<string, string> keyValuePair = reqList.Where(o => row.Grid.Cols.Contains(o.Key) && string.IsNullOrEmpty(getRTFToText(row[o.Key]).Trim())).FirstOrDefault();
-                        if (keyValuePair.Key != null)
-                            throw new Exception(string.Format("{0}을(를) 확인해 주십시오. {0}은(는) 필수값 입니다.", keyValuePair.Value));
+                        KeyValuePair<string, string> missingRequired = reqList.Where(o => row.Grid.Cols.Contains(o.Key) && string.IsNullOrEmpty(getRTFToText(row[o.Key]).Trim())).FirstOrDefault();
+                        if (missingRequired.Key != null)
+                            throw new Exception(string.Format("{0}을(를) 확인해 주십시오. {0}은(는) 필수값 입니다.", missingRequired.Value));
                     }
                     if (UseEditOnlyMode && isNew)
                         throw new Exception("신규등록무시 (수정전용모드)");
@@ -232,16 +232,16 @@ namespace EMP.VelnoVel.Excel
                         }
                         if (!isNew)
                         {
-                            textArray1 = AppData.GetChangedDataRowByDictionary(dr, CommonData.AppUtils.Merge(new Dictionary<string, string>[] { dic, dicSM }), new Func<string, string>(TableDefine.GetProdMultiName), new string[3] { "qoo10_opt_type", "ensogo_opt_type", "content" });
+                            changedFields = AppData.GetChangedDataRowByDictionary(dr, CommonData.AppUtils.Merge(new Dictionary<string, string>[] { dic, dicSM }), new Func<string, string>(TableDefine.GetProdMultiName), new string[3] { "qoo10_opt_type", "ensogo_opt_type", "content" });
                             ProdProcess.AddProdLog(m, code, "상품 " + mode.ToString() + " 일괄 수정 작업 실행", false);
                         }
 
-                        if (textArray1 == null && update[pIdx])
-                            textArray1 = new string[0];
-                        if ((textArray1 != null || update[pIdx]) && (textArray1.Length != 0 || logStr.Length != 0))
+                        if (changedFields == null && update[pIdx])
+                            changedFields = new string[0];
+                        if ((changedFields != null || update[pIdx]) && (changedFields.Length != 0 || logStr.Length != 0))
                         {
-                            ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", ((IEnumerable<string>)textArray1).Concat<string>((IEnumerable<string>)logStr).ToArray<string>())), false);
-                            if (textArray1.Length != 0)
+                            ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", ((IEnumerable<string>)changedFields).Concat<string>((IEnumerable<string>)logStr).ToArray<string>())), false);
+                            if (changedFields.Length != 0)
                             {
                                 if (dic.ContainsKey("stock") && (Convert.ToInt32(dic["stock"]) < 0 && !dic["stock"].Equals(Convert.ToString(dr["stock"])) || AppData.User.MemberID == "member0001" && Convert.ToInt32(dic["stock"]) < 0))
                                     ProdProcess.ChangeState(m, code, ProdState.품절, "상품 " + mode.ToString() + " 일괄 수정", new ProdState[3]
@@ -480,12 +480,12 @@ namespace EMP.VelnoVel.Excel
                                 SaveProdSlaveCate(m, row, UseForceImgCateError, pIdx, slave_cate_dic, false);
                             else
                             {
-                                string[] array = AppData.User.Malls.Where(o => o.GlobalYN == "0").Select(o => string.Format("('{0}', '{1}')", o.Code, o.ID)).ToArray();
-                                if (array.Length != 0)
+                                string[] mallKeys = AppData.User.Malls.Where(o => o.GlobalYN == "0").Select(o => string.Format("('{0}', '{1}')", o.Code, o.ID)).ToArray();
+                                if (mallKeys.Length != 0)
                                 {
                                     Dictionary<string, string> detailMallDicFromGridRow = this.GetToShopDetailMallDicFromGridRow(row, this.UseForceImgCateError, number);
-                                    string str1 = string.Format("(site_code, site_id) IN ({0})", (object)string.Join(",", array));
-                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", (object)getRTFToText(row["code"]), (object)str1), false, 1, 500);
+                                    string mallFilter = string.Format("(site_code, site_id) IN ({0})", (object)string.Join(",", mallKeys));
+                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", (object)getRTFToText(row["code"]), (object)mallFilter), false, 1, 500);
                                 }
 
                                 Match match = Regex.Match(((System.Data.Common.DbConnection)m.conn).DataSource, "[0-9]+\\.[0-9]+\\.+[0-9]+\\.([0-9]+)");
@@ -499,7 +499,7 @@ namespace EMP.VelnoVel.Excel
                         }
                         if (!isNew)
                         {
-                            textArray1 = AppData.GetChangedDataRowByDictionary(dr, CommonData.AppUtils.Merge(new Dictionary<string, string>[] { dic, dicSM }), new Func<string, string>(TableDefine.GetProdMultiName), new string[15]
+                            changedFields = AppData.GetChangedDataRowByDictionary(dr, CommonData.AppUtils.Merge(new Dictionary<string, string>[] { dic, dicSM }), new Func<string, string>(TableDefine.GetProdMultiName), new string[15]
                             {
                 "img1",
                 "img2",
@@ -520,10 +520,10 @@ namespace EMP.VelnoVel.Excel
                             ProdProcess.AddProdLog(m, code, "상품 " + mode.ToString() + " 일괄 수정 작업 실행", false);
                         }
 
-                        if (textArray1 != null)
+                        if (changedFields != null)
                         {
-                            if (textArray1.Length != 0)
-                                ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", textArray1)), false);
+                            if (changedFields.Length != 0)
+                                ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", changedFields)), false);
                             if (dic.ContainsKey("stock"))
                             {
                                 if (Convert.ToInt32(dic["stock"]) < 0 && !dic["stock"].Equals(Convert.ToString(dr["stock"])) || AppData.User.MemberID == "member0001" && Convert.ToInt32(dic["stock"]) < 0)
@@ -548,7 +548,7 @@ namespace EMP.VelnoVel.Excel
                         if (IsDic(row, "use_addopt"))
                             row["use_addopt"] = addOptNum;
                     }
-                    str = isNew ? "신규등록완료" : "수정완료";
+                    resultMessage = isNew ? "신규등록완료" : "수정완료";
                 }
             }
             catch (Exception ex)
@@ -572,10 +572,10 @@ namespace EMP.VelnoVel.Excel
                 drSM = (DataRow)null;
                 dic = (Dictionary<string, string>)null;
                 dicSM = (Dictionary<string, string>)null;
-                textArray1 = (string[])null;
+                changedFields = (string[])null;
                 logStr = (string[])null;
             }
-            return str;
+            return resultMessage;
         }
     }
 }
