@@ -48,7 +48,7 @@ namespace EMP.VelnoVel.Excel
                     row["code"] = code;
                     /*Data Select*/
                     dt = ProdProcess.GetProdData(m, code);
-                    dr = dt.Rows.Count > 0 ? dt.Rows[0] : (DataRow)null;
+                    dr = dt.Rows.Count > 0 ? dt.Rows[0] : null;
                     isNew = dr != null ? false : true;
                     if (isNew)
                     {
@@ -192,7 +192,7 @@ namespace EMP.VelnoVel.Excel
                         dicSM = new Dictionary<string, string>();
                         if (isNew.Equals(true))
                         {
-                            this.GetToShopDetailDicFromGridRow(m, row, UseForceImgCateError, number, (DataRow)null, isNew, dicSM, pIdx);
+                            this.GetToShopDetailDicFromGridRow(m, row, UseForceImgCateError, number, null, isNew, dicSM, pIdx);
                             m.InsertUpdate(AppData.TB_ShopDetail, dicSM);
                         }
                         else
@@ -204,7 +204,7 @@ namespace EMP.VelnoVel.Excel
                         }
                         /*Global 설정*/
                         dt = ProdProcess.GetGlobalProdData(m, code, type == ProdUploadProcess.ProdUpoadType.QOO10MASTER ? "Qoo10" : "ENSOGO");
-                        drSM = dt.Rows.Count > 0 ? dt.Rows[0] : (DataRow)null;
+                        drSM = dt.Rows.Count > 0 ? dt.Rows[0] : null;
 
                         if (type == ProdUploadProcess.ProdUpoadType.QOO10MASTER)
                             logStr = setQoo10ShopInfo(m, row, dr, drSM, isNew, number, pIdx);
@@ -228,7 +228,7 @@ namespace EMP.VelnoVel.Excel
                         {
                             Dictionary<string, List<string>> slaveCateSaveEnsogoCheck = this.SaveProdSlaveCateSaveCheck(m, row, this.UseForceImgCateError, pIdx);
                             this.SaveProdSlaveCate(m, row, this.UseForceImgCateError, pIdx, slaveCateSaveEnsogoCheck, false);
-                            slaveCateSaveEnsogoCheck = (Dictionary<string, List<string>>)null;
+                            slaveCateSaveEnsogoCheck = null;
                         }
                         if (!isNew)
                         {
@@ -240,7 +240,7 @@ namespace EMP.VelnoVel.Excel
                             changedFields = new string[0];
                         if ((changedFields != null || update[pIdx]) && (changedFields.Length != 0 || logStr.Length != 0))
                         {
-                            ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", ((IEnumerable<string>)changedFields).Concat<string>((IEnumerable<string>)logStr).ToArray<string>())), false);
+                            ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", string.Join("\n", changedFields.Concat<string>(logStr).ToArray<string>())), false);
                             if (changedFields.Length != 0)
                             {
                                 if (dic.ContainsKey("stock") && (Convert.ToInt32(dic["stock"]) < 0 && !dic["stock"].Equals(Convert.ToString(dr["stock"])) || AppData.User.MemberID == "member0001" && Convert.ToInt32(dic["stock"]) < 0))
@@ -249,12 +249,12 @@ namespace EMP.VelnoVel.Excel
                     ProdState.대기,
                     ProdState.이미지오류,
                     ProdState.전송중
-                                    }, (string[])null, false);
+                                    }, null, false);
                                 else
                                     ProdProcess.ChangeState(m, code, ProdState.이미지오류, "상품 " + mode.ToString() + " 일괄 수정", new ProdState[1]
                                     {
                     ProdState.대기
-                                    }, (string[])null, false);
+                                    }, null, false);
                             }
                             else if (logStr.Length != 0)
                                 AppData.User.MasterMalls.Where(o => o.Code == "C003" || o.Code == "C005" || o.Code == "C010").ToList().ForEach(delegate (DMall o)
@@ -262,7 +262,7 @@ namespace EMP.VelnoVel.Excel
                                     ProdProcess.ChangeState(m, o.Code, o.ID, code, ProdState.이미지오류, "상품 " + mode.ToString() + " 일괄 수정", new ProdState[1]
                                     {
                     ProdState.대기
-                                    }, (string[])null, true, true, false, "", "", "");
+                                    }, null, true, true, false, "", "", "");
                                 });
                         }
                     }
@@ -391,7 +391,7 @@ namespace EMP.VelnoVel.Excel
                                 row.Grid.Cols.Cast<Column>().Where(o => o.Name.Contains("siil_data")).ToList().ForEach(o => row[o.Name] = getRTFToText(row[o.Name]));
 
                                 row["siil_data0"] = "";
-                                if (row["siil_data"] != null && !string.IsNullOrEmpty(((object)row["siil_data"]).ToString()))
+                                if (row["siil_data"] != null && !string.IsNullOrEmpty(row["siil_data"].ToString()))
                                 {
                                     siilData = new JObject();
                                     string siilCode = Convert.ToString(row["siil_data"]).Trim();
@@ -454,10 +454,10 @@ namespace EMP.VelnoVel.Excel
                         }
                         if (row.Grid.Cols.Contains("note") && row["note"] != null)
                         {
-                            if (((object)row["note"]).ToString() == "삭제")
+                            if (row["note"].ToString() == "삭제")
                                 row["note"] = "";
-                            else if (((object)row["note"]).ToString() == "")
-                                row["note"] = (object)null;
+                            else if (row["note"].ToString() == "")
+                                row["note"] = null;
                         }
                         /*Shop Common정보 설정*/
                         if (!isNew)
@@ -484,8 +484,8 @@ namespace EMP.VelnoVel.Excel
                                 if (mallKeys.Length != 0)
                                 {
                                     Dictionary<string, string> detailMallDicFromGridRow = this.GetToShopDetailMallDicFromGridRow(row, this.UseForceImgCateError, number);
-                                    string mallFilter = string.Format("(site_code, site_id) IN ({0})", (object)string.Join(",", mallKeys));
-                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", (object)getRTFToText(row["code"]), (object)mallFilter), false, 1, 500);
+                                    string mallFilter = string.Format("(site_code, site_id) IN ({0})", string.Join(",", mallKeys));
+                                    m.Update(AppData.TB_ShopDetailMall, detailMallDicFromGridRow, string.Format("code='{0}' and {1}", getRTFToText(row["code"]), mallFilter), false, 1, 500);
                                 }
 
                                 Match match = Regex.Match(((System.Data.Common.DbConnection)m.conn).DataSource, "[0-9]+\\.[0-9]+\\.+[0-9]+\\.([0-9]+)");
@@ -523,7 +523,7 @@ namespace EMP.VelnoVel.Excel
                         if (changedFields != null)
                         {
                             if (changedFields.Length != 0)
-                                ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", (object)string.Join("\n", changedFields)), false);
+                                ProdProcess.AddProdLog(m, code, string.Format("상품 " + mode.ToString() + " 일괄 수정 작업으로\n{0}", string.Join("\n", changedFields)), false);
                             if (dic.ContainsKey("stock"))
                             {
                                 if (Convert.ToInt32(dic["stock"]) < 0 && !dic["stock"].Equals(Convert.ToString(dr["stock"])) || AppData.User.MemberID == "member0001" && Convert.ToInt32(dic["stock"]) < 0)
@@ -532,18 +532,18 @@ namespace EMP.VelnoVel.Excel
                     ProdState.대기,
                     ProdState.이미지오류,
                     ProdState.전송중
-                                    }, (string[])null, false);
+                                    }, null, false);
                                 else
                                     ProdProcess.ChangeState(m, code, ProdState.이미지오류, "상품 " + mode.ToString() + " 일괄 수정", new ProdState[1]
                                     {
                     ProdState.대기
-                                    }, (string[])null, false);
+                                    }, null, false);
                             }
                             else
                                 ProdProcess.ChangeState(m, code, ProdState.이미지오류, "상품 " + mode.ToString() + " 일괄 수정", new ProdState[1]
                                 {
                   ProdState.대기
-                                }, (string[])null, false);
+                                }, null, false);
                         }
                         if (IsDic(row, "use_addopt"))
                             row["use_addopt"] = addOptNum;
@@ -568,12 +568,12 @@ namespace EMP.VelnoVel.Excel
             {
                 if (dt != null)
                     dt.Dispose();
-                dr = (DataRow)null;
-                drSM = (DataRow)null;
-                dic = (Dictionary<string, string>)null;
-                dicSM = (Dictionary<string, string>)null;
-                changedFields = (string[])null;
-                logStr = (string[])null;
+                dr = null;
+                drSM = null;
+                dic = null;
+                dicSM = null;
+                changedFields = null;
+                logStr = null;
             }
             return resultMessage;
         }
