@@ -432,9 +432,9 @@ namespace EMP
                 if (AppData.User.MemberID == "fenralix0")
                 {
                     if (totcnt % overlap == 0)
-                        chunk = (int)(totcnt / overlap);
+                        chunk = totcnt / overlap;
                     else
-                        chunk = (int)(totcnt / overlap) + 1;
+                        chunk = totcnt / overlap + 1;
 
                     List<string[]> workingArray = AppUtils.getArrayChunk(totalProdCode.ToArray(), chunk);
                     workingArray.ForEach(o =>
@@ -506,7 +506,7 @@ namespace EMP
 
             processes.Clear();
 
-            chunk = (int)(totalCount / overlap);
+            chunk = totalCount / overlap;
 
             List<string[]> chunkedCodeArray = AppUtils.getArrayChunk(totalProdCode.ToArray(), chunk);
 

@@ -70,7 +70,7 @@ namespace EMP.VelnoVel.Excel
                                     // Default mall rows are only created when the product has no
                                     // row at all. If some rows exist, the update is simply
                                     // retried.
-                                    if ((int)m.SelectCountQuery(String.Format("select count(*) from {0} where code='{1}'", AppData.TB_ShopDetailMall, EscapeSql(code))) == 0)
+                                    if (m.SelectCountQuery(String.Format("select count(*) from {0} where code='{1}'", AppData.TB_ShopDetailMall, EscapeSql(code))) == 0)
                                     {
                                         ProdProcess.UpdateDefaultShopDetailMallAll(m, ProdState.판매대기, new String[] { code }, isInsertMode);
                                         // The calling thread blocks for five seconds before the
