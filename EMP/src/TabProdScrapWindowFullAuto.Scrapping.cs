@@ -715,12 +715,12 @@ namespace EMP
                         allEnded = processes.Values.All(process => process == null);
                     if (allEnded)
                     {
-                        stateMsg.Text = $"{stateCnt2.Values.Sum()}/{totalCount} 수집완료";
+                        stateMsg.Text = $"{stateCntByFile.Values.Sum()}/{totalCount} 수집완료";
 
                         psArr.Clear();
                         lock (processes)
                             processes.Clear();
-                        stateCnt2.Clear();
+                        stateCntByFile.Clear();
                         ScrapProdBt(false);
                         RefreshG1(0, ViewPage);
                         RefreshCount();

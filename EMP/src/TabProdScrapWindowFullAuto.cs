@@ -82,7 +82,7 @@ namespace EMP
         FileSystemWatcher scrapErrorWatcher = new FileSystemWatcher();
 
         private List<int> stateCnt = new List<int>();
-        private Dictionary<string, int> stateCnt2 = new Dictionary<string, int>();
+        private Dictionary<string, int> stateCntByFile = new Dictionary<string, int>();
 
         List<Process> psArr = new List<Process>();
         Dictionary<int, Process> processes = new Dictionary<int, Process>();
@@ -472,19 +472,19 @@ namespace EMP
                         {
                             try
                             {
-                                if (!stateCnt2.ContainsKey(e.Name))
+                                if (!stateCntByFile.ContainsKey(e.Name))
                                 {
                                     // Each stateMsgLog file holds its own running count in the
                                     // form "<n> 수집중". The latest value per file is kept and all
                                     // files are summed for the overall progress.
-                                    stateCnt2.Add(e.Name, Convert.ToInt32(read.Replace(" 수집중", "")));
+                                    stateCntByFile.Add(e.Name, Convert.ToInt32(read.Replace(" 수집중", "")));
                                 }
                                 else
                                 {
-                                    stateCnt2[e.Name] = Convert.ToInt32(read.Replace(" 수집중", ""));
+                                    stateCntByFile[e.Name] = Convert.ToInt32(read.Replace(" 수집중", ""));
                                 }
 
-                                int total = stateCnt2.Values.Sum();
+                                int total = stateCntByFile.Values.Sum();
 
                                 this.stateMsg.Text = String.Format("{0}/{1} 수집중", total, totalCount);
                                 try
