@@ -21,7 +21,7 @@ namespace EMP
     /// </summary>
     public partial class ProdProcess
     {
-        static string Q(object v) { return MySqlHelper.EscapeString(Convert.ToString(v)); }
+        static string EscapeSqlText(object v) { return MySqlHelper.EscapeString(Convert.ToString(v)); }
 
         /// <summary>
         /// 상품 이미지 이름 → 주소 (CommonLib 의 이미지 받기에도 같은 규칙)
@@ -898,7 +898,7 @@ namespace EMP
 
         static string CodesIn(string[] codes)
         {
-            return string.Join(",", (codes ?? new string[0]).Select(o => "'" + Q(o) + "'").ToArray());
+            return string.Join(",", (codes ?? new string[0]).Select(o => "'" + EscapeSqlText(o) + "'").ToArray());
         }
 
         /// <summary>
