@@ -7,7 +7,7 @@ namespace EMP
 {
     /// <summary>
     /// 시작 공지 (AMP LoadStartNotice 의 한 건: number, subject, content ...). "오늘 하루 보지 않기" 는 INI noticeViewDay 에
-    /// "번호:yyyyMMdd|", "다시 보지 않기" 는 noticeView 에 "번호|" 를 더한다 (Mainform.3.cs NoticeView 가 읽는다).
+    /// "번호:yyyyMMdd|", "다시 보지 않기" 는 noticeView 에 "번호|" 를 더한다 (mainForm.HomeAndCSTabs.cs NoticeView 가 읽는다).
     /// </summary>
     public class Notice : Form
     {

@@ -1,4 +1,4 @@
-// TabOrderDetailNewWindow 디자이너 필드 (InitializeComponent 는 TabOrderDetailNewWindow.4.cs)
+// TabOrderDetailNewWindow 디자이너 필드 (InitializeComponent 는 TabOrderDetailNewWindow.InitializeComponent.cs)
 namespace EMP.Common
 {
     public partial class TabOrderDetailNewWindow
