@@ -34,29 +34,29 @@ namespace CommonLib
 			engine.Login();
 			// Marks each browser message box as handled so it never blocks the run. The box text
 			// is kept in CloseQueryFlagErrorMsg and CloseQueryFlag is raised.
-			ie.WBDocHostShowUIShowMessage += delegate(object sender2, DocHostShowUIShowMessageEventArgs e2)
+			ie.WBDocHostShowUIShowMessage += delegate(object sender, DocHostShowUIShowMessageEventArgs e)
 			{
 				try
 				{
-					e2.result = 1;
-					e2.handled = true;
+					e.result = 1;
+					e.handled = true;
 				}
 				catch (Exception ex)
 				{
 				}
 				CloseQueryFlag = true;
-				CloseQueryFlagErrorMsg = e2.text;
+				CloseQueryFlagErrorMsg = e.text;
 			};
 			SetProgress(0, dataTable.Rows.Count);
 			// Each row's share of 100 percent. With 4 rows this is 25. An empty table gives
 			// infinity rather than an exception, and the loop below never runs.
-			double num = (double)1 / (double)dataTable.Rows.Count * 100.0;
-			int num2 = 0;
-			string text;
-			foreach (DataRow row2 in dataTable.Rows)
+			double percentPerRow = (double)1 / (double)dataTable.Rows.Count * 100.0;
+			int rowIndex = 0;
+			string slaveState;
+			foreach (DataRow row in dataTable.Rows)
 			{
-				SetProgress(num2 + 1, dataTable.Rows.Count);
-				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row2["code"]), DProdWorkingCompleteState.Running);
+				SetProgress(rowIndex + 1, dataTable.Rows.Count);
+				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row["code"]), DProdWorkingCompleteState.Running);
 				try
 				{
 					// BigSeller accounts with a product connection read the current slave_state
@@ -67,16 +67,16 @@ namespace CommonLib
 						{
 							// Each value is passed through MySqlHelper.EscapeString because it is
 							// placed inside quotes in the query text.
-							text = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row2["code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_id"]))));
+							slaveState = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row["code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_id"]))));
 						}
 					}
 					else
 					{
-						text = Convert.ToString(row2["slave_state"]);
+						slaveState = Convert.ToString(row["slave_state"]);
 					}
 					// Items in these states are not extended. Throwing sends the item to the catch
 					// block, which records the state in its fail result and in result_error.
-					switch (text)
+					switch (slaveState)
 					{
 					case "판매대기":
 					case "판매중":
@@ -86,34 +86,34 @@ namespace CommonLib
 					case "일시품절":
 					case "재고품절대기":
 					case "승인대기":
-						throw new Exception("현재 상품 상태가 [" + text + "]으로 연장 취소됨");
+						throw new Exception("현재 상품 상태가 [" + slaveState + "]으로 연장 취소됨");
 					}
-					SetResultObjectPart(num2, updateData);
-					SetStateMsg(ProcessState.Running, string.Format("상품 연장중 ({0}/{1})", num2 + 1, dataTable.Rows.Count), Convert.ToInt32(num * (double)(num2 - 1)));
-					// list[num2] lines up with this row only because list was built from the same
+					SetResultObjectPart(rowIndex, updateData);
+					SetStateMsg(ProcessState.Running, string.Format("상품 연장중 ({0}/{1})", rowIndex + 1, dataTable.Rows.Count), Convert.ToInt32(percentPerRow * (double)(rowIndex - 1)));
+					// list[rowIndex] lines up with this row only because list was built from the same
 					// rows in the same order.
-					list[num2] = engine.ExtentProdOne(row2);
-					row2["result"] = true;
+					list[rowIndex] = engine.ExtentProdOne(row);
+					row["result"] = true;
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					list[num2] = GetFailResult(info, Convert.ToString(row2["code"]), null, ex2.Message);
-					row2["result"] = false;
-					row2["result_error"] = ex2.Message;
+					list[rowIndex] = GetFailResult(info, Convert.ToString(row["code"]), null, ex.Message);
+					row["result"] = false;
+					row["result_error"] = ex.Message;
 				}
 				finally
 				{
 					// The item's result is written in finally, so failed items are saved as well.
-					// This must happen before num2 is incremented.
+					// This must happen before rowIndex is incremented.
 					if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
 					{
-						using (BeatMysql beatMysql4 = new BeatMysql(info.UserConnProd))
+						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							SetResultToDBPart(beatMysql4, list[num2], info);
+							SetResultToDBPart(beatMysql, list[rowIndex], info);
 						}
 					}
-					SetResultObjectPart(num2, list[num2]);
-					num2++;
+					SetResultObjectPart(rowIndex, list[rowIndex]);
+					rowIndex++;
 				}
 			}
 			SetResultObject(list);
@@ -137,68 +137,68 @@ namespace CommonLib
 			SetResultObject(list);
 			SetStateMsg(ProcessState.WaitForStart, "작업시작...");
 			engine.Login();
-			ie.WBDocHostShowUIShowMessage += delegate(object sender2, DocHostShowUIShowMessageEventArgs e2)
+			ie.WBDocHostShowUIShowMessage += delegate(object sender, DocHostShowUIShowMessageEventArgs e)
 			{
 				try
 				{
-					e2.result = 1;
-					e2.handled = true;
+					e.result = 1;
+					e.handled = true;
 				}
 				catch (Exception ex)
 				{
 				}
 				CloseQueryFlag = true;
-				CloseQueryFlagErrorMsg = e2.text;
+				CloseQueryFlagErrorMsg = e.text;
 			};
 			SetProgress(0, dataTable.Rows.Count);
-			double num = (double)1 / (double)dataTable.Rows.Count * 100.0;
-			int num2 = 0;
-			string text;
-			foreach (DataRow row2 in dataTable.Rows)
+			double percentPerRow = (double)1 / (double)dataTable.Rows.Count * 100.0;
+			int rowIndex = 0;
+			string slaveState;
+			foreach (DataRow row in dataTable.Rows)
 			{
-				SetProgress(num2 + 1, dataTable.Rows.Count);
-				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row2["code"]), DProdWorkingCompleteState.Running);
+				SetProgress(rowIndex + 1, dataTable.Rows.Count);
+				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row["code"]), DProdWorkingCompleteState.Running);
 				try
 				{
 					if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
 					{
 						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							text = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row2["code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_id"]))));
+							slaveState = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row["code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_id"]))));
 						}
 					}
 					else
 					{
-						text = Convert.ToString(row2["slave_state"]);
+						slaveState = Convert.ToString(row["slave_state"]);
 					}
 					// Unlike extension, items on sale or already temporarily sold out are allowed
 					// to continue here.
-					if (text == "판매대기" || text == "판매취소" || text == "판매종료" || text == "판매제외" || text == "재고품절대기" || text == "승인대기")
+					if (slaveState == "판매대기" || slaveState == "판매취소" || slaveState == "판매종료" || slaveState == "판매제외" || slaveState == "재고품절대기" || slaveState == "승인대기")
 					{
-						throw new Exception("현재 상품 상태가 [" + text + "]으로 일시품절 취소됨");
+						throw new Exception("현재 상품 상태가 [" + slaveState + "]으로 일시품절 취소됨");
 					}
-					SetResultObjectPart(num2, updateData);
-					SetStateMsg(ProcessState.Running, string.Format("상품 일시품절중 ({0}/{1})", num2 + 1, dataTable.Rows.Count), Convert.ToInt32(num * (double)(num2 - 1)));
-					list[num2] = engine.StopProdOne(row2);
-					row2["result"] = true;
+					SetResultObjectPart(rowIndex, updateData);
+					SetStateMsg(ProcessState.Running, string.Format("상품 일시품절중 ({0}/{1})", rowIndex + 1, dataTable.Rows.Count), Convert.ToInt32(percentPerRow * (double)(rowIndex - 1)));
+					list[rowIndex] = engine.StopProdOne(row);
+					row["result"] = true;
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					list[num2] = GetFailResult(info, Convert.ToString(row2["code"]), null, ex2.Message);
-					row2["result"] = false;
-					row2["result_error"] = ex2.Message;
+					list[rowIndex] = GetFailResult(info, Convert.ToString(row["code"]), null, ex.Message);
+					row["result"] = false;
+					row["result_error"] = ex.Message;
 				}
 				finally
 				{
 					if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
 					{
-						using (BeatMysql beatMysql4 = new BeatMysql(info.UserConnProd))
+						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							SetResultToDBPart(beatMysql4, list[num2], info);
+							SetResultToDBPart(beatMysql, list[rowIndex], info);
 						}
 					}
-					SetResultObjectPart(num2, list[num2]);
-					num2++;
+					SetResultObjectPart(rowIndex, list[rowIndex]);
+					rowIndex++;
 				}
 			}
 			SetResultObject(list);
@@ -225,43 +225,43 @@ namespace CommonLib
 			SetResultObject(list);
 			SetStateMsg(ProcessState.WaitForStart, "작업시작...");
 			engine.Login();
-			ie.WBDocHostShowUIShowMessage += delegate(object sender2, DocHostShowUIShowMessageEventArgs e2)
+			ie.WBDocHostShowUIShowMessage += delegate(object sender, DocHostShowUIShowMessageEventArgs e)
 			{
 				try
 				{
-					e2.result = 1;
-					e2.handled = true;
+					e.result = 1;
+					e.handled = true;
 				}
 				catch (Exception ex)
 				{
 				}
 				CloseQueryFlag = true;
-				CloseQueryFlagErrorMsg = e2.text;
+				CloseQueryFlagErrorMsg = e.text;
 			};
 			SetProgress(0, dataTable.Rows.Count);
-			double num = (double)1 / (double)dataTable.Rows.Count * 100.0;
-			int num2 = 0;
-			string text;
-			foreach (DataRow row2 in dataTable.Rows)
+			double percentPerRow = (double)1 / (double)dataTable.Rows.Count * 100.0;
+			int rowIndex = 0;
+			string slaveState;
+			foreach (DataRow row in dataTable.Rows)
 			{
-				SetProgress(num2 + 1, dataTable.Rows.Count);
-				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row2["code"]), DProdWorkingCompleteState.Running);
+				SetProgress(rowIndex + 1, dataTable.Rows.Count);
+				DProdWorkingCompleteData updateData = DProdWorkingCompleteData.Update(list, Convert.ToString(row["code"]), DProdWorkingCompleteState.Running);
 				try
 				{
 					if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
 					{
 						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							text = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row2["code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row2["site_id"]))));
+							slaveState = beatMysql.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'", TB_ShopDetailMall, MySqlHelper.EscapeString(Convert.ToString(row["code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_code"])), MySqlHelper.EscapeString(Convert.ToString(row["site_id"]))));
 						}
 					}
 					else
 					{
-						text = Convert.ToString(row2["slave_state"]);
+						slaveState = Convert.ToString(row["slave_state"]);
 					}
 					// Restore refuses more states than extension, including the pending-edit,
 					// pending-cancel and pending-end states.
-					switch (text)
+					switch (slaveState)
 					{
 					case "판매대기":
 					case "판매중":
@@ -273,30 +273,30 @@ namespace CommonLib
 					case "종료대기":
 					case "재고품절대기":
 					case "승인대기":
-						throw new Exception("현재 상품 상태가 [" + text + "]으로 일시품절복구 취소됨");
+						throw new Exception("현재 상품 상태가 [" + slaveState + "]으로 일시품절복구 취소됨");
 					}
-					SetResultObjectPart(num2, updateData);
-					SetStateMsg(ProcessState.Running, string.Format("상품 일시품절 복구중 ({0}/{1})", num2 + 1, dataTable.Rows.Count), Convert.ToInt32(num * (double)(num2 - 1)));
-					list[num2] = engine.RestoreProdOne(row2);
-					row2["result"] = true;
+					SetResultObjectPart(rowIndex, updateData);
+					SetStateMsg(ProcessState.Running, string.Format("상품 일시품절 복구중 ({0}/{1})", rowIndex + 1, dataTable.Rows.Count), Convert.ToInt32(percentPerRow * (double)(rowIndex - 1)));
+					list[rowIndex] = engine.RestoreProdOne(row);
+					row["result"] = true;
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					list[num2] = GetFailResult(info, Convert.ToString(row2["code"]), null, ex2.Message);
-					row2["result"] = false;
-					row2["result_error"] = ex2.Message;
+					list[rowIndex] = GetFailResult(info, Convert.ToString(row["code"]), null, ex.Message);
+					row["result"] = false;
+					row["result_error"] = ex.Message;
 				}
 				finally
 				{
 					if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
 					{
-						using (BeatMysql beatMysql4 = new BeatMysql(info.UserConnProd))
+						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							SetResultToDBPart(beatMysql4, list[num2], info);
+							SetResultToDBPart(beatMysql, list[rowIndex], info);
 						}
 					}
-					SetResultObjectPart(num2, list[num2]);
-					num2++;
+					SetResultObjectPart(rowIndex, list[rowIndex]);
+					rowIndex++;
 				}
 			}
 			SetResultObject(list);
@@ -319,40 +319,40 @@ namespace CommonLib
 			SetResultObject(list);
 			SetStateMsg(ProcessState.WaitForStart, "작업시작...");
 			engine.Login();
-			ie.WBDocHostShowUIShowMessage += delegate(object sender2, DocHostShowUIShowMessageEventArgs e2)
+			ie.WBDocHostShowUIShowMessage += delegate(object sender, DocHostShowUIShowMessageEventArgs e)
 			{
 				try
 				{
-					e2.result = 1;
-					e2.handled = true;
+					e.result = 1;
+					e.handled = true;
 				}
 				catch (Exception ex)
 				{
 				}
 				CloseQueryFlag = true;
-				CloseQueryFlagErrorMsg = e2.text;
+				CloseQueryFlagErrorMsg = e.text;
 			};
 			SetProgress(0, dataTable.Rows.Count);
-			double num = (double)1 / (double)dataTable.Rows.Count * 100.0;
-			int num2 = 0;
-			foreach (DataRow row2 in dataTable.Rows)
+			double percentPerRow = (double)1 / (double)dataTable.Rows.Count * 100.0;
+			int rowIndex = 0;
+			foreach (DataRow row in dataTable.Rows)
 			{
-				SetProgress(num2 + 1, dataTable.Rows.Count);
-				DProdSyncWorkingCompleteData updateData = DProdSyncWorkingCompleteData.Update(list, Convert.ToString(row2["code"]), DProdWorkingCompleteState.Running);
+				SetProgress(rowIndex + 1, dataTable.Rows.Count);
+				DProdSyncWorkingCompleteData updateData = DProdSyncWorkingCompleteData.Update(list, Convert.ToString(row["code"]), DProdWorkingCompleteState.Running);
 				try
 				{
-					SetResultObjectPart(num2, updateData);
-					SetStateMsg(ProcessState.Running, string.Format("상품 동기화중 ({0}/{1})", num2 + 1, dataTable.Rows.Count), Convert.ToInt32(num * (double)(num2 - 1)));
-					list[num2] = engine.SyncProdOne(row2);
-					row2["result"] = true;
+					SetResultObjectPart(rowIndex, updateData);
+					SetStateMsg(ProcessState.Running, string.Format("상품 동기화중 ({0}/{1})", rowIndex + 1, dataTable.Rows.Count), Convert.ToInt32(percentPerRow * (double)(rowIndex - 1)));
+					list[rowIndex] = engine.SyncProdOne(row);
+					row["result"] = true;
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
 					// Uses the overload that takes the whole row, so the fail result is built from
 					// the row and not only from its code.
-					list[num2] = GetFailResult(info, row2, ex2.Message);
-					row2["result"] = false;
-					row2["result_error"] = ex2.Message;
+					list[rowIndex] = GetFailResult(info, row, ex.Message);
+					row["result"] = false;
+					row["result_error"] = ex.Message;
 				}
 				finally
 				{
@@ -362,11 +362,11 @@ namespace CommonLib
 					{
 						using (BeatMysql beatMysql = new BeatMysql(info.UserConnProd))
 						{
-							SetResultToDBPart(beatMysql, list[num2], info);
+							SetResultToDBPart(beatMysql, list[rowIndex], info);
 						}
 					}
-					SetResultObjectPart(num2, list[num2]);
-					num2++;
+					SetResultObjectPart(rowIndex, list[rowIndex]);
+					rowIndex++;
 				}
 			}
 			SetResultObject(list);
@@ -390,8 +390,8 @@ namespace CommonLib
 				SetResultObject(data);
 				while (true)
 				{
-					ProcessState arg = proc.GetStateDelegate(proc.pk);
-					if (arg == ProcessState.WaitForStart)
+					ProcessState state = proc.GetStateDelegate(proc.pk);
+					if (state == ProcessState.WaitForStart)
 					{
 						break;
 					}
@@ -414,14 +414,14 @@ namespace CommonLib
 			try
 			{
 				MatchCollection matchCollection = Regex.Matches(res, pat, RegexOptions.IgnoreCase);
-				string[] array = new string[matchCollection.Count];
-				int num = 0;
+				string[] values = new string[matchCollection.Count];
+				int index = 0;
 				foreach (Match item in matchCollection)
 				{
-					array[num] = item.Groups[1].Value;
-					num++;
+					values[index] = item.Groups[1].Value;
+					index++;
 				}
-				return array;
+				return values;
 			}
 			catch (Exception ex)
 			{
@@ -437,14 +437,14 @@ namespace CommonLib
 				// Compiled is added too.
 				RegexOptions options = multiLine ? (RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline) : RegexOptions.IgnoreCase;
 				MatchCollection matchCollection = Regex.Matches(res, pat, options);
-				string[] array = new string[matchCollection.Count];
-				int num = 0;
+				string[] values = new string[matchCollection.Count];
+				int index = 0;
 				foreach (Match item in matchCollection)
 				{
-					array[num] = item.Groups[1].Value;
-					num++;
+					values[index] = item.Groups[1].Value;
+					index++;
 				}
-				return array;
+				return values;
 			}
 			catch (Exception ex)
 			{
@@ -460,17 +460,17 @@ namespace CommonLib
 				// The column count is the capture-group count of the first match, not counting
 				// group 0. Rows are matches. Values are groups 1 through count.
 				int count = Regex.Match(res, pat, RegexOptions.IgnoreCase).Groups.Count - 1;
-				string[,] array = new string[matchCollection.Count, count];
-				int num = 0;
+				string[,] values = new string[matchCollection.Count, count];
+				int index = 0;
 				foreach (Match item in matchCollection)
 				{
 					for (int i = 0; i < count; i++)
 					{
-						array[num, i] = item.Groups[i + 1].Value;
+						values[index, i] = item.Groups[i + 1].Value;
 					}
-					num++;
+					index++;
 				}
-				return array;
+				return values;
 			}
 			catch (Exception ex)
 			{
@@ -483,14 +483,14 @@ namespace CommonLib
 			try
 			{
 				MatchCollection matchCollection = Regex.Matches(res, pat, RegexOptions.IgnoreCase | RegexOptions.Singleline);
-				string[] array = new string[matchCollection.Count];
-				int num = 0;
+				string[] values = new string[matchCollection.Count];
+				int index = 0;
 				foreach (Match item in matchCollection)
 				{
-					array[num] = item.Groups[1].Value;
-					num++;
+					values[index] = item.Groups[1].Value;
+					index++;
 				}
-				return array;
+				return values;
 			}
 			catch (Exception ex)
 			{
@@ -563,9 +563,9 @@ namespace CommonLib
 				// Both markers are found by their first occurrence in the whole string, and str2
 				// is not searched for after str1. "a[b]c" with "[" and "]" gives "b". If Substring
 				// throws, the input is returned unchanged.
-				int num = str.IndexOf(str1) + str1.Length;
-				int length = str.IndexOf(str2) - num;
-				str = str.Substring(num, length);
+				int start = str.IndexOf(str1) + str1.Length;
+				int length = str.IndexOf(str2) - start;
+				str = str.Substring(start, length);
 			}
 			catch (Exception ex)
 			{
@@ -632,133 +632,133 @@ namespace CommonLib
 			{
 				if (elementType == "params")
 				{
-					Dictionary<string, object> dictionary = (Dictionary<string, object>)elementList;
-					XElement xElement = new XElement("params");
-					foreach (KeyValuePair<string, object> item in dictionary)
+					Dictionary<string, object> paramValues = (Dictionary<string, object>)elementList;
+					XElement paramsElement = new XElement("params");
+					foreach (KeyValuePair<string, object> param in paramValues)
 					{
 						// Every param is typed STRING, whatever the value's type.
-						xElement.Add(new XElement("param", new XAttribute("id", item.Key), new XAttribute("type", "STRING"), item.Value));
+						paramsElement.Add(new XElement("param", new XAttribute("id", param.Key), new XAttribute("type", "STRING"), param.Value));
 					}
-					return xElement;
+					return paramsElement;
 				}
 				if (elementType == "dataset" || elementType == "dataset2")
 				{
-					XElement xElement2 = new XElement("dataset");
+					XElement datasetElement = new XElement("dataset");
 					// The id attribute is written only when elementID is not "".
 					if (elementID != "")
 					{
-						xElement2.SetAttributeValue("id", elementID);
+						datasetElement.SetAttributeValue("id", elementID);
 					}
 					if (elementList is List<Dictionary<string, object>>)
 					{
-						List<Dictionary<string, object>> list = (List<Dictionary<string, object>>)elementList;
+						List<Dictionary<string, object>> records = (List<Dictionary<string, object>>)elementList;
 						{
 							// Column definitions come from the keys of the first record only. Keys
 							// that appear only in later records get record children but no
 							// colinfo.
-							foreach (KeyValuePair<string, object> item2 in list[0])
+							foreach (KeyValuePair<string, object> column in records[0])
 							{
-								bool flag = false;
+								bool hasAttributes = false;
 								try
 								{
 									// A null attibuteType throws here and is caught, so the column
 									// falls back to the default definition.
-									flag = attibuteType.ContainsKey(item2.Key);
+									hasAttributes = attibuteType.ContainsKey(column.Key);
 								}
 								catch
 								{
 								}
-								if (flag)
+								if (hasAttributes)
 								{
-									XElement xElement3 = new XElement("colinfo", new XAttribute("id", item2.Key));
-									foreach (KeyValuePair<string, string> item3 in attibuteType[item2.Key])
+									XElement colinfoElement = new XElement("colinfo", new XAttribute("id", column.Key));
+									foreach (KeyValuePair<string, string> attribute in attibuteType[column.Key])
 									{
-										xElement3.SetAttributeValue(item3.Key, item3.Value);
+										colinfoElement.SetAttributeValue(attribute.Key, attribute.Value);
 									}
-									xElement2.Add(xElement3);
+									datasetElement.Add(colinfoElement);
 								}
 								else if (elementType.Equals("dataset"))
 								{
 									// The "dataset" default adds summ="default". The "dataset2"
 									// default leaves it out. Both use size 256 and type STRING.
-									xElement2.Add(new XElement("colinfo", new XAttribute("id", item2.Key), new XAttribute("size", "256"), new XAttribute("summ", "default"), new XAttribute("type", "STRING")));
+									datasetElement.Add(new XElement("colinfo", new XAttribute("id", column.Key), new XAttribute("size", "256"), new XAttribute("summ", "default"), new XAttribute("type", "STRING")));
 								}
 								else if (elementType.Equals("dataset2"))
 								{
-									xElement2.Add(new XElement("colinfo", new XAttribute("id", item2.Key), new XAttribute("size", "256"), new XAttribute("type", "STRING")));
+									datasetElement.Add(new XElement("colinfo", new XAttribute("id", column.Key), new XAttribute("size", "256"), new XAttribute("type", "STRING")));
 								}
 							}
 							// When recordYN is not Record, only the column definitions are
 							// returned.
 							if (recordYN.Equals(XmlRecord.Record))
 							{
-								foreach (Dictionary<string, object> item4 in list)
+								foreach (Dictionary<string, object> record in records)
 								{
-									XElement xElement4 = new XElement("record");
-									foreach (KeyValuePair<string, object> item5 in item4)
+									XElement recordElement = new XElement("record");
+									foreach (KeyValuePair<string, object> field in record)
 									{
-										xElement4.Add(new XElement(item5.Key, item5.Value.ToString()));
+										recordElement.Add(new XElement(field.Key, field.Value.ToString()));
 									}
-									xElement2.Add(xElement4);
+									datasetElement.Add(recordElement);
 								}
-								return xElement2;
+								return datasetElement;
 							}
-							return xElement2;
+							return datasetElement;
 						}
 					}
 					// Any elementList that is not a list must be a single dictionary. It produces
 					// one record at most.
-					Dictionary<string, object> dictionary2 = (Dictionary<string, object>)elementList;
-					foreach (KeyValuePair<string, object> item6 in dictionary2)
+					Dictionary<string, object> singleRecord = (Dictionary<string, object>)elementList;
+					foreach (KeyValuePair<string, object> column in singleRecord)
 					{
-						bool flag2 = false;
+						bool hasAttributes = false;
 						try
 						{
-							flag2 = attibuteType.ContainsKey(item6.Key);
+							hasAttributes = attibuteType.ContainsKey(column.Key);
 						}
 						catch
 						{
 						}
-						if (flag2)
+						if (hasAttributes)
 						{
-							XElement xElement5 = new XElement("colinfo", new XAttribute("id", item6.Key));
-							foreach (KeyValuePair<string, string> item7 in attibuteType[item6.Key])
+							XElement colinfoElement = new XElement("colinfo", new XAttribute("id", column.Key));
+							foreach (KeyValuePair<string, string> attribute in attibuteType[column.Key])
 							{
-								xElement5.SetAttributeValue(item7.Key, item7.Value);
+								colinfoElement.SetAttributeValue(attribute.Key, attribute.Value);
 							}
-							xElement2.Add(xElement5);
+							datasetElement.Add(colinfoElement);
 						}
 						else if (elementType.Equals("dataset"))
 						{
-							xElement2.Add(new XElement("colinfo", new XAttribute("id", item6.Key), new XAttribute("size", "256"), new XAttribute("summ", "default"), new XAttribute("type", "STRING")));
+							datasetElement.Add(new XElement("colinfo", new XAttribute("id", column.Key), new XAttribute("size", "256"), new XAttribute("summ", "default"), new XAttribute("type", "STRING")));
 						}
 						else if (elementType.Equals("dataset2"))
 						{
-							xElement2.Add(new XElement("colinfo", new XAttribute("id", item6.Key), new XAttribute("size", "256"), new XAttribute("type", "STRING")));
+							datasetElement.Add(new XElement("colinfo", new XAttribute("id", column.Key), new XAttribute("size", "256"), new XAttribute("type", "STRING")));
 						}
 					}
 					if (recordYN.Equals(XmlRecord.Record))
 					{
-						XElement xElement6 = new XElement("record");
-						foreach (KeyValuePair<string, object> item8 in dictionary2)
+						XElement recordElement = new XElement("record");
+						foreach (KeyValuePair<string, object> field in singleRecord)
 						{
-							xElement6.Add(new XElement(item8.Key, item8.Value.ToString()));
+							recordElement.Add(new XElement(field.Key, field.Value.ToString()));
 						}
-						xElement2.Add(xElement6);
+						datasetElement.Add(recordElement);
 					}
-					return xElement2;
+					return datasetElement;
 				}
 				if (elementType == "common")
 				{
-					Dictionary<string, object> dictionary3 = (Dictionary<string, object>)elementList;
+					Dictionary<string, object> values = (Dictionary<string, object>)elementList;
 					// The element is named elementID, and each key becomes a child element holding
 					// its value.
-					XElement xElement7 = new XElement(elementID);
-					foreach (KeyValuePair<string, object> item9 in dictionary3)
+					XElement commonElement = new XElement(elementID);
+					foreach (KeyValuePair<string, object> field in values)
 					{
-						xElement7.Add(new XElement(item9.Key, item9.Value));
+						commonElement.Add(new XElement(field.Key, field.Value));
 					}
-					return xElement7;
+					return commonElement;
 				}
 			}
 			catch (Exception ex)
