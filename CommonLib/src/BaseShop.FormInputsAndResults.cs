@@ -30,7 +30,7 @@ namespace CommonLib
         /// </summary>
         public static bool ExcelSaveAs(string SaveFileName, string tempFile)
         {
-            bool falg = false;
+            bool saved = false;
             Microsoft.Office.Interop.Excel.Application Excel = null;
             Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
@@ -56,7 +56,7 @@ namespace CommonLib
                         System.IO.File.Delete(SaveFileName);
                     }
                 }
-                catch (Exception ex120)
+                catch (Exception ex)
                 { }
 
 
@@ -70,13 +70,13 @@ namespace CommonLib
                 Excel.Quit();
                 Excel = null;
 
-                falg = true;
+                saved = true;
             }
             catch (System.Runtime.InteropServices.COMException err)
             {
                 throw new Exception(err.Message);
             }
-            catch (System.Exception ex11)
+            catch (System.Exception ex)
             {
                 try
                 {
@@ -86,7 +86,7 @@ namespace CommonLib
 
                 // Fallback: the target still gets a file, but in the source format. If tempFile is
                 // missing this copy throws out of the method.
-                File.Copy(tempFile, SaveFileName); falg = false;
+                File.Copy(tempFile, SaveFileName); saved = false;
             }
             finally
             {
@@ -102,7 +102,7 @@ namespace CommonLib
                 catch { }
             }
 
-            return falg;
+            return saved;
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace CommonLib
         /// </summary>
         public static bool ExcelSaveAs(string SaveFileName, string tempFile, bool delFlag)
         {
-            bool falg = false;
+            bool saved = false;
             Microsoft.Office.Interop.Excel.Application Excel = null;
             Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
@@ -132,7 +132,7 @@ namespace CommonLib
                 {
                     if (File.Exists(SaveFileName)) File.Delete(SaveFileName);
                 }
-                catch (Exception ex120)
+                catch (Exception ex)
                 { }
 
 
@@ -145,13 +145,13 @@ namespace CommonLib
                 Excel.Quit();
                 Excel = null;
 
-                falg = true;
+                saved = true;
             }
             catch (System.Runtime.InteropServices.COMException err)
             {
                 throw new Exception(err.Message);
             }
-            catch (System.Exception ex11)
+            catch (System.Exception ex)
             {
                 try
                 {
@@ -160,7 +160,7 @@ namespace CommonLib
                 catch { }
 
                 File.Copy(tempFile, SaveFileName);
-                falg = false;
+                saved = false;
             }
             finally
             {
@@ -176,7 +176,7 @@ namespace CommonLib
                 catch { }
             }
 
-            return falg;
+            return saved;
         }
 
         public bool logger(string AMPProgramCodes, string log_data)
@@ -281,14 +281,14 @@ namespace CommonLib
                 // Success only when the server answers exactly "1".
                 return wc.SendUrl(CommonData.Properties.Settings.Default.EngineLogUrl, BeatHttp.Method.POST, queryParams) == "1";
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
                 // Outside debug mode every failure, including the argument checks above, is
                 // swallowed and reported as true, so a true result does not prove the log was
                 // stored.
                 if (info.debugMode)
                 {
-                    throw new Exception(ex1.Message);
+                    throw new Exception(ex.Message);
                 }
                
                 return true;
@@ -404,9 +404,9 @@ namespace CommonLib
                     f.TextField(FindBy).Value = Convert.ToString(Val);
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                wb.Log(string.Format("{2} 인풋폼 입력 오류: {0}\r\n{1}", ex2.Message, ex2.StackTrace, FindBy));
+                wb.Log(string.Format("{2} 인풋폼 입력 오류: {0}\r\n{1}", ex.Message, ex.StackTrace, FindBy));
             }
         }
 
@@ -469,9 +469,9 @@ namespace CommonLib
                     f.RadioButton(FindBy & WatiN.Core.Find.ByValue(Convert.ToString(Val))).Checked = Checked;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                wb.Log(string.Format("{2} 라디오버튼폼 입력 오류: {0}\r\n{1}", ex3.Message, ex3.StackTrace, FindBy));
+                wb.Log(string.Format("{2} 라디오버튼폼 입력 오류: {0}\r\n{1}", ex.Message, ex.StackTrace, FindBy));
             }
         }
 
@@ -506,9 +506,9 @@ namespace CommonLib
                     f.CheckBox(FindBy & WatiN.Core.Find.ByValue(Convert.ToString(Val))).Checked = Checked;
                 }
             }
-            catch (Exception ex4)
+            catch (Exception ex)
             {
-                wb.Log(string.Format("{2} 체크박스폼 입력 오류: {0}\r\n{1}", ex4.Message, ex4.StackTrace, FindBy));
+                wb.Log(string.Format("{2} 체크박스폼 입력 오류: {0}\r\n{1}", ex.Message, ex.StackTrace, FindBy));
             }
         }
 
@@ -534,9 +534,9 @@ namespace CommonLib
                 wb.Log(string.Format("SetTextArea... {0} {1}", FindBy, Val));
                 f.TextField(FindBy).Value = Convert.ToString(Val);
             }
-            catch (Exception ex5)
+            catch (Exception ex)
             {
-                wb.Log(string.Format("{2} TEXTAREA폼 입력 오류: {0}\r\n{1}", ex5.Message, ex5.StackTrace, FindBy));
+                wb.Log(string.Format("{2} TEXTAREA폼 입력 오류: {0}\r\n{1}", ex.Message, ex.StackTrace, FindBy));
             }
         }
 
@@ -570,9 +570,9 @@ namespace CommonLib
                     f.SelectList(FindBy).Select(Convert.ToString(Val));
                 }
             }
-            catch (Exception ex6)
+            catch (Exception ex)
             {
-                wb.Log(string.Format("{2} Select폼 입력 오류: {0}\r\n{1}", ex6.Message, ex6.StackTrace, FindBy));
+                wb.Log(string.Format("{2} Select폼 입력 오류: {0}\r\n{1}", ex.Message, ex.StackTrace, FindBy));
             }
         }
 
@@ -603,7 +603,7 @@ namespace CommonLib
                 // error yields an empty string instead of an exception.
                 return setrow[field] is MySqlDateTime ? setrow[field].ToString() : Convert.ToString(setrow[field]);
             }
-            catch (Exception e3)
+            catch (Exception ex)
             {
                 return "";
             }
@@ -617,7 +617,7 @@ namespace CommonLib
                 // returned, indistinguishable from an empty field.
                 return wie.TextField(WatiN.Core.Find.ById(IdOrName) | WatiN.Core.Find.ByName(IdOrName)).Value;
             }
-            catch (Exception e3)
+            catch (Exception ex)
             {
                 return "";
             }
@@ -632,7 +632,7 @@ namespace CommonLib
             {
                 return f.TextField(WatiN.Core.Find.ById(IdOrName) | WatiN.Core.Find.ByName(IdOrName)).Value;
             }
-            catch (Exception e3)
+            catch (Exception ex)
             {
                 return "";
             }
@@ -847,7 +847,7 @@ namespace CommonLib
                     return ret;
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
                 return SenderCodeEtc;
             }
@@ -871,19 +871,19 @@ namespace CommonLib
                     throw new Exception("옵션 정보가 누락되었습니다. 작업을 재시작 해주십시오.");
                 }
 
-                DataTable agogo = info.DataDataSet.Tables["data_opt"];
+                DataTable targetDT = info.DataDataSet.Tables["data_opt"];
 
-                DataTable Return = agogo.Clone();
-                Return.BeginLoadData();
+                DataTable retDT = targetDT.Clone();
+                retDT.BeginLoadData();
                 switch (opt_type)
                 {
                     case "SELECT":
-                        agogo.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && Convert.ToString(o["type"]).Equals(opt_type)).ToList().ForEach(o =>
+                        targetDT.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && Convert.ToString(o["type"]).Equals(opt_type)).ToList().ForEach(o =>
                         {
-                            Return.Rows.Add(o.ItemArray);
+                            retDT.Rows.Add(o.ItemArray);
                         });
-                        Return.EndLoadData();
-                        if (Return.Rows.Count == 0)
+                        retDT.EndLoadData();
+                        if (retDT.Rows.Count == 0)
                         {
                             throw new Exception(@"선택형 옵션 상품의 옵션값이 비어있습니다. 옵션이 실제로 없는 경우는 옵션타입을 ""옵션없음"" 으로 설정 후 재시도 하십시오.");
                         }
@@ -891,28 +891,28 @@ namespace CommonLib
                     // MIX collects both SELECT and INPUT rows for the code; SELECT and MIX throw
                     // when nothing is found, other types may return an empty table.
                     case "MIX":
-                        agogo.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && (Convert.ToString(o["type"]).Equals("SELECT") || Convert.ToString(o["type"]).Equals("INPUT"))).ToList().ForEach(o =>
+                        targetDT.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && (Convert.ToString(o["type"]).Equals("SELECT") || Convert.ToString(o["type"]).Equals("INPUT"))).ToList().ForEach(o =>
                         {
-                            Return.Rows.Add(o.ItemArray);
+                            retDT.Rows.Add(o.ItemArray);
                         });
-                        Return.EndLoadData();
-                        if (Return.Rows.Count == 0)
+                        retDT.EndLoadData();
+                        if (retDT.Rows.Count == 0)
                         {
                             throw new Exception(@"조합형 옵션 상품의 옵션값이 비어있습니다. 옵션이 실제로 없는 경우는 옵션타입을 ""옵션없음"" 으로 설정 후 재시도 하십시오.");
                         }
                         break;
                     default:
-                        agogo.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && Convert.ToString(o["type"]).Equals(opt_type)).ToList().ForEach(o =>
+                        targetDT.Rows.Cast<DataRow>().Where(o => Convert.ToString(o["code"]).Equals(code) && Convert.ToString(o["type"]).Equals(opt_type)).ToList().ForEach(o =>
                         {
-                            Return.Rows.Add(o.ItemArray);
+                            retDT.Rows.Add(o.ItemArray);
                         });
-                        Return.EndLoadData();
+                        retDT.EndLoadData();
                         break;
                 }
 
-                return Return;
+                return retDT;
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
                 throw;
             }

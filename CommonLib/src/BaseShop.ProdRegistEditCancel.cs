@@ -49,18 +49,18 @@ namespace CommonLib
             // text is kept in CloseQueryFlagErrorMsg for the engine to inspect. The handler is
             // added on every call and never removed, so repeated runs on the same ie stack
             // handlers.
-            ie.WBDocHostShowUIShowMessage += (object sender2, DocHostShowUIShowMessageEventArgs e2) =>
+            ie.WBDocHostShowUIShowMessage += (object sender, DocHostShowUIShowMessageEventArgs e) =>
             {
                 try
                 {
-                    e2.result = 1;
-                    e2.handled = true;
+                    e.result = 1;
+                    e.handled = true;
                 }
                 catch (Exception)
                 { }
 
                 CloseQueryFlag = true;
-                CloseQueryFlagErrorMsg = e2.text;
+                CloseQueryFlagErrorMsg = e.text;
             };
 
             // Certificate rows are keyed by ccode for the current mall, matched on dll_code when
@@ -313,18 +313,18 @@ namespace CommonLib
 
             engine.Login();
 
-            ie.WBDocHostShowUIShowMessage += (object sender2, DocHostShowUIShowMessageEventArgs e2) =>
+            ie.WBDocHostShowUIShowMessage += (object sender, DocHostShowUIShowMessageEventArgs e) =>
             {
                 try
                 {
-                    e2.result = 1;
-                    e2.handled = true;
+                    e.result = 1;
+                    e.handled = true;
                 }
                 catch (Exception)
                 { }
 
                 CloseQueryFlag = true;
-                CloseQueryFlagErrorMsg = e2.text;
+                CloseQueryFlagErrorMsg = e.text;
             };
 
             info.DataDataSet.Tables["data_cert"].Rows.Cast<DataRow>().
@@ -501,18 +501,18 @@ namespace CommonLib
 
             engine.Login();
 
-            ie.WBDocHostShowUIShowMessage += (object sender2, DocHostShowUIShowMessageEventArgs e2) =>
+            ie.WBDocHostShowUIShowMessage += (object sender, DocHostShowUIShowMessageEventArgs e) =>
             {
                 try
                 {
-                    e2.result = 1;
-                    e2.handled = true;
+                    e.result = 1;
+                    e.handled = true;
                 }
                 catch (Exception)
                 { }
 
                 CloseQueryFlag = true;
-                CloseQueryFlagErrorMsg = e2.text;
+                CloseQueryFlagErrorMsg = e.text;
             };
 
             SetProgress(0, dt.Rows.Count);
@@ -620,18 +620,18 @@ namespace CommonLib
 
             engine.Login();
 
-            ie.WBDocHostShowUIShowMessage += (object sender2, DocHostShowUIShowMessageEventArgs e2) =>
+            ie.WBDocHostShowUIShowMessage += (object sender, DocHostShowUIShowMessageEventArgs e) =>
             {
                 try
                 {
-                    e2.result = 1;
-                    e2.handled = true;
+                    e.result = 1;
+                    e.handled = true;
                 }
                 catch (Exception)
                 { }
 
                 CloseQueryFlag = true;
-                CloseQueryFlagErrorMsg = e2.text;
+                CloseQueryFlagErrorMsg = e.text;
             };
 
             info.DataDataSet.Tables["data_cert"].Rows.Cast<DataRow>().

@@ -645,13 +645,13 @@ namespace CommonLib
 		{
 			try
 			{
-				BaseShop obj;
+				BaseShop window;
 				// idx selects among the child windows whose current URL contains url. If idx is
 				// out of range, the exception is swallowed and null is returned.
-				obj = wbs.Where(o => o.wb.wb.WebbrowserObject.LocationURL.Contains(url)).ElementAt(idx);
-				if (obj != null)
+				window = wbs.Where(o => o.wb.wb.WebbrowserObject.LocationURL.Contains(url)).ElementAt(idx);
+				if (window != null)
 				{
-					return (BaseShop)obj;
+					return (BaseShop)window;
 				}
 			}
 			catch (Exception)
