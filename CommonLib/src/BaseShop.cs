@@ -651,7 +651,7 @@ namespace CommonLib
 				window = wbs.Where(o => o.wb.wb.WebbrowserObject.LocationURL.Contains(url)).ElementAt(idx);
 				if (window != null)
 				{
-					return (BaseShop)window;
+					return window;
 				}
 			}
 			catch (Exception)
@@ -834,7 +834,7 @@ namespace CommonLib
 			// gives Math.Round(25) = 25 polls. Any value below 100 is raised to 100, so there is
 			// always at least one poll.
 			maxTime = Math.Round(maxTime / sleepTime);
-			for (int i = 0; (decimal)i < maxTime; i++)
+			for (int i = 0; i < maxTime; i++)
 			{
 				System.Windows.Forms.Application.DoEvents();
 				if (case1 == FindCase.위치에서찾기)
@@ -866,7 +866,7 @@ namespace CommonLib
 			// way as in LoadWait. If CloseQueryFlag never becomes true in that time, the method
 			// throws.
 			timeout = Math.Round(timeout / sleepTime);
-			for (int i = 0; (decimal)i < timeout; i++)
+			for (int i = 0; i < timeout; i++)
 			{
 				System.Windows.Forms.Application.DoEvents();
 				if (this.CloseQueryFlag)

@@ -1645,7 +1645,7 @@ namespace CommonLib
         public DataTable GetDataSetColumnName(string table)
         {
             string query = string.Format("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS where TABLE_NAME = '{0}'", MySqlHelper.EscapeString(table ?? ""));
-            return this.GetDataSet(query, table).Tables[(string)table];
+            return this.GetDataSet(query, table).Tables[table];
         }
 
         public void Dispose()
