@@ -47,23 +47,23 @@ namespace UIControl
             List<int> downsizeList = new List<int>();
 
             // This stays -1 if no panel name matches selectPanel.
-            int tempSelectI = -1;
+            int selectIndex = -1;
 
-            int panelHeigjt = 22;
+            int panelHeight = 22;
 
             for (int i = 0; i < c1SplitContainer.Panels.Count; i++)
             {
-                C1SplitterPanel cc = c1SplitContainer.Panels[i];
-                if (cc.Name == selectPanel.Name)
+                C1SplitterPanel panel = c1SplitContainer.Panels[i];
+                if (panel.Name == selectPanel.Name)
                 {
-                    tempSelectI = i;
+                    selectIndex = i;
                 }
                 // A panel tagged neither "Recover" nor "Downsize" goes into neither list.
-                if (cc.Tag == "Recover")
+                if (panel.Tag == "Recover")
                 {
                     recoverList.Add(i);
                 }
-                else if (cc.Tag == "Downsize")
+                else if (panel.Tag == "Downsize")
                 {
                     downsizeList.Add(i);
                 }
@@ -79,7 +79,7 @@ namespace UIControl
 
                     c1SplitContainer.Dock = DockStyle.Top;
                     // With 4 panels and a SplitterWidth of 4, the height is 4 * 22 + 3 * 4 = 100.
-                    c1SplitContainer.Height = c1SplitContainer.Panels.Count * panelHeigjt + (c1SplitContainer.Panels.Count - 1) * c1SplitContainer.SplitterWidth;
+                    c1SplitContainer.Height = c1SplitContainer.Panels.Count * panelHeight + (c1SplitContainer.Panels.Count - 1) * c1SplitContainer.SplitterWidth;
 
                     selectPanel.Tag = "Downsize";
                     c1SplitContainer.Tag = "Downsize";
@@ -90,9 +90,9 @@ namespace UIControl
                     // If the panel being collapsed is the lowest expanded one, the expanded panel
                     // above it grows to absorb the space. It keeps header room for the panels
                     // below it.
-                    if (recoverList[recoverList.Count - 1] == tempSelectI)
+                    if (recoverList[recoverList.Count - 1] == selectIndex)
                     {
-                        panelResizeLL(c1SplitContainer.Panels[recoverList[recoverList.Count - 2]], c1SplitContainer.Panels.Count - tempSelectI);
+                        panelResizeLL(c1SplitContainer.Panels[recoverList[recoverList.Count - 2]], c1SplitContainer.Panels.Count - selectIndex);
                     }
 
                     panelResizeS(selectPanel);
@@ -117,7 +117,7 @@ namespace UIControl
                 setLeftPanelInit(c1SplitContainer, true);
                 foreach (int item in downsizeList)
                 {
-                    if (tempSelectI != item)
+                    if (selectIndex != item)
                     {
                         // Panels collapsed before the reset are collapsed again, one by one, after
                         // the even redistribution.
@@ -129,7 +129,7 @@ namespace UIControl
                         {
                             // When coming back from the fully collapsed state, the selected panel
                             // is sized to leave header room for the panels after it.
-                            panelResizeLL(c1SplitContainer.Panels[tempSelectI], c1SplitContainer.Panels.Count - tempSelectI);
+                            panelResizeLL(c1SplitContainer.Panels[selectIndex], c1SplitContainer.Panels.Count - selectIndex);
                             c1SplitContainer.Tag = "Recover";
                         }
                     }
@@ -143,7 +143,7 @@ namespace UIControl
         /// <param name="c1Panel"></param>
         private void panelResizeS(C1SplitterPanel c1Panel)
         {
-            panelSizeCalculat(c1Panel, CalculateType.small, 0);
+            panelSizeCalculate(c1Panel, CalculateType.small, 0);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace UIControl
         /// <param name="c1Panel"></param>
         private void panelResizeLL(C1SplitterPanel c1Panel, int minusCount)
         {
-            panelSizeCalculat(c1Panel, CalculateType.lastlarge, minusCount);
+            panelSizeCalculate(c1Panel, CalculateType.lastlarge, minusCount);
         }
 
         /// <summary>
@@ -160,25 +160,25 @@ namespace UIControl
         /// </summary>
         /// <param name="c1Panel"></param>
         /// <param name="CalculateMode"></param>
-        private void panelSizeCalculat(C1SplitterPanel c1Panel, CalculateType CalculateMode, int minusCount)
+        private void panelSizeCalculate(C1SplitterPanel c1Panel, CalculateType CalculateMode, int minusCount)
         {
-            int panelHeigjt = 22;
+            int panelHeight = 22;
             // Reconstructs the height that this panel's SizeRatio is a percentage of. It must be
             // read before Height is overwritten below. For example, a Height of 110 at a ratio of
             // 50 gives 220.
-            double temp = (100 / c1Panel.SizeRatio) * c1Panel.Height;
+            double fullHeight = (100 / c1Panel.SizeRatio) * c1Panel.Height;
             c1Panel.Height = 108;
             switch (CalculateMode)
             {
                 case CalculateType.small:
                     // This makes the panel take only header height out of that space. For example,
                     // 22 / 220 * 100 = 10 percent.
-                    c1Panel.SizeRatio = (panelHeigjt / temp) * 100;
+                    c1Panel.SizeRatio = (panelHeight / fullHeight) * 100;
                     break;
                 case CalculateType.lastlarge:
                     // This leaves header room for the minusCount panels below. For example, with
-                    // temp 300 and minusCount 2, (300 - 44) / 300 * 100 ≈ 85.3 percent.
-                    c1Panel.SizeRatio = ((temp - (minusCount * panelHeigjt)) / temp) * 100;
+                    // fullHeight 300 and minusCount 2, (300 - 44) / 300 * 100 ≈ 85.3 percent.
+                    c1Panel.SizeRatio = ((fullHeight - (minusCount * panelHeight)) / fullHeight) * 100;
                     break;
                 default:
                     break;
