@@ -556,12 +556,12 @@ namespace CommonLib
 					arr[i] = arr[i].Trim();
 					// A value that itself contains '=' gives more than two parts and is kept as it
 					// is. A bare name with no '=' becomes "name=".
-					string[] zz = arr[i].Split('=');
-					if (zz.Length == 2)
+					string[] nameValue = arr[i].Split('=');
+					if (nameValue.Length == 2)
 					{
-						arr[i] = string.Format("{0}={1}", zz[0], zz[1]);
+						arr[i] = string.Format("{0}={1}", nameValue[0], nameValue[1]);
 					}
-					else if (zz.Length == 1)
+					else if (nameValue.Length == 1)
 					{
 						arr[i] = string.Format("{0}=", arr[i]);
 					}
@@ -585,16 +585,16 @@ namespace CommonLib
 				for (int i = 0; i < arr.Length; i++)
 				{
 					arr[i] = arr[i].Trim();
-					string[] zz = arr[i].Split('=');
+					string[] nameValue = arr[i].Split('=');
 					// When a name appears more than once, the first value wins. Parts with more
 					// than one '=' are skipped.
-					if (zz.Length == 2 && !Enumerable.Contains(dic.Keys, zz[0].Trim()))
+					if (nameValue.Length == 2 && !Enumerable.Contains(dic.Keys, nameValue[0].Trim()))
 					{
-						dic.Add(zz[0].Trim(), zz[1].Trim());
+						dic.Add(nameValue[0].Trim(), nameValue[1].Trim());
 					}
-					else if (zz.Length == 1 && !Enumerable.Contains(dic.Keys, zz[0].Trim()))
+					else if (nameValue.Length == 1 && !Enumerable.Contains(dic.Keys, nameValue[0].Trim()))
 					{
-						dic.Add(zz[0].Trim(), "");
+						dic.Add(nameValue[0].Trim(), "");
 					}
 				}
 			}
@@ -609,11 +609,11 @@ namespace CommonLib
 				arr[i] = arr[i].Trim();
 				// Everything after the first '=' is rejoined, so values that contain '=' are set
 				// in full.
-				List<string> aa = arr[i].Split('=').ToList<string>();
-				string ii = aa[0];
-				aa.RemoveAt(0);
-				IntPtr str = Marshal.StringToHGlobalUni(string.Join("=", aa.ToArray()));
-				WinApis.InternetSetCookie(domain, ii, str);
+				List<string> parts = arr[i].Split('=').ToList<string>();
+				string name = parts[0];
+				parts.RemoveAt(0);
+				IntPtr str = Marshal.StringToHGlobalUni(string.Join("=", parts.ToArray()));
+				WinApis.InternetSetCookie(domain, name, str);
 			};
 		}
 
@@ -821,10 +821,10 @@ namespace CommonLib
 
 		public void LoadWait(string FindString, decimal maxTime, FindCase case1)
 		{
-			bool aa = false;
+			bool closeFlag = false;
 			// This waits on a local flag rather than CloseQueryFlag, so a pending close request
 			// does not cut this first wait short.
-			this.wb.LoadWait(ref aa);
+			this.wb.LoadWait(ref closeFlag);
 			int sleepTime = 100;
 			if (maxTime < sleepTime)
 			{
