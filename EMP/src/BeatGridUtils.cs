@@ -40,109 +40,109 @@ namespace EMP
 				grid.ColumnInfo = columnInfo;
 				grid.UseCompatibleTextRendering = false;
 				grid.Font = font;
-				CellStyle cellStyle = grid.Styles.Normal;
-				cellStyle.TextAlign = TextAlignEnum.LeftCenter;
-				cellStyle.Border.Color = Color.FromArgb(219, 220, 224);
-				cellStyle.ForeColor = Color.FromArgb(30, 30, 30);
-				cellStyle.WordWrap = false;
+				CellStyle normalStyle = grid.Styles.Normal;
+				normalStyle.TextAlign = TextAlignEnum.LeftCenter;
+				normalStyle.Border.Color = Color.FromArgb(219, 220, 224);
+				normalStyle.ForeColor = Color.FromArgb(30, 30, 30);
+				normalStyle.WordWrap = false;
 				grid.Styles.Alternate.BackColor = Color.FromArgb(246, 247, 249);
-				CellStyle cs = grid.Styles.Fixed;
-				cs.TextAlign = TextAlignEnum.CenterCenter;
-				cs.WordWrap = false;
-				cs.BackColor = Color.FromArgb(187, 190, 193);
-				cs.Border.Color = Color.FromArgb(125, 135, 146);
-				cs.ForeColor = Color.FromArgb(25, 25, 26);
-				Font font2 = cs.Font;
-				cs.Font = new Font("돋움", 8f);
+				CellStyle fixedStyle = grid.Styles.Fixed;
+				fixedStyle.TextAlign = TextAlignEnum.CenterCenter;
+				fixedStyle.WordWrap = false;
+				fixedStyle.BackColor = Color.FromArgb(187, 190, 193);
+				fixedStyle.Border.Color = Color.FromArgb(125, 135, 146);
+				fixedStyle.ForeColor = Color.FromArgb(25, 25, 26);
+				Font styleFont = fixedStyle.Font;
+				fixedStyle.Font = new Font("돋움", 8f);
 				grid.Styles[CellStyleEnum.SelectedRowHeader].Clear();
 				grid.Styles[CellStyleEnum.SelectedColumnHeader].Clear();
-				CellStyle cellStyle2 = grid.Styles[CellStyleEnum.Subtotal0];
-				cellStyle2.Clear();
-				cellStyle2.ForeColor = Color.Black;
-				cellStyle2.BackColor = Color.LightGray;
-				cellStyle2.StringFormat.Trimming = StringTrimming.None;
-				CellStyle cellStyle4 = grid.Styles[CellStyleEnum.Subtotal1];
-				cellStyle4.Clear();
-				cellStyle4.ForeColor = Color.Blue;
-				CellStyle cellStyle5 = grid.Styles[CellStyleEnum.Focus];
-				cellStyle5.Clear();
-				cellStyle5.BackColor = Color.FromArgb(128, 195, 247);
-				cellStyle5.ForeColor = Color.Black;
-				CellStyle cellStyle6 = grid.Styles[CellStyleEnum.Highlight];
-				cellStyle6.Clear();
-				cellStyle6.BackColor = Color.FromArgb(145, 202, 247);
-				cellStyle6.ForeColor = Color.Black;
-				cellStyle6.Border.Style = BorderStyleEnum.Flat;
-				CellStyle cellStyle7 = grid.Styles[CellStyleEnum.EmptyArea];
-				cellStyle7.Border.Style = BorderStyleEnum.Dotted;
-				cellStyle7.BackColor = SystemColors.Window;
+				CellStyle subtotal0Style = grid.Styles[CellStyleEnum.Subtotal0];
+				subtotal0Style.Clear();
+				subtotal0Style.ForeColor = Color.Black;
+				subtotal0Style.BackColor = Color.LightGray;
+				subtotal0Style.StringFormat.Trimming = StringTrimming.None;
+				CellStyle subtotal1Style = grid.Styles[CellStyleEnum.Subtotal1];
+				subtotal1Style.Clear();
+				subtotal1Style.ForeColor = Color.Blue;
+				CellStyle focusStyle = grid.Styles[CellStyleEnum.Focus];
+				focusStyle.Clear();
+				focusStyle.BackColor = Color.FromArgb(128, 195, 247);
+				focusStyle.ForeColor = Color.Black;
+				CellStyle highlightStyle = grid.Styles[CellStyleEnum.Highlight];
+				highlightStyle.Clear();
+				highlightStyle.BackColor = Color.FromArgb(145, 202, 247);
+				highlightStyle.ForeColor = Color.Black;
+				highlightStyle.Border.Style = BorderStyleEnum.Flat;
+				CellStyle emptyAreaStyle = grid.Styles[CellStyleEnum.EmptyArea];
+				emptyAreaStyle.Border.Style = BorderStyleEnum.Dotted;
+				emptyAreaStyle.BackColor = SystemColors.Window;
 				// Clear runs after the border and color are set, which wipes those settings.
-				cellStyle7.Clear();
+				emptyAreaStyle.Clear();
 				grid.Styles[CellStyleEnum.Frozen].Clear();
-				CellStyle cellStyle8 = grid.Styles.Add("Modified");
-				cellStyle8.BackColor = Color.LightGoldenrodYellow;
-				cellStyle8.ForeColor = Color.Purple;
-				cellStyle8.Border.Direction = BorderDirEnum.Both;
-				cellStyle8.Border.Style = BorderStyleEnum.Double;
-				cellStyle8.Border.Color = Color.Purple;
-				CellStyle cellStyle9 = grid.Styles.Add("Modified2");
-				cellStyle9.BackColor = Color.LightGoldenrodYellow;
-				cellStyle9.ForeColor = Color.Purple;
-				cellStyle9.Border.Direction = BorderDirEnum.Both;
-				cellStyle9.Border.Style = BorderStyleEnum.Double;
-				cellStyle9.Border.Color = Color.Purple;
-				cellStyle9.Format = "N2";
-				cellStyle9.DataType = typeof(string);
-				CellStyle cellStyle10 = grid.Styles.Add("Deleted");
-				cellStyle10.BackColor = Color.HotPink;
-				font2 = cellStyle10.Font;
-				cellStyle10.Font = new Font(font2, FontStyle.Underline);
-				CellStyle cellStyle11 = grid.Styles.Add("Checked");
-				cellStyle11.BackColor = Color.Beige;
-				font2 = cellStyle11.Font;
-				cellStyle11.Font = new Font(font2, FontStyle.Underline);
+				CellStyle modifiedStyle = grid.Styles.Add("Modified");
+				modifiedStyle.BackColor = Color.LightGoldenrodYellow;
+				modifiedStyle.ForeColor = Color.Purple;
+				modifiedStyle.Border.Direction = BorderDirEnum.Both;
+				modifiedStyle.Border.Style = BorderStyleEnum.Double;
+				modifiedStyle.Border.Color = Color.Purple;
+				CellStyle modified2Style = grid.Styles.Add("Modified2");
+				modified2Style.BackColor = Color.LightGoldenrodYellow;
+				modified2Style.ForeColor = Color.Purple;
+				modified2Style.Border.Direction = BorderDirEnum.Both;
+				modified2Style.Border.Style = BorderStyleEnum.Double;
+				modified2Style.Border.Color = Color.Purple;
+				modified2Style.Format = "N2";
+				modified2Style.DataType = typeof(string);
+				CellStyle deletedStyle = grid.Styles.Add("Deleted");
+				deletedStyle.BackColor = Color.HotPink;
+				styleFont = deletedStyle.Font;
+				deletedStyle.Font = new Font(styleFont, FontStyle.Underline);
+				CellStyle checkedStyle = grid.Styles.Add("Checked");
+				checkedStyle.BackColor = Color.Beige;
+				styleFont = checkedStyle.Font;
+				checkedStyle.Font = new Font(styleFont, FontStyle.Underline);
 				grid.Styles.Add("AutoCopy").BackColor = Color.MistyRose;
 				grid.Styles.Add("grouping").BackColor = Color.FromArgb(187, 230, 194);
 				grid.Styles.Add("DragFocus").BackColor = Color.Bisque;
-				CellStyle cellStyle12 = grid.Styles.Add("Bold");
-				cellStyle12.ForeColor = Color.OrangeRed;
-				font2 = cellStyle12.Font;
-				cellStyle12.Font = new Font(font2, FontStyle.Underline);
-				CellStyle cellStyle13 = grid.Styles.Add("NewLink");
-				font2 = cellStyle13.Font;
-				cellStyle13.Font = new Font(font2, FontStyle.Regular);
-				cellStyle13.ForeColor = Color.Blue;
-				CellStyle cellStyle14 = grid.Styles.Add("OldLink");
-				font2 = cellStyle14.Font;
-				cellStyle14.Font = new Font(font2, FontStyle.Regular);
-				cellStyle14.ForeColor = Color.FromArgb(181, 13, 184);
-				CellStyle cellStyle15 = grid.Styles.Add("Blue");
-				cellStyle15.ForeColor = Color.Blue;
-				font2 = cellStyle15.Font;
-				cellStyle15.Font = new Font(font2, FontStyle.Bold);
+				CellStyle boldStyle = grid.Styles.Add("Bold");
+				boldStyle.ForeColor = Color.OrangeRed;
+				styleFont = boldStyle.Font;
+				boldStyle.Font = new Font(styleFont, FontStyle.Underline);
+				CellStyle newLinkStyle = grid.Styles.Add("NewLink");
+				styleFont = newLinkStyle.Font;
+				newLinkStyle.Font = new Font(styleFont, FontStyle.Regular);
+				newLinkStyle.ForeColor = Color.Blue;
+				CellStyle oldLinkStyle = grid.Styles.Add("OldLink");
+				styleFont = oldLinkStyle.Font;
+				oldLinkStyle.Font = new Font(styleFont, FontStyle.Regular);
+				oldLinkStyle.ForeColor = Color.FromArgb(181, 13, 184);
+				CellStyle blueStyle = grid.Styles.Add("Blue");
+				blueStyle.ForeColor = Color.Blue;
+				styleFont = blueStyle.Font;
+				blueStyle.Font = new Font(styleFont, FontStyle.Bold);
 				grid.Styles.Add("Gray").ForeColor = Color.Gray;
 				grid.Styles.Add("Gray2").ForeColor = Color.Gray;
-				CellStyle cellStyle16 = grid.Styles.Add("Gray3");
-				font2 = cellStyle16.Font;
-				cellStyle16.Font = new Font(font2, FontStyle.Regular);
-				cellStyle16.ForeColor = Color.Gray;
-				cellStyle16.TextAlign = TextAlignEnum.CenterCenter;
-				CellStyle cellStyle17 = grid.Styles.Add("Red");
-				cellStyle17.ForeColor = Color.Red;
-				font2 = cellStyle17.Font;
-				cellStyle17.Font = new Font(font2, FontStyle.Bold);
-				CellStyle cellStyle18 = grid.Styles.Add("Black");
-				cellStyle18.ForeColor = Color.FromArgb(30, 30, 30);
-				font2 = cellStyle18.Font;
-				cellStyle18.Font = new Font(font2, FontStyle.Regular);
-				CellStyle cellStyle19 = grid.Styles.Add("BlackBold");
-				cellStyle19.ForeColor = Color.Black;
-				font2 = cellStyle19.Font;
-				cellStyle19.Font = new Font(font2, FontStyle.Bold);
-				CellStyle cellStyle20 = grid.Styles.Add("Red2");
-				cellStyle20.ForeColor = Color.Black;
-				font2 = cellStyle20.Font;
-				cellStyle20.Font = new Font(font2, FontStyle.Bold);
+				CellStyle gray3Style = grid.Styles.Add("Gray3");
+				styleFont = gray3Style.Font;
+				gray3Style.Font = new Font(styleFont, FontStyle.Regular);
+				gray3Style.ForeColor = Color.Gray;
+				gray3Style.TextAlign = TextAlignEnum.CenterCenter;
+				CellStyle redStyle = grid.Styles.Add("Red");
+				redStyle.ForeColor = Color.Red;
+				styleFont = redStyle.Font;
+				redStyle.Font = new Font(styleFont, FontStyle.Bold);
+				CellStyle blackStyle = grid.Styles.Add("Black");
+				blackStyle.ForeColor = Color.FromArgb(30, 30, 30);
+				styleFont = blackStyle.Font;
+				blackStyle.Font = new Font(styleFont, FontStyle.Regular);
+				CellStyle blackBoldStyle = grid.Styles.Add("BlackBold");
+				blackBoldStyle.ForeColor = Color.Black;
+				styleFont = blackBoldStyle.Font;
+				blackBoldStyle.Font = new Font(styleFont, FontStyle.Bold);
+				CellStyle red2Style = grid.Styles.Add("Red2");
+				red2Style.ForeColor = Color.Black;
+				styleFont = red2Style.Font;
+				red2Style.Font = new Font(styleFont, FontStyle.Bold);
 				grid.Styles.Add("BoldDate").ForeColor = Color.Red;
 				grid.Styles.Add("RedNormal").ForeColor = Color.Red;
 				// The styles below are named after order-state labels so that a cell's state text
@@ -156,43 +156,43 @@ namespace EMP
 				grid.Styles.Add("주문취소").ForeColor = Color.DimGray;
 				grid.Styles.Add("대체발송가능").ForeColor = Color.OliveDrab;
 				grid.Styles.Add("보류").ForeColor = Color.DarkGray;
-				CellStyle cellStyle21 = grid.Styles.Add("스캔출고용강조");
-				cellStyle21.ForeColor = Color.Red;
-				cellStyle21.BackColor = Color.LemonChiffon;
+				CellStyle scanHighlightStyle = grid.Styles.Add("스캔출고용강조");
+				scanHighlightStyle.ForeColor = Color.Red;
+				scanHighlightStyle.BackColor = Color.LemonChiffon;
 				grid.Styles.Add("Blue1").ForeColor = Color.Blue;
-				CellStyle cellStyle22 = grid.Styles.Add("CountBold");
-				cellStyle22.ForeColor = Color.Red;
-				cellStyle22.Border.Direction = BorderDirEnum.Both;
-				cellStyle22.Border.Style = BorderStyleEnum.Double;
-				cellStyle22.Border.Color = Color.Red;
-				font2 = cellStyle22.Font;
-				cellStyle22.Font = new Font(font2, FontStyle.Bold);
-				CellStyle cellStyle24 = grid.Styles.Add("CountBoldBlue");
-				cellStyle24.ForeColor = Color.Blue;
-				cellStyle24.Border.Direction = BorderDirEnum.Both;
-				cellStyle24.Border.Style = BorderStyleEnum.Double;
-				cellStyle24.Border.Color = Color.Blue;
-				CellStyle cellStyle25 = grid.Styles.Add("claim_state_1");
-				cellStyle25.ForeColor = Color.FromArgb(123, 93, 165);
-				cellStyle25.BackColor = Color.FromArgb(198, 186, 219);
-				font2 = cellStyle25.Font;
-				cellStyle25.Font = new Font("돋움", 8f);
-				CellStyle cellStyle26 = grid.Styles.Add("claim_state_2");
-				cellStyle26.ForeColor = Color.FromArgb(0, 138, 185);
-				cellStyle26.BackColor = Color.FromArgb(182, 213, 230);
-				font2 = cellStyle26.Font;
-				cellStyle26.Font = new Font("돋움", 8f);
-				CellStyle cellStyle27 = grid.Styles.Add("claim_state_3");
-				cellStyle27.ForeColor = Color.FromArgb(66, 155, 61);
-				cellStyle27.BackColor = Color.FromArgb(212, 233, 202);
-				font2 = cellStyle27.Font;
-				cellStyle27.Font = new Font("돋움", 8f);
-				CellStyle cellStyle28 = grid.Styles.Add("claim_state_4");
-				cellStyle28.ForeColor = Color.FromArgb(220, 18, 94);
-				cellStyle28.BackColor = Color.FromArgb(242, 196, 200);
-				font2 = cellStyle28.Font;
-				cellStyle28.Font = new Font("돋움", 8f);
-				font2 = null;
+				CellStyle countBoldStyle = grid.Styles.Add("CountBold");
+				countBoldStyle.ForeColor = Color.Red;
+				countBoldStyle.Border.Direction = BorderDirEnum.Both;
+				countBoldStyle.Border.Style = BorderStyleEnum.Double;
+				countBoldStyle.Border.Color = Color.Red;
+				styleFont = countBoldStyle.Font;
+				countBoldStyle.Font = new Font(styleFont, FontStyle.Bold);
+				CellStyle countBoldBlueStyle = grid.Styles.Add("CountBoldBlue");
+				countBoldBlueStyle.ForeColor = Color.Blue;
+				countBoldBlueStyle.Border.Direction = BorderDirEnum.Both;
+				countBoldBlueStyle.Border.Style = BorderStyleEnum.Double;
+				countBoldBlueStyle.Border.Color = Color.Blue;
+				CellStyle claimState1Style = grid.Styles.Add("claim_state_1");
+				claimState1Style.ForeColor = Color.FromArgb(123, 93, 165);
+				claimState1Style.BackColor = Color.FromArgb(198, 186, 219);
+				styleFont = claimState1Style.Font;
+				claimState1Style.Font = new Font("돋움", 8f);
+				CellStyle claimState2Style = grid.Styles.Add("claim_state_2");
+				claimState2Style.ForeColor = Color.FromArgb(0, 138, 185);
+				claimState2Style.BackColor = Color.FromArgb(182, 213, 230);
+				styleFont = claimState2Style.Font;
+				claimState2Style.Font = new Font("돋움", 8f);
+				CellStyle claimState3Style = grid.Styles.Add("claim_state_3");
+				claimState3Style.ForeColor = Color.FromArgb(66, 155, 61);
+				claimState3Style.BackColor = Color.FromArgb(212, 233, 202);
+				styleFont = claimState3Style.Font;
+				claimState3Style.Font = new Font("돋움", 8f);
+				CellStyle claimState4Style = grid.Styles.Add("claim_state_4");
+				claimState4Style.ForeColor = Color.FromArgb(220, 18, 94);
+				claimState4Style.BackColor = Color.FromArgb(242, 196, 200);
+				styleFont = claimState4Style.Font;
+				claimState4Style.Font = new Font("돋움", 8f);
+				styleFont = null;
 				if (Editable)
 				{
 					grid.EditOptions = (EditFlags.CycleOnDoubleClick | EditFlags.MultiCheck | EditFlags.UseMnemonic | EditFlags.EditOnRequest);
@@ -287,7 +287,7 @@ namespace EMP
 			SetRedraw(grid, Redraw: false);
 			try
 			{
-				double num = 0.0;
+				double scaled = 0.0;
 				// Hidden or zero-width columns are skipped, so columns the user collapsed stay
 				// collapsed.
 				Enumerable.Cast<Column>(grid.Cols).Where((Column o) => o.Visible && o.Width > 0).ToList()
@@ -299,8 +299,8 @@ namespace EMP
 							// scaled from their originals, never from the current size, so
 							// repeated zooms do not compound. For example, a base width of 100 at
 							// 1.25 becomes 125, and 100 at 0.8 becomes 80.
-							num = _colWidths[o.Name] * pct;
-							grid.Cols[o.Name].Width = (int)num;
+							scaled = _colWidths[o.Name] * pct;
+							grid.Cols[o.Name].Width = (int)scaled;
 						}
 						catch
 						{
@@ -310,8 +310,8 @@ namespace EMP
 				{
 					try
 					{
-						num = _fontSize[o.Name] * pct;
-						grid.Styles[o.Name].Font = new Font(o.Font.FontFamily, (float)num, o.Font.Style);
+						scaled = _fontSize[o.Name] * pct;
+						grid.Styles[o.Name].Font = new Font(o.Font.FontFamily, (float)scaled, o.Font.Style);
 					}
 					catch
 					{
@@ -320,7 +320,7 @@ namespace EMP
 				// The type is matched by name, so subclasses of BeatGrid do not get GridResized.
 				if (grid.GetType().Name.Equals("BeatGrid"))
 				{
-					((BeatGrid)(object)grid).GridResized();
+					((BeatGrid)grid).GridResized();
 				}
 			}
 			catch
@@ -388,15 +388,15 @@ namespace EMP
 						// missing one throws, and the catch leaves the cell style unchanged.
 						e.Style = beatGrid.Styles[beatGrid.visited[name].Contains(beatGrid[e.Row, beatGrid.visitedKey]) ? "OldLink" : "NewLink"];
 					}
-					string empty = string.Empty;
+					string cellValue = string.Empty;
 					switch (beatGrid.Cols[e.Col].Name)
 					{
 					case "tool_setView":
 						if (beatGrid[e.Row, "slave_set_data"] != null)
 						{
-							empty = beatGrid[e.Row, "slave_set_data"].ToString();
+							cellValue = beatGrid[e.Row, "slave_set_data"].ToString();
 						}
-						if (string.IsNullOrEmpty(empty) || empty == "0")
+						if (string.IsNullOrEmpty(cellValue) || cellValue == "0")
 						{
 							e.Style = beatGrid.Styles["Gray2"];
 						}
@@ -404,9 +404,9 @@ namespace EMP
 					case "tool_qedit":
 						if (beatGrid[e.Row, "slave_reg_code"] != null)
 						{
-							empty = beatGrid[e.Row, "slave_reg_code"].ToString();
+							cellValue = beatGrid[e.Row, "slave_reg_code"].ToString();
 						}
-						if (string.IsNullOrEmpty(empty) || beatGrid.Rows[e.Row].IsNode)
+						if (string.IsNullOrEmpty(cellValue) || beatGrid.Rows[e.Row].IsNode)
 						{
 							e.Style = beatGrid.Styles["Gray2"];
 						}
@@ -479,7 +479,7 @@ namespace EMP
 				{
 					return;
 				}
-				bool flag = false;
+				bool showHand = false;
 				if (hitTestInfo.Type == HitTestTypeEnum.Cell)
 				{
 					if (c1FlexGrid.Rows.Fixed > hitTestInfo.Row || c1FlexGrid.Cols.Fixed > hitTestInfo.Column)
@@ -496,7 +496,7 @@ namespace EMP
 							// the column width, so the whole link cell shows the hand cursor.
 							if (e.X - cellRect.Left <= width)
 							{
-								flag = true;
+								showHand = true;
 							}
 						}
 					}
@@ -509,14 +509,14 @@ namespace EMP
 							{
 								using (c1FlexGrid.CreateGraphics())
 								{
-									Rectangle cellRect2 = c1FlexGrid.GetCellRect(hitTestInfo.Row, hitTestInfo.Column, false);
+									Rectangle useModeRect = c1FlexGrid.GetCellRect(hitTestInfo.Row, hitTestInfo.Column, false);
 									// The use_mode icon is clickable only from 5 to 27 pixels into
 									// the cell, matching the 27-pixel icon list it uses. Node rows
 									// never get the hand cursor.
-									int num = 27;
-									if (e.X - cellRect2.Left >= 5 && e.X - cellRect2.Left <= num)
+									int iconRight = 27;
+									if (e.X - useModeRect.Left >= 5 && e.X - useModeRect.Left <= iconRight)
 									{
-										flag = true;
+										showHand = true;
 									}
 								}
 							}
@@ -525,11 +525,11 @@ namespace EMP
 						{
 							using (c1FlexGrid.CreateGraphics())
 							{
-								Rectangle cellRect3 = c1FlexGrid.GetCellRect(hitTestInfo.Row, hitTestInfo.Column, false);
-								int width2 = gridImageButton.ToImage().Width;
-								if (e.X - cellRect3.Left >= 5 && e.X - cellRect3.Left <= width2)
+								Rectangle buttonRect = c1FlexGrid.GetCellRect(hitTestInfo.Row, hitTestInfo.Column, false);
+								int imageWidth = gridImageButton.ToImage().Width;
+								if (e.X - buttonRect.Left >= 5 && e.X - buttonRect.Left <= imageWidth)
 								{
-									flag = true;
+									showHand = true;
 								}
 							}
 						}
@@ -539,7 +539,7 @@ namespace EMP
 				{
 					// The cursor is only ever switched to the hand here; it is never reset, so
 					// resetting it is left to other handlers.
-					c1FlexGrid.Cursor = ((!flag) ? c1FlexGrid.Cursor : Cursors.Hand);
+					c1FlexGrid.Cursor = ((!showHand) ? c1FlexGrid.Cursor : Cursors.Hand);
 				}
 			}
 			catch (Exception)
@@ -594,17 +594,17 @@ namespace EMP
 				}
 				try
 				{
-					int num = -1;
+					int colIndex = -1;
 					// gridColumn may be a column name or an index. Any failure, including a
 					// missing data column, drops to the default-value path below.
-					num = ((!gridColumn.GetType().ToString().Contains("String")) ? grid.Cols[Convert.ToInt32(gridColumn)].Index : grid.Cols[Convert.ToString(gridColumn)].Index);
-					if (num > -1)
+					colIndex = ((!gridColumn.GetType().ToString().Contains("String")) ? grid.Cols[Convert.ToInt32(gridColumn)].Index : grid.Cols[Convert.ToString(gridColumn)].Index);
+					if (colIndex > -1)
 					{
 						if (!string.IsNullOrEmpty(CellStyleName))
 						{
-							grid.SetCellStyle(row, num, CellStyleName);
+							grid.SetCellStyle(row, colIndex, CellStyleName);
 						}
-						grid.Rows[row][num] = Convert.ToString(item[dataColumn]);
+						grid.Rows[row][colIndex] = Convert.ToString(item[dataColumn]);
 					}
 					else
 					{
@@ -659,10 +659,10 @@ namespace EMP
 				}
 				// A match on the editing row itself is ignored, so an edit cannot complete against
 				// its own old value.
-				int num = grid.FindRow(text, grid.Rows.Fixed, grid.Col, false, false, false);
-				if (num > -1 && num != grid.Row)
+				int matchRow = grid.FindRow(text, grid.Rows.Fixed, grid.Col, false, false, false);
+				if (matchRow > -1 && matchRow != grid.Row)
 				{
-					string dataDisplay = grid.GetDataDisplay(num, grid.Col);
+					string dataDisplay = grid.GetDataDisplay(matchRow, grid.Col);
 					if (textBox.Text != dataDisplay)
 					{
 						textBox.Text = dataDisplay;
@@ -686,11 +686,11 @@ namespace EMP
 				_ = Program.mf;
 				Hashtable hashtable = new Hashtable();
 				string[] names = Enum.GetNames(typeof(ProdState));
-				foreach (string text in names)
+				foreach (string stateName in names)
 				{
 					try
 					{
-						hashtable[text] = IconDefine.Instance.GetIcon("Prod", text);
+						hashtable[stateName] = IconDefine.Instance.GetIcon("Prod", stateName);
 					}
 					catch (Exception)
 					{
@@ -712,11 +712,11 @@ namespace EMP
 				_ = Program.mf;
 				Hashtable hashtable = new Hashtable();
 				string[] names = Enum.GetNames(typeof(OrderState));
-				foreach (string text in names)
+				foreach (string stateName in names)
 				{
 					try
 					{
-						hashtable[text] = IconDefine.Instance.GetIcon("Order", text);
+						hashtable[stateName] = IconDefine.Instance.GetIcon("Order", stateName);
 					}
 					catch (Exception)
 					{
@@ -737,11 +737,11 @@ namespace EMP
 			{
 				Hashtable hashtable = new Hashtable();
 				string[] names = Enum.GetNames(typeof(CSState));
-				foreach (string text in names)
+				foreach (string stateName in names)
 				{
 					try
 					{
-						hashtable[text] = IconDefine.Instance.GetIcon("CS", text);
+						hashtable[stateName] = IconDefine.Instance.GetIcon("CS", stateName);
 					}
 					catch (Exception)
 					{
@@ -762,11 +762,11 @@ namespace EMP
 			{
 				Hashtable hashtable = new Hashtable();
 				string[] names = Enum.GetNames(typeof(ProdGallery));
-				foreach (string text in names)
+				foreach (string galleryName in names)
 				{
 					try
 					{
-						hashtable[text] = IconDefine.Instance.GetIcon("Gallery", text);
+						hashtable[galleryName] = IconDefine.Instance.GetIcon("Gallery", galleryName);
 					}
 					catch (Exception)
 					{
@@ -926,11 +926,11 @@ namespace EMP
 				_ = Program.mf;
 				Hashtable hashtable = new Hashtable();
 				string[] names = Enum.GetNames(typeof(ProcessState));
-				foreach (string text in names)
+				foreach (string stateName in names)
 				{
 					try
 					{
-						hashtable[text] = IconDefine.Instance.GetIcon("Work", text);
+						hashtable[stateName] = IconDefine.Instance.GetIcon("Work", stateName);
 					}
 					catch (Exception)
 					{
@@ -951,13 +951,12 @@ namespace EMP
 			{
 				List<int> list = new List<int>();
 				int index = _flex.Cols[CheckColumn].Index;
-				int num = _flex.Rows.Count - 1;
 				// The loop walks from the bottom up and stops before row 0. Indices come out in
 				// descending order, so callers can delete by index without shifting the rows still
 				// to come.
-				for (int num2 = num; num2 > 0; num2--)
+				for (int rowIndex = _flex.Rows.Count - 1; rowIndex > 0; rowIndex--)
 				{
-					Row row = _flex.Rows[num2];
+					Row row = _flex.Rows[rowIndex];
 					if (row.Index != 0 && _flex.GetCellCheck(row.Index, index) == CheckEnum.Checked)
 					{
 						list.Add(row.Index);
@@ -978,9 +977,9 @@ namespace EMP
 			{
 				// Rows are removed from the end so that the remaining indices stay valid while
 				// removing. Column 1 is always the one read as the check box here.
-				for (int num = _flex.Rows.Count - 1; num > 0; num--)
+				for (int rowIndex = _flex.Rows.Count - 1; rowIndex > 0; rowIndex--)
 				{
-					Row row = _flex.Rows[num];
+					Row row = _flex.Rows[rowIndex];
 					if (row.Index != 0 && _flex.GetCellCheck(row.Index, 1) == CheckEnum.Checked)
 					{
 						_flex.RemoveItem(row.Index);
@@ -1001,9 +1000,9 @@ namespace EMP
 			SetRedraw(_flex, Redraw: false);
 			try
 			{
-				for (int num = _flex.Rows.Count - 1; num > 0; num--)
+				for (int rowIndex = _flex.Rows.Count - 1; rowIndex > 0; rowIndex--)
 				{
-					Row row = _flex.Rows[num];
+					Row row = _flex.Rows[rowIndex];
 					if (row.Index != 0)
 					{
 						_flex.RemoveItem(row.Index);
@@ -1024,9 +1023,9 @@ namespace EMP
 			SetRedraw(_flex, Redraw: false);
 			try
 			{
-				for (int num = _flex.Rows.Count - 1; num > 0; num--)
+				for (int rowIndex = _flex.Rows.Count - 1; rowIndex > 0; rowIndex--)
 				{
-					Row row = _flex.Rows[num];
+					Row row = _flex.Rows[rowIndex];
 					// A row whose cell is null does not match and is kept.
 					if (row.Index != 0 && object.Equals(row[fieldNm], value))
 					{
@@ -1088,19 +1087,19 @@ namespace EMP
 				// DragEventArgs coordinates are in screen space, so they are converted to client
 				// coordinates before the hit test.
 				Point point = flex.PointToClient(new Point(e.X, e.Y));
-				int num = flex.HitTest(point.X, point.Y).Row;
+				int rowIndex = flex.HitTest(point.X, point.Y).Row;
 				// A drop below the last row (hit row -1) maps to Rows.Count, which is out of
 				// range. The catch then returns the header row at index 0.
-				if (num < 0)
+				if (rowIndex < 0)
 				{
-					num = flex.Rows.Count;
+					rowIndex = flex.Rows.Count;
 				}
 				// Row 0 is the header, so drops onto it are moved to the first data row.
-				if (num < 1)
+				if (rowIndex < 1)
 				{
-					num = 1;
+					rowIndex = 1;
 				}
-				return flex.Rows[num];
+				return flex.Rows[rowIndex];
 			}
 			catch (Exception)
 			{
@@ -1312,28 +1311,28 @@ namespace EMP
 			{
 				for (int i = _flex.Rows.Fixed; i <= _flex.Rows.Count - 1; i++)
 				{
-					List<string> list2 = new List<string>();
+					List<string> rowKeys = new List<string>();
 					// With OnlySelected false, every row is skipped, so the result is always
 					// empty.
 					if (!OnlySelected)
 					{
 						continue;
 					}
-					foreach (string text in Columns)
+					foreach (string column in Columns)
 					{
-						int index = _flex.Cols[text].Index;
+						int index = _flex.Cols[column].Index;
 						if (_flex.IsCellSelected(i, index))
 						{
-							string pKOne = GetPKOne(_flex, i, text);
-							if (!list2.Contains(pKOne) && !string.IsNullOrEmpty(pKOne))
+							string pKOne = GetPKOne(_flex, i, column);
+							if (!rowKeys.Contains(pKOne) && !string.IsNullOrEmpty(pKOne))
 							{
-								list2.Add(pKOne);
+								rowKeys.Add(pKOne);
 							}
 						}
 					}
-					if (list2.Count > 0)
+					if (rowKeys.Count > 0)
 					{
-						list.Add(list2.ToArray());
+						list.Add(rowKeys.ToArray());
 					}
 				}
 			}
@@ -1379,7 +1378,7 @@ namespace EMP
 
 		public static string GetPKOne(C1FlexGrid _flex, int rowIndex, string column)
 		{
-			string text = "";
+			string key = "";
 			try
 			{
 				// For a top-level node row, the key is read from the first data row under it,
@@ -1387,31 +1386,31 @@ namespace EMP
 				// rowIndex + 3. If that cell is empty, the node's own cell is used.
 				if (_flex.Rows[rowIndex].IsNode && _flex.Rows[rowIndex].Node.Level == 0)
 				{
-					text = Convert.ToString(_flex.Rows[rowIndex + 1 + _flex.Tree.MaximumLevel][column]);
-					if (text == "")
+					key = Convert.ToString(_flex.Rows[rowIndex + 1 + _flex.Tree.MaximumLevel][column]);
+					if (key == "")
 					{
-						text = Convert.ToString(_flex.Rows[rowIndex][column]);
+						key = Convert.ToString(_flex.Rows[rowIndex][column]);
 					}
 				}
 				else if (_flex.Rows[rowIndex].IsNode && _flex.Rows[rowIndex].Node.Level == 1)
 				{
-					text = Convert.ToString(_flex.Rows[rowIndex + 1][column]);
+					key = Convert.ToString(_flex.Rows[rowIndex + 1][column]);
 				}
 				else
 				{
-					text = Convert.ToString(_flex.Rows[rowIndex][column]);
+					key = Convert.ToString(_flex.Rows[rowIndex][column]);
 				}
 				// A row without site_code is treated as a header, and its key is read from the
 				// next row. This overrides whatever the branches above found.
 				if (_flex.Rows[rowIndex]["site_code"] == null)
 				{
-					text = Convert.ToString(_flex.Rows[rowIndex + 1][column]);
+					key = Convert.ToString(_flex.Rows[rowIndex + 1][column]);
 				}
 			}
 			catch (Exception)
 			{
 			}
-			return text;
+			return key;
 		}
 
 		/// <summary>
@@ -1562,7 +1561,7 @@ namespace EMP
 				// Rows are grouped by site_code, site_id, slave_state and sku_code, so one shop
 				// account can appear in several groups. For example, two rows on the same account
 				// with states A and B give two groups and two separate working items.
-				foreach (var item2 in Enumerable.Select(Enumerable.GroupBy(Enumerable.Where(Enumerable.Where(Enumerable.Where(Enumerable.Where(source, (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_code"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_id"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["slave_state"]))), (Row o) => !Convert.ToString(o["site_code"]).Equals("0000")), (Row o) => $"{o["site_code"]}_{o["site_id"]}_{o["slave_state"]}_{o["sku_code"]}"), (IGrouping<string, Row> o) => new
+				foreach (var group in Enumerable.Select(Enumerable.GroupBy(Enumerable.Where(Enumerable.Where(Enumerable.Where(Enumerable.Where(source, (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_code"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_id"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["slave_state"]))), (Row o) => !Convert.ToString(o["site_code"]).Equals("0000")), (Row o) => $"{o["site_code"]}_{o["site_id"]}_{o["slave_state"]}_{o["sku_code"]}"), (IGrouping<string, Row> o) => new
 				{
 					Mall = AppUtils.Clone(Enumerable.First(Enumerable.Where(AppData.User.Malls, (DMall x1) => x1.Code.Equals(Convert.ToString(Enumerable.First(o)["site_code"])) && x1.ID.Equals(Convert.ToString(Enumerable.First(o)["site_id"]))))),
 					Working = new DProdWorkingData
@@ -1572,8 +1571,8 @@ namespace EMP
 					}
 				}))
 				{
-					DMall mall = item2.Mall;
-					DProdWorkingData working = item2.Working;
+					DMall mall = group.Mall;
+					DProdWorkingData working = group.Working;
 					// Groups whose default run action resolves to NONE are dropped, so the result
 					// holds only accounts with something to do. Dictionary.Add throws if two
 					// groups produce equal DMall keys, which also ends the loop through the outer
@@ -1629,29 +1628,29 @@ namespace EMP
 				{
 					source = Enumerable.Where(source, (Row o) => o.Selected);
 				}
-				List<Row> list2 = Enumerable.ToList(source);
+				List<Row> rows = Enumerable.ToList(source);
 				try
 				{
 					foreach (Row item in source)
 					{
 						if (Convert.ToString(item["site_code"]).Equals("0000"))
 						{
-							list2.AddRange(Enumerable.Where(Enumerable.Cast<Row>(_flex.Rows), (Row p) => Convert.ToString(p["code"]).Equals(Convert.ToString(item["code"])) && !Convert.ToString(p["site_code"]).Equals("0000")));
+							rows.AddRange(Enumerable.Where(Enumerable.Cast<Row>(_flex.Rows), (Row p) => Convert.ToString(p["code"]).Equals(Convert.ToString(item["code"])) && !Convert.ToString(p["site_code"]).Equals("0000")));
 						}
 					}
 				}
 				catch (Exception)
 				{
 				}
-				source = Enumerable.AsEnumerable(list2);
+				source = Enumerable.AsEnumerable(rows);
 				// Same expansion as the product method, but grouped only by site_code and site_id,
 				// so each shop account appears at most once regardless of state.
-				foreach (var item2 in Enumerable.Select(Enumerable.GroupBy(Enumerable.Where(Enumerable.Where(Enumerable.Where(source, (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_code"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_id"]))), (Row o) => !Convert.ToString(o["site_code"]).Equals("0000")), (Row o) => $"{o["site_code"]}_{o["site_id"]}"), (IGrouping<string, Row> o) => new
+				foreach (var group in Enumerable.Select(Enumerable.GroupBy(Enumerable.Where(Enumerable.Where(Enumerable.Where(source, (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_code"]))), (Row o) => !string.IsNullOrEmpty(Convert.ToString(o["site_id"]))), (Row o) => !Convert.ToString(o["site_code"]).Equals("0000")), (Row o) => $"{o["site_code"]}_{o["site_id"]}"), (IGrouping<string, Row> o) => new
 				{
 					Mall = AppUtils.Clone(Enumerable.First(Enumerable.Where(AppData.User.Malls, (DMall x1) => x1.Code.Equals(Convert.ToString(Enumerable.First(o)["site_code"])) && x1.ID.Equals(Convert.ToString(Enumerable.First(o)["site_id"])))))
 				}))
 				{
-					list.Add(item2.Mall);
+					list.Add(group.Mall);
 				}
 			}
 			catch (Exception)
@@ -1696,9 +1695,9 @@ namespace EMP
 		{
 			try
 			{
-				if (Enumerable.ToArray(Enumerable.Distinct(Enumerable.ToList(GetGridPksToArray(_flex, field, OnlySelected: true)))) is string[] array)
+				if (Enumerable.ToArray(Enumerable.Distinct(Enumerable.ToList(GetGridPksToArray(_flex, field, OnlySelected: true)))) is string[] codes)
 				{
-					return array.Length;
+					return codes.Length;
 				}
 				return 0;
 			}
@@ -1796,14 +1795,14 @@ namespace EMP
 				// prompt uses the manual-edit wording. Both paths clear it.
 				if (AppWork.isFromBackgroundRefresh)
 				{
-					string text = string.Format("작업이 완료되어 {0}를 자동으로 새로고침 하려고 합니다만, 현재 리스트에서 직접 변경하신 내용이 있습니다.\r\n저장 후 새로고침 하시겠습니까?\r\n\r\n'환경설정 > 일반 > 작업완료시 리스트 자동 새로고침' 옵션을 통해 이 설정을 바꿀 수 있습니다.", AppWork.WhichTabWillRefresh ?? "데이터");
-					DialogResult result = MessageBox.Show(text, "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+					string message = string.Format("작업이 완료되어 {0}를 자동으로 새로고침 하려고 합니다만, 현재 리스트에서 직접 변경하신 내용이 있습니다.\r\n저장 후 새로고침 하시겠습니까?\r\n\r\n'환경설정 > 일반 > 작업완료시 리스트 자동 새로고침' 옵션을 통해 이 설정을 바꿀 수 있습니다.", AppWork.WhichTabWillRefresh ?? "데이터");
+					DialogResult result = MessageBox.Show(message, "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 					AppWork.isFromBackgroundRefresh = false;
 					return result;
 				}
-				DialogResult result2 = MessageBox.Show("리스트 상에서 직접 수정하신 내역이 존재합니다.\r\n저장하지 않으면 변경 사항이 무시됩니다.\r\n\r\n저장하시겠습니까?", "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				DialogResult editedAnswer = MessageBox.Show("리스트 상에서 직접 수정하신 내역이 존재합니다.\r\n저장하지 않으면 변경 사항이 무시됩니다.\r\n\r\n저장하시겠습니까?", "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				AppWork.isFromBackgroundRefresh = false;
-				return result2;
+				return editedAnswer;
 			}
 			catch
 			{
@@ -1821,15 +1820,15 @@ namespace EMP
 				}
 				if ((Control.ModifierKeys & Keys.Alt) == Keys.Alt && !_flex.Rows[rown].IsNode)
 				{
-					IEnumerable<Row> enumerable = Enumerable.Where(Enumerable.Where(Enumerable.Cast<Row>(_flex.Rows), (Row o) => !o.IsNode), (Row o) => Convert.ToString(o[coln]) == Convert.ToString(_flex.Rows[rown][coln]));
-					if (Enumerable.Count(enumerable) > 0)
+					IEnumerable<Row> matchingRows = Enumerable.Where(Enumerable.Where(Enumerable.Cast<Row>(_flex.Rows), (Row o) => !o.IsNode), (Row o) => Convert.ToString(o[coln]) == Convert.ToString(_flex.Rows[rown][coln]));
+					if (Enumerable.Count(matchingRows) > 0)
 					{
 						// Alt alone replaces the selection. Alt with other modifiers adds to it.
 						if (Control.ModifierKeys == Keys.Alt)
 						{
 							_flex.UnSelectAll();
 						}
-						Enumerable.ToList(enumerable).ForEach(delegate(Row o)
+						Enumerable.ToList(matchingRows).ForEach(delegate(Row o)
 						{
 							o.Selected = true;
 						});
