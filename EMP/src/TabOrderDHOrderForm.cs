@@ -304,21 +304,18 @@ namespace EMP
 		{
 			get
 			{
-				BeatMysql result;
 				try
 				{
 					if (this._m == null)
 					{
 						this._m = new BeatMysql(AppData.User.UserConn, new BeatMysql.MysqlErrorAlert(AppData.ShowServerError));
 					}
-					result = this._m;
-					return result;
+					return this._m;
 				}
 				catch
 				{
 				}
-				result = null;
-				return result;
+				return null;
 			}
 		}
 
@@ -333,87 +330,87 @@ namespace EMP
 			this.InitializeComponent();
 			this.TableName = AppData.TB_PrintDelivForm;
 			this.pk = pk;
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			dictionary.Add("기본프린터", "기본프린터 (시스템 기본프린터)");
-			dictionary.Add("인쇄시묻기", "인쇄시 묻기");
-			foreach (string text in PrinterSettings.InstalledPrinters)
+			Dictionary<string, string> choices = new Dictionary<string, string>();
+			choices.Add("기본프린터", "기본프린터 (시스템 기본프린터)");
+			choices.Add("인쇄시묻기", "인쇄시 묻기");
+			foreach (string printerName in PrinterSettings.InstalledPrinters)
 			{
-				if (!dictionary.ContainsKey(text))
+				if (!choices.ContainsKey(printerName))
 				{
-					dictionary.Add(text, text);
+					choices.Add(printerName, printerName);
 				}
 			}
-			this.PrinterName.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
+			this.PrinterName.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
 			if (AppData.UseDeliverName.Equals("CJ대한통운"))
 			{
-				dictionary.Add("CJ대한통운", "CJ대한통운");
+				choices.Add("CJ대한통운", "CJ대한통운");
 				this.Text = "CJ대한통운 송장 양식 편집";
 			}
 			else if (AppData.UseDeliverName.Equals("우체국택배"))
 			{
-				dictionary.Add("우체국택배", "우체국택배");
+				choices.Add("우체국택배", "우체국택배");
 				this.Text = "우체국택배 송장 양식 편집";
 				this.linkLabel6.Visible = false;
 				this.linkLabel8.Location = new System.Drawing.Point(this.linkLabel6.Location.X, this.linkLabel8.Location.Y);
 			}
 			else
 			{
-				dictionary.Add("한진택배", "한진택배");
+				choices.Add("한진택배", "한진택배");
 				this.Text = "한진택배 송장 양식 편집";
 			}
-			this.delivComp.SetDataTable(dictionary);
+			this.delivComp.SetDataTable(choices);
 			this.delivComp_SelectedIndexChanged(null, null);
-			dictionary = new Dictionary<string, string>();
+			choices = new Dictionary<string, string>();
 			if (AppData.UseDeliverName.Equals("CJ대한통운"))
 			{
-				dictionary.Add("BasicC1 EV4D 가로표준 2015", "[기본] EV4D 가로표준(주소약칭)");
-				dictionary.Add("BasicC1 EV4D 가로표준 단 2015", "[기본] EV4D 가로표준 3단(주소약칭)");
-				dictionary.Add("BasicC1 EV4D 가로표준 소형", "[기본] EV4D 가로표준 소형");
-				dictionary.Add("BasicC1 ARGOX 가로표준 2015", "[기본] ARGOX 가로표준(주소약칭)");
-				dictionary.Add("BasicC1 ARGOX 가로표준 3단 2015", "[기본] ARGOX 가로표준 3단(주소약칭)");
-				dictionary.Add("BasicC1 ARGOX 가로표준 소형", "[기본] ARGOX 가로표준 소형");
-				dictionary.Add("BasicC1 BIXOLON 가로표준 2015", "[기본] BIXOLON 가로표준(주소약칭)");
-				dictionary.Add("BasicC1 BIXOLON 가로표준 3단 2015", "[기본] BIXOLON 가로표준 3단(주소약칭)");
-				dictionary.Add("BasicC1 BIXOLON 가로표준 소형", "[기본] BIXOLON 가로표준 소형");
-				dictionary.Add("BasicC1 A4 가로표준 2015", "[기본] 일반프린터 A4 가로표준(주소약칭)");
-				dictionary.Add("BasicC1 A4 가로표준 2017", "[기본] 일반프린터 A4 가로표준(3단)");
-				dictionary.Add("BasicC1 A4 가로표준 5인치", "[기본] 일반프린터 가로표준 5인치");
+				choices.Add("BasicC1 EV4D 가로표준 2015", "[기본] EV4D 가로표준(주소약칭)");
+				choices.Add("BasicC1 EV4D 가로표준 단 2015", "[기본] EV4D 가로표준 3단(주소약칭)");
+				choices.Add("BasicC1 EV4D 가로표준 소형", "[기본] EV4D 가로표준 소형");
+				choices.Add("BasicC1 ARGOX 가로표준 2015", "[기본] ARGOX 가로표준(주소약칭)");
+				choices.Add("BasicC1 ARGOX 가로표준 3단 2015", "[기본] ARGOX 가로표준 3단(주소약칭)");
+				choices.Add("BasicC1 ARGOX 가로표준 소형", "[기본] ARGOX 가로표준 소형");
+				choices.Add("BasicC1 BIXOLON 가로표준 2015", "[기본] BIXOLON 가로표준(주소약칭)");
+				choices.Add("BasicC1 BIXOLON 가로표준 3단 2015", "[기본] BIXOLON 가로표준 3단(주소약칭)");
+				choices.Add("BasicC1 BIXOLON 가로표준 소형", "[기본] BIXOLON 가로표준 소형");
+				choices.Add("BasicC1 A4 가로표준 2015", "[기본] 일반프린터 A4 가로표준(주소약칭)");
+				choices.Add("BasicC1 A4 가로표준 2017", "[기본] 일반프린터 A4 가로표준(3단)");
+				choices.Add("BasicC1 A4 가로표준 5인치", "[기본] 일반프린터 가로표준 5인치");
 			}
 			else if (AppData.UseDeliverName.Equals("우체국택배"))
 			{
-				dictionary.Add("Epost New B", "[기본] 우체국택배 신형 B형");
-				dictionary.Add("Epost New C", "[기본] 우체국택배 신형 C형");
-				dictionary.Add("Epost New A4", "[기본] 우체국택배 A4 신형 3면식 운송장");
+				choices.Add("Epost New B", "[기본] 우체국택배 신형 B형");
+				choices.Add("Epost New C", "[기본] 우체국택배 신형 C형");
+				choices.Add("Epost New A4", "[기본] 우체국택배 A4 신형 3면식 운송장");
 			}
 			else
 			{
-				dictionary.Add("HJ BasicC1 BIXOLON 가로표준 2016", "[기본] BIXOLON 가로표준(NS형)");
-				dictionary.Add("HJ BasicC1 BIXOLON A4 표준 2016", "[기본] 일반프린터 A4 가로표준");
+				choices.Add("HJ BasicC1 BIXOLON 가로표준 2016", "[기본] BIXOLON 가로표준(NS형)");
+				choices.Add("HJ BasicC1 BIXOLON A4 표준 2016", "[기본] 일반프린터 A4 가로표준");
 			}
 			try
 			{
-				List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
-				using (EMP_OMPService eMP_OMPService = new EMP_OMPService())
+				List<Dictionary<string, string>> formats = new List<Dictionary<string, string>>();
+				using (EMP_OMPService ompService = new EMP_OMPService())
 				{
-					eMP_OMPService.CookieContainer = AppData.AmpWeb.CookieContainer;
-					eMP_OMPService.Timeout = 60000;
-					list = AppUtils.JsonDecodePHP(eMP_OMPService.GetFXDetailFormat(AppData.User.AMPKey, AppData.User.ProgramCode, "ALL"));
+					ompService.CookieContainer = AppData.AmpWeb.CookieContainer;
+					ompService.Timeout = 60000;
+					formats = AppUtils.JsonDecodePHP(ompService.GetFXDetailFormat(AppData.User.AMPKey, AppData.User.ProgramCode, "ALL"));
 				}
-				foreach (Dictionary<string, string> current in list)
+				foreach (Dictionary<string, string> format in formats)
 				{
-					if (!dictionary.ContainsKey(current["code"]))
+					if (!choices.ContainsKey(format["code"]))
 					{
 						if (AppData.UseDeliverName == "한진택배")
 						{
-							if (current["code"].Contains("C1H"))
+							if (format["code"].Contains("C1H"))
 							{
-								dictionary.Add(current["code"], current["name"]);
+								choices.Add(format["code"], format["name"]);
 							}
 						}
-						else if (current["code"].Contains("C1D") || current["code"].Contains("E"))
+						else if (format["code"].Contains("C1D") || format["code"].Contains("E"))
 						{
-							dictionary.Add(current["code"], current["name"]);
+							choices.Add(format["code"], format["name"]);
 						}
 					}
 				}
@@ -421,128 +418,128 @@ namespace EMP
 			catch (Exception)
 			{
 			}
-			this.PaperName.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("NONE", "사용안함");
-			dictionary.Add("BYMALL", "쇼핑몰 별로 그룹지어서 인쇄합니다.");
-			dictionary.Add("BYDELIVMETHOD", "배송방법 별로 그룹지어서 인쇄합니다.");
-			this.GroupPrintOpt.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("NONE", "사용안함");
-			dictionary.Add("BYWDATE", "주문 수집일이 빠른 순서대로");
-			dictionary.Add("BYCDATE", "주문 결제일이 빠른 순서대로");
-			dictionary.Add("BYODATE", "주문 주문일이 빠른 순서대로");
-			dictionary.Add("BYITEMSQTY", "구매수량 합계가 많은 사람 순서대로");
-			dictionary.Add("BYITEMSCOUNT", "구매품목수가 많은 사람 순서대로");
-			dictionary.Add("BYPRICE", "구매 총액이 높은 사람 순서대로");
-			dictionary.Add("BYFIRSTITEMNAME", "첫번째 구매상품의 가나다순 + 그 안에서 총 수량이 많은 순서대로");
-			dictionary.Add("BYFIRSTITEMNAMEASC", "첫번째 구매상품의 가나다순 + 그 안에서 총 수량이 적은 순서대로");
-			dictionary.Add("BYFIRSTOPTNAME", "첫번째 상품 옵션명의 가나다순 + 그 안에서 총 수량이 많은 순서대로");
-			dictionary.Add("BYFIRSTOPTNAMEASC", "첫번째 상품 옵션명의 가나다순 + 그 안에서 총 수량이 적은 순서대로");
-			dictionary.Add("BYQTYPOWER1", "품목수 많은순 + 총수량 많은 순 + 첫째 상품명 가나다순");
-			dictionary.Add("BYQTYPOWER1ASC", "품목수 적은순 + 총수량 적은 순 + 첫째 상품명 가나다순");
-			dictionary.Add("BYQTYPOWER2", "품목수 많은순 + 총수량 많은 순 + 첫째 옵션명 가나다순");
-			dictionary.Add("BYQTYPOWER2ASC", "품목수 적은순 + 총수량 적은 순 + 첫째 옵션명 가나다순");
-			dictionary.Add("BYPKDESC", "DB번호(주문고유번호) 내림차순");
-			dictionary.Add("BYPKASC", "DB번호(주문고유번호) 오름차순");
-			dictionary.Add("BYGNAME", "수령자명 가나다순");
-			dictionary.Add("BYONAME", "주문자명 가나다순");
-			dictionary.Add("BYMASTERCODE", "마스터상품코드 가나다순");
-			dictionary.Add("BYQTYITITEMNAME", "구매수량 합계가 많은 사람 순서대로 + 그 안에서 구매상품의 가나다순");
-			dictionary.Add("BYQTYITITEMNAMEASC", "구매수량 합계가 적은 사람 순서대로 + 그 안에서 구매상품의 가나다순");
-			this.OrderPrintOpt.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("0", "사용안함");
-			dictionary.Add("1", "1건");
-			dictionary.Add("2", "2건");
-			dictionary.Add("3", "3건");
-			dictionary.Add("4", "4건");
-			dictionary.Add("5", "5건");
-			dictionary.Add("6", "6건");
-			dictionary.Add("7", "7건");
-			dictionary.Add("8", "8건");
-			dictionary.Add("9", "9건");
-			dictionary.Add("10", "10건");
-			dictionary.Add("11", "11건");
-			dictionary.Add("12", "12건");
-			dictionary.Add("13", "13건");
-			dictionary.Add("14", "14건");
-			dictionary.Add("15", "15건");
-			dictionary.Add("16", "16건");
-			dictionary.Add("17", "17건");
-			dictionary.Add("18", "18건");
-			dictionary.Add("19", "19건");
-			dictionary.Add("20", "20건");
-			dictionary.Add("21", "21건");
-			dictionary.Add("22", "22건");
-			dictionary.Add("23", "23건");
-			dictionary.Add("24", "24건");
-			dictionary.Add("25", "25건");
-			dictionary.Add("26", "26건");
-			dictionary.Add("27", "27건");
-			dictionary.Add("28", "28건");
-			dictionary.Add("29", "29건");
-			dictionary.Add("30", "30건");
-			this.SplitPrintOptCntPerPage.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("NONE", "사용안함");
-			dictionary.Add("MIN", "[낮음] 수령자명끝1 별표 마스킹");
-			dictionary.Add("MID", "[보통] 수령자명끝1, 휴대폰번호끝4, 일반전화번호끝4 별표 마스킹");
-			dictionary.Add("MAX", "[높음] 수령자명앞1,끝1, 휴대폰번호앞1,끝4, 일반전화번호앞1,끝4 별표 마스킹");
-			this.MaskingPrintOpt.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("multi", "상품별로 여러줄로 출력 (기본값)");
-			dictionary.Add("row-one", "수령자별로 1줄로 출력 (상품명 한 셀에 모아서 출력)");
-			this.glist3.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("sum", "묶음주문건의 총 배송비 합산 금액 출력 (기본값)");
-			dictionary.Add("max", "묶음주문건의 배송비 중 가장 큰 금액 출력");
-			dictionary.Add("min", "묶음주문건의 배송비 중 가장 작은 금액 출력");
-			this.glist4.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("일반", "일반(정상건)");
-			this.OrderType.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("원주문대로", "원 주문대로 처리");
-			dictionary.Add("착불", "착불배송으로 처리");
-			dictionary.Add("선불", "무료배송으로 처리");
-			this.JejuType.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("N", "적용안함");
-			dictionary.Add("Y", "적용함");
-			this.dosuType.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("대", "대");
-			dictionary.Add("중", "중");
-			dictionary.Add("소", "소");
-			dictionary.Add("극소", "극소");
-			this.senderBoxType.SetDataTable(dictionary);
+			this.PaperName.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("NONE", "사용안함");
+			choices.Add("BYMALL", "쇼핑몰 별로 그룹지어서 인쇄합니다.");
+			choices.Add("BYDELIVMETHOD", "배송방법 별로 그룹지어서 인쇄합니다.");
+			this.GroupPrintOpt.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("NONE", "사용안함");
+			choices.Add("BYWDATE", "주문 수집일이 빠른 순서대로");
+			choices.Add("BYCDATE", "주문 결제일이 빠른 순서대로");
+			choices.Add("BYODATE", "주문 주문일이 빠른 순서대로");
+			choices.Add("BYITEMSQTY", "구매수량 합계가 많은 사람 순서대로");
+			choices.Add("BYITEMSCOUNT", "구매품목수가 많은 사람 순서대로");
+			choices.Add("BYPRICE", "구매 총액이 높은 사람 순서대로");
+			choices.Add("BYFIRSTITEMNAME", "첫번째 구매상품의 가나다순 + 그 안에서 총 수량이 많은 순서대로");
+			choices.Add("BYFIRSTITEMNAMEASC", "첫번째 구매상품의 가나다순 + 그 안에서 총 수량이 적은 순서대로");
+			choices.Add("BYFIRSTOPTNAME", "첫번째 상품 옵션명의 가나다순 + 그 안에서 총 수량이 많은 순서대로");
+			choices.Add("BYFIRSTOPTNAMEASC", "첫번째 상품 옵션명의 가나다순 + 그 안에서 총 수량이 적은 순서대로");
+			choices.Add("BYQTYPOWER1", "품목수 많은순 + 총수량 많은 순 + 첫째 상품명 가나다순");
+			choices.Add("BYQTYPOWER1ASC", "품목수 적은순 + 총수량 적은 순 + 첫째 상품명 가나다순");
+			choices.Add("BYQTYPOWER2", "품목수 많은순 + 총수량 많은 순 + 첫째 옵션명 가나다순");
+			choices.Add("BYQTYPOWER2ASC", "품목수 적은순 + 총수량 적은 순 + 첫째 옵션명 가나다순");
+			choices.Add("BYPKDESC", "DB번호(주문고유번호) 내림차순");
+			choices.Add("BYPKASC", "DB번호(주문고유번호) 오름차순");
+			choices.Add("BYGNAME", "수령자명 가나다순");
+			choices.Add("BYONAME", "주문자명 가나다순");
+			choices.Add("BYMASTERCODE", "마스터상품코드 가나다순");
+			choices.Add("BYQTYITITEMNAME", "구매수량 합계가 많은 사람 순서대로 + 그 안에서 구매상품의 가나다순");
+			choices.Add("BYQTYITITEMNAMEASC", "구매수량 합계가 적은 사람 순서대로 + 그 안에서 구매상품의 가나다순");
+			this.OrderPrintOpt.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("0", "사용안함");
+			choices.Add("1", "1건");
+			choices.Add("2", "2건");
+			choices.Add("3", "3건");
+			choices.Add("4", "4건");
+			choices.Add("5", "5건");
+			choices.Add("6", "6건");
+			choices.Add("7", "7건");
+			choices.Add("8", "8건");
+			choices.Add("9", "9건");
+			choices.Add("10", "10건");
+			choices.Add("11", "11건");
+			choices.Add("12", "12건");
+			choices.Add("13", "13건");
+			choices.Add("14", "14건");
+			choices.Add("15", "15건");
+			choices.Add("16", "16건");
+			choices.Add("17", "17건");
+			choices.Add("18", "18건");
+			choices.Add("19", "19건");
+			choices.Add("20", "20건");
+			choices.Add("21", "21건");
+			choices.Add("22", "22건");
+			choices.Add("23", "23건");
+			choices.Add("24", "24건");
+			choices.Add("25", "25건");
+			choices.Add("26", "26건");
+			choices.Add("27", "27건");
+			choices.Add("28", "28건");
+			choices.Add("29", "29건");
+			choices.Add("30", "30건");
+			this.SplitPrintOptCntPerPage.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("NONE", "사용안함");
+			choices.Add("MIN", "[낮음] 수령자명끝1 별표 마스킹");
+			choices.Add("MID", "[보통] 수령자명끝1, 휴대폰번호끝4, 일반전화번호끝4 별표 마스킹");
+			choices.Add("MAX", "[높음] 수령자명앞1,끝1, 휴대폰번호앞1,끝4, 일반전화번호앞1,끝4 별표 마스킹");
+			this.MaskingPrintOpt.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("multi", "상품별로 여러줄로 출력 (기본값)");
+			choices.Add("row-one", "수령자별로 1줄로 출력 (상품명 한 셀에 모아서 출력)");
+			this.glist3.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("sum", "묶음주문건의 총 배송비 합산 금액 출력 (기본값)");
+			choices.Add("max", "묶음주문건의 배송비 중 가장 큰 금액 출력");
+			choices.Add("min", "묶음주문건의 배송비 중 가장 작은 금액 출력");
+			this.glist4.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("일반", "일반(정상건)");
+			this.OrderType.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("원주문대로", "원 주문대로 처리");
+			choices.Add("착불", "착불배송으로 처리");
+			choices.Add("선불", "무료배송으로 처리");
+			this.JejuType.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("N", "적용안함");
+			choices.Add("Y", "적용함");
+			this.dosuType.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("대", "대");
+			choices.Add("중", "중");
+			choices.Add("소", "소");
+			choices.Add("극소", "극소");
+			this.senderBoxType.SetDataTable(choices);
 			this.senderBoxType.SetDataValue("극소");
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("신용", "신용(월말정산)");
-			dictionary.Add("선불", "선불(즉시정산)");
-			this.DelivText1.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("01", "계약운임");
-			dictionary.Add("02", "자료운임");
-			this.CalDvCd.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("N", "아니오");
-			dictionary.Add("Y", "예");
-			this.CodYN.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("출고", "출고");
-			this.hanjin_delivType.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("A", "A");
-			dictionary.Add("B", "B");
-			dictionary.Add("C", "C");
-			dictionary.Add("D", "D");
-			this.hanjin_boxType.SetDataTable(dictionary);
-			dictionary = new Dictionary<string, string>();
-			dictionary.Add("pname+popt", "상품명 + 옵션명으로 출력");
-			dictionary.Add("popt", "옵션명으로만 출력");
-			this.epost_print_option.SetDataTable(dictionary);
+			choices = new Dictionary<string, string>();
+			choices.Add("신용", "신용(월말정산)");
+			choices.Add("선불", "선불(즉시정산)");
+			this.DelivText1.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("01", "계약운임");
+			choices.Add("02", "자료운임");
+			this.CalDvCd.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("N", "아니오");
+			choices.Add("Y", "예");
+			this.CodYN.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("출고", "출고");
+			this.hanjin_delivType.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("A", "A");
+			choices.Add("B", "B");
+			choices.Add("C", "C");
+			choices.Add("D", "D");
+			this.hanjin_boxType.SetDataTable(choices);
+			choices = new Dictionary<string, string>();
+			choices.Add("pname+popt", "상품명 + 옵션명으로 출력");
+			choices.Add("popt", "옵션명으로만 출력");
+			this.epost_print_option.SetDataTable(choices);
 			this.LoadForm(this.pk);
 		}
 
