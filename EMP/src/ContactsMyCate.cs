@@ -292,7 +292,7 @@ namespace EMP
 
         private int getCountGroup(string text)
         {
-            return beatTreeView1.flex.Rows.Cast<Row>().Count(o => ((object)o["name"]).Equals(text));
+            return beatTreeView1.flex.Rows.Cast<Row>().Count(o => o["name"].Equals(text));
         }
 
         private void beatTreeView1_BeforeDeleteNode(object sender, EventArgs e)

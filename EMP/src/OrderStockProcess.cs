@@ -705,10 +705,10 @@ namespace EMP
                 Dictionary<string, string> OptCount = new Dictionary<string, string>();
                 foreach (JObject item in ja)
                 {
-                    title = ((object)item["title"]).ToString();
+                    title = item["title"].ToString();
                     // An item count of zero or below, or a non-numeric one, falls back to the
                     // order's count.
-                    count = (AppUtils.getInt(((object)item["count"]).ToString())) > 0 ? ((object)item["count"]).ToString() : row["count"];
+                    count = (AppUtils.getInt(item["count"].ToString())) > 0 ? item["count"].ToString() : row["count"];
                     opt_split = new List<string>();
                     tempList = new List<string>();
 

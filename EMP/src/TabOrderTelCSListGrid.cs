@@ -747,7 +747,7 @@ namespace EMP
                     // Rows whose cs_ok2 already shows the target mark are skipped. Order numbers
                     // are de-duplicated, so each order is processed once and all of its memos
                     // change together. The success message counts selected rows, not orders.
-                    grid.GetSelectedRow().Where(o => !((object)o["cs_ok2"]).Equals(vv))
+                    grid.GetSelectedRow().Where(o => !o["cs_ok2"].Equals(vv))
                         .Select(o => Convert.ToInt32(o["number"])).Distinct().ToList()
                         .ForEach(o => 
                         {

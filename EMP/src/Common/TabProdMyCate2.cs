@@ -466,7 +466,7 @@ namespace EMP.Common
 
         private void beatTreeView1_AfterLoadXml(object sender, EventArgs e)
         {
-            this.AfterDataChange((object)this, EventArgs.Empty);
+            this.AfterDataChange(this, EventArgs.Empty);
         }
 
         private void beatTreeView1_SelectionChanged(object sender, EventArgs e)
@@ -522,7 +522,7 @@ namespace EMP.Common
                             // The new node takes the database insert id as its code. Later edits,
                             // deletes and drops look the row up by this value.
                             int i = m.MysqlInsertID();
-                            args.row["code"] = (object)i;
+                            args.row["code"] = i;
                             this.MainTabUpdate = true;
                         }
                     }
@@ -645,7 +645,7 @@ namespace EMP.Common
                         chkOk = false;
                     }
 
-                    args.row["name"] = (object)this.editMyCateName;
+                    args.row["name"] = this.editMyCateName;
                     this.MainTabUpdate = true;
                     try
                     {

@@ -1010,7 +1010,7 @@ namespace EMP.Common.Detail {
                 }
 
                 if (e.Row >= _grid.Rows.Fixed) {
-                    if (((object)_grid.Rows[e.Row]["soldout"]).ToString().Equals("1") || Convert.ToInt32(_grid.Rows[e.Row]["stock"]) <= 0) {
+                    if (_grid.Rows[e.Row]["soldout"].ToString().Equals("1") || Convert.ToInt32(_grid.Rows[e.Row]["stock"]) <= 0) {
                         e.Style = _grid.Styles["RedNormal"];
                     } else {
                         e.Style = _grid.Styles["Black"];

@@ -470,8 +470,8 @@ namespace EMP.TOrder.OrderStock
                             else e.Text = "옵션";
                             break;
                         case "opt1":
-                            string opt2 = ((object)_flex.Rows[e.Row]["opt2"]).ToString().Trim();
-                            string opt3 = ((object)_flex.Rows[e.Row]["opt3"]).ToString().Trim();
+                            string opt2 = _flex.Rows[e.Row]["opt2"].ToString().Trim();
+                            string opt3 = _flex.Rows[e.Row]["opt3"].ToString().Trim();
                             // Option cell shows opt1 followed by the non-blank opt2 and opt3, each
                             // after "/".
                             e.Text = !string.IsNullOrEmpty(opt2) ? e.Text + "/" + opt2 : e.Text;
@@ -1042,15 +1042,15 @@ namespace EMP.TOrder.OrderStock
                 dr["ocode"] = Convert.ToString(CurrentRow["ocode"]);
                 dr["master_code"] = Convert.ToString(CurrentRow["master_code"]);
                 dr["sku_code"] = Convert.ToString(CurrentOptRow["sku_code"]);
-                string opt2 = ((object)CurrentOptRow["opt2"]).ToString().Trim();
-                string opt3 = ((object)CurrentOptRow["opt3"]).ToString().Trim();
+                string opt2 = CurrentOptRow["opt2"].ToString().Trim();
+                string opt3 = CurrentOptRow["opt3"].ToString().Trim();
                 // Option name joins the non-blank parts with "/", e.g. "Red", "" and "L" give
                 // "Red/L".
-                dr["opt_name"] = (!string.IsNullOrEmpty(opt2)) ? ((object)CurrentOptRow["opt1"]).ToString().Trim() + "/" + opt2 : ((object)CurrentOptRow["opt1"]).ToString().Trim();
+                dr["opt_name"] = (!string.IsNullOrEmpty(opt2)) ? CurrentOptRow["opt1"].ToString().Trim() + "/" + opt2 : CurrentOptRow["opt1"].ToString().Trim();
                 dr["opt_name"] = (!string.IsNullOrEmpty(opt3)) ? dr["opt_name"] + "/" + opt3 : dr["opt_name"];
                 // Order option text is popt followed directly by popt_plus with no separator, e.g.
                 // "Red" and "+Gift" give "Red+Gift".
-                dr["order_optName"] = (!string.IsNullOrEmpty(((object)CurrentRow["popt_plus"]).ToString().Trim()))? String.Format("{0}{1}", CurrentRow["popt"], CurrentRow["popt_plus"]) : Convert.ToString(CurrentRow["popt"]);
+                dr["order_optName"] = (!string.IsNullOrEmpty(CurrentRow["popt_plus"].ToString().Trim()))? String.Format("{0}{1}", CurrentRow["popt"], CurrentRow["popt_plus"]) : Convert.ToString(CurrentRow["popt"]);
                 dr["stock_match"] = Convert.ToString(CurrentOptRow["stock_match"]);
                 dr["order_pk"] = number;
                 dr["matchYN"] = Convert.ToString(CurrentOptRow["matchYN"]);
