@@ -59,13 +59,13 @@ namespace EMP {
 		}
 
 		private void bg1_DoWork(object sender, DoWorkEventArgs e) {
-			int num = 0;
+			int tableIndex = 0;
 			foreach (KeyValuePair<string, string> tb in tables) {
 				if (e.Cancel) {
 					return;
 				}
-				num++;
-				bg1.ReportProgress(num, "__ALL__");
+				tableIndex++;
+				bg1.ReportProgress(tableIndex, "__ALL__");
 
 				string tbl = tb.Key;
 				string name = tb.Value;
@@ -127,7 +127,7 @@ namespace EMP {
 							}
 						}
 
-						bg1.ReportProgress(num, string.Format("{0} 데이터 DB서버 저장 완료!", name));
+						bg1.ReportProgress(tableIndex, string.Format("{0} 데이터 DB서버 저장 완료!", name));
 					}
 				}
 			}

@@ -692,7 +692,7 @@ namespace EMP
         //emp tab에서 등록된 옵션의 경우 옵션타이틀이 같고 옵션에 포함하는 경우  
         private static bool SetSkuCode3(BeatMysql m, BeatMysql m2, Dictionary<string, string> row, Dictionary<string, List<string>> OptTitleListEMP, List<List<string>> OptListEMP, List<string> OptListEMP_Code, string site_code, ref List<string> SkuCodeList)
         {
-            bool flag = false;
+            bool matched = false;
 
             try
             {
@@ -779,7 +779,7 @@ namespace EMP
                         }
                         InsertOptInvenData(m, m2, inven);
                         inven = null;
-                        flag = true;
+                        matched = true;
                     }
                 }
             }
@@ -788,7 +788,7 @@ namespace EMP
 
             }
 
-            return flag;
+            return matched;
         }
 
         /// <summary>
@@ -798,7 +798,7 @@ namespace EMP
         /// </summary>
         private static bool SetSkuCode4(BeatMysql m, BeatMysql m2, Dictionary<string, string> row, Dictionary<string, string> OptListBeldaro)
         {
-            bool flag = false;
+            bool matched = false;
             MatchCollection removebracket, removebracket2;
             Dictionary<string, string> inven;
             try
@@ -818,7 +818,7 @@ namespace EMP
                         inven["sku_code"] = Option.Value;
                         inven["stock_match"] = row["count"];
                         InsertOptInvenData(m, m2, inven);
-                        flag = true;
+                        matched = true;
                     }
                 }
             }
@@ -832,12 +832,12 @@ namespace EMP
                 removebracket2 = null;
                 inven = null;
             }
-            return flag;
+            return matched;
         }
 
         private static bool SetSkuCode5(BeatMysql m, BeatMysql m2, Dictionary<string, string> row, Dictionary<string, string> OptListHiddenMall)
         {
-            bool flag = false;
+            bool matched = false;
             MatchCollection removebracket, removebracket2;
             Dictionary<string, string> inven;
             int leadersPrice = 0;
@@ -864,7 +864,7 @@ namespace EMP
                         inven["sku_code"] = Option.Value.Split(new Char[] { '†' }).Last();
                         inven["stock_match"] = row["count"];
                         InsertOptInvenData(m, m2, inven);
-                        flag = true;
+                        matched = true;
                         // Prices of all matched options are summed into the order. A non-integer
                         // price throws, and the total is then not written even though links were
                         // already inserted.
@@ -886,7 +886,7 @@ namespace EMP
                 removebracket2 = null;
                 inven = null;
             }
-            return flag;
+            return matched;
         }
 
         public static void StockRealUpdate(BeatMysql m, string sku_code, string site_count, string site_code, string site_id)

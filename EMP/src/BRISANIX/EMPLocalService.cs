@@ -590,13 +590,13 @@ namespace BRISANIX
         /// <returns></returns>
         private static string[] GetUserCateCodesFromCatenames(string[] UserCateNames)
         {
-            string[] array;
+            string[] cateCodes;
             using (BeatMysql beatMysql = new BeatMysql(AppData.User.UserConnProd))
             {
-                array = (from o in UserCateNames
+                cateCodes = (from o in UserCateNames
                          select ProdProcess.GetProdMyCateLeafByName(beatMysql, o).ToString()).ToArray<string>();
             }
-            return array;
+            return cateCodes;
         }
 
         /// <summary>

@@ -224,10 +224,10 @@ namespace EMP.TOrder
 			{
 				RibbonToggleButton btn = (sender as RibbonToggleButton);
 
-				int num = 0;
+				int dayOffset = 0;
 				try
 				{
-					num = Convert.ToInt32(btn.Tag);
+					dayOffset = Convert.ToInt32(btn.Tag);
 				}
 				catch (Exception ex)
 				{
@@ -237,7 +237,7 @@ namespace EMP.TOrder
 
 				// Preset Tags hold negative day offsets, e.g. "-14" gives now minus 14 days to
 				// now; an unparsable Tag leaves 0, meaning today.
-				DateTime start = DateTime.Now.AddDays(num);
+				DateTime start = DateTime.Now.AddDays(dayOffset);
 				DateTime end = DateTime.Now;
 				this.OrderCSSdate.Value = start;
 				this.OrderCSEdate.Value = end;
