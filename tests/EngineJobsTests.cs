@@ -202,6 +202,7 @@ namespace EMP.Tests
                         using (f)
                         {
                             DataRow row = AppData.AMPDataSet1.Tables[f is TabOrderAutomationForm ? "OASConfig" : f is TabCSAutomationForm ? "CASConfig" : "PASConfig"].Rows[0];
+                            row["useMallLimit"] = false;   // every mall in automatic use (another test may have left a limit set)
                             foreach (var slot in new[] { "Normal", "Friday", "Sat", "Sun" })
                             {
                                 row["use" + slot] = true;
