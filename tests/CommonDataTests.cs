@@ -114,6 +114,18 @@ namespace EMP.Tests
             Assert.Equal(new[] { "1000" }, p["price"]);
         }
 
+        // 원래 필드가 없는 규칙은 검사와 매핑처럼 덮어쓰기도 건너뛴다
+        [Fact]
+        public void ParameterSetSkipsRuleWhoseFieldIsMissing()
+        {
+            var b = new ParameterSetBuilder(DAction.상품재등록, new Dictionary<string, string> { { "name", "가방" } });
+            b.AddRule(ParameterRule.Create("가격").NameInEMP("price").SameNameOfEMP().Map((string v) => new Dictionary<string, string> { { "price", "9" } }));
+
+            Assert.Empty(b.Validate());
+
+            Assert.Equal(new[] { "9" }, b.Build().getParameter()["price"]);
+        }
+
         [Fact]
         public void FailedValidationIsReturnedAndBuildRefuses()
         {

@@ -99,8 +99,8 @@ namespace CommonData
             }
 
             // Runs after all maps, so the raw source value overwrites only the first value a map
-            // produced under the mall name. The indexer throws when nameInEMP is absent from Data.
-            foreach (var rule in Rules.Where(rule=> !string.IsNullOrEmpty(rule.nameInMall) && !string.IsNullOrEmpty(rule.nameInEMP)))
+            // produced under the mall name. Rules whose nameInEMP is absent from Data are skipped.
+            foreach (var rule in Rules.Where(rule=> !string.IsNullOrEmpty(rule.nameInMall) && !string.IsNullOrEmpty(rule.nameInEMP) && Data.ContainsKey(rule.nameInEMP)))
             {
                 vdata.Edit(rule.nameInMall, Data[rule.nameInEMP]);
             }
