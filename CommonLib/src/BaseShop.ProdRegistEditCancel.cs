@@ -651,38 +651,6 @@ namespace CommonLib
 
                 DProdWorkingCompleteData prod_complete = DProdWorkingCompleteData.Update(result, System.Convert.ToString(dr_data["code"]), DProdWorkingCompleteState.Running);
 
-                // The state check here sits outside the try block, so a refused state ends the
-                // whole re-registration run instead of failing only this product. Products not yet
-                // processed keep their initial results, and the results of the current product and
-                // any later ones are not saved to the database or shown in the UI.
-                if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
-                {
-                    using (BeatMysql my = new BeatMysql(info.UserConnProd))
-                    {
-                        state = my.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'",
-                            TB_ShopDetailMall, EscapeSqlValue(dr_data["code"]), EscapeSqlValue(dr_data["site_code"]), EscapeSqlValue(dr_data["site_id"])));
-                    }
-                }
-                else
-                {
-                    state = Convert.ToString(dr_data["slave_state"]);
-                }
-
-                switch (state)
-                {
-                    // Re-registration is allowed only for products no longer listed. Any waiting,
-                    // live or pending state is refused.
-                    case "판매대기":
-                    case "판매중":
-                    case "수정대기":
-                    case "취소대기":
-                    case "판매제외":
-                    case "종료대기":
-                    case "일시품절":
-                    case "재고품절대기":
-                        throw new Exception(string.Format("현재 상품 상태가 [{0}]으로 재등록 취소됨", state));
-                }
-
                 DataRow dr = null;
 
                 try
@@ -693,6 +661,34 @@ namespace CommonLib
 
                 try
                 {
+                    if (!string.IsNullOrEmpty(info.ProgramLevel) && info.ProgramLevel.Equals("BigSeller") && !string.IsNullOrEmpty(info.UserConnProd))
+                    {
+                        using (BeatMysql my = new BeatMysql(info.UserConnProd))
+                        {
+                            state = my.SelectFieldQuery(string.Format("select slave_state from {0} where code='{1}' and site_code='{2}' and site_id='{3}'",
+                                TB_ShopDetailMall, EscapeSqlValue(dr_data["code"]), EscapeSqlValue(dr_data["site_code"]), EscapeSqlValue(dr_data["site_id"])));
+                        }
+                    }
+                    else
+                    {
+                        state = Convert.ToString(dr_data["slave_state"]);
+                    }
+
+                    switch (state)
+                    {
+                        // Re-registration is allowed only for products no longer listed. Any waiting,
+                        // live or pending state is refused.
+                        case "판매대기":
+                        case "판매중":
+                        case "수정대기":
+                        case "취소대기":
+                        case "판매제외":
+                        case "종료대기":
+                        case "일시품절":
+                        case "재고품절대기":
+                            throw new Exception(string.Format("현재 상품 상태가 [{0}]으로 재등록 취소됨", state));
+                    }
+
                     image_edit_info = new Dictionary<string, bool>();
 
                     if (dr_data.Table.Columns.Contains("image_edited") && !string.IsNullOrEmpty(Convert.ToString(dr_data["image_edited"])))
