@@ -406,6 +406,36 @@ namespace EMP.Tests
             }
         }
 
+        // 재등록 of two products where the mall still sells the first: that one fails, the second is listed anew.
+        [Fact]
+        public void Reregister_RefusesAProductOnSaleAndGoesOnToTheNext()
+        {
+            using (var m = ProductsTests.Setup())
+            {
+                SignedIn();
+                ProductsTests.AddProduct(m, "R3", "팔리는 상품", 12000);
+                ProductsTests.AddProduct(m, "R4", "취소한 상품", 9000);
+                Func<DAction, ProdState, string[], DWorkProcess> run = (action, from, codes) =>
+                {
+                    ProdProcess.StartWokingDo(new DProdWorkingData { codes = codes, fromState = from, RunAction = action }, site, 1, AppWork.GetGroupCode("퀵작업"), false, true);
+                    return RunJob();
+                };
+                run(DAction.Prod상품등록, ProdState.판매대기, new[] { "R3", "R4" });
+                run(DAction.Prod상품취소, ProdState.판매중, new[] { "R4" });
+
+                Assert.Equal("1건 완료 / 1건 실패 ( 세트명 : 기본 세트 )", run(DAction.Prod상품재등록, ProdState.판매취소, new[] { "R3", "R4" }).state_msg);
+                Assert.Equal("판매중", m.SelectFieldQuery("select state from shop_slave where code='R4' and site_code='B999' and reg_id='scmuser'"));
+            }
+        }
+
+        // BaseShop.SubStr takes the end index, not a length
+        [Fact]
+        public void SubStrCutsFromStartToEnd()
+        {
+            Assert.Equal("cd", BaseShop.SubStr("abcdef", 2, 4));
+            Assert.Equal("d", BaseShop.SubStr("abcdef", 3, 4));
+        }
+
         // 퀵 작업실행 on the product's row of this mall account as the product list hands it over (code, site_code, site_id,
         // slave_state): what the window lists; the chosen job is made (its notice closed) and left for RunJob.
         string Quick(BeatMysql m, string code, string action)

@@ -380,9 +380,9 @@ public partial class BaseShop : IDisposable
 
         if (LEN >= Start)
         {
-            if (End <= LEN)
+            if (End <= LEN && End >= Start)
             {
-                result = Str.Substring(Start, End);
+                result = Str.Substring(Start, End - Start);
             }
             else
             {
