@@ -875,6 +875,7 @@ namespace EMP
                 }
             });
             logs.SetApartmentState(ApartmentState.STA);
+            logs.IsBackground = true;
             logs.Start();
         }
 
