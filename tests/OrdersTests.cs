@@ -333,6 +333,22 @@ namespace EMP.Tests
             }
         }
 
+        // The CSV of the orders sent for the server's Excel / print (ToCsvOrder) shows the private number as 123456-7890123
+        // and leaves the orders' table as it was, so the same table exported again gives the same CSV.
+        [Fact]
+        public void OrderCsvDashesThePrivateNumberAndLeavesTheTable()
+        {
+            var t = new DataTable();
+            t.Columns.Add("gprivate_no2");
+            t.Rows.Add("1234567890123");
+            var toCsv = typeof(mainForm).Assembly.GetType("EMP.ToCsvExt").GetMethod("ToCsvOrder");
+            Func<string> csv = () => (string)toCsv.Invoke(null, new object[] { t, false });
+            string nl = Environment.NewLine;
+            Assert.Equal("\"gprivate_no2\"" + nl + "\"123456-7890123\"" + nl, csv());
+            Assert.Equal("\"gprivate_no2\"" + nl + "\"123456-7890123\"" + nl, csv());
+            Assert.Equal("1234567890123", t.Rows[0]["gprivate_no2"]);
+        }
+
         // 주문CS with no order chosen: the box shows its Korean notice (an RTF body), not '?' marks.
         [Fact]
         public void OrderCSViewShowsKoreanText()

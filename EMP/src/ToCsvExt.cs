@@ -46,8 +46,8 @@ namespace EMP
         }
 
         /// <summary>
-        /// Like ToCsv, but reformats gprivate_no2 in the source table itself and writes msg3 values
-        /// through a separate lookup.
+        /// Like ToCsv, but writes gprivate_no2 reformatted (the source table keeps its value) and
+        /// msg3 values through a separate lookup.
         /// </summary>
         public static string ToCsvOrder(this DataTable dataTable, bool Base64String)
         {
@@ -59,6 +59,7 @@ namespace EMP
             // A missing msg3 column leaves nMsg3Colnum at -1, so no value is handled specially.
             bool isMsg3      = dataTable.Columns.Contains("msg3") ? true : false;
             int  nMsg3Colnum = -1;
+            int  nPrivateNo2Colnum = dataTable.Columns.IndexOf("gprivate_no2");
             int  nIndex      = 0;
             foreach (var col in dataTable.Columns)
             {
@@ -79,6 +80,7 @@ namespace EMP
             string tempMsg3Value = "";
             foreach (System.Data.DataRow dr in dataTable.Rows)
             {
+                string tempPrivateNo2Value = null;
                 try
                 {
                     // A value that starts with a digit gets a dash after six characters, for
@@ -86,7 +88,7 @@ namespace EMP
                     // unchanged. A value shorter than six characters, or a table without the
                     // column, throws and is skipped silently.
                     if (!string.IsNullOrEmpty( System.Convert.ToString(dr["gprivate_no2"]) ) )
-                        dr["gprivate_no2"] = char.IsLetter(dr["gprivate_no2"].ToString(), 0) ? dr["gprivate_no2"].ToString() :
+                        tempPrivateNo2Value = char.IsLetter(dr["gprivate_no2"].ToString(), 0) ? dr["gprivate_no2"].ToString() :
                           dr["gprivate_no2"].ToString().Substring(0, 6) + "-" + dr["gprivate_no2"].ToString().Substring(6);
                 }
                 catch
@@ -113,7 +115,7 @@ namespace EMP
                     if (column == null)
                         sb.Append(",");
                     else
-                        sb.Append("\"" + (isMsg3 && nMsg3Colnum == nIndex ? tempMsg3Value.ToString().Replace("\"", "\"\"") : column.ToString().Replace("\"", "\"\"")) + "\",");
+                        sb.Append("\"" + (isMsg3 && nMsg3Colnum == nIndex ? tempMsg3Value.ToString().Replace("\"", "\"\"") : nPrivateNo2Colnum == nIndex && tempPrivateNo2Value != null ? tempPrivateNo2Value.Replace("\"", "\"\"") : column.ToString().Replace("\"", "\"\"")) + "\",");
                     nIndex++;
                 }
 
