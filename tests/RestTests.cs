@@ -360,17 +360,21 @@ namespace EMP.Tests
         public void BackupFileRestoresTheOrderDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), "rest_backup_test.pmd");
-            using (var m = Fresh("cs", "cs_cmt"))
+            using (var m = Fresh("cs", "cs_cmt", "order_master"))
             {
                 CSProcess.AddCSData(m, new List<DCSData> { Question("A001", "shop", "Q1", DateTime.Now), Question("A001", "shop", "Q\t2", DateTime.Now) });
                 m.Execute("update cs set qsubject='줄\\n바꿈\\t탭 ''따옴표''' where ocode='Q1'");
                 CSProcess.AddCSLog(m, 1, "USER", "메모");
+                // an order with the recipient's customs number, stored encoded as EMP stores it
+                Order(m, "A001", "shop", "O1", "M1", 1, "2024-01-02 03:04:05");
+                m.Execute(string.Format("update order_master set gprivate_no=ENCODE('P123456789012','{0}')", AppData.SecureDBKey));
 
                 DBBackup.Export(m, file, "pw", 0, null);
                 m.Execute("delete from cs");
                 m.Execute("insert into cs_cmt (pnumber, wid, msg) values (9, 'x', 'later')");
 
-                Assert.Equal(3, DBBackup.Import(m, file, "pw", null));
+                Assert.Equal(4, DBBackup.Import(m, file, "pw", null));
+                Assert.Equal("P123456789012", m.SelectFieldQuery(string.Format("select cast(DECODE(gprivate_no,'{0}') as char(13)) from order_master where ocode='O1'", AppData.SecureDBKey)));
                 Assert.Equal("줄\n바꿈\t탭 '따옴표'", m.SelectFieldQuery("select qsubject from cs where ocode='Q1'"));
                 Assert.Equal(1, m.SelectCountQuery("select count(*) from cs where ocode='Q\t2'"));
                 Assert.Equal(1, m.SelectCountQuery("select count(*) from cs_cmt"));

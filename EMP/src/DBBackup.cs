@@ -163,7 +163,7 @@ namespace EMP
             {
                 var part = rows.Skip(start).Take(batch).ToList();
                 var values = new List<string>();
-                var param = new List<object>();
+                var param = new List<object> { "@key", AppData.SecureDBKey };
                 for (int r = 0; r < part.Count; r++)
                 {
                     var names = new List<string>();
@@ -171,7 +171,8 @@ namespace EMP
                     {
                         string v = c < part[r].Length ? part[r][c] : "";
                         string p = string.Format("@p{0}_{1}", r, c);
-                        names.Add(p);
+                        // gprivate_no 는 풀린 글로 백업되므로(DBProcess.MakeDBTableFile) 다시 ENCODE 해 넣는다
+                        names.Add(cols[c] == "gprivate_no" ? string.Format("ENCODE({0}, @key)", p) : p);
                         param.Add(p);
                         param.Add(v == "\\N" ? (object)DBNull.Value : v);
                     }
