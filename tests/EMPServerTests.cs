@@ -47,7 +47,7 @@ namespace EMP.Tests
             props["port"] = port;
             props["bindTo"] = "127.0.0.1";
             props["name"] = "EMPServerTests";
-            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
+            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Low });
             ChannelServices.RegisterChannel(channel, false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(ProcessServer), "EMPServerTest", WellKnownObjectMode.Singleton);
             Server = (ProcessServer)Activator.GetObject(typeof(ProcessServer), string.Format("tcp://127.0.0.1:{0}/EMPServerTest", port));

@@ -37,7 +37,7 @@ namespace EMP.Tests
         {
             int port = EMPServerFixture.FreePort();
             var props = new Hashtable { { "port", port }, { "bindTo", "127.0.0.1" }, { "name", "WorkServerFixture" } };
-            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
+            channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Low });
             ChannelServices.RegisterChannel(channel, false);
             RemotingServices.Marshal(own, Program.a.DefWSChannelName);
             AppData.ConnectWS("127.0.0.1", port, true);

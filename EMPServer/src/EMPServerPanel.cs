@@ -169,13 +169,13 @@ namespace EMPServer
 			{
 				BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider
 				{
-					TypeFilterLevel = TypeFilterLevel.Full
+					TypeFilterLevel = TypeFilterLevel.Low
 				};
 				BinaryClientFormatterSinkProvider clientProvider = new BinaryClientFormatterSinkProvider();
 				IDictionary properties = new Hashtable();
 				properties["port"] = this.Port;
 				properties["name"] = string.Empty;
-				properties["TypeFilterLevel"] = TypeFilterLevel.Full;
+				properties["TypeFilterLevel"] = TypeFilterLevel.Low;
 				properties["timeout"] = 300000;
 				properties["connectionTimeout"] = 300000;
 				this.channel = new TcpChannel(properties, clientProvider, serverProvider);
