@@ -107,7 +107,7 @@ namespace EMPServer
 			};
 			base.Hide();
 			this.SetMyPCAddress();
-			this.PCPORT.Text = Program.a.DefWSPort.ToString();
+			this.PCPORT.Text = ((port > 0) ? port : Program.a.DefWSPort).ToString();
 			this.Port = ((port > 0) ? port : Program.a.DefWSPort);
 			this.ServerName = Program.a.DefWSChannelName;
 			this.ConString = string.Format("tcp://127.0.0.1:{0}/{1}", this.Port.ToString(), this.ServerName);
