@@ -492,6 +492,35 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 상세 › Qoo10(Global) › 추가정보: a key typed in 기본 속성 (100 bytes) or 상세설명 (500 bytes) checks that field,
+        // trimming it when over, and leaves the 사은품 field as it was. (The tab's designer cannot run here,
+        // as TabProdSlave's layout resource is missing, so the fields the check reads are made as the designer makes them.)
+        [Fact]
+        public void Qoo10ShopDetail_AddTitleAndDescription_AreByteCheckedThemselves()
+        {
+            var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
+            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
+            Func<string, C1.Win.C1InputPanel.InputComponent, C1.Win.C1InputPanel.InputComponent> make = (n, c) => { c.Name = n; type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
+            var gift = make("giftTitle_1", new C1.Win.C1InputPanel.InputTextBox { Text = "gift" });
+            var counter = make("giftByteChk_1", new C1.Win.C1InputPanel.InputLabel { Text = "4/40 Byte" });
+            var title = make("addTitle1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('a', 150) });
+            var description = make("addDescription1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('b', 600) });
+            var check = type.GetMethod("CheckStringByte", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object) }, null);
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (d)
+            {
+                closer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList().ForEach(o => o.Close());
+                closer.Start();
+                check.Invoke(d, new object[] { title });
+                check.Invoke(d, new object[] { description });
+                Assert.Equal(new string('a', 100), title.Text);
+                Assert.Equal(new string('b', 500), description.Text);
+                Assert.Equal("gift", gift.Text);
+                Assert.Equal("4/40 Byte", counter.Text);
+            }
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]

@@ -254,14 +254,14 @@ namespace EMP.VelnoVel.Qoo10
                             // is held to 100 bytes.
                             if (tempLable.Contains("addTitle"))
                             {
-                                byte[] addTitle = Encoding.Default.GetBytes(giftTitle_1.Text);
+                                byte[] addTitle = Encoding.Default.GetBytes(addTitle1_1.Text);
 
                                 // This group has a single field, so only the first counter is
                                 // written.
                                 if (addTitle.Length > 100)
                                 {
                                     MessageBox.Show("입력하신 문자열이 100 Byte 를 넘었습니다.");
-                                    giftTitle_1.Text = AppUtils.StringBtyeCheck(giftTitle_1.Text, 100);
+                                    addTitle1_1.Text = AppUtils.StringBtyeCheck(addTitle1_1.Text, 100);
                                     return;
                                 }
                                 else
@@ -271,13 +271,13 @@ namespace EMP.VelnoVel.Qoo10
                             }
                             else if (tempLable.Contains("addDescription"))
                             {
-                                byte[] addTitle = Encoding.Default.GetBytes(giftTitle_1.Text);
+                                byte[] addTitle = Encoding.Default.GetBytes(addDescription1_1.Text);
 
                                 // Same pattern as above with a 500-byte limit.
                                 if (addTitle.Length > 500)
                                 {
                                     MessageBox.Show("입력하신 문자열이 500 Byte 를 넘었습니다.");
-                                    giftTitle_1.Text = AppUtils.StringBtyeCheck(giftTitle_1.Text, 500);
+                                    addDescription1_1.Text = AppUtils.StringBtyeCheck(addDescription1_1.Text, 500);
                                     return;
                                 }
                                 else
