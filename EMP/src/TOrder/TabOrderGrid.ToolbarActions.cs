@@ -15,11 +15,12 @@ namespace EMP.TOrder
     {
         private void SaveDo()
         {
+            // Only one order save may run at a time. A save turned away here returns before the
+            // try, so its finally does not release the flags of the save already running.
+            if (!AppData.CheckEditingOrder()) return;
             try {
-                // Only one order save may run at a time. The shared EditingOrder flag is taken
-                // here and always released in finally, even on the early returns.
-                if (!AppData.CheckEditingOrder()) return;
-
+                // The shared EditingOrder flag is taken here and always released in finally,
+                // even on the early returns below.
                 AppData.EditingOrder = true;
                 saving = true;
                 BTSaveBtEnabled(false);
