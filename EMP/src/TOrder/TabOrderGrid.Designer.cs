@@ -1147,6 +1147,7 @@ namespace EMP.TOrder
             // 
             this.erpStateBT2.Name = "erpStateBT2";
             this.erpStateBT2.Size = new System.Drawing.Size(301, 26);
+            this.erpStateBT2.Tag = CommonData.DAction.Order재전송ERP;
             this.erpStateBT2.Text = "ERP 판매 전송여부 변경";
             this.erpStateBT2.Click += new System.EventHandler(this.erpStateBT1_Click);
             // 

@@ -499,8 +499,8 @@ namespace EMP.TOrder
                         // kept here changes, and the message reports the number of rows returned.
                         if (form.DialogResult != DialogResult.Cancel)
                         {
-                            // Both the ERP and WMS handlers pass ChangeStateTypeList.sendWMS.
-                            var ss = ErpProcess.ChangeStateErp(m, RowPKs.Select(o => Convert.ToInt32(o)).ToArray(), form.DialogResult == DialogResult.Yes, "ERP " + t + " 사용자 직접 명령", OrderProcess.ChangeStateTypeList.sendWMS);
+                            // 주문서 changes the ERP order flag (erpOrder), 판매 the ERP sale flag (erpSale).
+                            var ss = ErpProcess.ChangeStateErp(m, RowPKs.Select(o => Convert.ToInt32(o)).ToArray(), form.DialogResult == DialogResult.Yes, "ERP " + t + " 사용자 직접 명령", da == DAction.OrderResult ? OrderProcess.ChangeStateTypeList.ErpOrder : OrderProcess.ChangeStateTypeList.ErpSale);
                             MessageBox.Show(string.Format("{0}건의 자료가 성공적으로 변경되었습니다.", ss.Length));
                             RefreshGrid("");
                         }
