@@ -164,6 +164,9 @@ namespace EMP.TOrder
                     var ret = CategorizeRowByPhoneNumber(tel);
                     row["phone_number_type"] = ret.t1;
                     row["comment"] = ret.t2;
+                    // The mall name and the account's nickname, as the order lists show them.
+                    row["site_name"] = AppData.GetSiteName(Convert.ToString(row["site_code"]));
+                    row["site_nickname"] = AppData.GetSiteNickName(Convert.ToString(row["site_code"]), Convert.ToString(row["site_id"]));
                 }
 
                 // Rows are grouped by the phone type set just above; the grouping is deferred, so
