@@ -909,8 +909,8 @@ namespace EMP.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        // Runs act, pressing Yes (or OK) on each message box it shows; returns their captions.
-        internal static List<string> Answering(Action act)
+        // Runs act, pressing Yes (or OK, or the button named yes) on each message box it shows; returns their captions.
+        internal static List<string> Answering(Action act, string yes = "Yes")
         {
             var captions = new List<string>();
             using (var t = new System.Windows.Forms.Timer { Interval = 100 })
@@ -920,7 +920,7 @@ namespace EMP.Tests
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
                     {
                         var all = Buttons(f).ToList();
-                        var b = all.FirstOrDefault(o => o.Text == "Yes" || o.Text == "예(&Y)") ?? all.FirstOrDefault(o => o.Text == "OK");
+                        var b = all.FirstOrDefault(o => o.Text == yes || o.Text == "예(&Y)") ?? all.FirstOrDefault(o => o.Text == "OK");
                         if (b == null) continue;
                         captions.Add(f.Text);
                         b.PerformClick();
@@ -1487,6 +1487,83 @@ namespace EMP.Tests
                     Assert.Equal(new[] { "정산완료", "정산완료", "배송중" }, new[] { shipped, received, recent }.Select(pk => Convert.ToString(Order(m, pk)["state"])).ToArray());
                 });
             }
+        }
+
+        // 주문 저장 while another order save holds the editing flag: the save is turned away and the flag stays taken
+        // (the running save releases it).
+        [Fact]
+        public void OrderSaveTurnedAwayKeepsTheRunningSavesFlag()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "L-1", "신규주문");
+                using (var f = new Form())
+                {
+                    var g = OrderGrid(m, f, "number=" + pk);
+                    AppData.EditingOrder = true;
+                    try
+                    {
+                        Assert.Equal(new[] { "저장 실행중" }, Answering(() => typeof(TabOrderGrid).GetMethod("SaveDo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, null)));
+                        Assert.True(AppData.EditingOrder);
+                    }
+                    finally { AppData.EditingOrder = false; }
+                }
+            }
+        }
+
+        // ERP 주문서 / ERP 판매 전송여부 변경 › 전송 처리: the order's ERP order / sale flag becomes 1; its WMS send state stays.
+        [Fact]
+        public void ErpStateMenusMarkTheErpOrderAndSaleSent()
+        {
+            using (var m = OpenOrderDb("order_erp_cmt"))
+            {
+                long pk = AddOrder(m, "E-1", "신규주문");
+                using (var f = new Form())
+                {
+                    var g = OrderGrid(m, f, "number=" + pk);
+                    Field<BeatGrid>(g, "grid").PrimaryKeyFieldName = "number";   // (as Init sets it)
+                    foreach (var menu in new[] { "erpStateBT1", "erpStateBT2" })
+                    {
+                        Answering(() => typeof(TabOrderGrid).GetMethod("erpStateBT1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { Field<ToolStripMenuItem>(g, menu), EventArgs.Empty }), "전송 처리");
+                    }
+                }
+                var o = Order(m, pk);
+                Assert.Equal(new[] { "1", "1", "none" }, new[] { o["erpOrder"], o["erpSale"], o["sendWMS"] }.Select(Convert.ToString).ToArray());
+            }
+        }
+
+        // 알림톡 보내기 (TalkProcess): #{사이트} and #{별칭} show the order's mall name and the account's nickname.
+        [Fact]
+        public void TalkShowsTheOrdersSiteNameAndNickname()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            int port;
+            var malls = AppData.User.SupportedMalls;
+            var nicks = AppData.User.UserMallNickNames;
+            using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, true), out port))
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "K-1", "배송중", "B999", "seller1");
+                m.Execute("update order_master set ohtel='010-2222-3333' where number=" + pk);
+                AppData.User.SupportedMalls = new Dictionary<string, string> { { "B999", "스탠드인 몰" } };
+                AppData.User.UserMallNickNames = new Dictionary<string, string> { { "B999_seller1", "본점" } };
+                try
+                {
+                    var type = typeof(TabOrderGrid).Assembly.GetType("EMP.TOrder.TalkProcess");
+                    var talk = Activator.CreateInstance(type, m.GetDataSet("select * from order_master where number=" + pk, "o"), "fenralix", "T001", "#{사이트}/#{별칭}", TalkPrintType.ENTIRE, true, false, "", true);
+                    type.GetEvent("ProgressChanged").AddEventHandler(talk, new SetProgressChangeHandler(p => { }));
+                    type.GetEvent("AfterFinishSend").AddEventHandler(talk, new AfterFinishSendHandler(() => { }));
+                    Answering(() => type.GetMethod("SendSync").Invoke(talk, null));
+                }
+                finally
+                {
+                    AppData.User.SupportedMalls = malls;
+                    AppData.User.UserMallNickNames = nicks;
+                }
+                Assert.Equal("[알림톡 전송 성공] 010-2222-3333 스탠드인 몰/본점", m.SelectFieldQuery("select msg from order_cmt where pnumber=" + pk));
+            }
+            try { Directory.Delete(dir, true); } catch { }
         }
     }
 }
