@@ -1489,7 +1489,7 @@ namespace EMP.Tests
             }
         }
 
-        // 주문 저장 while another order save holds the editing flag: the save is turned away and the flag stays taken
+        // 주문 저장 (list or 주문 상세) while another order save holds the editing flag: the save is turned away and the flag stays taken
         // (the running save releases it).
         [Fact]
         public void OrderSaveTurnedAwayKeepsTheRunningSavesFlag()
@@ -1504,6 +1504,9 @@ namespace EMP.Tests
                     try
                     {
                         Assert.Equal(new[] { "저장 실행중" }, Answering(() => typeof(TabOrderGrid).GetMethod("SaveDo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, null)));
+                        Assert.True(AppData.EditingOrder);
+                        using (var w = new TabOrderDetailNewWindow(pk.ToString(), null, false))   // 주문 상세 › 저장 alike
+                            Assert.Equal(new[] { "저장 실행중" }, Answering(() => typeof(TabOrderDetailNewWindow).GetMethod("SaveDo", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null).Invoke(w, new object[] { false })));
                         Assert.True(AppData.EditingOrder);
                     }
                     finally { AppData.EditingOrder = false; }

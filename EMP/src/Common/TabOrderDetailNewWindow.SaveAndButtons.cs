@@ -25,16 +25,17 @@ namespace EMP.Common
             // point at.
             System.Action OnErrorAction = null;
 
+            // Only one order save may run at a time across the application. A save turned away
+            // here returns before the try, so its finally does not clear the running save's flag.
+            if (!AppData.CheckEditingOrder())
+            {
+                return false;
+            }
+
             try
             {
-                // Only one order save may run at a time across the application. EditingOrder is
-                // set here and always cleared in the finally block, including on the early returns
-                // below.
-                if (!AppData.CheckEditingOrder())
-                {
-                    return false;
-                }
-
+                // EditingOrder is set here and always cleared in the finally block, including on
+                // the early returns below.
                 AppData.SetCursorBusy(true);
                 AppData.EditingOrder = true;
                 LockUI();
