@@ -236,6 +236,12 @@ namespace EMP.Tests
                 Assert.Equal("True", again[0]["result"]);
                 var malls = new List<DMall> { new DMall { Code = "A001", ID = "shop" } };
                 Assert.Equal(1, BeldaroProcess.GetOrderDataListPage(m, malls, SearchBeldaroType.PaymentMonth, "202403", "", ""));
+
+                // the duplicate check finds the stored row by its ocode and type (the fields uniq is made of), not another row
+                string number = m.SelectFieldQuery("select number from order_beldaro where ocode='O1'");
+                Assert.True(BeldaroProcess.IsDuplicateOCode(m, "A001", "shop", "0", "O1", "정산"));
+                Assert.False(BeldaroProcess.IsDuplicateOCode(m, "A001", "shop", number, "O1", "정산"));
+                Assert.False(BeldaroProcess.IsDuplicateOCode(m, "A001", "shop", "0", "O1", "취소"));
             }
         }
 

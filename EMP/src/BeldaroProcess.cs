@@ -286,14 +286,13 @@ namespace EMP
         }
 
         // 중복체크
-        public static bool IsDuplicateOCode(BeatMysql m, string site_code, string site_id, string number, string ocode, string pcode)
+        public static bool IsDuplicateOCode(BeatMysql m, string site_code, string site_id, string number, string ocode, string type, string misc1 = "")
         {
             try
             {
-                // The hash is built from ocode and pcode, but the import writes uniq from type and
-                // ocode (plus misc1 for some sites). The two can only match where those columns
-                // hold the same values.
-                var uniq = string.Format("SHA1(CONCAT('{0}','{1}','{2}','{3}'))", EscapeValue(site_code), EscapeValue(site_id), EscapeValue(ocode.Trim()), EscapeValue(pcode.Trim())); 
+                // The hash is built as the import writes uniq: site code, seller ID, type and
+                // ocode, plus misc1 for sites A112 and B378.
+                var uniq = string.Format("SHA1(CONCAT('{0}','{1}','{2}','{3}'{4}))", EscapeValue(site_code), EscapeValue(site_id), EscapeValue(type), EscapeValue(ocode.Trim()), (site_code == "A112" || site_code == "B378") ? ",'" + EscapeValue(misc1) + "'" : ""); 
 
                 // The row with this number is left out, so a record being edited does not count as
                 // its own duplicate.
