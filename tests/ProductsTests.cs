@@ -315,7 +315,7 @@ namespace EMP.Tests
         }
 
         // 상품 조회 (job 17): the product tab's list query with a keyword in the main window's search bar lists only the
-        // products whose name holds it, on the page.
+        // products whose name holds it, on the page; its export query (SQLSelectType.EXPORT) lists the same products.
         [Fact]
         public void ProductList_KeywordSearchListsMatchingProductsOnly()
         {
@@ -331,8 +331,11 @@ namespace EMP.Tests
                 {
                     var tab = OpenProdTab(f);
                     f.ProdKeyword.Text = "양말";
-                    string query = tab.MasterGrid.GetMasterSQLQuery(SQLSelectType.페이징);
-                    Assert.Equal(new[] { "L1", "L3" }, m.GetDataSet(query, "p").Tables["p"].AsEnumerable().Select(r => Convert.ToString(r["code"])).OrderBy(o => o).ToArray());
+                    foreach (var type in new[] { SQLSelectType.페이징, SQLSelectType.EXPORT })
+                    {
+                        string query = tab.MasterGrid.GetMasterSQLQuery(type);
+                        Assert.Equal(new[] { "L1", "L3" }, m.GetDataSet(query, "p").Tables["p"].AsEnumerable().Select(r => Convert.ToString(r["code"])).OrderBy(o => o).ToArray());
+                    }
                 }
                 finally
                 {
