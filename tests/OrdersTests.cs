@@ -349,6 +349,46 @@ namespace EMP.Tests
             Assert.Equal("1234567890123", t.Rows[0]["gprivate_no2"]);
         }
 
+        // EXCEL 다운로드 for a customer user (거래처): the server forms not for customers are left out of the list, and a listed
+        // server form's number still names that form's place in the server's list, which the download reads.
+        [Fact]
+        public void ExcelFormListOfACustomerNumbersServerFormsByTheirPlaceInTheServerList()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string data = AmpTestData.Copy(dir, false);
+            var d = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(data));
+            ((Newtonsoft.Json.Linq.JArray)d["omp"]["excel_forms"]).Insert(0, Newtonsoft.Json.Linq.JObject.Parse("{'value':'E000','name':'본사 양식','custom_use_yn':'0','columns':[]}"));
+            File.WriteAllText(data, d.ToString());
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(mainForm).Assembly.GetType("EMP.Properties.Settings").GetProperty("Default").GetValue(null);
+            string omp = (string)settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"], level = AppData.User.AMPUserLevel;
+            int port;
+            using (var m = OpenOrderDb("excel_form"))
+            using (AmpTestData.SignIn(data, out port))
+            {
+                try
+                {
+                    settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = "http://127.0.0.1:" + port + "/amp/EMP_OMPService";
+                    AppData.User.AMPUserLevel = "거래처";
+                    using (var f = new TabOrderExcelForm(new Control()))
+                    {
+                        f.Show();
+                        var list = Field<BeatListBox>(f, "FormList");
+                        Func<DataRowView> server = () => list.Items.OfType<DataRowView>().FirstOrDefault(r => Convert.ToString(r["name"]) == "[서버] 기본 주문 엑셀");
+                        for (int i = 0; i < 250 && server() == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                        Assert.DoesNotContain(list.Items.OfType<DataRowView>(), r => Convert.ToString(r["name"]) == "본사 양식");
+                        Assert.Equal("E001", AppData.User.ServerExcelList[Convert.ToInt32(server()["value"]) - 10000]["value"]);
+                    }
+                }
+                finally
+                {
+                    settings["EMP_emp_omp_kr_co_fenralix_amp_EMP_OMPService"] = omp;
+                    AppData.User.AMPUserLevel = level;
+                }
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
         // 주문CS with no order chosen: the box shows its Korean notice (an RTF body), not '?' marks.
         [Fact]
         public void OrderCSViewShowsKoreanText()

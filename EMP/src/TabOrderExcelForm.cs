@@ -80,7 +80,7 @@ namespace EMP
                             int order = 0;
                             foreach (var row in AppData.User.ServerExcelList)
                             {
-                                if (AppData.User.AMPUserLevel == "거래처" && row["custom_use_yn"] == "0") continue;
+                                if (AppData.User.AMPUserLevel == "거래처" && row["custom_use_yn"] == "0") { order++; continue; }
                                 int pk = order + 10000;
                                 ds.Tables[FormTableName].Rows.Add(pk, row["name"]);
                                 order++;
