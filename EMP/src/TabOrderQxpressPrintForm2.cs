@@ -589,7 +589,8 @@ namespace EMP
                         // 2, 2, 2 and 1.
                         if ((Convert.ToBoolean(dr["opt_save_paper"])) || Use4cutPrint)
                         {
-                            using (C1.C1Preview.C1PrintDocument ppp = new C1.C1Preview.C1PrintDocument())
+                            // Not disposed here: doc previews or prints it after this block.
+                            C1.C1Preview.C1PrintDocument ppp = new C1.C1Preview.C1PrintDocument();
                             {
                                 ppp.PageLayout.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.A4;
                                 ppp.PageLayout.PageSettings.LeftMargin = "3mm";
