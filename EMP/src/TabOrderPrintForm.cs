@@ -841,7 +841,8 @@ namespace EMP
                         progressBar1.Value = 60;
                         if (isZaiko)
                         {
-                            using (C1PrintDocument ppp = new C1PrintDocument())
+                            // Not disposed here: BeatDocument previews or prints it after this block.
+                            C1PrintDocument ppp = new C1PrintDocument();
                             {
                                 ppp.PageLayout.PageSettings.PaperKind = PaperKind.A4;
                                 ppp.PageLayout.PageSettings.LeftMargin = "5mm";
@@ -967,7 +968,8 @@ namespace EMP
                         }
                         else if (Convert.ToBoolean(ds.Tables["FormInfo"].Rows[0]["opt_save_paper"]) || use4CutPrint)
                         {
-                            using (C1PrintDocument ppp = new C1PrintDocument())
+                            // Not disposed here: BeatDocument previews or prints it after this block.
+                            C1PrintDocument ppp = new C1PrintDocument();
                             {
                                 ppp.PageLayout.PageSettings.PaperKind = PaperKind.A4;
                                 ppp.PageLayout.PageSettings.LeftMargin = "3mm";
