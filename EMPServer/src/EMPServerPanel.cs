@@ -107,8 +107,8 @@ namespace EMPServer
 			};
 			base.Hide();
 			this.SetMyPCAddress();
-			this.PCPORT.Text = ((port > 0) ? port : Program.a.DefWSPort).ToString();
 			this.Port = ((port > 0) ? port : Program.a.DefWSPort);
+			this.PCPORT.Text = this.Port.ToString();
 			this.ServerName = Program.a.DefWSChannelName;
 			this.ConString = string.Format("tcp://127.0.0.1:{0}/{1}", this.Port.ToString(), this.ServerName);
 			this.Interval = 900;

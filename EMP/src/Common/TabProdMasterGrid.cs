@@ -194,6 +194,7 @@ namespace EMP.Common
                 qoo10Join = "";
                 switch (type)
                 {
+                    case SQLSelectType.EXPORT:
                     case SQLSelectType.None페이징:
                         qoo10Join = prodWhere.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
                         sql = string.Format(sqlTemplate,
@@ -217,15 +218,6 @@ namespace EMP.Common
                             AppData.TB_ShopDetailMallSingle //17
                             );
 
-                        break;
-
-                    case SQLSelectType.EXPORT:
-
-                        qoo10Join = prodWhere.Contains("q.prodTitle_1") ? string.Format("left outer join {0} as q on (a.code=q.code) left outer join {1} as e on (a.code=e.code) ", AppData.TB_ShopQoo10, AppData.TB_ShopEnsogo) : "";
-                        sql = string.Format(sqlTemplate, AppData.TB_Shop, AppData.TB_SiteID, AppData.TB_ShopDetailMall, prodWhere, strWhereSiteId, OrderByJoinData, LimitString, newWhere, OrderBy,
-                            AutoProdSite > 0 ? "INNER" : "LEFT OUTER", AppData.User.UserID, AppData.User.OrderStock ? ", a.stock_real, a.stock_safe" : "", qoo10Join,
-                            AppData.User.ProgramVersion == "EMP LEADERS" ? ",a.leaders_ownerYN" : "", AppData.User.coupangCustom ? ",a.use_coupang" : "", "",
-                            AppData.User.prodEtcAddCustom ? ",a.etc" : "", AppData.TB_ShopDetailMallSingle);
                         break;
 
                     case SQLSelectType.카운팅:
