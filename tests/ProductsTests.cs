@@ -510,13 +510,9 @@ namespace EMP.Tests
             var title = make("addTitle1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('a', 150) });
             var description = make("addDescription1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('b', 600) });
             var check = type.GetMethod("CheckStringByte", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object) }, null);
-            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
             using (d)
             {
-                closer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList().ForEach(o => o.Close());
-                closer.Start();
-                check.Invoke(d, new object[] { title });
-                check.Invoke(d, new object[] { description });
+                OrdersTests.Answering(() => { check.Invoke(d, new object[] { title }); check.Invoke(d, new object[] { description }); });
                 Assert.Equal(new string('a', 100), title.Text);
                 Assert.Equal(new string('b', 500), description.Text);
                 Assert.Equal("gift", gift.Text);
