@@ -242,5 +242,25 @@ namespace EMP.Tests
                 }
             }
         }
+
+        // HTML 주문 업로드: 제목줄에 빈 칸(번호 칸 등)이 있어도 제목줄은 칼럼 찾기에만 쓰이고 그 아래 줄이 주문이 된다
+        [Fact]
+        public void HtmlOrdersWithBlankTitleCell()
+        {
+            string file = AppUtils.GetTempFileName("html");
+            File.WriteAllText(file, "<table><tr><td></td><td>주문번호</td><td>상품명</td></tr><tr><td>1</td><td>A-1</td><td>양말</td></tr></table>", Encoding.UTF8);
+            var header = new Dictionary<string, string> { { "주문번호", "ocode" }, { "상품명", "pname" } };
+            var func = new Dictionary<string, Func<string, object>>();
+            try
+            {
+                foreach (var orders in new[] { DOrderData.FromListList(null, header, func, file, Encoding.UTF8), DOrderData.FromListList2(null, header, func, file, Encoding.UTF8, "Y") })
+                {
+                    var d = Assert.Single(orders);
+                    Assert.Equal("A-1", d.ocode);
+                    Assert.Equal("양말", d.pname);
+                }
+            }
+            finally { File.Delete(file); }
+        }
     }
 }

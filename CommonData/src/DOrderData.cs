@@ -1203,7 +1203,7 @@ namespace CommonData
                     {
                         // Titles must match header keys exactly, including any spacing left in the
                         // parsed cell text.
-                        if (header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
+                        if (item[i] != null && header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
                             hindex.Add(i, header[item[i].ToString()]);
                     }
                     if (hindex.Count > cntBefore) continue;
@@ -1274,7 +1274,7 @@ namespace CommonData
                     //칼럼해석법에 등록된 칼럼 이름을 찾으면 그 칼럼의 번호를 기억해둔다.
                     for (int i = 0; i < item.Count; i++)
                     {
-                        if (header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
+                        if (item[i] != null && header.ContainsKey(item[i].ToString()) && !hindex.ContainsKey(i))
                             hindex.Add(i, header[item[i].ToString()]);
                     }
                     if (hindex.Count > cntBefore) continue;
