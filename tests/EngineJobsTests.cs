@@ -436,6 +436,22 @@ namespace EMP.Tests
             Assert.Equal("d", BaseShop.SubStr("abcdef", 3, 4));
         }
 
+        // BaseShop.SubStr: an end equal to the string's length cuts up to the last character
+        [Fact]
+        public void SubStrEndingAtTheLengthKeepsTheTail()
+        {
+            Assert.Equal("abcdef", BaseShop.SubStr("abcdef", 6));
+            Assert.Equal("cdef", BaseShop.SubStr("abcdef", 2, 6));
+        }
+
+        // Miplatform dataset of a query with no rows: an empty dataset with its id, not null
+        [Fact]
+        public void MiplatformDatasetOfNoRecordsIsEmpty()
+        {
+            var ds = BaseShop.GetDataToMiplatformXML("dataset", null, new List<Dictionary<string, object>>(), "ds_list", "");
+            Assert.Equal("<dataset id=\"ds_list\" />", ds.ToString());
+        }
+
         // 퀵 작업실행 on the product's row of this mall account as the product list hands it over (code, site_code, site_id,
         // slave_state): what the window lists; the chosen job is made (its notice closed) and left for RunJob.
         string Quick(BeatMysql m, string code, string action)

@@ -40,7 +40,7 @@ public partial class BaseShop : IDisposable
                 if (elementList is List<Dictionary<string, object>>)
                 {
                     List<Dictionary<string,object>> dataList = (List<Dictionary<string,object>>) elementList;
-                    foreach (KeyValuePair<string, object> info in dataList[0])
+                    foreach (KeyValuePair<string, object> info in dataList.FirstOrDefault() ?? new Dictionary<string, object>())
                     {
                         if (!info.Value.GetType().Name.Equals("XElement"))
                         {
@@ -355,7 +355,7 @@ public partial class BaseShop : IDisposable
 
         if (LEN >= 0)
         {
-            if (End <= LEN)
+            if (End <= Str.Length)
             {
                 result = Str.Substring(0, End);
             }
@@ -380,7 +380,7 @@ public partial class BaseShop : IDisposable
 
         if (LEN >= Start)
         {
-            if (End <= LEN && End >= Start)
+            if (End <= Str.Length && End >= Start)
             {
                 result = Str.Substring(Start, End - Start);
             }
