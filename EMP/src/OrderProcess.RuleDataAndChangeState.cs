@@ -180,7 +180,9 @@ namespace EMP
 			}
 			catch (Exception ex)
 			{
-
+				// A failure is logged on the order itself, as the restore does; the rules applied
+				// before it stay on the row.
+				AddOrderLog(m, Convert.ToInt32(OrderRow["number"]), String.Format("상품명정리매니저 적용중 오류발생: {0}", ex.Message));
 			}
 		}
 
@@ -444,8 +446,10 @@ namespace EMP
 
 			if (dt.Tables[0].Rows.Count < 1) return false;
 
+			var askedState = newState;
 			foreach (DataRow orow in dt.Tables[0].Rows)
 			{
+				newState = askedState;
                 //전산화요청 'hold'인건은 패스
                 if (AppData.User.SmartWMS.Equals(true) && orow["sendWMS"].ToString().Equals("hold")) continue;
 
@@ -457,8 +461,8 @@ namespace EMP
 							!string.IsNullOrEmpty(data.Value) && data.Value != Convert.ToString(orow[data.Key]))
 						{
 							// Any row whose field differs from a non-empty order_where value is
-							// forced to 취소 instead of the requested state. The change persists for
-							// the following rows.
+							// forced to 취소 instead of the requested state. Each following row
+							// starts again from the requested state.
 							newState = CommonData.OrderState.취소;
 							break;
 						}
