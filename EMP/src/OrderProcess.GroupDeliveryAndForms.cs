@@ -133,7 +133,7 @@ namespace EMP
                                 r.ItemArray = i_row.ItemArray;
                                 break;
                             }
-                            r["number"] = rg.GKey;
+                            r["number"] = rg.NewGroupKey;
                             r["pname"] = rg.PRNames;
                             r["popt"] = rg.PROptions;
                             r["popt_plus"] = rg.PROptionsPlus;
@@ -167,7 +167,7 @@ namespace EMP
                                 r.ItemArray = i_row.ItemArray;
                                 break;
                             }
-                            r["number"] = rg.GKey;
+                            r["number"] = rg.NewGroupKey;
                             r["pname"] = rg.PRNames;
                             r["popt"] = rg.PROptions;
                             r["popt_plus"] = rg.PROptionsPlus;
@@ -208,7 +208,7 @@ namespace EMP
                             {
                                 r = workTable.NewRow();
                                 r.ItemArray = i_row.ItemArray;
-                                r["number"] = rg.GKey;
+                                r["number"] = rg.NewGroupKey;
                                 r["temp_group_key"] = rg.GKey;
                                 r["sum_price"] = rg.SumPrice;
                                 r["sum_price_count"] = rg.SumPriceCount;
