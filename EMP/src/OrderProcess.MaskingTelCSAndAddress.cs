@@ -40,6 +40,9 @@ namespace EMP
                     {
                         foreach (KeyValuePair<string, Dictionary<string, string>> row in AppData.ShopOrderMaskingInfo)
                         {
+                            // A failure for one shop is reported and the run goes on with the next shop.
+                            try
+                            {
                             var sqlDateCondition = "";
                             var qs = "";
                             var nowDate = "";
@@ -231,11 +234,19 @@ namespace EMP
                                     }
                                 }
                             }
+                            }
+                            catch (Exception ex)
+                            {
+                                AppData.ErrorReport(ex, string.Format("개인정보 마스킹 처리 실패 ({0})", row.Key), false);
+                            }
                         }
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                AppData.ErrorReport(ex, "개인정보 마스킹 처리 실패", false);
+            }
             finally
             {
                 _upds = null;
