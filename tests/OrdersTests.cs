@@ -1608,5 +1608,78 @@ namespace EMP.Tests
             }
             try { Directory.Delete(dir, true); } catch { }
         }
+
+        // 상품명정리매니저 적용 for a 멜베노 account with a rule saved without its cost: the failure is logged on the order
+        // instead of being dropped.
+        [Fact]
+        public void SmartChangerRuleThatFailsIsLoggedOnTheOrder()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "R-1", "신규주문");
+                var rules = new DataTable();
+                foreach (var c in new[] { "site_code", "site_id", "type", "scope", "method", "src_word", "dec_word", "dec_wprice1", "dec_wprice2", "dec_word2", "dec_word3", "number" }) rules.Columns.Add(c);
+                rules.Rows.Add("ALL", "", "1.상품명", "1.부분일치", "1.단어치환", "상품", "제품", null, null, "", "", "1");
+                AppData.User.MelbenoCustom = true;
+                try { OrderProcess.SetSmartChanger(m, "select * from order_master where number=" + pk, rules.AsEnumerable(), null, false, false); }
+                finally { AppData.User.MelbenoCustom = false; }
+                Assert.StartsWith("상품명정리매니저 적용중 오류발생", m.SelectFieldQuery("select msg from order_cmt where pnumber=" + pk));
+            }
+        }
+
+        // 묶음배송 (ProcOrderDataSetOldVersion) with the form's key gname,gzip,gaddress: the rows of one recipient carry the
+        // group's new number, the groupkey stored on its orders.
+        [Fact]
+        public void OldGroupingNumbersTheRowsWithTheStoredGroupKey()
+        {
+            using (var m = OpenOrderDb("excel_form"))
+            {
+                long a = AddOrder(m, "G-1", "신규주문"), b = AddOrder(m, "G-2", "신규주문");
+                var orders = m.GetDataSet("select * from order_master where number in (" + a + "," + b + ")", "o").Tables["o"];
+                OrderProcess.ProcOrderDataSetOldVersion(orders, OrderProcess.GetExcelForm(m, 2).Tables["FormInfo"], m, true, OutputType.EXCEL);
+                string key = Convert.ToString(Order(m, a)["groupkey"]);
+                Assert.Equal(key, Convert.ToString(Order(m, b)["groupkey"]));
+                Assert.Equal(new[] { key, key }, orders.AsEnumerable().Select(r => Convert.ToString(r["number"])).ToArray());
+            }
+        }
+
+        // 상태 동기화 with order_where (the mall reports one line of an order): the line that differs is cancelled and the
+        // reported line after it takes the reported state.
+        [Fact]
+        public void SyncedStateCancelsOnlyTheLineThatDiffersFromTheReportedOne()
+        {
+            using (var m = OpenOrderDb())
+            {
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", ID = "seller1" } };
+                try
+                {
+                    long other = AddOrder(m, "W-1", "배송중", "B999", "seller1"), reported = AddOrder(m, "W-1", "배송중", "B999", "seller1");
+                    m.Execute("update order_master set pcode=concat('P', number) where ocode='W-1'");
+                    OrderProcess.ChangeStateEX(m, "B999", "seller1", "W-1", OrderState.수취확인, "주문 동기화", null, "'배송중'", new Dictionary<string, string> { { "pcode", "P" + reported } });
+                    Assert.Equal(new[] { "취소", "수취확인" }, new[] { other, reported }.Select(pk => Convert.ToString(Order(m, pk)["state"])).ToArray());
+                }
+                finally { AppData.User.Malls = new List<DMall>(); }
+            }
+        }
+
+        // 개인정보 암호화 (UpdateOrderMasking) after a shop whose rule has no retention period: the next shop's old orders are
+        // still masked.
+        [Fact]
+        public void MaskingGoesOnWithTheNextShopAfterAShopThatFails()
+        {
+            var old = AppData.ShopOrderMaskingInfo;
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "V-1", "배송완료", "B002", "seller2");
+                m.Execute("update order_master set wdate=now() - interval 400 day where number=" + pk);
+                Func<string, Dictionary<string, string>> rule = days => new Dictionary<string, string> { { "date_type", "DAY" }, { "date_word", days }, { "state_type", "전체" },
+                    { "search_type", "wdate" }, { "process_type", "마스킹" }, { "masking_type", "ALL" }, { "address_maskingYN", "1" }, { "name_maskingYN", "1" }, { "tel_maskingYN", "1" } };
+                AppData.ShopOrderMaskingInfo = new Dictionary<string, Dictionary<string, string>> { { "B001", rule("") }, { "B002", rule("30") } };
+                try { OrderProcess.UpdateOrderMasking(m); }
+                finally { AppData.ShopOrderMaskingInfo = old; }
+                var o = Order(m, pk);
+                Assert.Equal(new[] { "***", "1" }, new[] { o["gname"], o["privacy"] }.Select(Convert.ToString).ToArray());
+            }
+        }
     }
 }
