@@ -169,6 +169,34 @@ namespace EMP.Tests
             }
         }
 
+        // 엔소고 상품 업로드, 직접 이미지: 이미지1 given as a link whose file name has capitals is saved from that link
+        // (eso + product number + slot on the file server) and stored on the product's Ensogo row.
+        [Fact]
+        public void EnsogoUpload_DirectImageLinkWithCapitals_IsSaved()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            int port;
+            using (var amp = AmpTestData.SignIn(AmpTestData.Copy(dir, false), out port))
+            using (var m = Setup())
+            {
+                string seed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "seed.sql"));
+                m.Execute(System.Text.RegularExpressions.Regex.Match(seed, "CREATE TABLE IF NOT EXISTS `shop_Ensogo` \\(.*?;", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+                AppData.User.ProgramData = new Dictionary<string, string> { { "homeurl", "http://127.0.0.1:" + port + "/amp/files" } };
+                string img = "http://127.0.0.1:" + port + "/amp/files/src/Sock.png";
+                using (var wc = new WebClient()) wc.UploadData(img, "PUT", new byte[] { 137, 80, 78, 71 });
+                string file = Path.Combine(dir, "ensogo.xls");
+                WriteUploadFile(file, new[] { "업체상품코드", "상품명", "판매가", "이미지1", "엔소고개별카테고리" }, new[] { "EN1", "엔소고 양말", "12000", img, "" });
+                using (var pig = new ProdUploadProcess(file, ProdUploadProcess.ProdUpoadByEXCELorXMLMode.EXCEL, ProdUploadProcess.ProdUpoadType.ENSOGO, false, true, false, false, false, null, null))
+                {
+                    pig.ProdUpoadByEXCELorXML(1);
+                    Assert.Equal(0, pig.FailedCount);
+                }
+                Assert.Equal("eso" + m.SelectFieldQuery("select number from shop where code='EN1'") + "1.png", m.SelectFieldQuery("select img1 from shop_Ensogo where code='EN1'"));
+            }
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
         [Fact]
         public void ProdLog_UserCommentAndSystemLog_AreKeptApart()
         {

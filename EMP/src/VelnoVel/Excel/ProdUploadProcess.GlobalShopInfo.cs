@@ -598,7 +598,7 @@ namespace EMP.VelnoVel.Excel
                 AddDic(row, "weight", ref query, "weight");
 
                 // Unlike Qoo10, "기본" picks default image mode on insert too. Image values are
-                // lower-cased before they are saved or checked.
+                // lower-cased before they are checked in default mode.
                 String imgUseMode = IsDic(row, "imgUseMode") && Convert.ToString(row["imgUseMode"]) == "기본" ? "default" : "direct";
                 query.Add("imgUseMode", imgUseMode);
 
@@ -608,7 +608,7 @@ namespace EMP.VelnoVel.Excel
 
                     if (IsDic(row, colImage))
                     {
-                        img = getRTFToText(row[colImage]).ToLower().Trim();
+                        img = getRTFToText(row[colImage]).Trim();
 
                         try
                         {
@@ -620,6 +620,7 @@ namespace EMP.VelnoVel.Excel
                             {
                                 // In default mode only "image1" to "image10" or blank are kept,
                                 // and anything else is cleared.
+                                img = img.ToLower();
                                 switch (img.Trim())
                                 {
                                     case "":
