@@ -30,6 +30,8 @@ namespace EMP.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
         readonly IDisposable amp;
         readonly SCMLoginPage.MallSite mall;
+        readonly mainForm oldMain = Program.mf;
+        mainForm main;
         DMall site;
 
         public EngineJobsTests()
@@ -46,6 +48,7 @@ namespace EMP.Tests
         {
             mall.Dispose();
             amp.Dispose();
+            if (main != null) { Program.mf = oldMain; main.Dispose(); }
             try { Directory.Delete(dir, true); } catch { }
         }
 
@@ -67,7 +70,8 @@ namespace EMP.Tests
             return kv.Length == 0 ? http.SendUrl(mall.Url + path, BeatHttp.Method.GET) : http.SendUrl(mall.Url + path, BeatHttp.Method.POST, form);
         }
 
-        // What sign-in leaves for the jobs: the program's account, the user's mall IDs, settings and the mall table from AMP
+        // What sign-in leaves for the jobs: the program's account, the user's mall IDs, settings, the mall table from AMP
+        // and the main window (Program.mf)
         void SignedIn()
         {
             AppData.User.ProgramCode = "P0001";
@@ -78,6 +82,7 @@ namespace EMP.Tests
             site = AppData.User.Malls.Single(o => o.Code == "B999");
             AppData.GetMallTable();
             AppData.MallTable.Rows.Find("B999")["url_admin"] = mall.Url + "login.html";
+            Program.mf = main = new mainForm();
         }
 
         // EMP's background timers' work (WorkBackGround is internal)
@@ -129,6 +134,30 @@ namespace EMP.Tests
                 Assert.Equal("신규주문", row["state"]);
                 Assert.Equal("홍길동", row["gname"]);
                 Assert.Equal(9000m, Convert.ToDecimal(row["price"]));
+            }
+        }
+
+        // 주문 가져오기 완료: orders that come back and cannot be saved (one of them without an address) end the job as
+        // failed with the reason, not as done.
+        [Fact]
+        public void CollectOrders_SaveFailing_EndsTheJobFailed()
+        {
+            using (var m = OrdersTests.OpenOrderDb())
+            {
+                SignedIn();
+                var ws = AppData.EMPServer;
+                var info = new DShopInfo { site_code = "B999", id = "scmuser", account_code = "P0001", worker_id = "tester", group_code = "주문가져오기" };
+                info.action.Add(DAction.Order신규주문수집);
+                ws.AddQueue(info);
+                int pk = ws.WorkProcess.Max(o => o.pk);
+                ws.SetResultObject(pk, new List<DOrderData> { new DOrderData { site_code = "B999", site_id = "scmuser", ocode = "N1", pname = "면 양말", gname = "홍길동" } });
+
+                var result = new DWorkResult();
+                Background("DoCompleteWorking", ws.GetProcessInfoByPK(pk), result);
+                ws.DeleteProcess(pk);
+                Assert.False(result.result);
+                Assert.NotEqual("", result.msg);
+                Assert.Equal(0, m.SelectCountQuery("select count(*) from order_master"));
             }
         }
 

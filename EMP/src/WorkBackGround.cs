@@ -2858,6 +2858,8 @@ namespace EMP
             }
             catch (Exception ex)
             {
+                workResult.result = false;
+                workResult.msg = ex.Message;
                 Program.bugsnag.Notify(ex);
             }
         }
