@@ -548,6 +548,41 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 상세 › Qoo10(Global) › 원산지: choosing 해외 on a product loaded as 국내|서울특별시|강남구 lists 해외's big
+        // categories with the first chosen and that one's details (shop_madein of seed.sql), and keeps 해외. (Made as in the test above.)
+        [Fact]
+        public void Qoo10ShopDetail_ChangingOriginType_ListsTheNewTypesCategories()
+        {
+            var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
+            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
+            Func<string, C1.Win.C1InputPanel.InputComponent, C1.Win.C1InputPanel.InputComponent> make = (n, c) => { c.Name = n; type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
+            Func<string, EventHandler> handler = n => (s, e) => type.GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new[] { s, e });
+            var origin = (C1.Win.C1InputPanel.InputComboBox)make("madein_type", new C1.Win.C1InputPanel.InputComboBox { Tag = "국내|서울특별시|강남구" });
+            origin.Items.AddRange(new C1.Win.C1InputPanel.InputComponent[] { new C1.Win.C1InputPanel.InputOption { Text = "국내" }, new C1.Win.C1InputPanel.InputOption { Text = "해외" }, new C1.Win.C1InputPanel.InputOption { Text = "기타" } });
+            origin.SelectedIndexChanged += handler("madein_type_SelectedIndexChanged");
+            var big = (C1.Win.C1InputPanel.InputComboBox)make("madein_type1", new C1.Win.C1InputPanel.InputComboBox());
+            big.SelectedIndexChanged += handler("madein_type1_SelectedIndexChanged");
+            var detail = (C1.Win.C1InputPanel.InputComboBox)make("madein_type2", new C1.Win.C1InputPanel.InputComboBox());
+            var panel = new C1.Win.C1InputPanel.C1InputPanel();
+            panel.Items.AddRange(new[] { origin, big, detail, make("originTitle_1", new C1.Win.C1InputPanel.InputTextBox()) });
+            d.Controls.Add(panel);
+            Func<C1.Win.C1InputPanel.InputComboBox, string> list = c => c.DataSource is DataTable ? string.Join(",", ((DataTable)c.DataSource).AsEnumerable().Select(r => Convert.ToString(r[0]))) : "";
+            Action settle = () => { for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
+            using (d)
+            using (d.m = new BeatMysql(Conn("_amp_common")))
+            {
+                type.GetMethod("LoadMadeIn", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { "국내|서울특별시|강남구", 0 });
+                settle();
+                origin.Text = "해외";
+                settle();
+                Assert.Equal("해외", origin.Text);
+                Assert.Equal("아시아,유럽", list(big));
+                Assert.Equal("아시아", Convert.ToString(big.SelectedValue));
+                Assert.Equal("중국,베트남", list(detail));
+            }
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]

@@ -480,10 +480,11 @@ namespace EMP.VelnoVel.Qoo10
             }
         }
 
-        private void SetMadeInBig()
+        private void SetMadeInBig(bool thenDetail = false)
         {
             // The database query runs on a separate thread with Program.DefState apartment state.
-            // It starts asynchronously, so callers return before the combo is filled.
+            // It starts asynchronously, so callers return before the combo is filled; with
+            // thenDetail the detail list is loaded for the big category chosen once it is filled.
             var thread = new Thread(() =>
             {
                 try
@@ -522,6 +523,11 @@ namespace EMP.VelnoVel.Qoo10
                                             originTitle_1.Text = madein_type.Tag.ToString();
                                         });
                                     }
+                                }
+                                if (thenDetail)
+                                {
+                                    this.type1 = Convert.ToString(madein_type1.SelectedValue);
+                                    SetMadeInDetail(); //소분류 가져오기
                                 }
                             }
                             catch (Exception)
@@ -595,13 +601,12 @@ namespace EMP.VelnoVel.Qoo10
         {
             SetMadeInVisible();
             // While isBindings is set, only the visibility is updated. A user change reloads the
-            // big list and then the detail list for the new type.
+            // big list and, once it is filled, the detail list for the new type.
             if (!isBindings)
             {
                 this.type = this.madein_type.Text;
-                SetMadeInBig(); //대분류 가져오기
-                this.type1 = Convert.ToString(madein_type1.SelectedValue);
-                SetMadeInDetail(); //소분류 가져오기
+                this.type1 = "";
+                SetMadeInBig(true); //대분류 가져오기, 그 뒤 소분류 가져오기
             }
         }
 
