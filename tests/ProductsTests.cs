@@ -583,6 +583,36 @@ namespace EMP.Tests
             }
         }
 
+        // 상품 상세 › Qoo10(Global) › 저장: saving a new product's Qoo10 details while the DB server cannot be reached fails the
+        // save, so the detail window shows 저장 오류 (and takes the new product out again) instead of 저장 완료. (Made as above.)
+        [Fact]
+        public void Qoo10ShopDetail_SaveWithoutTheDatabase_FailsTheSave()
+        {
+            var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
+            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
+            Func<string, object, object> set = (n, c) => { type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
+            var info = (C1.Win.C1InputPanel.C1InputPanel)set("shopInfoInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
+            for (int i = 1; i <= 3; i++) info.Items.Add((C1.Win.C1InputPanel.InputTextBox)set("originTitle_" + i, new C1.Win.C1InputPanel.InputTextBox { Name = "originTitle_" + i, Text = i == 1 ? "부산" : "" }));
+            info.Items.Add((C1.Win.C1InputPanel.InputTextBox)set("prodTitle_1", new C1.Win.C1InputPanel.InputTextBox { Name = "prodTitle_1", Text = "큐텐 상품" }));
+            set("addInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
+            set("madein_type", new C1.Win.C1InputPanel.InputComboBox { Text = "기타" });
+            string member = AppData.User.MemberID;
+            AppData.User.MemberID = "tester";
+            using (d)
+            using (d.m = new BeatMysql(string.Format(AppData.MysqlConStringBase, Db, "127.0.0.1", "1", "emp", "emp1234")))
+            {
+                try
+                {
+                    Assert.Throws<Exception>(() => d.SaveData(0, "Q1", false));
+                }
+                finally
+                {
+                    AppData.User.MemberID = member;
+                }
+            }
+        }
+
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
         // the one with its number.
         [Fact]

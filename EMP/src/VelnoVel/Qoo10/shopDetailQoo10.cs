@@ -491,7 +491,7 @@ namespace EMP.VelnoVel.Qoo10
                     {
                         // The old row is read for img1 through img10 whatever the grid's column
                         // count, so the loaded row must carry all ten image columns or this lookup
-                        // throws and the outer catch ends the cleanup.
+                        // throws and the outer catch fails the save.
                         oldimg = _oldData["img" + i];
                         newimg = imgDic.ContainsKey("img" + i) ? imgDic["img" + i] : "";
                         if (!string.IsNullOrEmpty(oldimg))
@@ -524,8 +524,12 @@ namespace EMP.VelnoVel.Qoo10
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                // A write error is passed on, so the save is not reported as done. Check-change
+                // mode only compares, and its callers expect no error.
+                if (!checkchangeMode) throw new Exception("큐텐 상품정보 저장 중 오류가 발생했습니다.\n" + ex.Message);
+            }
         }
         private void getInputpanelData(C1InputPanel InputPanel, Dictionary<string, string> data, string[] exceptList)
         {
