@@ -1681,5 +1681,26 @@ namespace EMP.Tests
                 Assert.Equal(new[] { "***", "1" }, new[] { o["gname"], o["privacy"] }.Select(Convert.ToString).ToArray());
             }
         }
+
+        // 입고관리 › 저장 declined: the scanned rows stay in the list, unsaved, for a later save.
+        [Fact]
+        public void AldalixSaveDeclinedKeepsTheScannedRows()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "AL-2", "신규주문", site_code: "B956");
+                m.Execute("update order_master set aldalix_count=2, aldalix_state='출고가능' where number=" + pk);
+                using (var f = new TabOrderAldalixList())
+                {
+                    f.aldalix_grid.AddGrid(Order(m, pk), false);
+                    m.Execute("update order_master set aldalix_count=0, aldalix_state='미출고' where number=" + pk);
+                    Assert.Equal(new[] { "확인" }, Answering(() => f.aldalix_grid.SaveGrid(), "No"));
+                    Assert.Equal(2, Field<BeatGrid>(f.aldalix_grid, "grid").Rows.Count);
+                    Assert.True(f.aldalix_grid.isUpdate);
+                }
+                Assert.Equal("0 미출고", m.SelectFieldQuery("select concat(aldalix_count,' ',aldalix_state) from order_master where number=" + pk));
+            }
+        }
+
     }
 }

@@ -355,7 +355,7 @@ namespace EMP
                         // Each row is updated by its order number. A failing row is skipped and
                         // not counted in cs, so the later message reports only the rows that got
                         // through.
-                        m.Update(AppData.TB_Order, data, string.Format("number='{0}'", MySql.Data.MySqlClient.MySqlHelper.EscapeString(Convert.ToString(row["number"]))), false, 1, 500);
+                        if (!m.Update(AppData.TB_Order, data, string.Format("number='{0}'", MySql.Data.MySqlClient.MySqlHelper.EscapeString(Convert.ToString(row["number"]))), false, 1, 500)) continue;
 
                         log["msg"] = $"입고관리 작업으로 입고수량[{scount}],입고상태[{state}]가 변경되었습니다.";
                         log["pnumber"] = Convert.ToString(row["number"]);
@@ -388,8 +388,13 @@ namespace EMP
                 }
 
                 }
-                // Runs whether the user confirmed or declined, and also when isUpdate was false.
-                // The grid is emptied down to the header either way.
+                else if (isUpdate)
+                {
+                    // Declined: the scanned rows are not saved yet, so they stay in the grid.
+                    return;
+                }
+                // Runs after the save, and also when isUpdate was false (nothing to save). The
+                // grid is emptied down to the header either way.
                 removeAll();
             }
             catch (Exception ee)
