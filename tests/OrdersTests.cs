@@ -1702,5 +1702,31 @@ namespace EMP.Tests
             }
         }
 
+        // 재고 매칭 규칙 수정 with an option row deleted from its grid: 수정 keeps the other rows (the deleted row threw
+        // after the rule's rows were deleted, leaving none).
+        [Fact]
+        public void StockMatchRuleEditKeepsTheOptionRowsLeft()
+        {
+            using (var m = OpenOrderDb("shop_opt_inven", "shop_opt_inven_sub"))
+            {
+                Assert.True(m.Insert("shop_opt_inven", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "wid", "tester" },
+                    { "site_code", "A999" }, { "site_id", "root" }, { "master_code", "M-1" }, { "opt_name", "" }, { "uniq", "u1" } }));
+                long pk = m.MysqlInsertID();
+                foreach (var sku in new[] { "S-1", "S-2", "S-3" })
+                    Assert.True(m.Insert("shop_opt_inven_sub", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "inv_pk", pk.ToString() },
+                        { "master_code", "P-1" }, { "sku_code", sku }, { "opt", "옵션 " + sku }, { "stock", "1" } }));
+                using (var f = new TabOrderMakeStockMatchEditForm(null, pk.ToString()))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var grid = Field<BeatGrid>(Field<TabOrderMakeStockMatchEditGrid>(f, "tabOrderMakeStockMatchEditGrid1"), "grid");
+                    Assert.Equal(4, grid.Rows.Count);
+                    grid.RemoveItem(2);
+                    Answering(() => Press(f, "SaveBtn_Click"));
+                }
+                Assert.Equal("S-1,S-3", m.SelectFieldQuery("select group_concat(sku_code order by sku_code) from shop_opt_inven_sub where inv_pk=" + pk));
+            }
+        }
+
     }
 }

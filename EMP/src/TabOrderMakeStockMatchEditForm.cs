@@ -178,7 +178,9 @@ namespace EMP
 
             if (optYn)
             {
-                if (ds.Tables[0].Rows.Count == 0)
+                // Option rows removed from the grid stay in the table as deleted rows, so only the
+                // live rows count.
+                if (ds.Tables[0].AsEnumerable().Count(o => o.RowState != DataRowState.Deleted) == 0)
                 {
                     MessageBox.Show("옵션이 있는 규칙일 경우 옵션을 설정해주시기 바랍니다.");
                     return;
@@ -244,7 +246,9 @@ namespace EMP
                         {
                             if (optYn)
                             {
-                                foreach (DataRow row in ds.Tables[0].Rows)
+                                // Rows removed from the grid are deleted rows; reading them throws,
+                                // which would leave the rule with only part of its sub rows.
+                                foreach (DataRow row in ds.Tables[0].AsEnumerable().Where(o => o.RowState != DataRowState.Deleted))
                                 {
                                     OrderStockProcess.shopOptInvenSubAdd(m, Convert.ToInt32(CurrentPk), this.MasterCodeTxtBox2.Text, row["sku_code"].ToString(), row["opt"].ToString(), row["stock"].ToString());
                                 }
