@@ -1728,5 +1728,32 @@ namespace EMP.Tests
             }
         }
 
+        // 주문 저장 (list) of a mall order whose update the DB refuses (a 한줄메모 over its 100 characters, in MariaDB's
+        // default strict mode): the waybill typed with it does not move the order to 송장입력, no edit log is written and
+        // the save reports an error, not success.
+        [Fact]
+        public void OrderSaveRefusedByTheDbIsNotShownAsSaved()
+        {
+            using (var m = OpenOrderDb())
+            {
+                long pk = AddOrder(m, "L-2", "신규주문", "B999", "seller1");
+                AppData.User.Malls = new List<DMall> { new DMall { Code = "B999", Name = "스탠드인 몰", ID = "seller1" } };
+                using (var f = new Form())
+                {
+                    var g = OrderGrid(m, f, "number=" + pk);
+                    g.m.Execute("SET SESSION sql_mode='STRICT_TRANS_TABLES'");
+                    var grid = Field<BeatGrid>(g, "grid");
+                    grid._DataSet = ((DataTable)grid.DataSource).DataSet;   // (as RefreshGrid binds it)
+                    var row = grid._DataSet.Tables[0].Rows[0];
+                    row["sender"] = "CJ대한통운";
+                    row["sendno"] = "123456789";
+                    row["note"] = new string('메', 101);
+                    var shown = Answering(() => typeof(TabOrderGrid).GetMethod("SaveDo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, null));
+                    Assert.Equal(new[] { "저장오류" }, shown);
+                }
+                Assert.Equal("신규주문 ", Convert.ToString(Order(m, pk)["state"]) + " " + Convert.ToString(Order(m, pk)["sendno"]));
+                Assert.Equal(0, Logs(m, pk));
+            }
+        }
     }
 }

@@ -86,24 +86,22 @@ namespace EMP.TOrder
                     }
 
                     // The final arguments to m.Update are passed as they stand. A failed update is
-                    // recorded only for A999 rows, so that after the refresh the duplicate check
-                    // can count it as a rejected direct-entry order. For other sites a failure is
-                    // not recorded and the state changes below still run.
+                    // recorded for every site, so that after the refresh the duplicate check can
+                    // count a rejected direct-entry order and any other failure is reported. The
+                    // state changes below are skipped for it, as its edit was not saved.
                     if (m.Update(AppData.TB_Order, change, string.Format("number='{0}'", Convert.ToString(row["number"])), false, 1, 500) == false)
                     {
-                        if (Convert.ToString(row["site_code"]) == "A999")
-                        {
-                            List<string> row_info = new List<string>();
-                            row_info.Add(Convert.ToString(row["ocode"]));
-                            row_info.Add(Convert.ToString(row["pcode"]));
-                            row_info.Add(Convert.ToString(row["popt"]));
+                        List<string> row_info = new List<string>();
+                        row_info.Add(Convert.ToString(row["ocode"]));
+                        row_info.Add(Convert.ToString(row["pcode"]));
+                        row_info.Add(Convert.ToString(row["popt"]));
 
-                            // Keyed by the order number, which each changed row has once, so Add
-                            // is expected not to meet a duplicate key. The values are kept in the
-                            // order ocode, pcode, popt, which is the order IsDuplicateOCode reads
-                            // them back in.
-                            rootOrderList.Add(Convert.ToString(row["number"]), row_info);
-                        }
+                        // Keyed by the order number, which each changed row has once, so Add
+                        // is expected not to meet a duplicate key. The values are kept in the
+                        // order ocode, pcode, popt, which is the order IsDuplicateOCode reads
+                        // them back in.
+                        rootOrderList.Add(Convert.ToString(row["number"]), row_info);
+                        continue;
                     }
 
                     // The state checks read the in-memory row after the edit, not the saved value.
@@ -128,7 +126,7 @@ namespace EMP.TOrder
 
 
                 // The changed rows are read a second time, as a log text per row, to write one log
-                // entry per order. Orders whose A999 update failed are skipped so no log claims an
+                // entry per order. Orders whose update failed are skipped so no log claims an
                 // edit that was not saved. A failure to log one order is swallowed so the other
                 // orders still get their entries.
                 foreach (var k in AppData.GetChangedDataTable(grid._DataSet.Tables[0], TableDefine.GetOrderName, nogood))
@@ -147,7 +145,7 @@ namespace EMP.TOrder
 
                 // The refresh happens before the result message, so the duplicate check and the
                 // user both see stored values. The save button is re-enabled here only on the
-                // duplicate path and in the error handler.
+                // failed-update paths and in the error handler.
                 RefreshGrid("");
                 this.InvokeAsync(c =>
                 {
@@ -158,7 +156,7 @@ namespace EMP.TOrder
                         {
                             // A failed A999 update counts only if the order is now a duplicate by
                             // order number, product code and option. Failures for other reasons
-                            // are not counted, so no message is shown for them.
+                            // are not counted here; the error message below reports them.
                             bool dupe_order = OrderProcess.IsDuplicateOCode(m, "A999", "root", Convert.ToString(row.Key), Convert.ToString(row.Value[0]), Convert.ToString(row.Value[1]), Convert.ToString(row.Value[2]));
                             if (dupe_order)
                             {
@@ -171,6 +169,8 @@ namespace EMP.TOrder
                             BTSaveBtEnabled(true);
                             return;
                         }
+                        MessageBox.Show("저장 중 오류가 발생했습니다.\n잠시 후 다시 시도하여 주십시오.", "저장오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        BTSaveBtEnabled(true);
                     }
                     else
                     {//성공
