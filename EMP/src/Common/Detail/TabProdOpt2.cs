@@ -140,7 +140,7 @@ namespace EMP.Common.Detail
 
         /// <summary>
         /// Fills the panel from a template DataSet. It does not touch pk or ds, so a later SaveData
-        /// deletes only rows that were loaded from the database earlier.
+        /// deletes only rows that were loaded from or saved to the database earlier.
         /// </summary>
         public void LoadData(string code, DataSet tplDataSet)
         {
@@ -179,14 +179,15 @@ namespace EMP.Common.Detail
 
                 if (saveYN)
                 {
-                    // Replaces rather than updates: every previously loaded row is deleted, then
-                    // one row is inserted for each text box.
+                    // Replaces rather than updates: every row loaded or saved before is deleted, then
+                    // one row is inserted for each text box, and pk keeps the new rows' numbers.
                     List<Dictionary<string, string>> optList = this.GetOptDataDic(this.c1InputPanel2);
                     if (optList.Any(o => string.IsNullOrEmpty(o["opt1"].Trim()))) throw new Exception("옵션을 입력하세요.");
                     pk.ForEach(num =>
                     {
                         m.Delete(this.TableName, string.Format("number={0}", num));
                     });
+                    pk = new List<int>();
                     foreach (Dictionary<string, string> colData in optList)
                     {
                         // A blank or whitespace-only entry in any row stops the save and raises an
@@ -196,7 +197,7 @@ namespace EMP.Common.Detail
                         colData.Add("code", CurrentCode);
                         // Removes "number" so the insert does not carry a row number.
                         colData.Remove("number");
-                        m.Insert(TableName, colData, false);
+                        if (m.Insert(TableName, colData, false)) pk.Add(m.MysqlInsertID());
                     }
                 }
             }
