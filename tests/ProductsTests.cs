@@ -846,5 +846,40 @@ namespace EMP.Tests
             }
             try { Directory.Delete(dir, true); } catch { }
         }
-    }
+    
+        // 상품 옵션 › 입력형: the panel saved again, its option changed, without a reload between (the window's save failed
+        // at a later step and is retried) replaces the rows it saved; an 입력형 옵션 템플릿 saved from it loads back.
+        [Fact]
+        public void InputOptPanel_SavedAgainReplacesItsRows_AndATemplateLoadsBack()
+        {
+            Func<EMP.Common.Detail.TabProdOpt2, C1.Win.C1InputPanel.InputTextBox> box = p => (C1.Win.C1InputPanel.InputTextBox)typeof(EMP.Common.Detail.TabProdOpt2).GetField("inputOpt1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+            using (var m = Setup())
+            {
+                using (var init = new DBInit()) m.Execute(init.SERVER_PROD_DB_INIT_SQL["shop_tpl_detail"]);
+                AddProduct(m, "P1", "양말", 1000);
+                m.Insert(AppData.TB_ShopOpt, new Dictionary<string, string> { { "code", "P1" }, { "type", "INPUT" }, { "opt1", "이니셜" } }, false);
+                using (var p = new EMP.Common.Detail.TabProdOpt2())
+                {
+                    p.LoadData("P1");
+                    box(p).Text = "각인 문구";
+                    p.SaveData("P1", true);
+                    box(p).Text = "각인 문구 (10자)";
+                    p.SaveData("P1", true);
+                }
+                var rows = m.GetDataSet("select opt1 from shop_opt where code='P1' and type='INPUT'", "o").Tables["o"];
+                Assert.Equal(new[] { "각인 문구 (10자)" }, rows.AsEnumerable().Select(o => Convert.ToString(o["opt1"])).ToArray());
+
+                using (var p = new EMP.Common.Detail.TabProdOpt2())
+                using (var back = new EMP.Common.Detail.TabProdOpt2())
+                {
+                    p.SetGridMode(TabOPTGridMode.템플릿용);
+                    back.SetGridMode(TabOPTGridMode.템플릿용);
+                    box(p).Text = "이름";
+                    p.SaveData("templete_code:7", true);
+                    back.LoadData("templete_code:7");
+                    Assert.Equal("이름", box(back).Text);
+                }
+            }
+        }
+}
 }

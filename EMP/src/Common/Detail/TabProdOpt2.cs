@@ -194,7 +194,8 @@ namespace EMP.Common.Detail
                         // exception.
                         if (string.IsNullOrEmpty(colData["opt1"].Trim())) throw new Exception("옵션을 입력하세요.");
                         colData.Add("type", "INPUT");
-                        colData.Add("code", CurrentCode);
+                        // A template's rows are stored under its bare number, as the other option panels do.
+                        colData.Add("code", CurrentCode.Replace("templete_code:", ""));
                         // Removes "number" so the insert does not carry a row number.
                         colData.Remove("number");
                         if (m.Insert(TableName, colData, false)) pk.Add(m.MysqlInsertID());
