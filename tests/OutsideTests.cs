@@ -204,5 +204,82 @@ namespace EMP.Tests
                 }
             }
         }
+
+        // 전화 수신, 새창 조회 (CTI 설정: 새창, 전체통합, 3개월): the alert's 주문 조회 opens the order window whose search
+        // finds the caller's number in any of the four phone columns, each only within the last three months (90 days, as
+        // the 3개월 quick-date button): not the buyer's order of 200 days ago, but the sender's order of 75 days ago.
+        [Fact]
+        public void IncomingCall_PopupSearchKeepsEveryPhoneColumnWithinThreeMonths()
+        {
+            CallerLookup("Popup", (m, f) =>
+            {
+                var window = Application.OpenForms.OfType<TabOrderSimpleWindow>().Single();
+                var where = (Dictionary<string, string>)typeof(TabOrderSimpleWindow).GetField("DicWh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                var found = m.GetDataSet("select ocode from order_master where " + string.Join(" and ", CommonData.AppUtils.SetWhere(where)) + " order by ocode", "o").Tables["o"];
+                Assert.Equal(new[] { "T-2", "T-3" }, found.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["ocode"])).ToArray());
+            });
+        }
+
+        // Signs the CTI agent in (CTI 설정: viewType, 전체통합, 3개월, no question on answering), with orders on 02-1234-5678
+        // (T-1 buyer's phone 200 days ago, T-2 sender's mobile 75 days ago, T-3 buyer's phone today); that number rings and
+        // the alert's 주문 조회 is pressed, then check runs.
+        void CallerLookup(string viewType, Action<BeatMysql, mainForm> check)
+        {
+            using (SignIn(d =>
+            {
+                d["members"]["fenralix"]["use_cti"] = "1";
+                d["cti_users"] = new JArray(new JObject { { "program_code", "P0001" }, { "user_id", "admin" }, { "id", "agent01" },
+                    { "pw", new DALROZA.DALROZA().EncryptString("cti1234") }, { "company_id", "100" }, { "stationId", "3" } });
+            }))
+            using (var m = OpenDb("order_master", "config"))
+            {
+                AppData.GetCtiUserInfo();
+                AppData.GetCTIConfigDataSet(m);
+                var config = AppData.AMPDataSet1.CTIConfig.Rows[0];
+                config["ViewType"] = viewType;
+                config["ConnectType"] = "0";
+                config["SearchType"] = "1";
+                config["Date"] = "M3";
+                foreach (var o in new[] { new[] { "T-1", "otel", "200" }, new[] { "T-2", "ghtel", "75" }, new[] { "T-3", "otel", "0" } })
+                    Assert.True(m.Insert("order_master", new Dictionary<string, string> { { "wdate", DateTime.Now.AddDays(-int.Parse(o[2])).ToString("yyyy-MM-dd HH:mm:ss") },
+                        { "site_code", "A999" }, { "site_id", "root" }, { "ocode", o[0] }, { "state", "신규주문" }, { o[1], "02-1234-5678" }, { "uniq", Guid.NewGuid().ToString("N") } }));
+
+                var old = Program.mf;
+                var f = new mainForm();
+                Program.mf = f;
+                // in server mode, so the main window shown by the lookup opens none of its start-up notices
+                Program.serverMode = true;
+                AppData.CtiAgent = null;
+                string running = AppData.RunningPath;
+                AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory;
+                var info = AppData.CtiUserInfo["data"];
+                var client = Assembly.LoadFrom(Path.Combine(AppData.RunningPath, "CtiLib", "AgentClientActiveX.dll")).GetType("AgentClientActiveX.AgentClientOcx4");
+                string call = null;
+                try
+                {
+                    string station = info["company_id"] + "_ST" + info["stationId"];
+                    Assert.True(AppData.CtiAgent.CTILogin(info["id"], new DALROZA.DALROZA().DecryptString(info["pw"]), station, false));
+                    Assert.True(AppData.CtiAgent.SetAgentStatus(AppData.CtiAgent.Status.Consult));
+                    call = (string)client.GetMethod("Ring").Invoke(null, new object[] { station, "0212345678" });
+                    Application.DoEvents();
+                    Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm").Controls.OfType<Button>().Single().PerformClick();
+                    Application.DoEvents();
+                    check(m, f);
+                }
+                finally
+                {
+                    // the search runs on (the order tab's a second later); with no work server here its notice and window are closed
+                    OrdersTests.Answering(() => { for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(50)) Application.DoEvents(); }, "닫기");
+                    if (call != null) client.GetMethod("HangUp").Invoke(null, new object[] { call });
+                    AppData.CtiAgent.CTILogout();
+                    foreach (var o in Application.OpenForms.Cast<Form>().Where(o => o.Name == "CTIAlertForm" || o is TabOrderSimpleWindow).ToList()) o.Close();
+                    AppData.CtiAgent = null;
+                    AppData.RunningPath = running;
+                    Program.serverMode = false;
+                    Program.mf = old;
+                    f.Dispose();
+                }
+            }
+        }
     }
 }

@@ -509,7 +509,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             orderSdate = -30;
                             break;
                         case "M3": // 3개월
-                            orderSdate = -60;
+                            orderSdate = -90;
                             break;
                         case "M6": // 6개월
                             orderSdate = -180;
@@ -564,9 +564,9 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                         andORStr.Add("(replace({0}, '-', '') {1})".format(type, phoneMatch));
 
                     // The key "__NULL__" carries a finished where condition instead of a keyword.
-                    // The column tests are joined with " or" and the date bound is appended with
-                    // "and".
-                    keys.Add("__NULL__", "{0} and {1}".format(string.Join(" or", andORStr.ToArray()), query));
+                    // The column tests are joined with " or", put in parentheses, and the date bound
+                    // is appended with "and", so it applies to every column.
+                    keys.Add("__NULL__", "({0}) and {1}".format(string.Join(" or", andORStr.ToArray()), query));
 
                     AppData.CtiAgent.telLogComplereYN = false;
                     AppData.ShowOrderMultiSearchWindow(keys, "CTI");
