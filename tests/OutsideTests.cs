@@ -220,6 +220,13 @@ namespace EMP.Tests
             });
         }
 
+        // The same in the order tab (CTI 설정: 기본): the order search's date range is set to the last three months.
+        [Fact]
+        public void IncomingCall_OrderTabSearchCoversThreeMonths()
+        {
+            CallerLookup("Default", (m, f) => Assert.Equal(DateTime.Today.AddDays(-90), f.OrderSdate.Value.Date));
+        }
+
         // Signs the CTI agent in (CTI 설정: viewType, 전체통합, 3개월, no question on answering), with orders on 02-1234-5678
         // (T-1 buyer's phone 200 days ago, T-2 sender's mobile 75 days ago, T-3 buyer's phone today); that number rings and
         // the alert's 주문 조회 is pressed, then check runs.

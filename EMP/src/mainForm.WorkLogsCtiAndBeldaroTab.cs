@@ -416,7 +416,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
 
 
                     // This button is never shown. It only carries the day offset in its Tag to
-                    // ClickCSDateQBT. The offsets are in days: -30, -60, -180 or -365.
+                    // ClickOrderDateQBT. The offsets are in days: -30, -90, -180 or -365.
                     C1.Win.C1Ribbon.RibbonToggleButton btn = new C1.Win.C1Ribbon.RibbonToggleButton();
 
 
@@ -434,7 +434,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                             ribbonToggleButton141.Pressed = true;
                             break;
                         case "M3": // 3개월
-                            btn.Tag = -60;
+                            btn.Tag = -90;
                             ribbonToggleButton153.Pressed = true;
                             break;
                         case "M6": // 6개월
@@ -465,7 +465,7 @@ PC의 성능이 좋을 경우 이 수치를 높일 수록 동시 실행 작업�
                     // the quick-date handler must not run for it.
                     if (Convert.ToString(AppData.AMPDataSet1.CTIConfig.Rows[0]["Date"]) != "ALL")
                     {
-                        ClickCSDateQBT(btn, null);
+                        ClickOrderDateQBT(btn, null);
                     }
 
                     // The search starts on its own thread after a 1 second pause. Only then are
