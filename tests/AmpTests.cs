@@ -302,5 +302,35 @@ namespace EMP.Tests
             }
             return caption;
         }
+
+        // 쇼핑몰 ID 추가, ESM 2.0 옥션: 연결 테스트 and then 저장 each run the form's check first; the ESM 1.0 옥션 account of
+        // the same ID is offered (and added) on the first one only, as it is then among the accounts in use.
+        [Fact]
+        public void ConfigFormDetail_AddsTheMatchingESM1AccountOnce()
+        {
+            string file;
+            var malls = AppData.User.usingMalls;
+            using (SignIn(true, out file))
+            using (var f = new ConfigFormDetail(0, new Form()))
+            {
+                AppData.User.usingMalls = new List<string>();
+                Func<string, TextBox> box = n => (TextBox)typeof(ConfigFormDetail).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                box("SiteCode").Tag = "A522";
+                box("SiteCode").Text = "옥션(ESM2.0)";
+                box("ID").Text = "esmseller";
+                box("Password").Text = "esm1234";
+                var check = typeof(ConfigFormDetail).GetMethod("checkValidation", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                try
+                {
+                    var asked = OrdersTests.Answering(() => { Assert.True((bool)check.Invoke(f, null)); Assert.True((bool)check.Invoke(f, null)); });
+                    Assert.Equal(new[] { "ESM 2.0 또는 11번가(단일) 계정 추가" }, asked);
+                }
+                finally
+                {
+                    AppData.User.usingMalls = malls;
+                }
+            }
+            Assert.Single(((JArray)JObject.Parse(File.ReadAllText(file))["siteids"]).Where(o => (string)o["lcode"] == "A001" && (string)o["id"] == "esmseller"));
+        }
     }
 }

@@ -1388,7 +1388,8 @@ namespace EMP {
 							string Etc5 = this.Etc5.Text.Trim();
 							string Etc6 = this.Etc6.Checked ? "naver" : "";
 							string service_mode = this.service_mode.Checked ? "1" : "0";
-							AppData.AmpWeb.EditSiteIDSecure2017v2(AppData.User.AMPKey, "add", AppData.User.ProgramCode + "|^|^|" + AppData.User.UserID + "|^|^|" + esmSiteCode, Convert.ToString(esmSiteCode), siteID, Password, Etc1, NickName, 0, Etc2, Etc3, Etc4, Etc5, Etc6, service_mode);
+							if (AppData.AmpWeb.EditSiteIDSecure2017v2(AppData.User.AMPKey, "add", AppData.User.ProgramCode + "|^|^|" + AppData.User.UserID + "|^|^|" + esmSiteCode, Convert.ToString(esmSiteCode), siteID, Password, Etc1, NickName, 0, Etc2, Etc3, Etc4, Etc5, Etc6, service_mode))
+								AppData.User.usingMalls.Add(String.Format("{0}|{1}", esmSiteCode, siteID)); //연결 테스트 뒤 저장에서 다시 추가하지 않도록
 							try {
 								var cf = this.Parent as ConfigForm;
 								if (cf != null) cf.SiteIdAdded = true;
