@@ -148,61 +148,29 @@ namespace EMP.Tests
         [Fact]
         public void IncomingCall_AlertListsTheCallersOrders()
         {
-            using (SignIn(d =>
-            {
-                d["members"]["fenralix"]["use_cti"] = "1";
-                d["cti_users"] = new JArray(new JObject { { "program_code", "P0001" }, { "user_id", "admin" }, { "id", "agent01" },
-                    { "pw", new DALROZA.DALROZA().EncryptString("cti1234") }, { "company_id", "100" }, { "stationId", "3" } });
-            }))
-            using (var m = OpenDb("order_master", "config"))
+            WithCtiAgent(m =>
             {
                 Assert.True(AppData.User.UseCti);
-                AppData.GetCtiUserInfo();
                 Assert.Equal("Y", AppData.CtiUserInfo["data"]["regist"]);
-                AppData.GetCTIConfigDataSet(m);
                 foreach (var o in new[] { new[] { "T-1", "김구매", "홍길동", "02-1234-5678" }, new[] { "T-2", "이구매", "박수령", "010-9999-8888" } })
                     Assert.True(m.Insert("order_master", new Dictionary<string, string> { { "wdate", "__FUNC__NOW()" }, { "site_code", "A999" },
                         { "site_id", "root" }, { "ocode", o[0] }, { "state", "신규주문" }, { "oname", o[1] }, { "gname", o[2] }, { "otel", o[3] },
                         { "uniq", Guid.NewGuid().ToString("N") } }));
+            }, (m, f, ring, hangUp) =>
+            {
+                ring();
+                Assert.True(AppData.CtiAgent.IsAlerted());
+                Application.DoEvents();
+                var alert = Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm");
+                var rows = alert.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "/" + i.SubItems[1].Text);
+                Assert.Equal(new[] { "김구매/홍길동" }, rows.ToArray());
 
-                var old = Program.mf;
-                var f = new mainForm();
-                Program.mf = f;
-                AppData.CtiAgent = null;
-                // the program's folder (xunit runs a shadow copy of EMP.exe without CtiLib/)
-                string running = AppData.RunningPath;
-                AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory;
-                var info = AppData.CtiUserInfo["data"];
-                var client = Assembly.LoadFrom(Path.Combine(AppData.RunningPath, "CtiLib", "AgentClientActiveX.dll")).GetType("AgentClientActiveX.AgentClientOcx4");
-                try
-                {
-                    string station = info["company_id"] + "_ST" + info["stationId"];
-                    Assert.True(AppData.CtiAgent.CTILogin(info["id"], new DALROZA.DALROZA().DecryptString(info["pw"]), station, false));
-                    Assert.True(AppData.CtiAgent.SetAgentStatus(AppData.CtiAgent.Status.Consult));
-
-                    string call = (string)client.GetMethod("Ring").Invoke(null, new object[] { station, "0212345678" });
-                    Assert.True(AppData.CtiAgent.IsAlerted());
-                    Application.DoEvents();
-                    var alert = Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm");
-                    var rows = alert.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "/" + i.SubItems[1].Text);
-                    Assert.Equal(new[] { "김구매/홍길동" }, rows.ToArray());
-
-                    // the caller hangs up before it is answered: the alert closes and the agent goes to after-call work
-                    Assert.True((bool)client.GetMethod("HangUp").Invoke(null, new object[] { call }));
-                    Assert.False(AppData.CtiAgent.IsAlerted());
-                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o.Name == "CTIAlertForm");
-                    Assert.Equal(AppData.CtiAgent.Status.After, AppData.CtiAgent.nowStatus);
-                }
-                finally
-                {
-                    AppData.CtiAgent.CTILogout();
-                    foreach (var o in Application.OpenForms.Cast<Form>().Where(o => o.Name == "CTIAlertForm").ToList()) o.Close();
-                    AppData.CtiAgent = null;
-                    AppData.RunningPath = running;
-                    Program.mf = old;
-                    f.Dispose();
-                }
-            }
+                // the caller hangs up before it is answered: the alert closes and the agent goes to after-call work
+                Assert.True(hangUp());
+                Assert.False(AppData.CtiAgent.IsAlerted());
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o.Name == "CTIAlertForm");
+                Assert.Equal(AppData.CtiAgent.Status.After, AppData.CtiAgent.nowStatus);
+            });
         }
 
         // 전화 수신, 새창 조회 (CTI 설정: 새창, 전체통합, 3개월): the alert's 주문 조회 opens the order window whose search
@@ -227,10 +195,39 @@ namespace EMP.Tests
             CallerLookup("Default", (m, f) => Assert.Equal(DateTime.Today.AddDays(-90), f.OrderSdate.Value.Date));
         }
 
-        // Signs the CTI agent in (CTI 설정: viewType, 전체통합, 3개월, no question on answering), with orders on 02-1234-5678
-        // (T-1 buyer's phone 200 days ago, T-2 sender's mobile 75 days ago, T-3 buyer's phone today); that number rings and
-        // the alert's 주문 조회 is pressed, then check runs.
+        // CTI 설정 viewType, 전체통합, 3개월, no question on answering, with orders on 02-1234-5678 (T-1 buyer's phone 200 days
+        // ago, T-2 sender's mobile 75 days ago, T-3 buyer's phone today); that number rings and the alert's 주문 조회 is
+        // pressed, then check runs.
         void CallerLookup(string viewType, Action<BeatMysql, mainForm> check)
+        {
+            WithCtiAgent(m =>
+            {
+                var config = AppData.AMPDataSet1.CTIConfig.Rows[0];
+                config["ViewType"] = viewType;
+                config["ConnectType"] = "0";
+                config["SearchType"] = "1";
+                config["Date"] = "M3";
+                foreach (var o in new[] { new[] { "T-1", "otel", "200" }, new[] { "T-2", "ghtel", "75" }, new[] { "T-3", "otel", "0" } })
+                    Assert.True(m.Insert("order_master", new Dictionary<string, string> { { "wdate", DateTime.Now.AddDays(-int.Parse(o[2])).ToString("yyyy-MM-dd HH:mm:ss") },
+                        { "site_code", "A999" }, { "site_id", "root" }, { "ocode", o[0] }, { "state", "신규주문" }, { o[1], "02-1234-5678" }, { "uniq", Guid.NewGuid().ToString("N") } }));
+                // in server mode, so the main window shown by the lookup opens none of its start-up notices
+                Program.serverMode = true;
+            }, (m, f, ring, hangUp) =>
+            {
+                ring();
+                Application.DoEvents();
+                Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm").Controls.OfType<Button>().Single().PerformClick();
+                Application.DoEvents();
+                check(m, f);
+            },
+            // the search runs on (the order tab's a second later); with no work server here its notice and window are closed
+            () => OrdersTests.Answering(() => { for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(50)) Application.DoEvents(); }, "닫기"));
+        }
+
+        // Signs in with the CTI add-on and the agent's AMP CTI account, reads the CTI settings, runs seed (settings, orders), then
+        // signs the agent in on the CTI client, with a main window as the program has, and runs during with ring (02-1234-5678
+        // rings) and hangUp; after runs first in the cleanup, and a call still on is hung up.
+        void WithCtiAgent(Action<BeatMysql> seed, Action<BeatMysql, mainForm, Action, Func<bool>> during, Action after = null)
         {
             using (SignIn(d =>
             {
@@ -242,42 +239,30 @@ namespace EMP.Tests
             {
                 AppData.GetCtiUserInfo();
                 AppData.GetCTIConfigDataSet(m);
-                var config = AppData.AMPDataSet1.CTIConfig.Rows[0];
-                config["ViewType"] = viewType;
-                config["ConnectType"] = "0";
-                config["SearchType"] = "1";
-                config["Date"] = "M3";
-                foreach (var o in new[] { new[] { "T-1", "otel", "200" }, new[] { "T-2", "ghtel", "75" }, new[] { "T-3", "otel", "0" } })
-                    Assert.True(m.Insert("order_master", new Dictionary<string, string> { { "wdate", DateTime.Now.AddDays(-int.Parse(o[2])).ToString("yyyy-MM-dd HH:mm:ss") },
-                        { "site_code", "A999" }, { "site_id", "root" }, { "ocode", o[0] }, { "state", "신규주문" }, { o[1], "02-1234-5678" }, { "uniq", Guid.NewGuid().ToString("N") } }));
+                seed(m);
 
                 var old = Program.mf;
                 var f = new mainForm();
                 Program.mf = f;
-                // in server mode, so the main window shown by the lookup opens none of its start-up notices
-                Program.serverMode = true;
                 AppData.CtiAgent = null;
+                // the program's folder (xunit runs a shadow copy of EMP.exe without CtiLib/)
                 string running = AppData.RunningPath;
                 AppData.RunningPath = AppDomain.CurrentDomain.BaseDirectory;
                 var info = AppData.CtiUserInfo["data"];
                 var client = Assembly.LoadFrom(Path.Combine(AppData.RunningPath, "CtiLib", "AgentClientActiveX.dll")).GetType("AgentClientActiveX.AgentClientOcx4");
                 string call = null;
+                Func<bool> hangUp = () => { var done = (bool)client.GetMethod("HangUp").Invoke(null, new object[] { call }); call = null; return done; };
                 try
                 {
                     string station = info["company_id"] + "_ST" + info["stationId"];
                     Assert.True(AppData.CtiAgent.CTILogin(info["id"], new DALROZA.DALROZA().DecryptString(info["pw"]), station, false));
                     Assert.True(AppData.CtiAgent.SetAgentStatus(AppData.CtiAgent.Status.Consult));
-                    call = (string)client.GetMethod("Ring").Invoke(null, new object[] { station, "0212345678" });
-                    Application.DoEvents();
-                    Application.OpenForms.Cast<Form>().Single(o => o.Name == "CTIAlertForm").Controls.OfType<Button>().Single().PerformClick();
-                    Application.DoEvents();
-                    check(m, f);
+                    during(m, f, () => call = (string)client.GetMethod("Ring").Invoke(null, new object[] { station, "0212345678" }), hangUp);
                 }
                 finally
                 {
-                    // the search runs on (the order tab's a second later); with no work server here its notice and window are closed
-                    OrdersTests.Answering(() => { for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(50)) Application.DoEvents(); }, "닫기");
-                    if (call != null) client.GetMethod("HangUp").Invoke(null, new object[] { call });
+                    after?.Invoke();
+                    if (call != null) hangUp();
                     AppData.CtiAgent.CTILogout();
                     foreach (var o in Application.OpenForms.Cast<Form>().Where(o => o.Name == "CTIAlertForm" || o is TabOrderSimpleWindow).ToList()) o.Close();
                     AppData.CtiAgent = null;
