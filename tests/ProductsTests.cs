@@ -530,13 +530,11 @@ namespace EMP.Tests
         public void Qoo10ShopDetail_AddTitleAndDescription_AreByteCheckedThemselves()
         {
             var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
-            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
-            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
-            Func<string, C1.Win.C1InputPanel.InputComponent, C1.Win.C1InputPanel.InputComponent> make = (n, c) => { c.Name = n; type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
-            var gift = make("giftTitle_1", new C1.Win.C1InputPanel.InputTextBox { Text = "gift" });
-            var counter = make("giftByteChk_1", new C1.Win.C1InputPanel.InputLabel { Text = "4/40 Byte" });
-            var title = make("addTitle1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('a', 150) });
-            var description = make("addDescription1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('b', 600) });
+            var d = Qoo10Detail();
+            var gift = Qoo10Field(d, "giftTitle_1", new C1.Win.C1InputPanel.InputTextBox { Text = "gift" });
+            var counter = Qoo10Field(d, "giftByteChk_1", new C1.Win.C1InputPanel.InputLabel { Text = "4/40 Byte" });
+            var title = Qoo10Field(d, "addTitle1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('a', 150) });
+            var description = Qoo10Field(d, "addDescription1_1", new C1.Win.C1InputPanel.InputTextBox { Text = new string('b', 600) });
             var check = type.GetMethod("CheckStringByte", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object) }, null);
             using (d)
             {
@@ -554,18 +552,16 @@ namespace EMP.Tests
         public void Qoo10ShopDetail_ChangingOriginType_ListsTheNewTypesCategories()
         {
             var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
-            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
-            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
-            Func<string, C1.Win.C1InputPanel.InputComponent, C1.Win.C1InputPanel.InputComponent> make = (n, c) => { c.Name = n; type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
+            var d = Qoo10Detail();
             Func<string, EventHandler> handler = n => (s, e) => type.GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new[] { s, e });
-            var origin = (C1.Win.C1InputPanel.InputComboBox)make("madein_type", new C1.Win.C1InputPanel.InputComboBox { Tag = "국내|서울특별시|강남구" });
+            var origin = Qoo10Field(d, "madein_type", new C1.Win.C1InputPanel.InputComboBox { Tag = "국내|서울특별시|강남구" });
             origin.Items.AddRange(new C1.Win.C1InputPanel.InputComponent[] { new C1.Win.C1InputPanel.InputOption { Text = "국내" }, new C1.Win.C1InputPanel.InputOption { Text = "해외" }, new C1.Win.C1InputPanel.InputOption { Text = "기타" } });
             origin.SelectedIndexChanged += handler("madein_type_SelectedIndexChanged");
-            var big = (C1.Win.C1InputPanel.InputComboBox)make("madein_type1", new C1.Win.C1InputPanel.InputComboBox());
+            var big = Qoo10Field(d, "madein_type1", new C1.Win.C1InputPanel.InputComboBox());
             big.SelectedIndexChanged += handler("madein_type1_SelectedIndexChanged");
-            var detail = (C1.Win.C1InputPanel.InputComboBox)make("madein_type2", new C1.Win.C1InputPanel.InputComboBox());
+            var detail = Qoo10Field(d, "madein_type2", new C1.Win.C1InputPanel.InputComboBox());
             var panel = new C1.Win.C1InputPanel.C1InputPanel();
-            panel.Items.AddRange(new[] { origin, big, detail, make("originTitle_1", new C1.Win.C1InputPanel.InputTextBox()) });
+            panel.Items.AddRange(new C1.Win.C1InputPanel.InputComponent[] { origin, big, detail, Qoo10Field(d, "originTitle_1", new C1.Win.C1InputPanel.InputTextBox()) });
             d.Controls.Add(panel);
             Func<C1.Win.C1InputPanel.InputComboBox, string> list = c => c.DataSource is DataTable ? string.Join(",", ((DataTable)c.DataSource).AsEnumerable().Select(r => Convert.ToString(r[0]))) : "";
             Action settle = () => { for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
@@ -588,15 +584,12 @@ namespace EMP.Tests
         [Fact]
         public void Qoo10ShopDetail_SaveWithoutTheDatabase_FailsTheSave()
         {
-            var type = typeof(EMP.VelnoVel.Qoo10.shopDetail);
-            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
-            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
-            Func<string, object, object> set = (n, c) => { type.GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c); return c; };
-            var info = (C1.Win.C1InputPanel.C1InputPanel)set("shopInfoInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
-            for (int i = 1; i <= 3; i++) info.Items.Add((C1.Win.C1InputPanel.InputTextBox)set("originTitle_" + i, new C1.Win.C1InputPanel.InputTextBox { Name = "originTitle_" + i, Text = i == 1 ? "부산" : "" }));
-            info.Items.Add((C1.Win.C1InputPanel.InputTextBox)set("prodTitle_1", new C1.Win.C1InputPanel.InputTextBox { Name = "prodTitle_1", Text = "큐텐 상품" }));
-            set("addInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
-            set("madein_type", new C1.Win.C1InputPanel.InputComboBox { Text = "기타" });
+            var d = Qoo10Detail();
+            var info = Qoo10Field(d, "shopInfoInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
+            for (int i = 1; i <= 3; i++) info.Items.Add(Qoo10Field(d, "originTitle_" + i, new C1.Win.C1InputPanel.InputTextBox { Text = i == 1 ? "부산" : "" }));
+            info.Items.Add(Qoo10Field(d, "prodTitle_1", new C1.Win.C1InputPanel.InputTextBox { Text = "큐텐 상품" }));
+            Qoo10Field(d, "addInputPanel", new C1.Win.C1InputPanel.C1InputPanel());
+            Qoo10Field(d, "madein_type", new C1.Win.C1InputPanel.InputComboBox { Text = "기타" });
             string member = AppData.User.MemberID;
             AppData.User.MemberID = "tester";
             using (d)
@@ -611,6 +604,24 @@ namespace EMP.Tests
                     AppData.User.MemberID = member;
                 }
             }
+        }
+
+        // A Qoo10 shopDetail without its designer's fields: the designer cannot run here, as TabProdSlave's layout resource
+        // is missing, so a test makes the fields it needs as the designer makes them and puts them in with Qoo10Field.
+        static EMP.VelnoVel.Qoo10.shopDetail Qoo10Detail()
+        {
+            var d = (EMP.VelnoVel.Qoo10.shopDetail)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(EMP.VelnoVel.Qoo10.shopDetail));
+            typeof(System.Windows.Forms.UserControl).GetConstructor(Type.EmptyTypes).Invoke(d, null);
+            return d;
+        }
+
+        // Puts c into d's field of that name; an input item is named after its field, as the designer names it.
+        static T Qoo10Field<T>(EMP.VelnoVel.Qoo10.shopDetail d, string name, T c)
+        {
+            var item = c as C1.Win.C1InputPanel.InputComponent;
+            if (item != null) item.Name = name;
+            typeof(EMP.VelnoVel.Qoo10.shopDetail).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, c);
+            return c;
         }
 
         // 상품 추가/수정 (job 18): the detail window's save (SaveProdOne) inserts a product without a number and updates
