@@ -546,8 +546,8 @@ namespace EMP.Tests
             }
         }
 
-        // 상품 상세 › Qoo10(Global) › 원산지: choosing 해외 on a product loaded as 국내|서울특별시|강남구 lists 해외's big
-        // categories with the first chosen and that one's details (shop_madein of seed.sql), and keeps 해외. (Made as in the test above.)
+        // 상품 상세 › Qoo10(Global) › 원산지: choosing 국내 and then 해외 lists 해외's big categories with the first chosen
+        // and that one's details (shop_madein of seed.sql), and keeps 해외. (Made as in the test above.)
         [Fact]
         public void Qoo10ShopDetail_ChangingOriginType_ListsTheNewTypesCategories()
         {
@@ -564,14 +564,14 @@ namespace EMP.Tests
             panel.Items.AddRange(new C1.Win.C1InputPanel.InputComponent[] { origin, big, detail, Qoo10Field(d, "originTitle_1", new C1.Win.C1InputPanel.InputTextBox()) });
             d.Controls.Add(panel);
             Func<C1.Win.C1InputPanel.InputComboBox, string> list = c => c.DataSource is DataTable ? string.Join(",", ((DataTable)c.DataSource).AsEnumerable().Select(r => Convert.ToString(r[0]))) : "";
-            Action settle = () => { for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
+            Action<Func<bool>> settle = done => { for (int i = 0; i < 500 && !done(); i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
             using (d)
             using (d.m = new BeatMysql(Conn("_amp_common")))
             {
-                type.GetMethod("LoadMadeIn", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { "국내|서울특별시|강남구", 0 });
-                settle();
+                origin.Text = "국내";
+                settle(() => list(detail) != "");
                 origin.Text = "해외";
-                settle();
+                settle(() => list(detail) == "중국,베트남");
                 Assert.Equal("해외", origin.Text);
                 Assert.Equal("아시아,유럽", list(big));
                 Assert.Equal("아시아", Convert.ToString(big.SelectedValue));

@@ -482,7 +482,8 @@ namespace EMP.VelnoVel.Qoo10
 
         private void SetMadeInBig(bool thenDetail = false)
         {
-            // The database query runs on a separate thread with Program.DefState apartment state.
+            // The database query runs on a separate thread with Program.DefState apartment state,
+            // one query on m at a time, as the detail query may run beside it.
             // It starts asynchronously, so callers return before the combo is filled; with
             // thenDetail the detail list is loaded for the big category chosen once it is filled.
             var thread = new Thread(() =>
@@ -492,7 +493,8 @@ namespace EMP.VelnoVel.Qoo10
                     if (!string.IsNullOrEmpty(this.type))
                     {
                         string madein_big = "madein_big";
-                        var dsBig = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}'", madein_big, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? "")), AppData.TB_ShopMadein);
+                        System.Data.DataSet dsBig;
+                        lock (m) dsBig = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}'", madein_big, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? "")), AppData.TB_ShopMadein);
                         this.InvokeAsync(ui =>
                         {
                             try
@@ -556,7 +558,8 @@ namespace EMP.VelnoVel.Qoo10
                     if (!string.IsNullOrEmpty(this.type1))
                     {
                         string madein_detail = "madein_detail";
-                        var dsDetail = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}' and madein_big='{3}'", madein_detail, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? ""), MySqlHelper.EscapeString(this.type1 ?? "")), AppData.TB_ShopMadein);
+                        System.Data.DataSet dsDetail;
+                        lock (m) dsDetail = m.GetDataSet(string.Format("select distinct({0}) from {1} where madeinType='{2}' and madein_big='{3}'", madein_detail, AppData.TB_ShopMadein, MySqlHelper.EscapeString(this.type ?? ""), MySqlHelper.EscapeString(this.type1 ?? "")), AppData.TB_ShopMadein);
                         this.InvokeAsync(ui =>
                         {
                             try
