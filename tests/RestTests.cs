@@ -564,5 +564,31 @@ namespace EMP.Tests
                 b.Dispose();
             }
         }
+
+        // 채팅 로그인 called twice at once (notices sent together each log in first): one connection, so the user's login
+        // is announced once and the user's queue has one consumer, with no second connection left open.
+        [Fact]
+        public void ChatLoginCalledTwiceAtOnceConnectsOnce()
+        {
+            AppData.User.MemberID = "rest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AppData.User.UserID = "userA";
+            AppData.User.UserName = "테스터";
+            AppData.User.ProgramMultiLogin = true;
+            var greetings = new List<string>();
+            var factory = new RabbitMQ.Client.ConnectionFactory { HostName = Program.a.MQServerHost, Port = Program.a.MQServerPort, UserName = Program.a.MQServerUser, Password = Program.a.MQServerPW, VirtualHost = Program.a.MQServerVHost };
+            using (var c = new EMP.Common.ChattingControlMQ())
+            using (var own = factory.CreateConnection())
+            using (var channel = own.CreateModel())
+            {
+                c.CreateControl();
+                c.OnArrivedChat += (type, text, byme) => { if (type == MQType.Greeting) greetings.Add(text); };
+                c.LoginMQ();
+                c.LoginMQ();
+                for (int i = 0; i < 30; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Single(greetings);
+                Assert.Equal(1u, channel.QueueDeclarePassive(string.Format("{0}!^{1}!^{2}", AppData.User.MemberID, AppData.User.UserID, AppData.User.GUID)).ConsumerCount);
+                c.LogoutMQ();
+            }
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace EMP.Common
         string clientId;
 
         RabbitMQ.Client.IConnection connection;
+        private readonly object loginLock = new object();
 
         RabbitMQ.Client.IModel channelSend;
         RabbitMQ.Client.IModel channelReceive;
@@ -135,7 +136,7 @@ namespace EMP.Common
 
         public void LoginMQ()
         {
-            Thread thr = new Thread(new ThreadStart(() =>
+            ThreadStart login = () =>
             {
                 try
                 {
@@ -266,8 +267,10 @@ namespace EMP.Common
                     if (Program.adminMode)
                         AppendText(MQType.ServerError, "", EX.Message);
                 }
-            }));
+            };
 
+            // 한 번에 하나씩: 겹쳐 불린 로그인은 앞의 것이 만든 연결을 쓰고, 연결을 하나 더 만들어 남기지 않는다
+            Thread thr = new Thread(new ThreadStart(() => { lock (loginLock) login(); }));
             thr.SetApartmentState(Program.DefState);
             thr.Start();
         }
