@@ -587,7 +587,6 @@ namespace EMP.Tests
                 for (int i = 0; i < 30; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 Assert.Single(greetings);
                 Assert.Equal(1u, channel.QueueDeclarePassive(string.Format("{0}!^{1}!^{2}", AppData.User.MemberID, AppData.User.UserID, AppData.User.GUID)).ConsumerCount);
-                c.LogoutMQ();
             }
         }
     }
